@@ -1,0 +1,38 @@
+/*
+ * Seeds a modal tag dialog from getClientTags and passes its result to setClientTags only when the
+ * user confirms with OK.
+ */
+using System;
+using System.Windows.Forms;
+using WeChat.DataModel;
+using WeChat.Provider;
+using WeChat.Helper;
+using WeChat.Forms;
+using WeChat.Common;
+
+namespace WeChat.Controls.CRM
+{
+    public partial class CRMTabInfo : UserControl
+    {
+        private void HandleManageTagsClick(object sender, EventArgs e)
+        {
+            WeChat.Forms.frmSetClientTags frm = new WeChat.Forms.frmSetClientTags();
+            frm.LoadTag(getClientTags());
+            // Cancelling or closing the dialog any other way leaves the stored tags unchanged.
+            if (frm.ShowDialog(this) == DialogResult.OK)
+            {
+                this.setClientTags((string)frm.getTagInfo());
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Components are released only on explicit disposal, not from a finalizer.
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,103 @@
+/*
+ * Handles the dialogs of an auto-reply settings panel. Both link labels share one path that picks
+ * a file, refuses it if it exceeds PublicClass.pic_size_max, and otherwise hands ApplyImageFile to
+ * BeginInvokeAction. The add, remove and edit handlers each enable actionButton after a change.
+ */
+namespace WeChat.Controls.Settings
+{
+    using System;
+    using System.IO;
+    using System.Windows.Forms;
+    using WeChat.Code;
+    using WeChat.Forms;
+
+    public partial class AutoReply : UserControl
+    {
+        /// <summary>
+        /// Both link-click handlers route here. If the sender is not a LinkLabel, nothing happens.
+        /// </summary>
+        private void ProcessLinkClick(object sender)
+        {
+            LinkLabel linkLabel = sender as LinkLabel;
+            if (linkLabel == null)
+                return;
+            OpenFileDialog dialog = new OpenFileDialog();
+            SetFileFilter(dialog, LoadDefaultValue());
+            if (ShowCommonDialog(dialog) != DialogResult.OK)
+                return;
+            FileInfo fileInfo = new FileInfo((string)GetFileName(dialog));
+            // The check is strictly greater, so a file exactly at the limit is accepted.
+            if (GetFileLength(fileInfo) > PublicClass.pic_size_max)
+            {
+                ShowMessage(GetReplyStore(), GetReplyConfig());
+                return;
+            }
+            string file = (string)GetFileName(dialog);
+            // The lambda captures linkLabel, fileInfo and file. It is passed to BeginInvokeAction
+            // rather than calling ApplyImageFile directly.
+            BeginInvokeAction(new Action(() => this.ApplyImageFile(linkLabel, fileInfo, file)), null, null);
+        }
+
+        private void OnReplyLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            this.ProcessLinkClick(sender);
+        }
+
+        private void OnImageLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            this.ProcessLinkClick(sender);
+        }
+
+        private void OnAddReplyClicked(object sender, EventArgs e)
+        {
+            // Caps the list at 15 entries. With 14 items an add proceeds, and with 15 the click is
+            // ignored.
+            if (GetListItemCount(GetListItems(this.replyListView)) >= 15)
+                return;
+            frmAddAutoReply addAutoReply = new frmAddAutoReply();
+            if (ShowFormDialog(addAutoReply) != DialogResult.OK)
+                return;
+            ListViewItem listViewItem = new ListViewItem();
+            SetItemText(listViewItem, GetReplyText(addAutoReply));
+            // The second column stores the reply mode as its ToString text.
+            AddSubItem(GetItemSubItems(listViewItem), GetReplyMode(addAutoReply).ToString());
+            AddListItem(GetListItems(this.replyListView), listViewItem);
+            SetControlEnabled(this.actionButton, true);
+        }
+
+        private void OnReplySelectionChanged(object sender, EventArgs e)
+        {
+            if (GetSelectedItemCount(GetSelectedItems(this.replyListView)) == 0)
+                return;
+            // Only the first selected item is taken, even when several are selected, and it is
+            // removed at once.
+            ListViewItem listViewItem = (ListViewItem)GetSelectedItemAt(GetSelectedItems(this.replyListView), 0);
+            RemoveItem(listViewItem);
+            SetControlEnabled(this.actionButton, true);
+        }
+
+        private void OnEditReplyClicked(object sender, EventArgs e)
+        {
+            frmCustomReply customReply = new frmCustomReply
+            {
+                CustomReplyContent = this.customReplyText
+            };
+            if (ShowFormDialog(customReply) != DialogResult.OK)
+                return;
+            // A comparison result of 0 means the text is unchanged, so confirming without edits
+            // leaves the button untouched.
+            if (CompareTexts(this.customReplyText, customReply.CustomReplyContent) == 0)
+                return;
+            this.customReplyText = customReply.CustomReplyContent;
+            SetControlEnabled(this.actionButton, true);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // components is null when the designer created none.
+            if (disposing && this.components != null)
+                this.components.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using WeChat.Code;
+using WeChat.DAL;
+using WeChat.Models;
+
+namespace WeChat.Forms
+{
+    public partial class frmKnowledgeItem : Form
+    {
+
+    }
+}

@@ -1,0 +1,159 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+
+using Newtonsoft.Json.Linq;
+
+using WeChat.Code;
+using WeChat.Models;
+using WeChat.Services;
+
+namespace WeChat.Forms
+{
+
+    public partial class frmSendGroupMsg : Form
+    {
+        /// <summary>
+        /// Sends one message to one recipient. Returns false when the file is missing, the upload
+        /// fails or any exception is thrown.
+        /// </summary>
+        private bool SendGroupMessage(ChatContext ctxt, ChatService srv, WXUser user, int type, string content, bool withPrefix)
+        {
+            bool result = false;
+            try
+            {
+                WXUser me = ctxt.me;
+
+                WXMsg msg = new WXMsg();
+                msg.clientmsgid = DateTime.Now.Ticks.ToString();
+                msg.fromuser = me.UserName;
+                msg.isread = false;
+                msg.type = type;
+                msg.content = content;
+                msg.status = 0;
+                msg.time = DateTime.Now;
+                msg.tousers = user.UserName;
+
+                if (type == 3 || type == 47)
+                {
+                    // Keyed by the file name in content, so each file is uploaded once and its
+                    // returned id is reused for every later recipient.
+                    if (this.uploadedFileIds.ContainsKey(content))
+                    {
+                        msg.filehash = this.uploadedFileIds[content];
+                    }
+                    else
+                    {
+                        string path = Config.CachePath;
+                        if (!Directory.Exists(path))
+                            Directory.CreateDirectory(path);
+
+                        path = String.Concat(path, Config.FullSiteID, "\\FTP\\");
+                        if (!Directory.Exists(path))
+                            Directory.CreateDirectory(path);
+
+                        path = Path.Combine(path, content);
+                        // The file must already be in the site's FTP cache folder; otherwise
+                        // nothing is sent.
+                        if (!File.Exists(path))
+                        {
+                            Cursor.Current = Cursors.Default;
+                            return false;
+                        }
+
+                        FileInfo fi = new FileInfo(path);
+                        msg.subtype = 6;
+                        msg.filename = fi.Name;
+                        msg.filesize = fi.Length.ToString();
+
+                        JObject obj = (JObject)srv.UploadFile(path, msg.fromuser, msg.tousers);
+                        string hash = String.Empty;
+                        // A reply without a "msg" entry throws here, and the catch below logs it
+                        // and returns false.
+                        if (obj == null || String.IsNullOrEmpty(hash = obj["msg"].ToString()))
+                        {
+                            Cursor.Current = Cursors.Default;
+                            return false;
+                        }
+
+                        msg.filehash = hash;
+                        // Dictionary.Add throws on a duplicate key, so it is checked again before
+                        // adding.
+                        if (!this.uploadedFileIds.ContainsKey(content))
+                            this.uploadedFileIds.Add(content, hash);
+                    }
+                }
+
+                if (msg.type == 3 || msg.type == 47)
+                {
+                    user.SendFileMsg(msg, "");
+                }
+                else
+                {
+                    // The prefix goes only to ordinary contacts, never to chat rooms or official
+                    // accounts. For example, prefix "A" and content "hi" give "A:\nhi".
+                    if (withPrefix && !String.IsNullOrEmpty(user.MsgPrefix) && !user.IsChatRoom && !user.IsOfficial)
+                        msg.content = String.Concat(user.MsgPrefix, ":\n", content);
+                    else
+                        msg.content = content;
+
+                    user.SendMsg(msg, false);
+                }
+
+                user.LastMsgTime = DateTime.Now;
+                result = true;
+            }
+            catch (Exception ex)
+            {
+                LogHelper.writeLog(String.Concat("发送群消息出错: ", ex.ToString()));
+                result = false;
+            }
+            return result;
+        }
+
+        private void OnAddGroupMsgClick(object sender, EventArgs e)
+        {
+            // The list holds at most five recipients.
+            bool flag = this.groupListView.Items.Count >= 5;
+            if (flag)
+            {
+                return;
+            }
+
+            frmAddGroupMsg frm = new frmAddGroupMsg();
+            bool flag2 = frm.ShowDialog() == DialogResult.OK;
+            if (flag2)
+            {
+                ListViewItem item = new ListViewItem();
+                item.Text = frm.mUserName;
+                item.SubItems.Add(frm.mType == 1 ? "群组" : "联系人");
+                // Tag keeps the raw type, and 1 is shown as a group.
+                item.Tag = frm.mType;
+                this.groupListView.Items.Add(item);
+            }
+        }
+
+        private void OnRemoveMemberClick(object sender, EventArgs e)
+        {
+            bool flag = this.groupListView.SelectedItems.Count == 0;
+            if (flag)
+            {
+                return;
+            }
+
+            // Only the first selected item is removed.
+            ListViewItem item = this.groupListView.SelectedItems[0];
+            item.Remove();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
