@@ -9,10 +9,7 @@ using CefSharp.WinForms;
 using System.Web.Security;
 using Newtonsoft.Json.Linq;
  
-using WeChat.UI;
 using System.Web;
-using WeChat.Entity;
-using WeChat.DAL;
 namespace WeChat.Code
 {
     /// <summary>

@@ -17,18 +17,12 @@ namespace WeChat.Code
 {
     public partial class Config
     {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetHandle() => AccountGateway.DataAccess.sT4LxjRY7r();
-
         /// <summary>
         /// Monitor.Exit throws SynchronizationLockException if the calling thread does not hold the
         /// lock on b.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ReleaseMonitor(object b) => Monitor.Exit(b);
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InvokeDeferred() => QSSY7TrBdhC();
 
         /// <summary>
         /// File.Exists returns false rather than throwing for a null, empty or inaccessible path.
@@ -60,9 +54,6 @@ namespace WeChat.Code
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void DisposeObject(object b) => ((IDisposable)b).Dispose();
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RunPendingWork() => wvFY7Wuy5wE();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void WriteConfigPair(object b, object c) =>

@@ -24,9 +24,9 @@ namespace WeChat.Code {
             bool flag = mc.Count > 0;
             string _value = "";
             if (flag) {
-                // Only the first match is used, with the tag text removed literally, and no match
-                // returns an empty string.
-                _value = mc[0].Value.Replace("<" + TagName + ">", "").Replace("</" + TagName + ">", "").Replace("<" + TagName + "><![CDATA[", "").Replace("<" + TagName + "><![CDATA[]]>", "").Replace("]]></" + TagName + ">", "");
+                // Only the first match is used, with the tag text removed literally (the CDATA
+                // wrappers first), and no match returns an empty string.
+                _value = mc[0].Value.Replace("<" + TagName + "><![CDATA[]]>", "").Replace("<" + TagName + "><![CDATA[", "").Replace("]]></" + TagName + ">", "").Replace("<" + TagName + ">", "").Replace("</" + TagName + ">", "");
             }
             return _value;
         }
@@ -44,7 +44,7 @@ namespace WeChat.Code {
             // title is used as an attribute name, and attrib as text in the same tag.
             string pattern = string.Format("<title[^>]*{0}=[^>]*{1}[^>]*>(.*)[.]*(?=</title>)", title, attrib);
             Match m = Regex.Match(str, pattern, RegexOptions.IgnoreCase);
-            string value = m.Groups["2"].Value;
+            string value = m.Groups[1].Value;
             return value;
         }
     }

@@ -18,9 +18,9 @@ namespace HistoryBuffer {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Record(KQ30tWSxCViPWRwI2H.DrawOperation operation, System.Drawing.Color color, object tag) {
 			FiAAyiTovr7Eaujc69.HistoryEntry entry = new FiAAyiTovr7Eaujc69.HistoryEntry(operation, color, tag);
-			// Checked before Add, so the list grows to MaxEntries + 1 (1001) entries, then drops
+			// Checked before Add, so the list keeps at most MaxEntries (1000) entries, dropping
 			// the oldest, at index 0, for each new one.
-			if (GetCount(Entries()) > MaxEntries) {
+			if (GetCount(Entries()) >= MaxEntries) {
 				RemoveAtIndex(Entries(), 0);
 			}
 			Entries().Add(entry);

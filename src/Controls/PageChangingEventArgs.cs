@@ -1,0 +1,11 @@
+using System;
+
+namespace WeChat.Controls
+{
+    /// <summary>
+    /// 页码变更参数
+    /// </summary>
+    public class PageChangingEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace KQ30tWSxCViPWRwI2H
+{
+    /// <summary>
+    /// The kind of mark one undo step of the screenshot editor holds.
+    /// </summary>
+    public enum DrawOperation
+    {
+        Rectangle,
+        Ellipse,
+        Arrow,
+        Text,
+        Line
+    }
+}
