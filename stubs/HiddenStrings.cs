@@ -1,7 +1,8 @@
 /*
  * Stand-in for the obfuscator's hidden-string tables and start-up calls. The program reads its own
  * texts, keys and resource names from encrypted tables that are not decoded here: every id answers
- * string.Empty, and the warm-up calls, which have no visible effect, do nothing.
+ * string.Empty, and the warm-up calls, which have no visible effect, do nothing. The
+ * metadata-token helper resolves a token in this program's own module.
  */
 namespace StringResources
 {
@@ -49,6 +50,71 @@ namespace ContextMenus
     {
         internal static void LrtddP8UHcpxMKVNkm2b(object o)
         {
+        }
+    }
+}
+
+namespace HostProvider
+{
+    internal static class DefaultCacheProvider
+    {
+        internal static string GetMessageSource() => string.Empty;
+
+        internal static string GetRuntimeState() => string.Empty;
+    }
+}
+
+namespace Localization
+{
+    internal static class ResourceStrings
+    {
+        internal static string CachedItemsText() => string.Empty;
+
+        internal static string Text046() => string.Empty;
+
+        internal static string Text067() => string.Empty;
+
+        internal static string Text072() => string.Empty;
+
+        internal static string Text078() => string.Empty;
+
+        internal static string Text089() => string.Empty;
+
+        internal static string Text119() => string.Empty;
+    }
+}
+
+namespace WeChat.Forms
+{
+    public partial class frmMain
+    {
+        internal static string ReadStoredSettingOne() => string.Empty;
+
+        internal static string ReadStoredSettingTwo() => string.Empty;
+
+        internal static string ReadStoredSettingThree() => string.Empty;
+
+        internal static string ReadStoredSettingFour() => string.Empty;
+
+        internal static string ReadStoredSettingFive() => string.Empty;
+
+        internal static string ReadStoredSettingSix() => string.Empty;
+
+        internal static string ReadStoredSettingSeven() => string.Empty;
+
+        internal static string ReadStoredSettingEight() => string.Empty;
+
+        internal static string ReadSettingFourteen() => string.Empty;
+    }
+}
+
+namespace Metadata
+{
+    internal static class TokenResolver
+    {
+        internal static global::System.RuntimeTypeHandle GetTypeHandle(int token)
+        {
+            return typeof(TokenResolver).Module.ResolveType(token).TypeHandle;
         }
     }
 }

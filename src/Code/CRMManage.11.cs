@@ -4,8 +4,8 @@
  * empty list, resolve the database file through GetFile and take the shared database lock. Then
  * they open one connection, bind one reusable parameter set, run one statement per item inside a
  * single transaction and commit once. Profiles are matched on uid and then inserted or updated,
- * while habit rows are always inserted. Any exception is logged, nothing from that batch is kept,
- * the method returns false, and ExitDbLock runs in a finally block.
+ * while habit rows are inserted or replaced by id. Any exception is logged, nothing from that
+ * batch is kept, the method returns false, and ExitDbLock runs in a finally block.
  */
 using System;
 
@@ -555,17 +555,15 @@ namespace WeChat.Code
                                 pr_ticks.Value = DBNull.Value;
                                 pr_delflag.Value = DBNull.Value;
 
-                                // Each item becomes one plain INSERT. There is no lookup by uid or
-                                // id, so no existing row is ever updated here, and a list that
-                                // holds the same item twice sends two inserts. If the table
-                                // rejects any one of them, the exception aborts and rolls back the
-                                // whole batch.
+                                // Each item becomes one INSERT OR REPLACE keyed on id, so an order
+                                // the server sends again (after an edit) replaces the stored row;
+                                // a list that holds the same item twice leaves the later one.
                                 foreach (ConsumeItem item in list)
                                 {
                                     // The column list and the VALUES list must keep the same order
                                     // and count, 23 each, so that each value lands in its matching
                                     // column.
-                                    command.CommandText = "INSERT INTO t_consume"
+                                    command.CommandText = "INSERT OR REPLACE INTO t_consume"
                                     + "(id,pid,uid,standard,habit,hzpppqx,zjgmhzp,hfpppqx,zjgmhfp,cyppqx,zjgmyf,spppqx,zjgmsp,zhfx,custom1,custom2,custom3,"
                                     + "createtime,creator,lasteditor,lastedittime,ticks,delflag) VALUES "
                                     + "(@id,@pid,@uid,@standard,@habit,@hzpppqx,@zjgmhzp,@hfpppqx,@zjgmhfp,@cyppqx,@zjgmyf,@spppqx,@zjgmsp,@zhfx,@custom1,@custom2,@custom3,"

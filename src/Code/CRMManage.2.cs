@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using WeChat.Models;
-using WeChat.PartialForm;
 
 namespace WeChat.Code
 {

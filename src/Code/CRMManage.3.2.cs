@@ -6,7 +6,6 @@ using System.Security.Cryptography;
 using System.Web;
 using WeChat.Controls;
 using WeChat.Models;
-using WeChat.SQL;
 
 namespace WeChat.Code
 {
@@ -29,7 +28,7 @@ namespace WeChat.Code
 
             try
             {
-                SQLiteHelper.RegSQLite();
+                EnterDatabaseLock();
                 string msg = string.Empty;
                 using (SQLiteConnection conn = new SQLiteConnection(conStr))
                 {
@@ -42,33 +41,33 @@ namespace WeChat.Code
                             // These parameters stay on the command when CommandText changes, so
                             // the count query and the statement chosen after it both run with the
                             // values bound here.
-                            cmd.Parameters.Add("", DbType.Int32).Value = bii.ItemCode;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.CreateUser;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.LinkMan;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.RadioPicUrl;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ComeChannel;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.KeyMan;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ClientCompany;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ClientLevel;
-                            cmd.Parameters.Add("", DbType.Int32).Value = bii.ClientManager;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ClientPhone;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ClientFullName;
-                            cmd.Parameters.Add("", DbType.DateTime).Value = bii.ExpirationDate;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ClickURL;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.DistributorNickname;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ClientName;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ClientAddress;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ClientEmail;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.ClientQQ;
-                            cmd.Parameters.Add("", DbType.Int32).Value = bii.Radio;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.WxNo;
-                            cmd.Parameters.Add("", DbType.DateTime).Value = bii.CreateTime;
-                            cmd.Parameters.Add("", DbType.Int32).Value = bii.Creator;
-                            cmd.Parameters.Add("", DbType.Int32).Value = bii.LastEditor;
-                            cmd.Parameters.Add("", DbType.DateTime).Value = bii.LastEditTime;
-                            cmd.Parameters.Add("", DbType.Int64).Value = bii.Ticks;
-                            cmd.Parameters.Add("", DbType.Int32).Value = bii.DelFlag;
-                            cmd.Parameters.Add("", DbType.String).Value = bii.Remark;
+                            cmd.Parameters.Add("", DbType.Int32).Value = bii.id;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.uid;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.remarkname;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.nickname;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.wxnum;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.wxowner;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.owneruin;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.age;
+                            cmd.Parameters.Add("", DbType.Int32).Value = bii.sex;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.married;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.address;
+                            cmd.Parameters.Add("", DbType.DateTime).Value = bii.birthday;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.job;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.education;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.income;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.mobile;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.qq;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.tags;
+                            cmd.Parameters.Add("", DbType.Int32).Value = bii.category;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.remark;
+                            cmd.Parameters.Add("", DbType.DateTime).Value = bii.createtime;
+                            cmd.Parameters.Add("", DbType.Int32).Value = bii.creator;
+                            cmd.Parameters.Add("", DbType.Int32).Value = bii.lasteditor;
+                            cmd.Parameters.Add("", DbType.DateTime).Value = bii.lastedittime;
+                            cmd.Parameters.Add("", DbType.Int64).Value = bii.ticks;
+                            cmd.Parameters.Add("", DbType.Int32).Value = bii.delflag;
+                            cmd.Parameters.Add("", DbType.String).Value = bii.remark;
 
                             cmd.CommandText = "";
                             // Convert.ToInt32 turns a null scalar into 0, so an empty result takes
@@ -99,13 +98,13 @@ namespace WeChat.Code
                 result = false;
                 // The exception is logged and swallowed, so callers see only false and must check
                 // the return value.
-                Common.WxLogTxt(string.Format("basicInfo插入数据{0}", ex.ToString()));
+                LogHelper.Log(string.Format("basicInfo插入数据{0}", ex.ToString()));
             }
             finally
             {
-                // Runs in finally so every call that reached RegSQLite also unregisters, even on
+                // Runs in finally so every call that took the lock also releases it, even on
                 // failure; the early null return above skips both.
-                SQLiteHelper.UnRegSQLite();
+                ExitDatabaseLock();
             }
             return result;
         }
@@ -125,7 +124,7 @@ namespace WeChat.Code
 
             try
             {
-                SQLiteHelper.RegSQLite();
+                EnterDatabaseLock();
                 string msg = string.Empty;
                 using (SQLiteConnection conn = new SQLiteConnection(conStr))
                 {
@@ -135,29 +134,29 @@ namespace WeChat.Code
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn))
                         {
-                            cmd.Parameters.Add("", DbType.Int32).Value = ci.ItemCode;
-                            cmd.Parameters.Add("", DbType.Int32).Value = ci.ValidData;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.ConsumeSource;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.ConsumeType;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.KeyWord;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.RadioPhotoUrl;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.RemarkUrl;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.ClientInfoUrl;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.OrderNo;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.ClickURL;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.Description;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.BalancePrice;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.OrderInfoUrl;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.Zhfx;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.Custom1;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.Custom2;
-                            cmd.Parameters.Add("", DbType.String).Value = ci.Custom3;
-                            cmd.Parameters.Add("", DbType.DateTime).Value = ci.CreateTime;
-                            cmd.Parameters.Add("", DbType.Int32).Value = ci.Creator;
-                            cmd.Parameters.Add("", DbType.Int32).Value = ci.LastEditor;
-                            cmd.Parameters.Add("", DbType.DateTime).Value = ci.LastEditTime;
-                            cmd.Parameters.Add("", DbType.Int64).Value = ci.Ticks;
-                            cmd.Parameters.Add("", DbType.Int32).Value = ci.DelFlag;
+                            cmd.Parameters.Add("", DbType.Int32).Value = ci.id;
+                            cmd.Parameters.Add("", DbType.Int32).Value = ci.pid;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.uid;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.standard;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.habit;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.hzpppqx;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.zjgmhzp;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.hfpppqx;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.zjgmhfp;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.cyppqx;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.zjgmyf;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.spppqx;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.zjgmsp;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.zhfx;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.custom1;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.custom2;
+                            cmd.Parameters.Add("", DbType.String).Value = ci.custom3;
+                            cmd.Parameters.Add("", DbType.DateTime).Value = ci.createtime;
+                            cmd.Parameters.Add("", DbType.Int32).Value = ci.creator;
+                            cmd.Parameters.Add("", DbType.Int32).Value = ci.lasteditor;
+                            cmd.Parameters.Add("", DbType.DateTime).Value = ci.lastedittime;
+                            cmd.Parameters.Add("", DbType.Int64).Value = ci.ticks;
+                            cmd.Parameters.Add("", DbType.Int32).Value = ci.delflag;
 
                             msg = "";
                             cmd.CommandText = msg;
@@ -172,11 +171,11 @@ namespace WeChat.Code
             {
                 result = false;
                 // The full exception text goes to the log; the return value carries no detail.
-                Common.WxLogTxt(string.Format("ConsumeInfo插入数据{0}", ex.ToString()));
+                LogHelper.Log(string.Format("ConsumeInfo插入数据{0}", ex.ToString()));
             }
             finally
             {
-                SQLiteHelper.UnRegSQLite();
+                ExitDatabaseLock();
             }
             return result;
         }

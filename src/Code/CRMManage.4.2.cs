@@ -25,8 +25,8 @@ namespace WeChat.Code
             // committed.
             bool bolRlt = false;
             String strDbPath = Config.getDBPath(true);
-            // A null path returns false before the try block, so nothing is logged and CallGC is
-            // skipped on this path.
+            // A null path returns false before the try block, so nothing is logged and GC.Collect
+            // is skipped on this path.
             if (strDbPath == null)
                 return bolRlt;
 
@@ -35,8 +35,9 @@ namespace WeChat.Code
             // bool.
             try
             {
-                // This runs before each insert, ahead of opening the connection.
-                SQLiteHelper.CreateDB();
+                // This runs before each insert, ahead of opening the connection: GetFile creates
+                // the database file with its tables when it is missing.
+                GetFile(true);
                 string strSQL = string.Empty;
                 using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + strDbPath))
                 {
@@ -49,21 +50,21 @@ namespace WeChat.Code
                         {
                             // Id is written as supplied, not generated here. If a table constraint
                             // rejects a repeated Id, the insert throws and the call returns false.
-                            cmd.Parameters.Add("@Id", DbType.Int32).Value = fci.Id;
-                            cmd.Parameters.Add("@Pid", DbType.Int32).Value = fci.Pid;
-                            cmd.Parameters.Add("@Uid", DbType.String).Value = fci.Uid;
-                            cmd.Parameters.Add("@Pyqxh", DbType.String).Value = fci.Pyqxh;
-                            cmd.Parameters.Add("@Pyqhysj", DbType.String).Value = fci.Pyqhysj;
-                            cmd.Parameters.Add("@Grhxfx", DbType.String).Value = fci.Grhxfx;
-                            cmd.Parameters.Add("@Custom1", DbType.String).Value = fci.Custom1;
-                            cmd.Parameters.Add("@Custom2", DbType.String).Value = fci.Custom2;
-                            cmd.Parameters.Add("@Custom3", DbType.String).Value = fci.Custom3;
-                            cmd.Parameters.Add("@CreateTime", DbType.DateTime).Value = fci.CreateTime;
-                            cmd.Parameters.Add("@Creator", DbType.Int32).Value = fci.Creator;
-                            cmd.Parameters.Add("@LastEditor", DbType.Int32).Value = fci.LastEditor;
-                            cmd.Parameters.Add("@LastEditTime", DbType.DateTime).Value = fci.LastEditTime;
-                            cmd.Parameters.Add("@Ticks", DbType.Int64).Value = fci.Ticks;
-                            cmd.Parameters.Add("@DelFlag", DbType.Int32).Value = fci.DelFlag;
+                            cmd.Parameters.Add("@Id", DbType.Int32).Value = fci.id;
+                            cmd.Parameters.Add("@Pid", DbType.Int32).Value = fci.pid;
+                            cmd.Parameters.Add("@Uid", DbType.String).Value = fci.uid;
+                            cmd.Parameters.Add("@Pyqxh", DbType.String).Value = fci.pyqxh;
+                            cmd.Parameters.Add("@Pyqhysj", DbType.String).Value = fci.pyqhysj;
+                            cmd.Parameters.Add("@Grhxfx", DbType.String).Value = fci.grhxfx;
+                            cmd.Parameters.Add("@Custom1", DbType.String).Value = fci.custom1;
+                            cmd.Parameters.Add("@Custom2", DbType.String).Value = fci.custom2;
+                            cmd.Parameters.Add("@Custom3", DbType.String).Value = fci.custom3;
+                            cmd.Parameters.Add("@CreateTime", DbType.DateTime).Value = fci.createtime;
+                            cmd.Parameters.Add("@Creator", DbType.Int32).Value = fci.creator;
+                            cmd.Parameters.Add("@LastEditor", DbType.Int32).Value = fci.lasteditor;
+                            cmd.Parameters.Add("@LastEditTime", DbType.DateTime).Value = fci.lastedittime;
+                            cmd.Parameters.Add("@Ticks", DbType.Int64).Value = fci.ticks;
+                            cmd.Parameters.Add("@DelFlag", DbType.Int32).Value = fci.delflag;
                             // The column list and VALUES list must stay in the same order and
                             // count as the parameters added above. An unbound name fails at
                             // execute time.
@@ -84,13 +85,13 @@ namespace WeChat.Code
             catch (Exception e)
             {
                 bolRlt = false;
-                MessageHelper.WriteLogToFile("创建朋友圈素材出错:" + e.ToString());
+                LogHelper.Log("创建朋友圈素材出错:" + e.ToString());
             }
             finally
             {
                 // This runs after every attempt that got past the path check, whether the insert
                 // succeeded or failed.
-                DbHelper.CallGC();
+                GC.Collect();
             }
             return bolRlt;
         }
@@ -114,7 +115,7 @@ namespace WeChat.Code
 
             try
             {
-                SQLiteHelper.CreateDB();
+                GetFile(true);
                 string strSQL = string.Empty;
 
                 using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + strDbPath))
@@ -124,20 +125,20 @@ namespace WeChat.Code
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn))
                         {
-                            cmd.Parameters.Add("@Id", DbType.Int32).Value = di.Id;
-                            cmd.Parameters.Add("@Pid", DbType.Int32).Value = di.Pid;
-                            cmd.Parameters.Add("@Uid", DbType.String).Value = di.Uid;
-                            cmd.Parameters.Add("@Xjdxq", DbType.String).Value = di.Xjdxq;
-                            cmd.Parameters.Add("@Qzxq", DbType.String).Value = di.Qzxq;
-                            cmd.Parameters.Add("@Custom1", DbType.String).Value = di.Custom1;
-                            cmd.Parameters.Add("@Custom2", DbType.String).Value = di.Custom2;
-                            cmd.Parameters.Add("@Custom3", DbType.String).Value = di.Custom3;
-                            cmd.Parameters.Add("@CreateTime", DbType.DateTime).Value = di.CreateTime;
-                            cmd.Parameters.Add("@Creator", DbType.Int32).Value = di.Creator;
-                            cmd.Parameters.Add("@LastEditor", DbType.Int32).Value = di.LastEditor;
-                            cmd.Parameters.Add("@LastEditTime", DbType.DateTime).Value = di.LastEditTime;
-                            cmd.Parameters.Add("@Ticks", DbType.Int64).Value = di.Ticks;
-                            cmd.Parameters.Add("@DelFlag", DbType.Int32).Value = di.DelFlag;
+                            cmd.Parameters.Add("@Id", DbType.Int32).Value = di.id;
+                            cmd.Parameters.Add("@Pid", DbType.Int32).Value = di.pid;
+                            cmd.Parameters.Add("@Uid", DbType.String).Value = di.uid;
+                            cmd.Parameters.Add("@Xjdxq", DbType.String).Value = di.xjdxq;
+                            cmd.Parameters.Add("@Qzxq", DbType.String).Value = di.qzxq;
+                            cmd.Parameters.Add("@Custom1", DbType.String).Value = di.custom1;
+                            cmd.Parameters.Add("@Custom2", DbType.String).Value = di.custom2;
+                            cmd.Parameters.Add("@Custom3", DbType.String).Value = di.custom3;
+                            cmd.Parameters.Add("@CreateTime", DbType.DateTime).Value = di.createtime;
+                            cmd.Parameters.Add("@Creator", DbType.Int32).Value = di.creator;
+                            cmd.Parameters.Add("@LastEditor", DbType.Int32).Value = di.lasteditor;
+                            cmd.Parameters.Add("@LastEditTime", DbType.DateTime).Value = di.lastedittime;
+                            cmd.Parameters.Add("@Ticks", DbType.Int64).Value = di.ticks;
+                            cmd.Parameters.Add("@DelFlag", DbType.Int32).Value = di.delflag;
                             {
                                 // The fourteen columns must match the fourteen parameters bound
                                 // above, name for name.
@@ -156,11 +157,11 @@ namespace WeChat.Code
             catch (Exception e)
             {
                 bolRlt = false;
-                MessageHelper.WriteLogToFile("创建采购需求出错:" + e.ToString());
+                LogHelper.Log("创建采购需求出错:" + e.ToString());
             }
             finally
             {
-                DbHelper.CallGC();
+                GC.Collect();
             }
             return bolRlt;
         }
@@ -186,7 +187,7 @@ namespace WeChat.Code
 
             try
             {
-                SQLiteHelper.CreateDB();
+                GetFile(true);
                 string strSQL = string.Empty;
                 using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + strDbPath))
                 {
@@ -195,13 +196,13 @@ namespace WeChat.Code
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn))
                         {
-                            cmd.Parameters.Add("@Id", DbType.Int32).Value = ti.Id;
-                            cmd.Parameters.Add("@Name", DbType.String).Value = ti.Name;
-                            cmd.Parameters.Add("@DelFlag", DbType.String).Value = ti.DelFlag;
-                            cmd.Parameters.Add("@GroupId", DbType.Int32).Value = ti.GroupId;
-                            cmd.Parameters.Add("@Other", DbType.Int32).Value = ti.Other;
-                            cmd.Parameters.Add("@Creator", DbType.Int32).Value = ti.Creator;
-                            cmd.Parameters.Add("@Ticks", DbType.Int64).Value = ti.Ticks;
+                            cmd.Parameters.Add("@Id", DbType.Int32).Value = ti.id;
+                            cmd.Parameters.Add("@Name", DbType.String).Value = ti.name;
+                            cmd.Parameters.Add("@DelFlag", DbType.String).Value = ti.delflag;
+                            cmd.Parameters.Add("@GroupId", DbType.Int32).Value = ti.groupid;
+                            cmd.Parameters.Add("@Other", DbType.Int32).Value = ti.other;
+                            cmd.Parameters.Add("@Creator", DbType.Int32).Value = ti.creator;
+                            cmd.Parameters.Add("@Ticks", DbType.Int64).Value = ti.ticks;
                             {
                                 // GroupId is stored as given. Nothing here checks that a matching
                                 // tag group row exists.
@@ -220,11 +221,11 @@ namespace WeChat.Code
             {
                 // bolRlt needs no reset here, because it is set to true only after Commit, which
                 // an exception would have skipped.
-                MessageHelper.WriteLogToFile("创建标签出错:" + e.ToString());
+                LogHelper.Log("创建标签出错:" + e.ToString());
             }
             finally
             {
-                DbHelper.CallGC();
+                GC.Collect();
             }
             return bolRlt;
         }
@@ -246,7 +247,7 @@ namespace WeChat.Code
 
             try
             {
-                SQLiteHelper.CreateDB();
+                GetFile(true);
                 string strSQL = string.Empty;
                 using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + strDbPath))
                 {
@@ -255,11 +256,11 @@ namespace WeChat.Code
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn))
                         {
-                            cmd.Parameters.Add("@Id", DbType.Int32).Value = tgi.Id;
-                            cmd.Parameters.Add("@Name", DbType.String).Value = tgi.Name;
-                            cmd.Parameters.Add("@DelFlag", DbType.String).Value = tgi.DelFlag;
-                            cmd.Parameters.Add("@Creator", DbType.Int32).Value = tgi.Creator;
-                            cmd.Parameters.Add("@Ticks", DbType.Int64).Value = tgi.Ticks;
+                            cmd.Parameters.Add("@Id", DbType.Int32).Value = tgi.id;
+                            cmd.Parameters.Add("@Name", DbType.String).Value = tgi.name;
+                            cmd.Parameters.Add("@DelFlag", DbType.String).Value = tgi.delflag;
+                            cmd.Parameters.Add("@Creator", DbType.Int32).Value = tgi.creator;
+                            cmd.Parameters.Add("@Ticks", DbType.Int64).Value = tgi.ticks;
                             {
                                 strSQL = @"INSERT INTO dbTagGroup(Id,Name,DelFlag,Creator,Ticks)
                                     VALUES (@Id,@Name,@DelFlag,@Creator,@Ticks) ";
@@ -276,11 +277,11 @@ namespace WeChat.Code
             {
                 // The failure is only written to the log file. The caller gets false and no
                 // exception.
-                MessageHelper.WriteLogToFile("创建标签分类出错:" + e.ToString());
+                LogHelper.Log("创建标签分类出错:" + e.ToString());
             }
             finally
             {
-                DbHelper.CallGC();
+                GC.Collect();
             }
 
             return bolRlt;

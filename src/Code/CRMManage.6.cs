@@ -33,7 +33,7 @@ namespace WeChat.Code
 
             // A null connection string also returns false without logging, unlike failures inside
             // the try block, which are logged.
-            string ConnectionString = DbHelper.ConnectionString;
+            string ConnectionString = SetConStr(true);
 
             if (ConnectionString == null)
             {
@@ -342,7 +342,7 @@ namespace WeChat.Code
 
                 // The log entry is prefixed with the method name and holds the full exception
                 // text, stack trace included, which is the only record of why the update failed.
-                MyLog4Net.Error(@"UpdateBasicInfoColumns " + ex.ToString());
+                LogHelper.Log(@"UpdateBasicInfoColumns " + ex.ToString());
             }
 
             // The single return point reports true only for the path that reached the commit.

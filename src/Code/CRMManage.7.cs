@@ -2,8 +2,8 @@
  * Applies a partial update to one row of cr_consumeitem_tbl, selected by id, from a Hashtable of
  * column values. Each recognized key adds one SET assignment and one typed parameter, so only
  * supplied columns change. The statement runs on its own connection inside a transaction that is
- * committed only after it executes. Any exception is logged through SoftLic.xiewenjian and turns
- * into a false return, while SoftLic.gb and SoftLic.ge bracket the database work.
+ * committed only after it executes. Any exception is logged through LogHelper.Log and turns into
+ * a false return, while EnterDatabaseLock and ExitDatabaseLock bracket the database work.
  */
 using System;
 using System.Collections;
@@ -16,13 +16,13 @@ namespace WeChat.Code
     {
         /// <summary>
         /// Returns true only once the transaction has committed. A null connection string, a null
-        /// table or an empty table returns false at once, without opening a connection, calling
-        /// SoftLic.gb or SoftLic.ge, or logging anything.
+        /// table or an empty table returns false at once, without opening a connection, taking the
+        /// database lock, or logging anything.
         /// </summary>
         public static bool UpdateConsumeItemColumns(int id, Hashtable ht)
         {
             bool result = false;
-            string connectionString = SoftLic.GetDBConStr();
+            string connectionString = SetConStr(true);
             if ((connectionString == null) || (ht == null))
             {
                 return result;
@@ -33,14 +33,14 @@ namespace WeChat.Code
             }
             try
             {
-                SoftLic.gb();
+                EnterDatabaseLock();
                 // The SET clause grows by appending "column = @param," pieces. Their order follows
                 // the fixed order of the checks below, not the Hashtable's enumeration order.
                 string str2 = "update cr_consumeitem_tbl set ";
                 SQLiteConnection cnn = new SQLiteConnection(connectionString);
                 try
                 {
-                    SoftLic.ComOpenCnn(cnn);
+                    cnn.Open();
                     SQLiteTransaction tran = cnn.BeginTransaction();
                     try
                     {
@@ -200,14 +200,13 @@ namespace WeChat.Code
                 // value or executing the statement all end here. The message logged combines the
                 // method name with the full exception text.
                 result = false;
-                SoftLic.xiewenjian("UpdateConsumeItemColumns:Exception " + ex.ToString());
+                LogHelper.Log("UpdateConsumeItemColumns:Exception " + ex.ToString());
             }
             finally
             {
                 // Runs on both the success and the failure path once the try has been entered, so
-                // every call that passed the early checks ends with SoftLic.ge after its
-                // SoftLic.gb.
-                SoftLic.ge();
+                // every call that passed the early checks releases the lock it took.
+                ExitDatabaseLock();
             }
             return result;
         }

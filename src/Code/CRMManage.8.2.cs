@@ -5,7 +5,6 @@ using System.Collections;
 using System.Windows.Forms;
 
 using WeChat;
-using WeChat.Main;
 
 namespace WeChat.Code
 {
@@ -20,7 +19,7 @@ namespace WeChat.Code
         {
             bool result = false;
 
-            string strConn = Public.GetDBPath(true);
+            string strConn = SetConStr(true);
 
             // Without a database path, nothing is opened and the call reports failure.
             if (strConn == null)

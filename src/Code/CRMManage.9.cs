@@ -2,9 +2,9 @@
  * Writes partial edits to one row of the demanditem or demandtag table in the SQLite database
  * whose connection string getPath returns. Each method checks which known keys its Hashtable
  * holds, appends one SET clause and one typed parameter per key present, then adds a WHERE on the
- * row id and runs the single UPDATE inside a transaction. Values pass through CommUnit converters
+ * row id and runs the single UPDATE inside a transaction. Values pass through the Read* converters
  * before binding. ClearLog is called before the work and again in finally, and any exception is
- * written through CommUnit.WriteToFile and turns the result into false.
+ * written through LogHelper.Log and turns the result into false.
  */
 using System;
 using System.Collections;
@@ -86,14 +86,14 @@ namespace WeChat.Code
                             {
                                 sql += " title=@title,";
 
-                                cmd.Parameters.Add("@title", DbType.String).Value = CommUnit.ConvertObjectToString(ht["title"]);
+                                cmd.Parameters.Add("@title", DbType.String).Value = ReadString(ht["title"]);
                             }
 
                             if (contents)//内容
                             {
                                 sql += " contents=@contents,";
 
-                                cmd.Parameters.Add("@contents", DbType.String).Value = CommUnit.ConvertObjectToString(ht["contents"]);
+                                cmd.Parameters.Add("@contents", DbType.String).Value = ReadString(ht["contents"]);
 
                             }
 
@@ -101,7 +101,7 @@ namespace WeChat.Code
                             {
                                 sql += " depart=@depart,";
 
-                                cmd.Parameters.Add("@depart", DbType.String).Value = CommUnit.ConvertObjectToString(ht["depart"]);
+                                cmd.Parameters.Add("@depart", DbType.String).Value = ReadString(ht["depart"]);
 
                             }
 
@@ -109,7 +109,7 @@ namespace WeChat.Code
                             {
                                 sql += " type=@type,";
 
-                                cmd.Parameters.Add("@type", DbType.String).Value = CommUnit.ConvertObjectToString(ht["type"]);
+                                cmd.Parameters.Add("@type", DbType.String).Value = ReadString(ht["type"]);
 
                             }
 
@@ -117,7 +117,7 @@ namespace WeChat.Code
                             {
                                 sql += " charger=@charger,";
 
-                                cmd.Parameters.Add("@charger", DbType.String).Value = CommUnit.ConvertObjectToString(ht["charger"]);
+                                cmd.Parameters.Add("@charger", DbType.String).Value = ReadString(ht["charger"]);
 
                             }
 
@@ -127,7 +127,7 @@ namespace WeChat.Code
 
                                 // dttype and modifier are bound as Int32 after ConvertStringToInt,
                                 // while the text fields go through ConvertObjectToString.
-                                cmd.Parameters.Add("@dttype", DbType.Int32).Value = CommUnit.ConvertStringToInt(ht["dttype"]);
+                                cmd.Parameters.Add("@dttype", DbType.Int32).Value = ReadInt32(ht["dttype"]);
 
                             }
 
@@ -135,7 +135,7 @@ namespace WeChat.Code
                             {
                                 sql += " startime=@startime,";
 
-                                cmd.Parameters.Add("@startime", DbType.DateTime).Value = CommUnit.ConvertObjectToDt(ht["startime"]);
+                                cmd.Parameters.Add("@startime", DbType.DateTime).Value = ReadDateTime(ht["startime"]);
 
                             }
 
@@ -143,7 +143,7 @@ namespace WeChat.Code
                             {
                                 sql += " modifier=@modifier,";
 
-                                cmd.Parameters.Add("@modifier", DbType.Int32).Value = CommUnit.ConvertStringToInt(ht["modifier"]);
+                                cmd.Parameters.Add("@modifier", DbType.Int32).Value = ReadInt32(ht["modifier"]);
 
                             }
 
@@ -152,7 +152,7 @@ namespace WeChat.Code
                                 sql += " modifiertime=@modifiertime,";
                                 // modifiertime is stored as the Int64 that GetTimeStamp returns
                                 // for the supplied value, not as a DateTime like startime.
-                                cmd.Parameters.Add("@modifiertime", DbType.Int64).Value = CommUnit.GetTimeStamp(ht["modifiertime"]);
+                                cmd.Parameters.Add("@modifiertime", DbType.Int64).Value = ReadInt64(ht["modifiertime"]);
                             }
 
                             // Example: with only title and modifier present the text is "update
@@ -184,7 +184,7 @@ namespace WeChat.Code
                 b = false;
                 // The log line carries a fixed prefix plus the full exception text, including its
                 // stack trace.
-                CommUnit.WriteToFile("扩展修改需求条目 " + e.ToString());
+                LogHelper.Log("扩展修改需求条目 " + e.ToString());
             }
             finally
             {
@@ -231,7 +231,7 @@ namespace WeChat.Code
                             if (tagname)
                             {
                                 sql += " tagname=@tagname,";
-                                cmd.Parameters.Add("@tagname", DbType.String).Value = CommUnit.ConvertObjectToString(ht["tagname"]);
+                                cmd.Parameters.Add("@tagname", DbType.String).Value = ReadString(ht["tagname"]);
                             }
 
                             if (sort)
@@ -239,20 +239,20 @@ namespace WeChat.Code
                                 sql += " sort=@sort,";
                                 // sort is bound as an Int32 after ConvertStringToInt, like
                                 // modifier below.
-                                cmd.Parameters.Add("@sort", DbType.Int32).Value = CommUnit.ConvertStringToInt(ht["sort"]);
+                                cmd.Parameters.Add("@sort", DbType.Int32).Value = ReadInt32(ht["sort"]);
                             }
 
                             if (modifier)
                             {
                                 sql += " modifier=@modifier,";
-                                cmd.Parameters.Add("@modifier", DbType.Int32).Value = CommUnit.ConvertStringToInt(ht["modifier"]);
+                                cmd.Parameters.Add("@modifier", DbType.Int32).Value = ReadInt32(ht["modifier"]);
 
                             }
                             //修改时间
                             if (modifiertime)
                             {
                                 sql += " modifiertime=@modifiertime,";
-                                cmd.Parameters.Add("@modifiertime", DbType.Int64).Value = CommUnit.GetTimeStamp(ht["modifiertime"]);
+                                cmd.Parameters.Add("@modifiertime", DbType.Int64).Value = ReadInt64(ht["modifiertime"]);
                             }
 
                             // Example: with tagname and sort present the text becomes "update
@@ -281,7 +281,7 @@ namespace WeChat.Code
                 b = false;
                 // Uses its own prefix, distinct from the demand-item method's, so the two failures
                 // can be told apart in the log file.
-                CommUnit.WriteToFile("扩展修改标签条目 " + e.ToString());
+                LogHelper.Log("扩展修改标签条目 " + e.ToString());
             }
             finally
             {

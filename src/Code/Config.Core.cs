@@ -164,6 +164,43 @@ namespace WeChat.Code
         }
 
         /// <summary>
+        /// New-message alert: balloon tip, sound (MsgNoticeSoundFile, beside the program), and
+        /// bringing the main window forward.
+        /// </summary>
+        public static bool MsgNoticeTip
+        {
+            get { return ReadFlag("MsgNoticeTip", true); }
+            set { WriteFlag("MsgNoticeTip", value); }
+        }
+
+        public static bool MsgNoticeSound
+        {
+            get { return ReadFlag("MsgNoticeSound", false); }
+            set { WriteFlag("MsgNoticeSound", value); }
+        }
+
+        public static string MsgNoticeSoundFile
+        {
+            get { return ReadText("MsgNoticeSoundFile", "msg.wav"); }
+            set { WriteText("MsgNoticeSoundFile", value); }
+        }
+
+        public static bool MsgNoticePop
+        {
+            get { return ReadFlag("MsgNoticePop", false); }
+            set { WriteFlag("MsgNoticePop", value); }
+        }
+
+        /// <summary>
+        /// The screenshot hotkey as "modifiers|key" (User32.Modifiers and Keys values).
+        /// </summary>
+        public static string ScreenShotHotKey
+        {
+            get { return ReadText("ScreenShotHotKey", string.Empty); }
+            set { WriteText("ScreenShotHotKey", value); }
+        }
+
+        /// <summary>
         /// Send the queued auto-reply messages to new friends.
         /// </summary>
         public static bool AutoReply

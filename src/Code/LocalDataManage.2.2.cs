@@ -51,6 +51,8 @@ namespace WeChat.Code
                                 strSql += " and " + sql;
                                 strSqlCount += " and " + sql;
                             }
+                            strSql += ")";
+                            strSqlCount += ")";
                             if (!string.IsNullOrEmpty(order))
                             {
                                 strSql += order;
@@ -124,15 +126,16 @@ namespace WeChat.Code
                             cmd.Parameters.Add(paraEndTime);
                             paraBeginTime.Value = begintime.Ticks;
                             paraEndTime.Value = endtime.Ticks;
-                            string strSql = "SELECT * FROM(Select * from MsgData --用年度月周分别表查询数据 where CreateTime between @BeginTime and @EndTime";
-                            string strSqlCount = "SELECT count(CreateTime) FROM(Select * from MsgData --用年度月周分别表查询数据 where CreateTime between @BeginTime and @EndTime";
+                            //用年度月周分别表查询数据
+                            string strSql = "SELECT * FROM(Select * from MsgData where CreateTime between @BeginTime and @EndTime";
+                            string strSqlCount = "SELECT count(CreateTime) FROM(Select * from MsgData where CreateTime between @BeginTime and @EndTime";
                             if (!string.IsNullOrEmpty(sql))
                             {
                                 strSql += " and " + sql;
                                 strSqlCount += " and " + sql;
                             }
-                            strSql += ") WHERE ";
-                            strSqlCount += ") WHERE ";
+                            strSql += ")";
+                            strSqlCount += ")";
                             if (!string.IsNullOrEmpty(order))
                             {
                                 strSql += order;

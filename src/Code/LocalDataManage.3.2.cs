@@ -67,10 +67,10 @@ namespace WeChat.Code
                                         // Convert.ToInt32 and Convert.ToInt64 throw on NULL
                                         // columns. That exception lands in the catch below and is
                                         // only logged.
-                                        usri.UserId = Convert.ToInt32(reader["USER_ID"]);
+                                        usri.id = Convert.ToInt32(reader["USER_ID"]);
                                         // NULL text columns come back as empty strings through
                                         // ToString, not as null.
-                                        usri.UserUin = reader["USER_UIN"].ToString();
+                                        usri.Uin = reader["USER_UIN"].ToString();
                                         usri.UserName = reader["USERNAME"].ToString();
                                         usri.NickName = reader["NICKNAME"].ToString();
                                         usri.HeadImgUrl = reader["HEAD_IMG_URL"].ToString();
@@ -179,8 +179,8 @@ namespace WeChat.Code
                                     {
                                         usri = new UserItem();
 
-                                        usri.UserId = Convert.ToInt32(reader["USER_ID"]);
-                                        usri.UserUin = reader["USER_UIN"].ToString();
+                                        usri.id = Convert.ToInt32(reader["USER_ID"]);
+                                        usri.Uin = reader["USER_UIN"].ToString();
                                         usri.UserName = reader["USERNAME"].ToString();
                                         usri.NickName = reader["NICKNAME"].ToString();
                                         usri.HeadImgUrl = reader["HEAD_IMG_URL"].ToString();

@@ -34,7 +34,7 @@ namespace WeChat.Code
                             cmd.CommandText = sql;
                             // The id is bound as a parameter, so the value is never spliced into
                             // the SQL text.
-                            cmd.Parameters.Add(new SQLiteParameter("@id", System.Data.DbType.Int32)).Value = id;
+                            cmd.Parameters.Add(new SQLiteParameter("@id", System.Data.DbType.Int32) { Value = id });
                             using (SQLiteDataReader reader = (SQLiteDataReader)cmd.ExecuteReader())
                             {
                                 // Only the first matching row is read, and any further rows are
@@ -47,8 +47,8 @@ namespace WeChat.Code
                                     // the Int32 range. Either way control goes to the catch block,
                                     // where the error is logged.
                                     userItem = new UserItem();
-                                    userItem.UserId = Convert.ToInt32(reader["id"]);
-                                    userItem.UserUin = Convert.ToString(reader["uin"]);
+                                    userItem.id = Convert.ToInt32(reader["id"]);
+                                    userItem.Uin = Convert.ToString(reader["uin"]);
                                     userItem.UserName = Convert.ToString(reader["userName"]);
                                     userItem.NickName = Convert.ToString(reader["nickName"]);
                                     userItem.HeadImgUrl = Convert.ToString(reader["headImageUrl"]);
@@ -89,7 +89,7 @@ namespace WeChat.Code
             {
                 // The full exception text is logged and the error is not rethrown, so callers must
                 // treat a null result as "not found or not readable".
-                IO.WriteLog("方法GetUserItemByID，" + ex.ToString());
+                WriteLog("方法GetUserItemByID，" + ex.ToString());
             }
             finally
             {
@@ -121,7 +121,7 @@ namespace WeChat.Code
                             // identifier string instead of the record number.
                             string sql = "select * from user where uin=@uin";
                             cmd.CommandText = sql;
-                            cmd.Parameters.Add(new SQLiteParameter("@uin", System.Data.DbType.String)).Value = uin;
+                            cmd.Parameters.Add(new SQLiteParameter("@uin", System.Data.DbType.String) { Value = uin });
                             using (SQLiteDataReader reader = (SQLiteDataReader)cmd.ExecuteReader())
                             {
                                 // If several rows share a uin, only the first one returned is
@@ -130,8 +130,8 @@ namespace WeChat.Code
                                 if (reader.Read())
                                 {
                                     userItem = new UserItem();
-                                    userItem.UserId = Convert.ToInt32(reader["id"]);
-                                    userItem.UserUin = Convert.ToString(reader["uin"]);
+                                    userItem.id = Convert.ToInt32(reader["id"]);
+                                    userItem.Uin = Convert.ToString(reader["uin"]);
                                     userItem.UserName = Convert.ToString(reader["userName"]);
                                     userItem.NickName = Convert.ToString(reader["nickName"]);
                                     userItem.HeadImgUrl = Convert.ToString(reader["headImageUrl"]);
@@ -173,7 +173,7 @@ namespace WeChat.Code
             {
                 // The full exception text is logged and the error is not rethrown. A null result
                 // covers both "no such uin" and a failed read.
-                IO.WriteLog("方法GetUserItemByUin，" + ex.ToString());
+                WriteLog("方法GetUserItemByUin，" + ex.ToString());
             }
             finally
             {

@@ -102,7 +102,9 @@ namespace WeChat.Code
                     {
                         // Runs before the transaction starts, so the table exists even when the
                         // import later rolls back.
-                        cmd.CommandText = "CREATE TABLE  if not exists " + TableName.ChatText + "(talker, createtime );";
+                        cmd.CommandText = "CREATE TABLE  if not exists " + TableName.ChatText + "(talker, isSend, createtime, type, "
+                            + "saveid, msgId, talkerId, status, imgStatus, bytesExtra, bytesXml, clientCheckFlag, "
+                            + "preMsgSvrID, [autoIncrement], isHidden );";
                         cmd.ExecuteScalar();
                     }
                     #endregion
@@ -163,7 +165,7 @@ namespace WeChat.Code
                                 + " (talker, isSend, createtime, type, " +
                                    " saveid, msgId, talkerId, status, " +
                                    " imgStatus, bytesExtra, bytesXml, clientCheckFlag, " +
-                                   " preMsgSvrID, autoIncrement, isHidden) " +
+                                   " preMsgSvrID, [autoIncrement], isHidden) " +
                                    "values(@talker, @isSend,@createtime, @type, " +
                                    "@saveid, @msgId, @talkerId, @status, " +
                                    "@imgStatus, @bytesExtra, @bytesXml, @clientCheckFlag, " +

@@ -6,7 +6,6 @@ namespace WeChat.Code
     using System.Data.SQLite;
     using System.Runtime.CompilerServices;
     using WeChat.DS;
-    using WeChat.View;
 
     public partial class LocalDataManage
     {
@@ -101,9 +100,9 @@ namespace WeChat.Code
                         {
                             // The parameters are created once and their values are reset on each
                             // pass, so one command serves every day.
-                            SQLiteParameter parameter = new SQLiteParameter("?begin", DbType.Int64);
-                            SQLiteParameter parameter2 = new SQLiteParameter("?end", DbType.Int64);
-                            SQLiteParameter parameter3 = new SQLiteParameter("?chattype", DbType.String);
+                            SQLiteParameter parameter = new SQLiteParameter("@begin", DbType.Int64);
+                            SQLiteParameter parameter2 = new SQLiteParameter("@end", DbType.Int64);
+                            SQLiteParameter parameter3 = new SQLiteParameter("@chattype", DbType.String);
                             command.Parameters.Add(parameter);
                             command.Parameters.Add(parameter2);
                             command.Parameters.Add(parameter3);
@@ -128,13 +127,13 @@ namespace WeChat.Code
                                 parameter2.Value = end.Ticks;
                                 // The bounds are bound as DateTime.Ticks, so SendTime must hold
                                 // tick counts for these comparisons to match.
-                                command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=?begin AND SendTime<=?end";
+                                command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=@begin AND SendTime<=@end";
                                 row["ChatType"] = "全部接收";
                                 row["Count"] = Convert.ToInt32(command.ExecuteScalar());
                                 count.CountList.Rows.Add(row);
                                 row = count.CountList.NewRow();
                                 row["Date"] = txt_time;
-                                command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=?begin AND SendTime<=?end AND IsSend=1";
+                                command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=@begin AND SendTime<=@end AND IsSend=1";
                                 row["ChatType"] = "全部发送";
                                 row["Count"] = Convert.ToInt32(command.ExecuteScalar());
                                 count.CountList.Rows.Add(row);
@@ -143,11 +142,11 @@ namespace WeChat.Code
                                     foreach (string str2 in categoryList)
                                     {
                                         row = count.CountList.NewRow();
-                                        // Only the category query uses ?chattype. The later
+                                        // Only the category query uses @chattype. The later
                                         // queries leave it bound to the last category, but their
                                         // text does not reference it.
                                         parameter3.Value = str2;
-                                        command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=?begin AND SendTime<=?end AND IsSend=0 AND Chattype=?chattype";
+                                        command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=@begin AND SendTime<=@end AND IsSend=0 AND Chattype=@chattype";
                                         row["ChatType"] = str2;
                                         row["Date"] = txt_time;
                                         row["Count"] = Convert.ToInt32(command.ExecuteScalar());
@@ -155,13 +154,13 @@ namespace WeChat.Code
                                     }
                                 }
                                 row = count.CountList.NewRow();
-                                command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=?begin AND SendTime<=?end AND IsSend=1 AND Chattype=5";
+                                command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=@begin AND SendTime<=@end AND IsSend=1 AND Chattype=5";
                                 row["Count"] = Convert.ToInt32(command.ExecuteScalar());
                                 row["ChatType"] = "站外发送";
                                 row["Date"] = txt_time;
                                 count.CountList.Rows.Add(row);
                                 row = count.CountList.NewRow();
-                                command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=?begin AND SendTime<=?end AND IsSend=0 AND Chattype=5";
+                                command.CommandText = "SELECT COUNT(1) FROM chatmsg WHERE SendTime>=@begin AND SendTime<=@end AND IsSend=0 AND Chattype=5";
                                 row["Count"] = Convert.ToInt32(command.ExecuteScalar());
                                 row["ChatType"] = "站外接收";
                                 row["Date"] = txt_time;
@@ -225,15 +224,15 @@ namespace WeChat.Code
                         SQLiteCommand command = new SQLiteCommand(connection);
                         try
                         {
-                            // ?operatorid keeps one value for the whole call, while ?begin, ?end
-                            // and ?chattype change inside the loop.
-                            SQLiteParameter parameter = new SQLiteParameter("?begin", DbType.Int64);
-                            SQLiteParameter parameter2 = new SQLiteParameter("?end", DbType.Int64);
-                            SQLiteParameter parameter3 = new SQLiteParameter("?operatorid", DbType.String);
+                            // @operatorid keeps one value for the whole call, while @begin, @end
+                            // and @chattype change inside the loop.
+                            SQLiteParameter parameter = new SQLiteParameter("@begin", DbType.Int64);
+                            SQLiteParameter parameter2 = new SQLiteParameter("@end", DbType.Int64);
+                            SQLiteParameter parameter3 = new SQLiteParameter("@operatorid", DbType.String);
                             // A null operatorid is bound as an empty string, so the join then
                             // matches only sessions whose OperatorId is empty.
                             parameter3.Value = operatorid ?? string.Empty;
-                            SQLiteParameter parameter4 = new SQLiteParameter("?chattype", DbType.String);
+                            SQLiteParameter parameter4 = new SQLiteParameter("@chattype", DbType.String);
                             command.Parameters.Add(parameter);
                             command.Parameters.Add(parameter2);
                             command.Parameters.Add(parameter3);
@@ -255,13 +254,13 @@ namespace WeChat.Code
                                 // The two totals are not joined with chatsession, so operatorid
                                 // does not narrow them. The category and off-site counts below are
                                 // narrowed by it.
-                                command.CommandText = "SELECT COUNT(" + table + ".Id) FROM " + table + " WHERE " + table + ".SendTime>=?begin AND " + table + ".SendTime<=?end";
+                                command.CommandText = "SELECT COUNT(" + table + ".Id) FROM " + table + " WHERE " + table + ".SendTime>=@begin AND " + table + ".SendTime<=@end";
                                 row["ChatType"] = "全部接收";
                                 row["Count"] = Convert.ToInt32(command.ExecuteScalar());
                                 count.CountList.Rows.Add(row);
                                 row = count.CountList.NewRow();
                                 row["Date"] = txt_time;
-                                command.CommandText = "SELECT COUNT(1) FROM " + table + " WHERE " + table + ".SendTime>=?begin AND " + table + ".SendTime<=?end AND " + table + ".IsSend=1";
+                                command.CommandText = "SELECT COUNT(1) FROM " + table + " WHERE " + table + ".SendTime>=@begin AND " + table + ".SendTime<=@end AND " + table + ".IsSend=1";
                                 row["ChatType"] = "全部发送";
                                 row["Count"] = Convert.ToInt32(command.ExecuteScalar());
                                 count.CountList.Rows.Add(row);
@@ -274,7 +273,7 @@ namespace WeChat.Code
                                         // Rows are counted once per matching chatsession row. A
                                         // customer with several sessions for this operator is
                                         // counted once for each of them.
-                                        command.CommandText = "SELECT COUNT(1) FROM " + table + " INNER JOIN chatsession ON (" + table + ".CustomerId=chatsession.CustomerId AND chatsession.OperatorId=?operatorid) WHERE " + table + ".SendTime>=?begin AND " + table + ".SendTime<=?end AND " + table + ".IsSend=0 AND " + table + ".Chattype=?chattype";
+                                        command.CommandText = "SELECT COUNT(1) FROM " + table + " INNER JOIN chatsession ON (" + table + ".CustomerId=chatsession.CustomerId AND chatsession.OperatorId=@operatorid) WHERE " + table + ".SendTime>=@begin AND " + table + ".SendTime<=@end AND " + table + ".IsSend=0 AND " + table + ".Chattype=@chattype";
                                         row["ChatType"] = str2;
                                         row["Date"] = txt_time;
                                         row["Count"] = Convert.ToInt32(command.ExecuteScalar());
@@ -282,13 +281,13 @@ namespace WeChat.Code
                                     }
                                 }
                                 row = count.CountList.NewRow();
-                                command.CommandText = "SELECT COUNT(1) FROM " + table + " INNER JOIN chatsession ON (" + table + ".CustomerId=chatsession.CustomerId AND chatsession.OperatorId=?operatorid) WHERE " + table + ".SendTime>=?begin AND " + table + ".SendTime<=?end AND " + table + ".IsSend=1 AND " + table + ".Chattype=5";
+                                command.CommandText = "SELECT COUNT(1) FROM " + table + " INNER JOIN chatsession ON (" + table + ".CustomerId=chatsession.CustomerId AND chatsession.OperatorId=@operatorid) WHERE " + table + ".SendTime>=@begin AND " + table + ".SendTime<=@end AND " + table + ".IsSend=1 AND " + table + ".Chattype=5";
                                 row["Count"] = Convert.ToInt32(command.ExecuteScalar());
                                 row["ChatType"] = "站外发送";
                                 row["Date"] = txt_time;
                                 count.CountList.Rows.Add(row);
                                 row = count.CountList.NewRow();
-                                command.CommandText = "SELECT COUNT(1) FROM " + table + " INNER JOIN chatsession ON (" + table + ".CustomerId=chatsession.CustomerId AND chatsession.OperatorId=?operatorid) WHERE " + table + ".SendTime>=?begin AND " + table + ".SendTime<=?end AND " + table + ".IsSend=0 AND " + table + ".Chattype=5";
+                                command.CommandText = "SELECT COUNT(1) FROM " + table + " INNER JOIN chatsession ON (" + table + ".CustomerId=chatsession.CustomerId AND chatsession.OperatorId=@operatorid) WHERE " + table + ".SendTime>=@begin AND " + table + ".SendTime<=@end AND " + table + ".IsSend=0 AND " + table + ".Chattype=5";
                                 row["Count"] = Convert.ToInt32(command.ExecuteScalar());
                                 row["ChatType"] = "站外接收";
                                 row["Date"] = txt_time;

@@ -80,7 +80,7 @@ namespace WeChat.Code
                             // Personal only if it appears in Users.
                             com.CommandText = $"select count(*) from messages_{waccountid} where StrTalker IN (SELECT [UserName] FROM [Users]) and CreateTime>=@p1 and CreateTime<=@p2 and IsSend=0";
                             dr["DATATYPE"] = "Personal";
-                            dr["CNT"] = Common.ObjectToInt(com.ExecuteScalar());
+                            dr["CNT"] = CheckData.Check_Int(com.ExecuteScalar());
                             res.MessageCount.Rows.Add(dr);
 
                             dr = res.MessageCount.NewRow();
@@ -89,7 +89,7 @@ namespace WeChat.Code
                             // out rows whose TalkerID is 1.
                             com.CommandText = $"select count(*) from messages_{waccountid} where StrTalker IN (SELECT [UserName] FROM [ChatRoom]) and TalkerID!=1 and CreateTime>=@p1 and CreateTime<=@p2 and IsSend=0";
                             dr["DATATYPE"] = "Group";
-                            dr["CNT"] = Common.ObjectToInt(com.ExecuteScalar());
+                            dr["CNT"] = CheckData.Check_Int(com.ExecuteScalar());
                             res.MessageCount.Rows.Add(dr);
 
 
@@ -107,7 +107,7 @@ namespace WeChat.Code
                                     // same day bounds.
                                     com.CommandText = "select count(*) from messages m left join Categories c on m.StrTalker=c.UserName where c.OWNER=@p3 and c.Category=@p4 and m.CreateTime>=@p1 and m.CreateTime<=@p2 and m.IsSend=0";
                                     dr["DATATYPE"] = category;
-                                    dr["CNT"] = Common.ObjectToInt(com.ExecuteScalar());
+                                    dr["CNT"] = CheckData.Check_Int(com.ExecuteScalar());
                                     res.MessageCount.Rows.Add(dr);
                                 }
                             }
@@ -115,7 +115,7 @@ namespace WeChat.Code
                             dr = res.MessageCount.NewRow();
                             dr["DATE"] = date;
                             dr["DATATYPE"] = "Secretary";
-                            dr["CNT"] = Common.ObjectToInt(com.ExecuteScalar());
+                            dr["CNT"] = CheckData.Check_Int(com.ExecuteScalar());
                             res.MessageCount.Rows.Add(dr);
 
                             dr = res.MessageCount.NewRow();
@@ -123,7 +123,7 @@ namespace WeChat.Code
                             // The Clerk count covers only talkers listed in KeFu.
                             com.CommandText = $"select count(*) from messages_{waccountid} where StrTalker IN (SELECT [UserName] FROM [KeFu]) and CreateTime>=@p1 and CreateTime<=@p2 and IsSend=0";
                             dr["DATATYPE"] = "Clerk";
-                            dr["CNT"] = Common.ObjectToInt(com.ExecuteScalar());
+                            dr["CNT"] = CheckData.Check_Int(com.ExecuteScalar());
                             res.MessageCount.Rows.Add(dr);
                         }
                         // Reached only when every query succeeds. It marks all added rows
@@ -175,8 +175,9 @@ namespace WeChat.Code
                         user.Value = owner;
                         com.Parameters.Add(user);
                         // The DelFlag=0 filter is added only when owner is non-empty. Grouping by
-                        // LocationInfo returns each location value once.
-                        var cmd = $"select [LocationInfo] from Users_0 where [OWNER]=@p3{(Common.IsNULLOrEmpty(owner) ? "" : " and DelFlag=0")} group by [LocationInfo]";
+                        // LocationInfo returns each location value once, with its number of
+                        // contacts as sum.
+                        var cmd = $"select [LocationInfo],count(*) as [sum] from Users_0 where [OWNER]=@p3{(string.IsNullOrEmpty(owner) ? "" : " and DelFlag=0")} group by [LocationInfo]";
                         com.CommandText = cmd;
                         var value = String.Empty;
                         int sum = 0;
@@ -186,14 +187,14 @@ namespace WeChat.Code
                             {
                                 value = dr["LocationInfo"].ToString();
                                 // Contacts with an empty location are skipped and produce no row.
-                                var isnullorempty = Common.IsNULLOrEmpty(value);
+                                var isnullorempty = string.IsNullOrEmpty(value);
                                 if (isnullorempty)
                                 {
                                     continue;
                                 }
                                 else
                                 {
-                                    sum = Common.ObjectToInt(dr["sum"]);
+                                    sum = CheckData.Check_Int(dr["sum"]);
                                 }
                                 // FindCountRowByCategory looks for an existing row with this
                                 // location, and a new row is added only when none is found. A
@@ -250,7 +251,7 @@ namespace WeChat.Code
                         user.Value = owner;
                         // The query text matches the other overload's: DelFlag=0 is applied only
                         // for a non-empty owner, and results are grouped by LocationInfo.
-                        var cmd = $"select [LocationInfo] from Users_0 where [OWNER]=@p3{(Common.IsNULLOrEmpty(owner) ? "" : " and DelFlag=0")} group by [LocationInfo]";
+                        var cmd = $"select [LocationInfo],count(*) as [sum] from Users_0 where [OWNER]=@p3{(string.IsNullOrEmpty(owner) ? "" : " and DelFlag=0")} group by [LocationInfo]";
                         com.CommandText = cmd;
                         var value = String.Empty;
                         int sum = 0;
@@ -261,14 +262,14 @@ namespace WeChat.Code
                             {
                                 value = dr["LocationInfo"].ToString();
                                 // Empty locations are skipped, so they add nothing to LocationSum.
-                                var isnullorempty = Common.IsNULLOrEmpty(value);
+                                var isnullorempty = string.IsNullOrEmpty(value);
                                 if (isnullorempty)
                                 {
                                     continue;
                                 }
                                 else
                                 {
-                                    sum = Common.ObjectToInt(dr["sum"]);
+                                    sum = CheckData.Check_Int(dr["sum"]);
                                     // The lookup runs only for a non-empty location, before
                                     // deciding whether to add a row.
                                     row = (DataRow)res.LocationSum.FindCountRowByCategory(value);

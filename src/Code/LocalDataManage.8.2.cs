@@ -48,7 +48,7 @@ namespace WeChat.Code
                         e1.Value = end.Ticks;
 
                         string sql = @"
-select b.*,TalkerName.NickName from (
+select b.*,TalkerName.NickName,TalkerName.Remark from (
 select strTalker Talker,count(*) MsgCount,sum(case when IsSender=1 THEN 1  else 0 end) OutMsgCount,sum(case when IsSender=0 THEN 1  else 0 end) InMsgCount 
 from MSG  where strTalker=@Talker and CreateTime>@b and CreateTime<@e group by strTalker) b left join TalkerName on b.Talker=TalkerName.Talker
                                 ";

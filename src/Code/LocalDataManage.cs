@@ -61,7 +61,7 @@ namespace WeChat.Code
             }
             catch (Exception e)
             {
-                Common.WriteLogApp("LocalDataManage:SearchMsgData SQLiteException:" + e.ToString());
+                WriteLog("LocalDataManage:SearchMsgData SQLiteException:" + e.ToString());
             }
             finally
             {
@@ -134,7 +134,7 @@ namespace WeChat.Code
             }
             catch (Exception e)
             {
-                Common.WriteLogApp("LocalDataManage:SearchMsgData SQLiteException:" + e.ToString());
+                WriteLog("LocalDataManage:SearchMsgData SQLiteException:" + e.ToString());
             }
             finally
             {
@@ -205,7 +205,7 @@ namespace WeChat.Code
             }
             catch (Exception e)
             {
-                Common.WriteLogApp("LocalDataManage:SearchMsgData SQLiteException:" + e.ToString());
+                WriteLog("LocalDataManage:SearchMsgData SQLiteException:" + e.ToString());
             }
             finally
             {
