@@ -52,13 +52,13 @@ namespace WeChat.Forms
                 }
                 else if (CompareStrings(c.Error, GetLocalizedString(61630)) == 0) {
                     ResetChatSessions();
-                    ShowMessageWithButtons(FormatText(ReadStoredSettingSix(), c.Error), ReadStoredSettingThree(),
+                    ShowMessageWithButtons(FormatText(ReadStoredSettingSix(), c.Error, null, null), ReadStoredSettingThree(),
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     RestoreWindowState();
                 }
                 else if (CompareStrings(c.Error, GetLocalizedString(60464)) == 0) {
                     ResetChatSessions();
-                    ShowMessageWithButtons(FormatText(ReadStoredSettingSix(), c.Error), ReadStoredSettingThree(),
+                    ShowMessageWithButtons(FormatText(ReadStoredSettingSix(), c.Error, null, null), ReadStoredSettingThree(),
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     RestoreWindowState();
                 }
@@ -103,9 +103,9 @@ namespace WeChat.Forms
                     if (item != null && CompareStrings(GetControlName(item), GetLocalizedString(8378)) != 0)
                         RemoveControlAt(GetChildControls(ItemPanel), index);
                 }
-                SetControlVisible(Ckil6v8e2T, true);
-                BringControlToFront(Ckil6v8e2T);
-                ClearAllChatItems(Ckil6v8e2T);
+                SetControlVisible(allChatList, true);
+                BringControlToFront(allChatList);
+                ClearAllChatItems(allChatList);
                 SetChatMeUser(chatPanel, null);
                 SetChatFriendUser(chatPanel, null);
                 SetTabsFriendUser(d9xlxk8RTL, null);
@@ -129,18 +129,22 @@ namespace WeChat.Forms
             // The flag is set before anything is closed, so any re-entrant call or later sync
             // error returns early and the teardown runs only once.
             SysShutDown = true;
-            for (int i = 0; i < GetOwnedForms(this).Length; i++) {
-                CloseForm(GetOwnedForms(this)[i]);
+            // Both lists are copied first: each closed form leaves them, so indexing the live
+            // lists would skip the form that moves into the closed one's place.
+            Form[] owned = GetOwnedForms(this);
+            for (int i = 0; i < owned.Length; i++) {
+                CloseForm(owned[i]);
             }
-            for (int i = 0; i < GetCollectionCount(GetOpenForms()); i++) {
-                if (CompareStrings(GetControlName(GetOpenFormAt(GetOpenForms(), i)), GetLocalizedString(61810)) == 0) {
+            Form[] open = GetOpenForms();
+            for (int i = 0; i < GetCollectionCount(open); i++) {
+                if (CompareStrings(GetControlName(GetOpenFormAt(open, i)), GetLocalizedString(61810)) == 0) {
                     // The recover-login form is force-closed instead of closed normally.
-                    frmRecoverLogin recover = GetOpenFormAt(GetOpenForms(), i) as frmRecoverLogin;
+                    frmRecoverLogin recover = GetOpenFormAt(open, i) as frmRecoverLogin;
                     if (recover != null)
                         ForceCloseRecoverLogin(recover);
                 }
                 else {
-                    CloseForm(GetOpenFormAt(GetOpenForms(), i));
+                    CloseForm(GetOpenFormAt(open, i));
                 }
             }
             if (synchData != null) {
@@ -166,7 +170,7 @@ namespace WeChat.Forms
                 return;
             SetControlText(this, GetMessageSource());
             SetNotifyText(trayIcon, GetMessageSource());
-            SetControlVisible2(this, true);
+            SetControlVisible(this, true);
             SetNotifyContextMenu(trayIcon, null);
             // Only a minimized window is changed. A normal or maximized window keeps its state.
             if (GetFormWindowState(this) == FormWindowState.Minimized)
@@ -190,21 +194,23 @@ namespace WeChat.Forms
             if (SysShutDown)
                 return;
             SysShutDown = true;
-            for (int i = 0; i < GetOwnedForms(this).Length; i++) {
-                CloseForm(GetOwnedForms(this)[i]);
+            Form[] owned = GetOwnedForms(this);
+            for (int i = 0; i < owned.Length; i++) {
+                CloseForm(owned[i]);
             }
-            for (int i = 0; i < GetCollectionCount(GetOpenForms()); i++) {
+            Form[] open = GetOpenForms();
+            for (int i = 0; i < GetCollectionCount(open); i++) {
                 // Forms whose name equals this string are left open. This is the only difference
                 // from the teardown in RefreshSessionState.
-                if (!NotEqualStrings(GetControlName(GetOpenFormAt(GetOpenForms(), i)), GetLocalizedString(61844)))
+                if (!NotEqualStrings(GetControlName(GetOpenFormAt(open, i)), GetLocalizedString(61844)))
                     continue;
-                if (CompareStrings(GetControlName(GetOpenFormAt(GetOpenForms(), i)), GetLocalizedString(61810)) == 0) {
-                    frmRecoverLogin recover = GetOpenFormAt(GetOpenForms(), i) as frmRecoverLogin;
+                if (CompareStrings(GetControlName(GetOpenFormAt(open, i)), GetLocalizedString(61810)) == 0) {
+                    frmRecoverLogin recover = GetOpenFormAt(open, i) as frmRecoverLogin;
                     if (recover != null)
                         ForceCloseRecoverLogin(recover);
                 }
                 else {
-                    CloseForm(GetOpenFormAt(GetOpenForms(), i));
+                    CloseForm(GetOpenFormAt(open, i));
                 }
             }
             if (synchData != null) {

@@ -77,15 +77,16 @@ namespace WeChat.Forms
 
             foreach (Control control in this.ItemPanel.Controls)
             {
-                item = control as WItem;
+                WItem candidate = control as WItem;
 
-                if (item == null)
+                if (candidate == null)
                 {
                     continue;
                 }
 
-                if (IsItemSelected(item))
+                if (IsItemSelected(candidate))
                 {
+                    item = candidate;
                     break;
                 }
             }
@@ -116,7 +117,7 @@ namespace WeChat.Forms
                     apply.Item = control as WItem;
 
                     // The item whose name equals this localized string is never refreshed.
-                    if (apply.Item != null && IsItemOnline(apply.Item) && string.Compare(apply.Item.Name, GetLocalizedString(8378)) != 0)
+                    if (apply.Item != null && IsItemOnline(apply.Item) && string.Compare(apply.Item.Name, (string)GetLocalizedString(8378)) != 0)
                     {
                         SetItemOnline(apply.Item, false);
                         new Action(apply.aay).BeginInvoke(null, null);
@@ -182,18 +183,18 @@ namespace WeChat.Forms
                     {
                         LogMessage(GetLocalizedString(62450));
                     }
-                    else if (string.Compare(jso[GetLocalizedString(10482)].ToString(), GetLocalizedString(5846)) == 0)
+                    else if (string.Compare(jso[(string)GetLocalizedString(10482)].ToString(), (string)GetLocalizedString(5846)) == 0)
                     {
                         result = true;
                     }
                     else
                     {
-                        LogMessage(GetLocalizedString(62404) + json_result);
+                        LogMessage((string)GetLocalizedString(62404) + json_result);
                     }
                 }
                 else
                 {
-                    LogMessage(GetLocalizedString(62366) + GetHttpErrorMsg(http));
+                    LogMessage((string)GetLocalizedString(62366) + GetHttpErrorMsg(http));
                 }
             }
             catch (Exception ex)
@@ -240,7 +241,7 @@ namespace WeChat.Forms
             #region 方法实现 
             try
             {
-                titleCaption = GetMessageSource() + GetLocalizedString(826) + ReadSettingFourteen();
+                titleCaption = (string)GetMessageSource() + GetLocalizedString(826) + ReadSettingFourteen();
 
                 if (GetMsgNoticeTip())
                 {

@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
-using WeChat.Core;
 using WeChat.Code;
-using WeChat.DAL;
-using WeChat.Model;
 
 namespace WeChat.Forms
 {
@@ -105,6 +102,8 @@ namespace WeChat.Forms
                     if (!Config.CloseToTray)
                     {
                         LogoutAccount();
+                        // A "No" to the logout question keeps the window open.
+                        e.Cancel = !SysShutDown;
                     }
                     else if (Visible)
                     {

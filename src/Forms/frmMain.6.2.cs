@@ -2,13 +2,7 @@ using CefSharp;
 using CefSharp.WinForms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ICSharpCode.SharpZipLib.Zip;
-using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
-using NPOI.SS.UserModel;
-using NPOI.XSSF.UserModel;
 using System;
-using System.Data.SQLite;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -16,7 +10,6 @@ using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
 using System.Management;
-using WeChat.Classes;
 using WeChat.Properties;
 using Timer = System.Windows.Forms.Timer;
 using ProcessThread = System.Diagnostics.ProcessThread;
@@ -25,7 +18,7 @@ namespace WeChat.Forms
 {
     public partial class frmMain : Form
     {
-        private sealed class CallSiteHelpers
+        private sealed partial class CallSiteHelpers
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object GetJsonValue(object json, object key)

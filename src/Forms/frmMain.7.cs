@@ -47,20 +47,20 @@ namespace WeChat.Forms
             // The operator matching this ID gets every item. For others, Bit1, Bit5 and Bit9 turn
             // their item off when set, while Bit4 and Bit14 turn theirs on.
             toolButtonAccount.Enabled = CompareStrings(PublicClass.OperatorID, GetLocalizedString(33636)) == 0 || !HasPermission(PublicClass.OperatorPermission, Permission.Bit1);
-            wmFlueiQUI.Enabled = CompareStrings(PublicClass.OperatorID, GetLocalizedString(33636)) == 0 || HasPermission(PublicClass.OperatorPermission, Permission.Bit4);
+            toolButtonReport.Enabled = CompareStrings(PublicClass.OperatorID, GetLocalizedString(33636)) == 0 || HasPermission(PublicClass.OperatorPermission, Permission.Bit4);
             toolButtonSettings.Enabled = CompareStrings(PublicClass.OperatorID, GetLocalizedString(33636)) == 0 || !HasPermission(PublicClass.OperatorPermission, Permission.Bit5);
             toolButtonUpdate.Visible = CompareStrings(PublicClass.OperatorID, GetLocalizedString(33636)) == 0 || !HasPermission(PublicClass.OperatorPermission, Permission.Bit9);
             SetNotifyContextMenu(trayIcon, trayMenu);
             toolButtonWebSite.Enabled = !IsNullOrEmptyString(Config.WebURL);
             toolButtonScreenShot.Visible = CompareStrings(PublicClass.OperatorID, GetLocalizedString(33636)) == 0 || HasPermission(PublicClass.OperatorPermission, Permission.Bit14);
 
-            // For this one site ID the startup button, both separators and AmflUVIf9l are hidden.
+            // For this one site ID the startup button, both separators and trayMenuConfirm are hidden.
             if (CompareStrings(Config.SiteID, GetLocalizedString(61084)) == 0)
             {
                 ToolStripSeparator l0 = toolSeparatorFirst;
                 ToolStripButton l1 = toolButtonStartup;
                 ToolStripSeparator l2 = trayMenuSeparator;
-                AmflUVIf9l.Visible = l2.Visible = l1.Visible = l0.Visible = false;
+                trayMenuConfirm.Visible = l2.Visible = l1.Visible = l0.Visible = false;
             }
 
             if (!GetAutoCheckUpdate())
@@ -107,6 +107,10 @@ namespace WeChat.Forms
             try
             {
                 bool b = m.Msg == 0x0011;
+                // WM_QUERYENDSESSION: the system is shutting down, so the close that follows must
+                // not be turned into hiding to the tray.
+                if (b)
+                    SysShutDown = true;
                 bool c = !b && m.Msg == WM_COPYDATA;
                 if (c)
                 {
@@ -161,15 +165,14 @@ namespace WeChat.Forms
                 if (isValid)
                 {
                     // An already registered hotkey is always released first. With dispose true the
-                    // method stops there, but when nothing was registered it still creates a new
-                    // hotkey.
+                    // method stops there, whether or not a hotkey was registered.
                     bool bUse = systemHotkey != null && IsHotkeyRegistered(systemHotkey);
                     if (bUse)
                     {
                         DisposeHotkey(systemHotkey);
-                        if (dispose)
-                            return;
                     }
+                    if (dispose)
+                        return;
                     systemHotkey = new SystemHotkey();
                     AddHotkeyPressedHandler(systemHotkey, new EventHandler(OnHotkeyPressed));
                     SetHotkeyModifiers(systemHotkey, (User32.Modifiers)CheckInt(key[0]));
@@ -215,12 +218,12 @@ namespace WeChat.Forms
                 WItem item = FindItemByUin(user.Owner);
                 if (item != null && IsItemSelected(item))
                 {
-                    CheckListTopUser(Wg4lbFIELF, user);
+                    CheckListTopUser(chatList, user);
                     return;
                 }
                 item = FindItemByUin((string)GetLocalizedString(8378));
                 if (item != null && IsItemSelected(item))
-                    CheckAllListTopUser(Ckil6v8e2T, user);
+                    CheckAllListTopUser(allChatList, user);
             }
             catch (Exception ex)
             {
@@ -254,8 +257,8 @@ namespace WeChat.Forms
                 if (user == null)
                     return;
                 // The chat list is refreshed only while it is visible.
-                if (IsControlVisible(Ckil6v8e2T))
-                    OnMsgDealFinished(Ckil6v8e2T, user);
+                if (IsControlVisible(allChatList))
+                    OnMsgDealFinished(allChatList, user);
             }
             catch (Exception ex)
             {

@@ -1,0 +1,45 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+
+namespace WeChat.Code
+{
+    /// <summary>
+    /// 全局数据: the images every chat page embeds, as base64 PNG text. The original pictures are
+    /// not part of the sources: each is a blank placeholder of its size.
+    /// </summary>
+    public class GlobalHelper
+    {
+        public static string tmpimage_base64 = string.Empty;
+        public static string None_Base64 = string.Empty;
+        public static string sendfail_base64 = string.Empty;
+        public static string voice_guest_base64 = string.Empty;
+        public static string voice_self_base64 = string.Empty;
+        public static string videoplay_base64 = string.Empty;
+        public static string map_base64 = string.Empty;
+        public static string wxfolder_base64 = string.Empty;
+
+        public static void LoadGlobalImages()
+        {
+            tmpimage_base64 = BlankImage(100, 100);
+            None_Base64 = BlankImage(40, 40);
+            sendfail_base64 = BlankImage(16, 16);
+            voice_guest_base64 = BlankImage(16, 16);
+            voice_self_base64 = BlankImage(16, 16);
+            videoplay_base64 = BlankImage(32, 32);
+            map_base64 = BlankImage(200, 100);
+            wxfolder_base64 = BlankImage(32, 32);
+        }
+
+        private static string BlankImage(int width, int height)
+        {
+            using (Bitmap bitmap = new Bitmap(width, height))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Png);
+                return Convert.ToBase64String(stream.ToArray());
+            }
+        }
+    }
+}
