@@ -61,6 +61,16 @@ namespace HostProvider
         internal static string GetMessageSource() => string.Empty;
 
         internal static string GetRuntimeState() => string.Empty;
+
+        internal static string GetDefault() => string.Empty;
+    }
+}
+
+namespace DefaultValueStore
+{
+    internal static class ValueProvider
+    {
+        internal static string GetValue() => string.Empty;
     }
 }
 
@@ -81,6 +91,10 @@ namespace Localization
         internal static string Text089() => string.Empty;
 
         internal static string Text119() => string.Empty;
+
+        internal static string Text107() => string.Empty;
+
+        internal static string Text155() => string.Empty;
     }
 }
 

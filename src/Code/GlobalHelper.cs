@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using WeChat.Models;
 
 namespace WeChat.Code
 {
@@ -19,6 +21,14 @@ namespace WeChat.Code
         public static string videoplay_base64 = string.Empty;
         public static string map_base64 = string.Empty;
         public static string wxfolder_base64 = string.Empty;
+        public static Dictionary<int, OperatorItem> AllOperators = new Dictionary<int, OperatorItem>();
+
+        public static OperatorItem GetOperator(int id)
+        {
+            OperatorItem item;
+            AllOperators.TryGetValue(id, out item);
+            return item;
+        }
 
         public static void LoadGlobalImages()
         {

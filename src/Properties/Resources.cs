@@ -17,5 +17,10 @@ namespace WeChat.Properties
         {
             return Blank(32, 32);
         }
+
+        internal static Image GetMonitorImage()
+        {
+            return Blank(16, 16);
+        }
     }
 }
