@@ -11,6 +11,8 @@ namespace StringResources
         internal static string rLdcoQXjdLZ(int id) => string.Empty;
 
         internal static string GetString(int id) => string.Empty;
+
+        internal static string Lookup(int id) => string.Empty;
     }
 }
 
@@ -63,6 +65,8 @@ namespace HostProvider
         internal static string GetRuntimeState() => string.Empty;
 
         internal static string GetDefault() => string.Empty;
+
+        internal static string ReadValue() => string.Empty;
     }
 }
 
@@ -95,6 +99,16 @@ namespace Localization
         internal static string Text107() => string.Empty;
 
         internal static string Text155() => string.Empty;
+
+        internal static string Text032() => string.Empty;
+
+        internal static string Text033() => string.Empty;
+
+        internal static string Text035() => string.Empty;
+
+        internal static string Text036() => string.Empty;
+
+        internal static string Text037() => string.Empty;
     }
 }
 
@@ -130,5 +144,13 @@ namespace Metadata
         {
             return typeof(TokenResolver).Module.ResolveType(token).TypeHandle;
         }
+    }
+}
+
+namespace DataModule
+{
+    internal static class SettingsProvider
+    {
+        internal static string GetUserInfo() => string.Empty;
     }
 }

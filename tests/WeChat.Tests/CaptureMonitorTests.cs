@@ -1,5 +1,8 @@
+using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using WeChat.Code;
 using WeChat.Forms;
 using Xunit;
@@ -54,6 +57,82 @@ namespace WeChat.Tests
             Assert.NotNull(Call("FindCustomerRow", MonitorData.Customers, 7L));
             Assert.Throws<ConstraintException>(() => MonitorData.Chats.Rows.Add("c1"));
             MonitorData.ClearData();
+        }
+
+        private static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            // Lets the preview's image download finish before the next step.
+            for (int i = 0; i < 30; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        private static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Answers the next plan dialog with the given name.
+        /// </summary>
+        private static void AnswerPlan(string name)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                frmFloatPlan plan = Application.OpenForms.OfType<frmFloatPlan>().FirstOrDefault();
+                if (plan == null)
+                {
+                    return;
+                }
+                timer.Dispose();
+                plan.PlanName = name;
+                plan.QRCode = "/img/" + name + ".png";
+                plan.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void FloatIcon_AddsEditsAndMovesRows()
+        {
+            frmFloatIcon form = new frmFloatIcon();
+            form.Show();
+            Application.DoEvents();
+            ListView list = Field<ListView>(form, "iconList");
+            AnswerPlan("a");
+            Click(form, "addButton_Click");
+            AnswerPlan("b");
+            Click(form, "addButton_Click");
+            Assert.Equal(new[] { "a", "b" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.True(list.Items[1].Selected);
+            Assert.EndsWith("/img/b.png", Field<PictureBox>(form, "previewPictureBox").ImageLocation);
+            // The last row can move up but not down.
+            Assert.True(Field<Button>(form, "removeButton").Enabled);
+            Assert.False(Field<Button>(form, "moveUpButton").Enabled);
+            Click(form, "removeButton_Click");
+            Assert.Equal("b", list.Items[0].Text);
+            AnswerPlan("c");
+            Click(form, "moveDownButton_Click");
+            Assert.Equal("c", list.Items[0].Text);
+            Click(form, "clearButton_Click");
+            Assert.Equal(new[] { "a" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Monitor_OpensAndPollsTheBackEnd()
+        {
+            TestServer.Instance.ToString();
+            frmMonitor form = new frmMonitor();
+            form.Show();
+            Application.DoEvents();
+            Assert.Equal(3, Field<ListView>(form, "mtvContact").SmallImageList.Images.Count);
+            Assert.True(Field<Timer>(form, "timerTreeView").Enabled);
+            form.Dispose();
         }
     }
 }
