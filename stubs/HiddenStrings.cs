@@ -109,6 +109,10 @@ namespace Localization
         internal static string Text036() => string.Empty;
 
         internal static string Text037() => string.Empty;
+
+        internal static string Text009() => string.Empty;
+
+        internal static string Text186() => string.Empty;
     }
 }
 

@@ -1,6 +1,7 @@
 using WeChat.Code;
 using ScreenCapture;
 using System;
+using KQ30tWSxCViPWRwI2H;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -65,14 +66,14 @@ namespace WeChat.Controls
 			switch (GetCurrentDrawStyle())
 			{
 				case DrawStyle.Rectangle:
-					GetCanvas().Draw(DrawOperation.Rectangle, color, ClampRectangle(GetSelectedRectangle(startPoint.X, startPoint.Y, endDot.X, endDot.Y)));
+					GetCanvas().Record(DrawOperation.Rectangle, color, ClampRectangle(GetSelectedRectangle(startPoint.X, startPoint.Y, endDot.X, endDot.Y)));
 					break;
 				case DrawStyle.Ellipse:
-					GetCanvas().Draw(DrawOperation.Ellipse, color, ClampRectangle(GetSelectedRectangle(startPoint.X, startPoint.Y, endDot.X, endDot.Y)));
+					GetCanvas().Record(DrawOperation.Ellipse, color, ClampRectangle(GetSelectedRectangle(startPoint.X, startPoint.Y, endDot.X, endDot.Y)));
 					break;
 				case DrawStyle.Arrow:
 					Point[] temp = new Point[] { startPoint, endDot };
-					GetCanvas().Draw(DrawOperation.Arrow, color, temp);
+					GetCanvas().Record(DrawOperation.Arrow, color, temp);
 					break;
 				case DrawStyle.Text:
 					// Shows the input box, then records an empty text annotation over the same
@@ -80,7 +81,7 @@ namespace WeChat.Controls
 					this.BeginTextEdit();
 					Rectangle textRect = ClampRectangle(GetSelectedRectangle(startPoint.X, startPoint.Y, endDot.X, endDot.Y));
 					TextAnnotation textInfo = new TextAnnotation(string.Empty, GetTextFont(), textRect);
-					GetCanvas().Draw(DrawOperation.Text, color, textInfo);
+					GetCanvas().Record(DrawOperation.Text, color, textInfo);
 					break;
 				case DrawStyle.Line:
 					// A line needs at least two collected points; with fewer nothing is drawn and
@@ -90,7 +91,7 @@ namespace WeChat.Controls
 						break;
 					}
 
-					GetCanvas().Draw(DrawOperation.Line, color, GetLinePoints().ToArray());
+					GetCanvas().Record(DrawOperation.Line, color, GetLinePoints().ToArray());
 					// Emptied after drawing so the next line starts from new points.
 					GetLinePoints().Clear();
 					break;

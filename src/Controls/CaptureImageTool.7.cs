@@ -201,7 +201,7 @@ namespace WeChat.Controls
                 y = selection.Bottom - drawTools.Height - 2;
                 dockStyle = DrawToolsDockStyle.BottomUp;
             }
-            drawTools.SetDockStyle(dockStyle);
+            drawTools.DrawToolsDockStyle = dockStyle;
             drawTools.Location = new Point(x, y);
             drawTools.Visible = true;
         }
@@ -209,7 +209,7 @@ namespace WeChat.Controls
         private void UpdateToolBarVisibility()
         {
             drawTools.Visible = false;
-            drawTools.Reset();
+            drawTools.ResetDrawStyle();
             UpdatePaletteVisibility();
         }
 
@@ -222,7 +222,7 @@ namespace WeChat.Controls
             int x = 0;
             int y = 0;
             Rectangle toolBounds = drawTools.Bounds;
-            switch (drawTools.GetDockStyle())
+            switch (drawTools.DrawToolsDockStyle)
             {
                 case DrawToolsDockStyle.Bottom:
                     x = toolBounds.X;

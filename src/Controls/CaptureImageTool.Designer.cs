@@ -1,4 +1,6 @@
 using System;
+using FiAAyiTovr7Eaujc69;
+using KQ30tWSxCViPWRwI2H;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;

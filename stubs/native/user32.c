@@ -17,3 +17,4 @@ void *GetActiveWindow(void) { return 0; }
 int GetWindowLong(void *hwnd, int index) { return 0; }
 int GetWindowLongA(void *hwnd, int index) { return 0; }
 int GetWindowLongW(void *hwnd, int index) { return 0; }
+int ClipCursor(void *rect) { return 1; }

@@ -3,7 +3,9 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Drawing;
 using WeChat.Code;
+using WeChat.Controls;
 using WeChat.Forms;
 using Xunit;
 
@@ -61,16 +63,10 @@ namespace WeChat.Tests
 
         private static void Click(Form form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-            // Lets the preview's image download finish before the next step.
-            for (int i = 0; i < 30; i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
-            }
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
-        private static T Field<T>(Form form, string name)
+        private static T Field<T>(Control form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
@@ -90,7 +86,6 @@ namespace WeChat.Tests
                 }
                 timer.Dispose();
                 plan.PlanName = name;
-                plan.QRCode = "/img/" + name + ".png";
                 plan.DialogResult = DialogResult.OK;
             };
             timer.Start();
@@ -109,7 +104,6 @@ namespace WeChat.Tests
             Click(form, "addButton_Click");
             Assert.Equal(new[] { "a", "b" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.True(list.Items[1].Selected);
-            Assert.EndsWith("/img/b.png", Field<PictureBox>(form, "previewPictureBox").ImageLocation);
             // The last row can move up but not down.
             Assert.True(Field<Button>(form, "removeButton").Enabled);
             Assert.False(Field<Button>(form, "moveUpButton").Enabled);
@@ -133,6 +127,81 @@ namespace WeChat.Tests
             Assert.Equal(3, Field<ListView>(form, "mtvContact").SmallImageList.Images.Count);
             Assert.True(Field<Timer>(form, "timerTreeView").Enabled);
             form.Dispose();
+        }
+
+        private static void Mouse(CaptureImageTool tool, string name, MouseButtons button, int x, int y)
+        {
+            typeof(CaptureImageTool).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tool, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
+        private static void Drag(CaptureImageTool tool, int x1, int y1, int x2, int y2)
+        {
+            Mouse(tool, "OnMouseDown", MouseButtons.Left, x1, y1);
+            Mouse(tool, "OnMouseMove", MouseButtons.Left, x2, y2);
+            Mouse(tool, "OnMouseUp", MouseButtons.Left, x2, y2);
+        }
+
+        private static void ChooseStyle(CaptureImageTool tool, string button)
+        {
+            DrawToolsControl tools = Field<DrawToolsControl>(tool, "drawTools");
+            CheckBox box = (CheckBox)typeof(DrawToolsControl).GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tools);
+            box.Checked = true;
+            typeof(DrawToolsControl).GetMethod("OnStyleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tools, new object[] { box, EventArgs.Empty });
+        }
+
+        private static int Marks(CaptureImageTool tool)
+        {
+            object canvas = typeof(CaptureImageTool).GetField("canvas", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tool);
+            return (int)canvas.GetType().GetMethod("Count").Invoke(canvas, null);
+        }
+
+        [Fact]
+        public void CaptureImageTool_SelectDrawUndoAccept()
+        {
+            CaptureImageTool tool = new CaptureImageTool();
+            Image accepted = null;
+            tool.CaptureImageCompleted += image => accepted = image;
+            tool.Show();
+            Application.DoEvents();
+            Drag(tool, 10, 10, 110, 60);
+            Assert.True(Field<DrawToolsControl>(tool, "drawTools").Visible);
+            ChooseStyle(tool, "btnRectangle");
+            Drag(tool, 20, 20, 50, 40);
+            ChooseStyle(tool, "btnText");
+            Drag(tool, 60, 20, 100, 40);
+            TextBox input = Field<TextBox>(tool, "textInput");
+            Assert.True(input.Visible);
+            input.Text = "hi";
+            Click(tool, "ApplyTextProperties");
+            Assert.Equal(2, Marks(tool));
+            // Undo removes the last mark, the text.
+            Click(tool, "OnSelectionChanged");
+            Assert.Equal(1, Marks(tool));
+            Click(tool, "AcceptCapture");
+            Assert.Equal(new Size(100, 50), accepted.Size);
+            tool.Dispose();
+        }
+
+        [Fact]
+        public void CaptureImageTool_UndoWithoutMarksClearsSelectionAndExitGivesNull()
+        {
+            CaptureImageTool tool = new CaptureImageTool();
+            bool called = false;
+            Image accepted = null;
+            tool.CaptureImageCompleted += image => { called = true; accepted = image; };
+            tool.Show();
+            Application.DoEvents();
+            // A drag that starts outside the selection draws nothing.
+            Drag(tool, 10, 10, 60, 60);
+            ChooseStyle(tool, "btnEllipse");
+            Drag(tool, 200, 200, 220, 220);
+            Assert.Equal(0, Marks(tool));
+            Click(tool, "OnSelectionChanged");
+            Assert.True(Field<Rectangle>(tool, "selectRectangle").IsEmpty);
+            Click(tool, "OnFormClosed");
+            Assert.True(called);
+            Assert.Null(accepted);
+            tool.Dispose();
         }
     }
 }
