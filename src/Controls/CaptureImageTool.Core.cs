@@ -407,7 +407,7 @@ namespace WeChat.Controls
             }
             string size = (string)FormatText("{0} x {1}", selection.Width, selection.Height);
             Size textSize = MeasureTextSize(size, headingFont);
-            Rectangle label = CreateRectangle(selection.X, Math.Max(0, selection.Y - textSize.Height - 2), textSize.Width, textSize.Height);
+            Rectangle label = CreateRectangle(selection.X, Math.Max(0, selection.Y - textSize.Height - 2), textSize.Width + 16, textSize.Height);
             FillRegion(g, GetBlackBrush(), label);
             DrawTextLabel(g, size, headingFont, label, GetWhiteColor());
         }

@@ -1,8 +1,8 @@
 /*
  * Stand-in for the user32 functions the program calls that Mono on Linux lacks. There is no
  * Win32 window manager here: no global hotkey is registered, no foreign window is found or
- * flashed, and no window style bits are set. Built with gcc into libuser32.so and mapped by
- * WeChat.exe.config.
+ * flashed, no window style bits are set, and the pointer is not confined (ClipCursor). Built
+ * with gcc into libuser32.so and mapped by WeChat.exe.config.
  */
 #include <stdint.h>
 
