@@ -64,6 +64,7 @@ namespace WeChat.Tests
         private static void Click(Form form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(form, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
         }
 
         private static T Field<T>(Control form, string name)
@@ -123,7 +124,12 @@ namespace WeChat.Tests
             TestServer.Instance.ToString();
             frmMonitor form = new frmMonitor();
             form.Show();
-            Application.DoEvents();
+            // Lets the first poll, started by Load, come back before the window goes.
+            for (int i = 0; i < 50; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
             Assert.Equal(3, Field<ListView>(form, "mtvContact").SmallImageList.Images.Count);
             Assert.True(Field<Timer>(form, "timerTreeView").Enabled);
             form.Dispose();
