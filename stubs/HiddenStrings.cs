@@ -81,6 +81,10 @@ namespace Localization
         internal static string Text089() => string.Empty;
 
         internal static string Text119() => string.Empty;
+
+        internal static string Text095() => string.Empty;
+
+        internal static string Text100() => string.Empty;
     }
 }
 
@@ -105,6 +109,56 @@ namespace WeChat.Forms
         internal static string ReadStoredSettingEight() => string.Empty;
 
         internal static string ReadSettingFourteen() => string.Empty;
+    }
+}
+
+namespace WeChat.Forms
+{
+    public partial class frmKnowledge
+    {
+        internal static string OS9P72ifsM() => string.Empty;
+
+        internal static string mxaPFgG8P0() => string.Empty;
+
+        internal static string GetLocalizedText() => string.Empty;
+
+        internal static string GetPagingSource() => string.Empty;
+
+        internal static string GetBindingData() => string.Empty;
+
+        internal static string GetEditSource() => string.Empty;
+    }
+}
+
+namespace Messages
+{
+    internal static class ResourceStrings
+    {
+        internal static string LocalizedString25022() => string.Empty;
+
+        internal static string LocalizedString25042() => string.Empty;
+
+        internal static string LocalizedString25260() => string.Empty;
+
+        internal static string LocalizedString25360() => string.Empty;
+
+        internal static string LocalizedString25556() => string.Empty;
+
+        internal static string LocalizedString25574() => string.Empty;
+
+        internal static string LocalizedString25628() => string.Empty;
+
+        internal static string LocalizedString25766() => string.Empty;
+    }
+}
+
+namespace DataModule
+{
+    internal static class SettingsProvider
+    {
+        internal static string oaXqfGrhdn() => string.Empty;
+
+        internal static string xFkQD4nsTF() => string.Empty;
     }
 }
 

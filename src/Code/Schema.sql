@@ -451,3 +451,25 @@ CREATE TABLE tblWXLog (
     wxonline INTEGER,
     wxlogoff INTEGER
 );
+
+CREATE TABLE KnowledgeType (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    pid INTEGER DEFAULT 0,
+    name TEXT,
+    ticks INTEGER DEFAULT 0
+);
+
+CREATE TABLE Knowledge (
+    id INTEGER PRIMARY KEY AUTOINCREMENT,
+    typeid INTEGER DEFAULT 0,
+    question TEXT,
+    answer TEXT,
+    keywords TEXT,
+    span1 INTEGER DEFAULT 0,
+    answer1 TEXT,
+    span2 INTEGER DEFAULT 0,
+    answer2 TEXT,
+    span3 INTEGER DEFAULT 0,
+    answer3 TEXT,
+    ticks INTEGER DEFAULT 0
+);

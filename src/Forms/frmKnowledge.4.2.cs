@@ -344,6 +344,8 @@ namespace WeChat.Forms
             // 
             this.treeImageList.ImageStream = (ImageListStreamer)resources.GetObject((string)LookupString(55648));
             this.treeImageList.TransparentColor = Color.Transparent;
+            // The tree's image stream is a missing resource: a blank placeholder stands in for it.
+            if (this.treeImageList.Images.Count == 0) this.treeImageList.Images.Add(new Bitmap(16, 16));
             this.treeImageList.Images.SetKeyName(0, (string)LookupString(55688));
             // 
             // ItemsGrid

@@ -164,11 +164,6 @@ namespace WeChat.Forms
             return string.Concat((string)a, (string)b);
         }
 
-        internal static object ConcatStrings(object parts)
-        {
-            return string.Concat((string[])parts);
-        }
-
         internal static void LogError(object message)
         {
             LogHelper.Log((string)message);

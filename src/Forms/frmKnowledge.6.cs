@@ -317,7 +317,7 @@ namespace WeChat.Forms
 
         internal static void DisposeObject(object obj) => ((IDisposable)obj).Dispose();
 
-        internal static void DisposeForm(object form, bool disposing) => ((Form)form).Dispose(disposing);
+        internal static void DisposeForm(object form, bool disposing) => ((frmKnowledge)form).Dispose(disposing);
 
         /// <summary>
         /// A default, empty handle yields null rather than a type.
