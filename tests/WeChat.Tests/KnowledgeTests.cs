@@ -60,6 +60,8 @@ namespace WeChat.Tests
             Assert.Equal(1, total);
             Page(0, "", out total);
             Assert.Equal(2, total);
+            // Page 2 of one-entry pages is the second entry.
+            Assert.Equal("多少钱", KnowledgeManage.GetKnowledgePage(2, 1, 0, "", "", ref total).Rows[0]["question"]);
 
             Knowledge edited = Entry(type, "怎么退货", "十五天内可退", "退货");
             edited.id = id;
