@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WeChat.Code;
 using WeChat.Models;
-using WeChat.DAL;
 
 namespace WeChat.Forms
 {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using WeChat.Code;
-using WeChat.DAL;
 using WeChat.Models;
 
 namespace WeChat.Forms
