@@ -118,3 +118,21 @@ namespace Metadata
         }
     }
 }
+
+namespace WeChat.Services
+{
+    public partial class ChatService
+    {
+        internal static string ResolveByIndex(int id) => string.Empty;
+    }
+}
+
+namespace WeChat.Models
+{
+    public partial class WXUser
+    {
+        internal static string GetResourceString(int id) => string.Empty;
+
+        internal static string DecryptString(int id) => string.Empty;
+    }
+}

@@ -102,6 +102,20 @@ namespace WeChat.Code
         }
 
         /// <summary>
+        /// The chat service's base address, ending in '/'. Defaults to the chat protocol of the
+        /// back-end on this machine (ServerURL + "chat/").
+        /// </summary>
+        public static string ChatServerURL
+        {
+            get
+            {
+                string url = ReadText("ChatServerURL", ServerURL + "chat/");
+                return url.EndsWith("/", StringComparison.Ordinal) ? url : url + "/";
+            }
+            set { WriteText("ChatServerURL", value); }
+        }
+
+        /// <summary>
         /// The web site's address; relative image paths are appended to it. Defaults to ServerURL.
         /// </summary>
         public static string WebURL
@@ -216,6 +230,116 @@ namespace WeChat.Code
         {
             get { return ReadFlag("AutoMsgEnable", false); }
             set { WriteFlag("AutoMsgEnable", value); }
+        }
+
+        /// <summary>
+        /// The daily automatic messages, one a line.
+        /// </summary>
+        public static string[] AutoMsgList
+        {
+            get { return ReadText("AutoMsgList", string.Empty).Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries); }
+            set { WriteText("AutoMsgList", string.Join("\n", value)); }
+        }
+
+        /// <summary>
+        /// True when this auto message (key: contact seq and text) was sent already.
+        /// </summary>
+        public static bool IsAutoPushed(string key)
+        {
+            return ReadText("AutoPushed_" + key, null) != null;
+        }
+
+        public static void RecordAutoPush(string key)
+        {
+            WriteText("AutoPushed_" + key, DateTime.Now.Ticks.ToString(CultureInfo.InvariantCulture));
+            SaveConfig();
+        }
+
+        /// <summary>
+        /// The robot also answers in groups.
+        /// </summary>
+        public static bool RobotReplyGroup
+        {
+            get { return ReadFlag("RobotReplyGroup", false); }
+            set { WriteFlag("RobotReplyGroup", value); }
+        }
+
+        public static string RobotName
+        {
+            get { return ReadText("RobotName", string.Empty); }
+            set { WriteText("RobotName", value); }
+        }
+
+        /// <summary>
+        /// The robot's greeting on its first answer to a contact.
+        /// </summary>
+        public static string RobotEnterReply
+        {
+            get { return ReadText("RobotEnterReply", string.Empty); }
+            set { WriteText("RobotEnterReply", value); }
+        }
+
+        /// <summary>
+        /// The robot's answer to a voice message.
+        /// </summary>
+        public static string RobotReceiveSoundReply
+        {
+            get { return ReadText("RobotReceiveSoundReply", string.Empty); }
+            set { WriteText("RobotReceiveSoundReply", value); }
+        }
+
+        /// <summary>
+        /// The robot's answer when the knowledge base has none.
+        /// </summary>
+        public static string RobotNoAnswerReply
+        {
+            get { return ReadText("RobotNoAnswerReply", string.Empty); }
+            set { WriteText("RobotNoAnswerReply", value); }
+        }
+
+        /// <summary>
+        /// 1: the canned answers go out once a contact.
+        /// </summary>
+        public static int RobotAutoReplyOnce
+        {
+            get { return ReadNumber("RobotAutoReplyOnce", 0); }
+            set { WriteText("RobotAutoReplyOnce", value.ToString(CultureInfo.InvariantCulture)); }
+        }
+
+        /// <summary>
+        /// The defender keywords, ','-separated; empty turns the group defender off.
+        /// </summary>
+        public static string DefenderKeywords
+        {
+            get { return ReadText("DefenderKeywords", string.Empty); }
+            set { WriteText("DefenderKeywords", value); }
+        }
+
+        /// <summary>
+        /// Groups the knowledge base answers in; empty turns group reply off.
+        /// </summary>
+        public static string GroupReplyGroups
+        {
+            get { return ReadText("GroupReplyGroups", string.Empty); }
+            set { WriteText("GroupReplyGroups", value); }
+        }
+
+        /// <summary>
+        /// The hours of the group monitor as "start-end".
+        /// </summary>
+        public static string GroupMonitorTimeSpan
+        {
+            get { return ReadText("GroupMonitorTimeSpan", "0-23"); }
+            set { WriteText("GroupMonitorTimeSpan", value); }
+        }
+
+        /// <summary>
+        /// Accept friend requests automatically, after AutoAcceptDelay seconds.
+        /// </summary>
+        public static bool AutoAccept
+        {
+            get { return ReadFlag("AutoAccept", false); }
+            set { WriteFlag("AutoAccept", value); }
         }
 
         /// <summary>

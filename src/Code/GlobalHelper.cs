@@ -1,3 +1,4 @@
+using System.Collections;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -19,6 +20,16 @@ namespace WeChat.Code
         public static string videoplay_base64 = string.Empty;
         public static string map_base64 = string.Empty;
         public static string wxfolder_base64 = string.Empty;
+
+        /// <summary>
+        /// 消息图片的预览 (data URI), 以图片键为键
+        /// </summary>
+        public static Hashtable MsgImages = Hashtable.Synchronized(new Hashtable());
+
+        /// <summary>
+        /// 头像 (data URI), 以UserName为键
+        /// </summary>
+        public static Hashtable HeadImages = Hashtable.Synchronized(new Hashtable());
 
         public static void LoadGlobalImages()
         {

@@ -23,6 +23,16 @@ namespace WeChat.Code
         public bool AllowAutoRedirect = true;
         public int Timeout = 30000;
 
+        /// <summary>
+        /// How many times a failed call is tried again.
+        /// </summary>
+        public int RetryCount;
+
+        /// <summary>
+        /// The body of the last response.
+        /// </summary>
+        public string ResponseText { get; private set; }
+
         public bool Error { get; private set; }
 
         public string ErrorMsg { get; private set; }
@@ -35,6 +45,18 @@ namespace WeChat.Code
         }
 
         public string GetUrl(string url)
+        {
+            for (int i = 0; ; i++)
+            {
+                ResponseText = Send(url);
+                if (!Error || i >= RetryCount)
+                {
+                    return ResponseText;
+                }
+            }
+        }
+
+        private string Send(string url)
         {
             Error = false;
             ErrorMsg = string.Empty;

@@ -33,6 +33,14 @@ namespace WeChat.Code
         }
 
         /// <summary>
+        /// debug: a line written while debugging; it goes to the same log.
+        /// </summary>
+        public static void Log(string msg, bool debug)
+        {
+            Log(msg);
+        }
+
+        /// <summary>
         /// Runs on its own thread at start: a log past the size limit is cut to its newest half.
         /// </summary>
         public static void ClearBigLogFile()

@@ -20,6 +20,7 @@ namespace WeChat.Models
         public string Province;
         public string PyQuanPin;
         public string RemarkPyQuanPin;
+        public string RemarkPYInitial;
         public string Icon;
         public string Owner;
         public string Category;

@@ -36,7 +36,7 @@ namespace WeChat.Models
         SetSyncMsgOwner(syncWXMsg, this.Owner);
         SetSyncMsgUserInfo(syncWXMsg, this.SyncUser);
         SetSyncMsgAppMsgType(syncWXMsg, GetMsgAppMsgType(msg));
-        if (StringEquals(GetMsgFromUserName(msg), LookupString(8098)) && GetItemCount(this.GroupMembers) > 0)
+        if (((string)GetMsgFromUserName(msg)).StartsWith((string)LookupString(8098)) && GetItemCount(this.GroupMembers) > 0)
         {
           string memberName = string.Empty;
           // Capture group 1 is taken as the member name; the prefix is stripped only from the

@@ -10,9 +10,7 @@ using System.Data;
 
 using WeChat.Services;
 using WeChat.Code;
-using WeChat.Configueation;
 using System.Text.RegularExpressions;
-using WeChat.Common.UI;
 
 using WeChat.DS;
 
@@ -53,7 +51,7 @@ namespace WeChat.Models
                 if (string.IsNullOrEmpty(speaker))
                     return;
 
-                ChatContext context = WxServices.GetChatContext(this.Owner);
+                ChatContext context = GlobalContext.GetChatContext(this.Owner);
                 ChatService service = (ChatService)ResolveService(this.Owner);
                 if (context == null || service == null)
                     return;

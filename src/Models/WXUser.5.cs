@@ -8,6 +8,7 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using WeChat.Code;
+using WeChat.Properties;
 using WeChat.Services;
 
 namespace WeChat.Models
@@ -41,7 +42,7 @@ namespace WeChat.Models
 					// Random 500–1500 ms pause before each session request.
 					Thread.Sleep(new Random().Next(500, 1500));
 					byte[] array = null;
-					ChatService chatService = (ChatService)GlobalContext.GetChatContext(this.Owner);
+					ChatService chatService = ChatService.GetChatService(this.Owner);
 					// "@@" ids are treated as groups here and when the default icon is chosen.
 					if (this.iconSource.StartsWith("@@"))
 					{

@@ -1,6 +1,5 @@
 using System;
 using WeChat.Code;
-using WeChat.Code.UIHelper;
 
 namespace WeChat.Models
 {

@@ -13,6 +13,29 @@ namespace WeChat.Properties
             return new Bitmap(width, height);
         }
 
+        internal static Image DefaultIcon
+        {
+            get { return Blank(40, 40); }
+        }
+
+        internal static Image DefaultGroupIcon
+        {
+            get { return Blank(40, 40); }
+        }
+
+        /// <summary>
+        /// Texts of the resource file; the file is not part of the sources, so they are empty.
+        /// </summary>
+        internal static string ContextClass_DeleteUser
+        {
+            get { return string.Empty; }
+        }
+
+        internal static string ContextClass_GetContectByUserName
+        {
+            get { return string.Empty; }
+        }
+
         internal static Image GetAppIcon()
         {
             return Blank(32, 32);

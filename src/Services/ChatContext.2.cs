@@ -186,7 +186,7 @@ namespace WeChat.Services
                     }
                     // The ready handler fires before the local sync starts. The chat-list handler
                     // fires last, and only if a restore took place.
-                    qrag9CuZLX?.Invoke(uin);
+                    WXSyncLocalData?.Invoke(uin);
                     StartSyncLocal();
                     if (RestoreChatList && null != chatListSyncHandler)
                     {

@@ -488,7 +488,7 @@ namespace WeChat.Services
                                 // Image saving runs on its own background thread with only the
                                 // MsgId, and only when Config.SitePermission passes
                                 // HasSitePermission for k2.
-                                if (msgType == 3 && HasSitePermission((SitePermission)Config.SitePermission, SitePermission.k2))
+                                if (msgType == 3 && HasSitePermission((SitePermission)Config.SitePermission, SitePermission.Bit1))
                                 {
                                     var thread = new Thread(new ParameterizedThreadStart(SaveChatImage));
                                     thread.IsBackground = true;
@@ -521,7 +521,7 @@ namespace WeChat.Services
                                 wxMessage.ForwardFlag = forwardFlag;
                                 // Video saving starts only for PlayLength of 20 or less and the k5
                                 // permission; longer videos are recorded without a save.
-                                if (wxMessage.MsgType == 43 && wxMessage.PlayLength <= 20L && HasSitePermission((SitePermission)Config.SitePermission, SitePermission.k5))
+                                if (wxMessage.MsgType == 43 && wxMessage.PlayLength <= 20L && HasSitePermission((SitePermission)Config.SitePermission, SitePermission.Bit4))
                                 {
                                     var thread = new Thread(new ParameterizedThreadStart(SaveChatVideo));
                                     thread.IsBackground = true;
@@ -529,7 +529,7 @@ namespace WeChat.Services
                                 }
                                 // Type 34 messages are saved through SaveChatFile on a background
                                 // thread when the k6 permission is present.
-                                if (wxMessage.MsgType == 34 && HasSitePermission((SitePermission)Config.SitePermission, SitePermission.k6))
+                                if (wxMessage.MsgType == 34 && HasSitePermission((SitePermission)Config.SitePermission, SitePermission.Bit5))
                                 {
                                     var thread = new Thread(new ParameterizedThreadStart(SaveChatFile));
                                     thread.IsBackground = true;
@@ -799,7 +799,7 @@ namespace WeChat.Services
                                             }
                                             if (userItem != null)
                                             {
-                                                tempContact.Remarks = userItem.Remarks;
+                                                tempContact.Remarks = userItem.Remark;
                                                 tempContact.RemarkPYInitial = userItem.RemarkPYInitial;
                                                 tempContact.Category = userItem.Category;
                                             }

@@ -86,11 +86,11 @@ namespace WeChat.Services
                 helper.RetryCount = 2;
                 helper.KeepAlive = false;
                 helper.AllowAutoRedirect = true;
-                helper.SetParam("type", "putbadfan");
-                helper.SetParam("siteid", Config.SiteID);
-                helper.SetParam("operatorid", PublicClass.OperatorID);
-                helper.SetParam("session", PublicClass.SessionID);
-                helper.SetParam("baditem", JsonConvert.SerializeObject(item, Formatting.None));
+                helper.AddPostKey("type", "putbadfan");
+                helper.AddPostKey("siteid", Config.SiteID);
+                helper.AddPostKey("operatorid", PublicClass.OperatorID);
+                helper.AddPostKey("session", PublicClass.SessionID);
+                helper.AddPostKey("baditem", JsonConvert.SerializeObject(item, Formatting.None));
 
                 // remark is non-empty only when a rename happened in this call, so an
                 // already-prefixed follower is reported without postdata.
@@ -121,11 +121,11 @@ namespace WeChat.Services
                         requestObject.Add("RemarkPYQuanPin", friend.RemarkPYQuanPin);
                         requestObject.Add("ActionTime", friend.AddTime);
                     }
-                    helper.SetParam("postdata", JsonConvert.SerializeObject(requestObject, Formatting.None));
+                    helper.AddPostKey("postdata", JsonConvert.SerializeObject(requestObject, Formatting.None));
                 }
 
                 string url = Config.ServerURL + "HTTPPostHandle.ashx?action=putmixbadfan";
-                string requestData = helper.SendDataByPost(url);
+                string requestData = helper.GetUrl(url);
                 // Parses helper.ResponseText rather than the returned string. A non-JSON body
                 // makes JObject.Parse throw, which the catch below logs.
                 string msg = JObject.Parse(helper.ResponseText).Value<string>("msg");
@@ -271,19 +271,19 @@ namespace WeChat.Services
             try
             {
                 HttpHelper helper = new HttpHelper();
-                helper.SetParam("type", "upbadstate");
-                helper.SetParam("siteid", Config.SiteID);
-                helper.SetParam("operatorid", PublicClass.OperatorID);
-                helper.SetParam("session", PublicClass.SessionID);
-                helper.SetParam("userseq", seq.ToString());
-                helper.SetParam("badstate", state.ToString());
+                helper.AddPostKey("type", "upbadstate");
+                helper.AddPostKey("siteid", Config.SiteID);
+                helper.AddPostKey("operatorid", PublicClass.OperatorID);
+                helper.AddPostKey("session", PublicClass.SessionID);
+                helper.AddPostKey("userseq", seq.ToString());
+                helper.AddPostKey("badstate", state.ToString());
                 string url = Config.ServerURL + "HTTPPostHandle.ashx?action=upmainbadstate";
-                string requestData = helper.SendDataByPost(url);
+                string requestData = helper.GetUrl(url);
                 // Transport errors reported by HttpHelper are logged and end the call before the
                 // body is parsed.
-                if (helper.HasError)
+                if (helper.Error)
                 {
-                    PublicClass.AppendToLog("恶意好友操作错误：" + helper.ErrorMessage);
+                    PublicClass.AppendToLog("恶意好友操作错误：" + helper.ErrorMsg);
                     return;
                 }
                 // The as cast yields null for a body that deserializes to something other than a

@@ -194,7 +194,7 @@ namespace WeChat.Services
                         }
                         // The lookup by UserName decides whether the contact is added as new or
                         // handled by the branch below.
-                        WXUser wxIn = GetContactInAll(UserName);
+                        WXUser wxIn = (WXUser)GetContactInAll(UserName);
                         if (wxIn == null)
                         {
                             AddToAll(wxUser);
@@ -210,8 +210,8 @@ namespace WeChat.Services
                                     wxMemberUser.NickName = jMemberItem["NickName"].ToString();
                                     wxMemberUser.DisplayName = jMemberItem["DisplayName"].ToString();
                                     wxMemberUser.AttrStatus = Convert.ToInt32(jMemberItem["AttrStatus"]);
-                                    if (!wxUser.GroupMembers.ContainsKey(wxMemberUser.UserName))
-                                        wxUser.GroupMembers.Add(wxMemberUser.UserName, wxMemberUser);
+                                    if (!wxIn.GroupMembers.ContainsKey(wxMemberUser.UserName))
+                                        wxIn.GroupMembers.Add(wxMemberUser.UserName, wxMemberUser);
                                 }
                             }
                         }

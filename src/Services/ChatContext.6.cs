@@ -95,7 +95,7 @@ namespace WeChat.Services
         /// </summary>
         internal static object ResolveService(object name)
         {
-            return GlobalService.GetService((string)name);
+            return ChatService.GetChatService((string)name);
         }
 
         internal static object GetRecommendUserName(object recommend) => ((RecommendMsg)recommend).UserName;

@@ -113,7 +113,7 @@ namespace WeChat.Services
                 {
                     // svrmsgid is only assigned on success. On every other path the caller's value
                     // stays as it was.
-                    svrmsgid = _jsondataObj["LocalID"].GetString();
+                    svrmsgid = _jsondataObj["MsgID"].GetString();
                     return true;
                 }
                 return false;
@@ -172,7 +172,7 @@ namespace WeChat.Services
                 }
                 if (_jsondataObj["BaseResponse"] != null && _jsondataObj["BaseResponse"]["Ret"].ToString().CompareTo("0") == 0)
                 {
-                    svrmsgid = _jsondataObj["LocalID"].GetString();
+                    svrmsgid = _jsondataObj["MsgID"].GetString();
                     return true;
                 }
                 return false;
@@ -255,7 +255,7 @@ namespace WeChat.Services
                 }
                 if (_jsondataObj["BaseResponse"] != null && _jsondataObj["BaseResponse"]["Ret"].ToString().CompareTo("0") == 0)
                 {
-                    svrmsgid = _jsondataObj["LocalID"].GetString();
+                    svrmsgid = _jsondataObj["MsgID"].GetString();
                     return true;
                 }
                 else

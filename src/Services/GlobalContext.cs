@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
+using WeChat.Models;
 
 namespace WeChat.Services
 {
@@ -11,7 +13,7 @@ namespace WeChat.Services
     {
         private const int CheckInterval = 30000;
 
-        private static readonly Dictionary<string, object> contexts = new Dictionary<string, object>();
+        private static readonly Dictionary<string, ChatContext> contexts = new Dictionary<string, ChatContext>();
 
         private static Timer checkTimer;
 
@@ -19,7 +21,53 @@ namespace WeChat.Services
         {
             lock (contexts)
             {
+                foreach (ChatContext context in contexts.Values)
+                {
+                    context.Stop();
+                }
                 contexts.Clear();
+            }
+        }
+
+        public static void AddChatContext(string uin, ChatContext context)
+        {
+            lock (contexts)
+            {
+                contexts[uin] = context;
+            }
+        }
+
+        public static void RemoveChatContext(string uin)
+        {
+            lock (contexts)
+            {
+                contexts.Remove(uin);
+            }
+        }
+
+        public static ChatContext GetChatContext(string uin)
+        {
+            lock (contexts)
+            {
+                ChatContext context;
+                return uin != null && contexts.TryGetValue(uin, out context) ? context : null;
+            }
+        }
+
+        public static List<string> GetAllOnlineUins()
+        {
+            lock (contexts)
+            {
+                return contexts.Values.Where(c => c.Status == ChatStatus.online).Select(c => c.uin).ToList();
+            }
+        }
+
+        public static List<WXOwnerItem> GetAllOnlineWXOwnerItem()
+        {
+            lock (contexts)
+            {
+                return contexts.Values.Where(c => c.Status == ChatStatus.online)
+                    .Select(c => new WXOwnerItem { owneruin = c.uin, wxowner = c.me == null ? string.Empty : c.me.NickName }).ToList();
             }
         }
 
@@ -39,11 +87,22 @@ namespace WeChat.Services
         }
 
         /// <summary>
-        /// The sessions themselves come with the chat service; until then there is nothing to
-        /// check.
+        /// A session still online whose sync loop has ended is started again.
         /// </summary>
         private static void CheckContexts(object state)
         {
+            List<ChatContext> list;
+            lock (contexts)
+            {
+                list = contexts.Values.ToList();
+            }
+            foreach (ChatContext context in list)
+            {
+                if (context.Status == ChatStatus.online && !context.IsRunning)
+                {
+                    context.Start();
+                }
+            }
         }
     }
 }
