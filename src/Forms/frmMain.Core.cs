@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -290,9 +292,86 @@ namespace WeChat.Forms
             // A cancelled dialog ends here.
             bool result = ShowFormDialog(fwl, this) == DialogResult.OK;
             if (!result) return;
+            WXLogin(fwl._chatservice, fwl._me, fwl.seq, fwl.chatSets, fwl._contact_all, fwl._contact_latest, fwl.RestoreChatList);
             if (relogin)
             {
                 ShowLogin(relogin);
+            }
+        }
+
+        /// <summary>
+        /// A signed-in chat account: its session is registered, its item joins the account list
+        /// and its sync loop starts.
+        /// </summary>
+        private void WXLogin(ChatService service, WXUser me, int seq, Hashtable chatSets, List<object> contactAll, List<object> contactLatest, bool restoreChatList)
+        {
+            ChatContext context = new ChatContext(service.uin, me);
+            context.seq = seq;
+            context.RestoreChatList = restoreChatList;
+            foreach (object contact in contactAll)
+            {
+                context.AddToAll((WXUser)contact);
+            }
+            foreach (object contact in contactLatest)
+            {
+                context.InsertToLatest(context.Contact_Latest.Count, (WXUser)contact);
+            }
+            // The saved chat list brings its contacts back into the recent list.
+            if (chatSets != null)
+            {
+                foreach (object contact in contactAll)
+                {
+                    WXUser user = (WXUser)contact;
+                    if (chatSets.Contains(user.UserName))
+                    {
+                        user.CreateTime = new DateTime((long)chatSets[user.UserName]);
+                        context.AddToLatestUpdateLastMsgTime(user);
+                    }
+                }
+            }
+            context.MessageReceived += OnWXMessageReceived;
+            context.NewChat += OpenChat;
+            context.SyncStop += OnWXSyncStop;
+            GlobalContext.AddChatContext(service.uin, context);
+
+            WItem item = FindItemByUin(service.uin);
+            if (item == null)
+            {
+                item = new WItem();
+                SetControlName(item, service.uin);
+                SetControlWidth(item, GetPanelWidth(GetLeftPanel(splitMain)));
+                AddItemSelectedHandler(item, new EventHandler(OnAccountItemSelected));
+                item.ContextMenuStrip = itemMenu;
+                AddChildControl(GetChildControls(ItemPanel), item);
+                SetControlHeight(ItemPanel, GetControlHeight(item) * GetElementCount(GetChildControls(ItemPanel)));
+            }
+            SetControlText(item, me.NickName);
+            SetItemUser(item, me);
+            SetItemOnline(item, true);
+            context.Start();
+        }
+
+        /// <summary>
+        /// A message from a contact: the account is reported active and the alert fires.
+        /// </summary>
+        private void OnWXMessageReceived(string uin, WXMsg msg)
+        {
+            ChatContext context = GlobalContext.GetChatContext(uin);
+            WXUser from = context == null ? null : context.GetContactInAll(msg.FromUserName) as WXUser;
+            string title = (from == null ? msg.FromUserName : from.ShowName) + ": " + msg.Content;
+            ProcessIncoming(uin);
+            BeginInvoke(new Action(() => ShowNotification(title)));
+        }
+
+        /// <summary>
+        /// The account's sync loop ended (signed out): its item shows offline.
+        /// </summary>
+        private void OnWXSyncStop(string uin)
+        {
+            WItem item = FindItemByUin(uin);
+            if (item != null)
+            {
+                BeginInvoke(new Action(() => SetItemOnline(item, false)));
             }
         }
 

@@ -20,6 +20,18 @@ namespace WeChat.StandIn
         public string Method { get; internal set; }
         public string Path { get; internal set; }
         public NameValueCollection Form { get; internal set; }
+        /// <summary>The raw body as UTF-8 text ("" when there is none).</summary>
+        public string Body { get; internal set; }
+    }
+
+    /// <summary>An answer that is not plain JSON: raw bytes with their content type, and cookies to set.</summary>
+    public sealed class StandInReply
+    {
+        public byte[] Bytes { get; set; }
+        public string ContentType { get; set; }
+        public object Json { get; set; }
+        public int Status { get; set; } = 200;
+        public List<Cookie> Cookies { get; } = new List<Cookie>();
     }
 
     public partial class StandInServer : IDisposable
@@ -41,6 +53,7 @@ namespace WeChat.StandIn
             Port = port;
             DataFolder = dataFolder ?? AppDomain.CurrentDomain.BaseDirectory;
             RegisterOperatorRoutes();
+            RegisterChatRoutes();
             // later families: RegisterChatRoutes(); RegisterCrmRoutes(); ...
         }
 
@@ -119,12 +132,14 @@ namespace WeChat.StandIn
             try
             {
                 HttpListenerRequest req = context.Request;
+                string body;
                 StandInRequest request = new StandInRequest
                 {
                     Method = req.HttpMethod,
                     Path = req.Url.AbsolutePath.TrimStart('/'),
-                    Form = ReadForm(req),
+                    Form = ReadForm(req, out body),
                 };
+                request.Body = body;
                 WriteLog(request);
 
                 Func<StandInRequest, object> handler;
@@ -150,12 +165,12 @@ namespace WeChat.StandIn
         }
 
         /// <summary>The query and the url-encoded UTF-8 body, in one collection (query first).</summary>
-        private static NameValueCollection ReadForm(HttpListenerRequest req)
+        private static NameValueCollection ReadForm(HttpListenerRequest req, out string body)
         {
             NameValueCollection form = HttpUtility.ParseQueryString(req.Url.Query, Encoding.UTF8);
+            body = string.Empty;
             if (req.HasEntityBody)
             {
-                string body;
                 using (StreamReader reader = new StreamReader(req.InputStream, Encoding.UTF8))
                 {
                     body = reader.ReadToEnd();
@@ -188,9 +203,19 @@ namespace WeChat.StandIn
 
         private static void Answer(HttpListenerResponse response, int status, object body)
         {
-            byte[] bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(body));
+            StandInReply reply = body as StandInReply;
+            if (reply != null)
+            {
+                foreach (Cookie cookie in reply.Cookies)
+                {
+                    response.AppendHeader("Set-Cookie", cookie.Name + "=" + cookie.Value + "; Path=/; Expires=" + cookie.Expires.ToUniversalTime().ToString("R"));
+                }
+                status = reply.Status;
+                body = reply.Json;
+            }
+            byte[] bytes = reply != null && reply.Bytes != null ? reply.Bytes : Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(body));
             response.StatusCode = status;
-            response.ContentType = "application/json; charset=utf-8";
+            response.ContentType = reply != null && reply.ContentType != null ? reply.ContentType : "application/json; charset=utf-8";
             response.ContentLength64 = bytes.Length;
             response.OutputStream.Write(bytes, 0, bytes.Length);
             response.OutputStream.Close();
