@@ -131,6 +131,7 @@ namespace WeChat.Tests
             finally
             {
                 context.Stop();
+                a._chatservice.WxLogout();
                 GlobalContext.RemoveChatContext(context.uin);
             }
         }
