@@ -76,7 +76,15 @@ namespace WeChat.Controls
         public bool RobotMode
         {
             get { return robotMode; }
-            set { robotMode = value; }
+            set
+            {
+                robotMode = value;
+                // The account's incoming messages read the mode from its user.
+                if (me != null)
+                {
+                    me.RobotMode = value;
+                }
+            }
         }
 
         protected override void OnTextChanged(EventArgs e)

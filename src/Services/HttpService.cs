@@ -19,11 +19,7 @@ namespace WeChat.Services
 
         public string Referer = string.Empty;
 
-        static HttpService()
-        {
-            // 同步检查长连接与收发消息并行
-            ServicePointManager.DefaultConnectionLimit = 64;
-        }
+        private const int ConnectionLimit = 64;
 
         public Cookie GetCookie(string name)
         {
@@ -165,6 +161,8 @@ namespace WeChat.Services
             request.CookieContainer = cookies;
             request.Timeout = timeout;
             request.ReadWriteTimeout = timeout;
+            // 每个账号的同步检查长连接与收发消息并行
+            request.ServicePoint.ConnectionLimit = ConnectionLimit;
             if (!string.IsNullOrEmpty(Referer))
             {
                 request.Referer = Referer;

@@ -328,8 +328,9 @@ namespace WeChat.StandIn
             return inbox;
         }
 
-        // chat/synccheck?uin&sid&synckey: waits until the account has news (or SyncCheckHold passes);
-        // retcode 1101 for a session that is not (or no longer) signed in.
+        // chat/synccheck?uin&sid&synckey: a keep-alive that is held for SyncCheckHold and then tells whether
+        // messages newer than the sync key wait (selector 2); the messages themselves come by chat/sync.
+        // It answers at once with retcode 1101 when the session is not (or no longer) signed in.
         private object ChatSyncCheck(StandInRequest r)
         {
             long since = 0;
@@ -352,14 +353,10 @@ namespace WeChat.StandIn
                     {
                         return new { retcode = "1101", selector = "0" };
                     }
-                    if (Inbox(session.Account.Uin).Any(m => m.Seq > since))
-                    {
-                        return new { retcode = "0", selector = "2" };
-                    }
                     TimeSpan left = until - DateTime.Now;
                     if (left <= TimeSpan.Zero)
                     {
-                        return new { retcode = "0", selector = "0" };
+                        return new { retcode = "0", selector = Inbox(session.Account.Uin).Any(m => m.Seq > since) ? "2" : "0" };
                     }
                     Monitor.Wait(chatSync, left);
                 }
