@@ -96,6 +96,10 @@ namespace Localization
 
         internal static string Text119() => string.Empty;
 
+        internal static string Text095() => string.Empty;
+
+        internal static string Text100() => string.Empty;
+
         internal static string Text107() => string.Empty;
 
         internal static string Text155() => string.Empty;
@@ -140,6 +144,58 @@ namespace WeChat.Forms
     }
 }
 
+namespace WeChat.Forms
+{
+    public partial class frmKnowledge
+    {
+        internal static string OS9P72ifsM() => string.Empty;
+
+        internal static string mxaPFgG8P0() => string.Empty;
+
+        internal static string GetLocalizedText() => string.Empty;
+
+        internal static string GetPagingSource() => string.Empty;
+
+        internal static string GetBindingData() => string.Empty;
+
+        internal static string GetEditSource() => string.Empty;
+    }
+}
+
+namespace Messages
+{
+    internal static class ResourceStrings
+    {
+        internal static string LocalizedString25022() => string.Empty;
+
+        internal static string LocalizedString25042() => string.Empty;
+
+        internal static string LocalizedString25260() => string.Empty;
+
+        internal static string LocalizedString25360() => string.Empty;
+
+        internal static string LocalizedString25556() => string.Empty;
+
+        internal static string LocalizedString25574() => string.Empty;
+
+        internal static string LocalizedString25628() => string.Empty;
+
+        internal static string LocalizedString25766() => string.Empty;
+    }
+}
+
+namespace DataModule
+{
+    internal static class SettingsProvider
+    {
+        internal static string oaXqfGrhdn() => string.Empty;
+
+        internal static string xFkQD4nsTF() => string.Empty;
+
+        internal static string GetUserInfo() => string.Empty;
+    }
+}
+
 namespace Metadata
 {
     internal static class TokenResolver
@@ -151,10 +207,20 @@ namespace Metadata
     }
 }
 
-namespace DataModule
+namespace WeChat.Services
 {
-    internal static class SettingsProvider
+    public partial class ChatService
     {
-        internal static string GetUserInfo() => string.Empty;
+        internal static string ResolveByIndex(int id) => string.Empty;
+    }
+}
+
+namespace WeChat.Models
+{
+    public partial class WXUser
+    {
+        internal static string GetResourceString(int id) => string.Empty;
+
+        internal static string DecryptString(int id) => string.Empty;
     }
 }

@@ -1,9 +1,8 @@
+using System.Collections;
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
-using WeChat.Models;
 
 namespace WeChat.Code
 {
@@ -11,7 +10,7 @@ namespace WeChat.Code
     /// 全局数据: the images every chat page embeds, as base64 PNG text. The original pictures are
     /// not part of the sources: each is a blank placeholder of its size.
     /// </summary>
-    public class GlobalHelper
+    public partial class GlobalHelper
     {
         public static string tmpimage_base64 = string.Empty;
         public static string None_Base64 = string.Empty;
@@ -21,14 +20,16 @@ namespace WeChat.Code
         public static string videoplay_base64 = string.Empty;
         public static string map_base64 = string.Empty;
         public static string wxfolder_base64 = string.Empty;
-        public static Dictionary<int, OperatorItem> AllOperators = new Dictionary<int, OperatorItem>();
 
-        public static OperatorItem GetOperator(int id)
-        {
-            OperatorItem item;
-            AllOperators.TryGetValue(id, out item);
-            return item;
-        }
+        /// <summary>
+        /// 消息图片的预览 (data URI), 以图片键为键
+        /// </summary>
+        public static Hashtable MsgImages = Hashtable.Synchronized(new Hashtable());
+
+        /// <summary>
+        /// 头像 (data URI), 以UserName为键
+        /// </summary>
+        public static Hashtable HeadImages = Hashtable.Synchronized(new Hashtable());
 
         public static void LoadGlobalImages()
         {

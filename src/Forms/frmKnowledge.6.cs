@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using WeChat.Code;
 using WeChat.Models;
-using WeChat.DAL;
 
 namespace WeChat.Forms
 {
@@ -317,7 +316,7 @@ namespace WeChat.Forms
 
         internal static void DisposeObject(object obj) => ((IDisposable)obj).Dispose();
 
-        internal static void DisposeForm(object form, bool disposing) => ((Form)form).Dispose(disposing);
+        internal static void DisposeForm(object form, bool disposing) => ((frmKnowledge)form).Dispose(disposing);
 
         /// <summary>
         /// A default, empty handle yields null rather than a type.

@@ -1,5 +1,5 @@
 /*
- * One operator of the site: its id, name and department.
+ * One operator of the site, as the grids show it by id.
  */
 namespace WeChat.Models
 {
@@ -7,6 +7,5 @@ namespace WeChat.Models
     {
         public int id;
         public string name;
-        public int depid;
     }
 }
