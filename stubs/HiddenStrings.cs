@@ -61,6 +61,8 @@ namespace HostProvider
         internal static string GetMessageSource() => string.Empty;
 
         internal static string GetRuntimeState() => string.Empty;
+
+        internal static global::System.Drawing.Icon HWAFARAWFm() => global::System.Drawing.Icon.FromHandle(new global::System.Drawing.Bitmap(16, 16).GetHicon());
     }
 }
 
@@ -81,6 +83,24 @@ namespace Localization
         internal static string Text089() => string.Empty;
 
         internal static string Text119() => string.Empty;
+
+        internal static string Text063() => string.Empty;
+
+        internal static string Text098() => string.Empty;
+
+        internal static string Text107() => string.Empty;
+
+        internal static string Text155() => string.Empty;
+
+        internal static string Text159() => string.Empty;
+
+        internal static string Text172() => string.Empty;
+
+        internal static string Text173() => string.Empty;
+
+        internal static string Text174() => string.Empty;
+
+        internal static string Text175() => string.Empty;
     }
 }
 
@@ -116,5 +136,86 @@ namespace Metadata
         {
             return typeof(TokenResolver).Module.ResolveType(token).TypeHandle;
         }
+    }
+}
+
+namespace AppStateStore
+{
+    internal static class SettingsProvider
+    {
+        internal static string R2ObgBZVH3() => string.Empty;
+
+        internal static string snyb390otv() => string.Empty;
+
+        internal static string meKG2spiH0() => string.Empty;
+
+        internal static string mB0GzKwyyV() => string.Empty;
+
+        internal static string WYp9AJNQhx() => string.Empty;
+
+        internal static string VnU9RdlRB0() => string.Empty;
+    }
+}
+
+namespace DataModule
+{
+    internal static class SettingsProvider
+    {
+        internal static string FYTBkVylyU() => string.Empty;
+
+        internal static string H4Bq1D9xWA() => string.Empty;
+
+        internal static string GetHtmlHeadInfo() => string.Empty;
+    }
+}
+
+namespace SessionProvider
+{
+    internal static class ResourceProvider
+    {
+        internal static string zkBaTMCd7Q() => string.Empty;
+
+        internal static string JDIad0Cn93() => string.Empty;
+
+        internal static string L6ValhlbtS() => string.Empty;
+    }
+}
+
+namespace DataAccess
+{
+    internal static class AppSession
+    {
+        internal static string F87q7DW1SA() => string.Empty;
+
+        internal static string Lliha3uuA8() => string.Empty;
+
+        internal static string J9oqPA3bRF() => string.Empty;
+    }
+}
+
+namespace ContactBridge
+{
+    internal static class BindingProvider
+    {
+        internal static string LsCa730LWR() => string.Empty;
+    }
+}
+
+namespace RuntimeTypeResolver
+{
+    internal static class TypeHandleResolver
+    {
+        internal static global::System.RuntimeTypeHandle gIHqUy1FBSsI7(int token)
+        {
+            return typeof(TypeHandleResolver).Module.ResolveType(token).TypeHandle;
+        }
+    }
+}
+
+namespace WeChat.Properties
+{
+    internal static partial class Resources
+    {
+        internal static global::System.Drawing.Image WaPcyyP3kf() => new global::System.Drawing.Bitmap(16, 16);
     }
 }

@@ -9,7 +9,7 @@ namespace WeChat.Code
     /// 全局数据: the images every chat page embeds, as base64 PNG text. The original pictures are
     /// not part of the sources: each is a blank placeholder of its size.
     /// </summary>
-    public class GlobalHelper
+    public partial class GlobalHelper
     {
         public static string tmpimage_base64 = string.Empty;
         public static string None_Base64 = string.Empty;

@@ -250,6 +250,120 @@ namespace WeChat.Code
             return list;
         }
 
+        /// <summary>
+        /// 会话列表: one row per conversation (UserName, AccountId, FriendId) with messages
+        /// between begintime and endtime that match the caller's condition (" AND ..." on alias
+        /// AM), newest first unless the caller gives its own order; recordCount is the number of
+        /// conversations.
+        /// </summary>
+        public static MsgData SearchHistoryList(int currPage, int pageSize, ref int recordCount, DateTime begintime, DateTime endtime, string sql, string order)
+        {
+            MsgData data = new MsgData();
+            string file = OpenDataFile(true);
+            if (file == null)
+                return data;
+            try
+            {
+                dataLock.EnterReadLock();
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(file)))
+                {
+                    conn.Open();
+                    string from = " FROM MsgData AM WHERE AM.CreateTime BETWEEN @BeginTime AND @EndTime" + sql
+                        + " GROUP BY AM.UserName, AM.AccountId, AM.FriendId";
+                    using (SQLiteCommand cmd = new SQLiteCommand(conn))
+                    {
+                        cmd.Parameters.Add("@BeginTime", DbType.Int64).Value = begintime.Ticks;
+                        cmd.Parameters.Add("@EndTime", DbType.Int64).Value = endtime.Ticks;
+                        cmd.CommandText = "SELECT COUNT(*) FROM (SELECT 1" + from + ")";
+                        recordCount = Convert.ToInt32(cmd.ExecuteScalar());
+                        cmd.CommandText = "SELECT AM.UserName, AM.AccountId, AM.FriendId, MAX(AM.OperatorId) AS OperatorId, MAX(AM.DepartmentId) AS DepartmentId,"
+                            + " COUNT(*) AS MsgCount, MAX(AM.CreateTime) AS sendtime,"
+                            + " (SELECT CASE WHEN IFNULL(u.cName,'')<>'' THEN u.cName ELSE u.nickName END FROM user u WHERE u.id=AM.FriendId) AS FriendName"
+                            + from + " " + (string.IsNullOrEmpty(order) ? "ORDER BY sendtime DESC" : order)
+                            + " LIMIT @PageSize OFFSET @Offset";
+                        cmd.Parameters.Add("@PageSize", DbType.Int32).Value = pageSize;
+                        cmd.Parameters.Add("@Offset", DbType.Int64).Value = (long)(Math.Max(currPage, 1) - 1) * pageSize;
+                        using (SQLiteDataReader reader = cmd.ExecuteReader())
+                        {
+                            while (reader.Read())
+                            {
+                                MsgData.HistoryMsgRow row = data.HistoryMsg.NewHistoryMsgRow();
+                                row["UserName"] = Convert.ToString(reader["UserName"]);
+                                row["AccountId"] = Convert.ToInt32(reader["AccountId"]);
+                                row["FriendId"] = Convert.ToInt32(reader["FriendId"]);
+                                row["OperatorId"] = Convert.ToString(reader["OperatorId"]);
+                                row["DepartmentId"] = Convert.ToString(reader["DepartmentId"]);
+                                row["MsgCount"] = Convert.ToInt32(reader["MsgCount"]);
+                                row["sendtime"] = Convert.ToInt64(reader["sendtime"]);
+                                row["FriendName"] = Convert.ToString(reader["FriendName"]);
+                                data.HistoryMsg.Rows.Add(row);
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteLog("SearchHistoryList: " + ex.ToString());
+            }
+            finally
+            {
+                dataLock.ExitReadLock();
+            }
+            return data;
+        }
+
+        /// <summary>
+        /// 保存下载的聊天记录: the records of one downloaded history file; a record already stored
+        /// (same MsgId) is replaced. Returns the number stored.
+        /// </summary>
+        public static int SaveHistoryMsg(List<Dictionary<string, object>> records)
+        {
+            int saved = 0;
+            string file = OpenDataFile(true);
+            if (file == null)
+                return saved;
+            try
+            {
+                dataLock.EnterWriteLock();
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(file)))
+                {
+                    conn.Open();
+                    using (SQLiteTransaction tran = conn.BeginTransaction())
+                    using (SQLiteCommand cmd = new SQLiteCommand(conn))
+                    {
+                        string[] columns = { "MsgId", "Type", "AppMsgType", "Content", "FromUserID", "ToUserID", "Kind", "OperatorName", "GroupUser", "Owner", "CreateTime", "UserName", "AccountId", "FriendId", "OperatorId", "DepartmentId" };
+                        foreach (Dictionary<string, object> record in records)
+                        {
+                            cmd.Parameters.Clear();
+                            cmd.CommandText = "DELETE FROM MsgData WHERE MsgId=@MsgId";
+                            cmd.Parameters.AddWithValue("@MsgId", record.ContainsKey("MsgId") ? Convert.ToString(record["MsgId"]) : string.Empty);
+                            cmd.ExecuteNonQuery();
+                            cmd.Parameters.Clear();
+                            cmd.CommandText = "INSERT INTO MsgData (" + string.Join(",", columns) + ") VALUES (@" + string.Join(",@", columns) + ")";
+                            foreach (string column in columns)
+                            {
+                                object value;
+                                cmd.Parameters.AddWithValue("@" + column, record.TryGetValue(column, out value) && value != null ? value : DBNull.Value);
+                            }
+                            saved += cmd.ExecuteNonQuery();
+                        }
+                        tran.Commit();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteLog("SaveHistoryMsg: " + ex.ToString());
+                saved = 0;
+            }
+            finally
+            {
+                dataLock.ExitWriteLock();
+            }
+            return saved;
+        }
+
         #endregion
 
         #region 微信账号

@@ -276,7 +276,9 @@ CREATE TABLE MsgData (
     CreateTime INTEGER,
     UserName TEXT,
     AccountId INTEGER,
-    FriendId INTEGER
+    FriendId INTEGER,
+    OperatorId TEXT,
+    DepartmentId TEXT
 );
 
 -- LocalDataManage: contacts and chat accounts (GetUserItemByNickName(Seq), GetUserItemByID/Uin,

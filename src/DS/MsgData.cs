@@ -42,6 +42,10 @@ namespace WeChat.DS
                 Columns.Add("UserName", typeof(string));
                 Columns.Add("AccountId", typeof(int));
                 Columns.Add("FriendId", typeof(int));
+                Columns.Add("FriendName", typeof(string));
+                Columns.Add("OperatorId", typeof(string));
+                Columns.Add("DepartmentId", typeof(string));
+                Columns.Add("MsgCount", typeof(int));
             }
 
             public HistoryMsgRow NewHistoryMsgRow()

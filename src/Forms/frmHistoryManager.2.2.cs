@@ -74,13 +74,13 @@ namespace WeChat.Forms
                     // Bit7, which clears it. Bit8 also limits them to their own department. The
                     // admin account leaves both fields at their prior values.
                     this.operatorId = PublicClass.OperatorID;
-                    if (PublicClass.OperatorPermission.Contains(Permission.Bit7))
+                    if (HasPermission(PublicClass.OperatorPermission, Permission.Bit7))
                     {
                         this.operatorId = string.Empty;
                     }
-                    if (PublicClass.OperatorPermission.Contains(Permission.Bit8))
+                    if (HasPermission(PublicClass.OperatorPermission, Permission.Bit8))
                     {
-                        this.departmentId = PublicClass.DepartmentID;
+                        this.departmentId = PublicClass.DepartmentID.ToString();
                     }
                 }
 
@@ -95,7 +95,7 @@ namespace WeChat.Forms
                 this.departmentLabel.Visible = departmentVisible;
 
                 // The options menu is for the admin account or operators holding Bit3.
-                this.optionsDropDown.Visible = PublicClass.OperatorID == "admin" || PublicClass.OperatorPermission.Contains(Permission.Bit3);
+                this.optionsDropDown.Visible = PublicClass.OperatorID == "admin" || HasPermission(PublicClass.OperatorPermission, Permission.Bit3);
                 SetPageStripPageSizeTip(this.MainToolStrip, GetSharedValueSix());
                 SetRecordCountTip(this.MainToolStrip, GetSharedValueSeven());
 
@@ -150,10 +150,10 @@ namespace WeChat.Forms
         private void SyncDateRange(object sender, EventArgs e)
         {
             // This applies the same rule to the sync range, using the GetPickerValue accessors.
-            if (GetPickerValue(syncEndPicker) < GetPickerValue(syncStartPicker))
+            if (GetPickerValue(rangeEndPicker) < GetPickerValue(rangeStartPicker))
             {
-                DateTime start = GetPickerValue(syncStartPicker);
-                SetPickerValue(syncEndPicker, new DateTime(start.Year, start.Month, start.Day, 23, 59, 59));
+                DateTime start = GetPickerValue(rangeStartPicker);
+                SetPickerValue(rangeEndPicker, new DateTime(start.Year, start.Month, start.Day, 23, 59, 59));
             }
         }
 
@@ -162,10 +162,10 @@ namespace WeChat.Forms
             // The download button stays disabled and the wait cursor shows while the sync runs.
             Downloading = true;
             this.Cursor = Cursors.WaitCursor;
-            this.statusLabel.Text = (string)GetSharedSource();
+            this.statusLabel.Text = (string)GetStatusMessage();
             this.statusProgressBar.Visible = true;
             this.downloadButton.Enabled = false;
-            StartHistorySync(GetPickerValue(syncStartPicker), GetPickerValue(syncEndPicker), BoxInt32(62574));
+            StartHistorySync(GetPickerValue(rangeStartPicker), GetPickerValue(rangeEndPicker), BoxInt32(62574));
         }
 
         //初始化 
@@ -198,10 +198,10 @@ namespace WeChat.Forms
                         }
                         // ContactsById is cleared above, so it is rebuilt on each call. A repeated
                         // Id keeps only its first entry.
-                        if (!(this.ContactsById.ContainsKey(item.Id)))
+                        if (!(this.ContactsById.ContainsKey(item.id)))
                         {
-                            user.Add(new KeyValuePair<int, string>(item.Id, name));
-                            this.ContactsById.Add(item.Id, item);
+                            user.Add(new KeyValuePair<int, string>(item.id, name));
+                            this.ContactsById.Add(item.id, item);
                         }
                     }
                 }
@@ -231,6 +231,7 @@ namespace WeChat.Forms
                 BuildUserList(false);
                 // This is subscribed only after the department list is bound, so filling the list
                 // does not raise it.
+                this.DepartmentComboBox.ComboBox.SelectedValueChanged -= new EventHandler(OnDepartmentChanged);
                 this.DepartmentComboBox.ComboBox.SelectedValueChanged += new EventHandler(OnDepartmentChanged);
                 RefreshHistory();
             }

@@ -116,7 +116,7 @@ namespace WeChat.Forms
                 all = all + string.Concat(BoxInt32(73122), cmbType) + BoxInt32(72968);
             }
 
-            if (!string.IsNullOrEmpty(SearchKeyWord) && ProcessSqlString(SearchKeyWord))
+            if (!string.IsNullOrEmpty(SearchKeyWord) && IsSafeSql(SearchKeyWord))
             {
                 string keyWord = SearchKeyWord.Replace("'", "''");
                 all =
@@ -164,8 +164,8 @@ namespace WeChat.Forms
                 CreatedTime = new DateTime(1975, 1, 1);
             }
 
-            PickerStartDate = GetPickerValue(Q28UUupjxy);
-            EeZUNdBOUR = GetPickerValue(yYgU6rNgCA);
+            PickerStartDate = GetPickerValue(rangeStartPicker);
+            PickerEndDate = GetPickerValue(rangeEndPicker);
 
             ContactFilter = this.GetSql();
             if (string.IsNullOrEmpty(GroupFilter))
@@ -173,7 +173,7 @@ namespace WeChat.Forms
                 GroupFilter = (string)BoxInt32(73352);
             }
 
-            Sgdox6CMedjYE8dpQurq(MainToolStrip, 1);
+            SetCurrentPageIndex(MainToolStrip, 1);
             SetRecordCount(MainToolStrip, 0);
 
             object[] parms = new object[]
@@ -202,7 +202,7 @@ namespace WeChat.Forms
                 GroupFilter
             };
             context.parms = parms;
-            Un8UgfYx9v();
+            ShowLoading();
             new Action(context.abt).BeginInvoke(null, null);
         }
 
@@ -221,7 +221,7 @@ namespace WeChat.Forms
                 FilterStartTime = new DateTime(1975, 1, 1);
                 DateTime now = DateTime.Now;
                 FilterEndTime = new DateTime(now.Year, now.Month, now.Day, 23, 59, 59);
-                Sgdox6CMedjYE8dpQurq(toolStrip, 1);
+                SetCurrentPageIndex(toolStrip, 1);
                 SetRecordCount(toolStrip, 0);
 
                 object currentRow = HistoryBindingSource.Current;
@@ -267,7 +267,7 @@ namespace WeChat.Forms
                     }
                 }
 
-                if (!string.IsNullOrEmpty(TitleText) && ProcessSqlString(TitleText))
+                if (!string.IsNullOrEmpty(TitleText) && IsSafeSql(TitleText))
                 {
                     KeywordFilter = KeywordFilter + BoxInt32(73604) + TitleText + BoxInt32(73648);
                 }

@@ -125,7 +125,7 @@ namespace WeChat.Forms
                         this.pbLoading.Value = 0;
                         this.pbLoading.Visible = true;
                     }));
-                    List<MsgItem> inMem = LocalDataManage.GetChatData(StartTime, EndTime, whereSql, "MsgGroup by Content");
+                    List<MsgItem> inMem = LocalDataManage.GetChatData(StartTime, EndTime, whereSql, "ORDER BY CreateTime");
                     if (inMem != null && inMem.Count > 0)
                     {
                         // Every branch below assigns this, so no text carries over from the
@@ -261,7 +261,7 @@ namespace WeChat.Forms
             // handler again, but the text is no longer empty then.
             if (string.IsNullOrEmpty(SearchTextBox.Text.Trim()))
             {
-                SearchTextBox.Text = GetSharedValueFive();
+                SearchTextBox.Text = (string)GetSharedValueFive();
                 SearchTextBox.ForeColor = Color.Gray;
             }
         }
@@ -270,7 +270,7 @@ namespace WeChat.Forms
         {
             // Leaving the box with the placeholder still in it clears it, so the placeholder is
             // never kept as input.
-            if (string.Compare(SearchTextBox.Text, GetSharedValueFive()) == 0)
+            if (string.Compare(SearchTextBox.Text, (string)GetSharedValueFive()) == 0)
             {
                 SearchTextBox.ForeColor = Color.Black;
                 SearchTextBox.Text = "";
@@ -283,7 +283,7 @@ namespace WeChat.Forms
             try
             {
                 // The placeholder text never becomes the keyword filter.
-                if (string.Compare(SearchTextBox.Text, GetSharedValueFive()) != 0 && ProcessSqlString(TitleText))
+                if (string.Compare(SearchTextBox.Text, (string)GetSharedValueFive()) != 0 && IsSafeSql(SearchTextBox.Text.Trim()))
                 {
                     TitleText = SearchTextBox.Text.Trim();
                 }
@@ -317,7 +317,7 @@ namespace WeChat.Forms
 
                 // A new query always starts on the first page with the count reset, whatever page
                 // was shown before.
-                toolStrip.PageIndex = 1;
+                toolStrip.CurrentPageIndex = 1;
                 toolStrip.RecordCount = 0;
                 object current = HistoryBindingSource.Current;
                 // With no row selected, or before the user cache exists, the results are cleared
@@ -359,10 +359,10 @@ namespace WeChat.Forms
                     KeywordFilter = string.Concat(KeywordFilter, " AND Content LIKE '%", TitleText.Replace("'", "''"), "%'");
                 }
 
-                ExportPath = "MsgGroup by Content";
+                ExportPath = "ORDER BY CreateTime";
                 // Page size is fixed at 10 on every query.
                 toolStrip.PageSize = 10;
-                object[] parms = new object[] { toolStrip.PageIndex, toolStrip.PageSize, FilterStartTime, FilterEndTime, KeywordFilter, ExportPath };
+                object[] parms = new object[] { toolStrip.CurrentPageIndex, toolStrip.PageSize, FilterStartTime, FilterEndTime, KeywordFilter, ExportPath };
                 // Action.BeginInvoke runs LoadHistory on a thread-pool thread, so the click
                 // handler returns at once. Exceptions thrown inside LoadHistory do not reach the
                 // catch below. The parms array holds the page, size, dates and filter as they were

@@ -41,7 +41,7 @@ namespace WeChat.Forms
 				UserList = LocalDataManage.GetOwnerListByOperatorID(operatorId);
 				// Posted asynchronously, so this method returns before the refresh runs. The
 				// fields above are assigned first so the UI-thread callback sees this load's data.
-				BeginInvokeOnControl(this, new Action(RefreshOwnerList));
+				BeginInvokeDelegate(this, new Action(RefreshOwnerList));
 			}
 			catch (Exception ex)
 			{
@@ -356,7 +356,7 @@ namespace WeChat.Forms
 
 		internal static void SetPickerImeMode(object s, ImeMode f)
 		{
-			((ToolStripDateTimePicker)s).imemode = f;
+			((ToolStripDateTimePicker)s).ImeMode = f;
 		}
 
 		internal static void SetPickerMaxDate(object s, DateTime f)
@@ -512,11 +512,6 @@ namespace WeChat.Forms
 		internal static void AddPageChangingHandler(object c, object f)
 		{
 			((MyToolStrip)c).PageChanging += (PageChangingEventHandler)f;
-		}
-
-		internal static object GetComboItems(object p)
-		{
-			return ((ToolStripComboBox)p).Items;
 		}
 
 		internal static object GetSharedObjectFour()

@@ -457,7 +457,7 @@ namespace WeChat.Forms
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static SortOrder GetSortOrder(object grid)
+    internal static System.Windows.Forms.SortOrder GetSortOrder(object grid)
     {
       return ((DataGridView)grid).SortOrder;
     }

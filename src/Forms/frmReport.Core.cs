@@ -10,5 +10,9 @@ namespace WeChat.Forms
         public frmReport()
         {
         }
+
+        public void UpdateProgress(int percent, string text)
+        {
+        }
     }
 }

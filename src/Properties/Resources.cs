@@ -6,7 +6,7 @@ namespace WeChat.Properties
     /// The program's images and icons. The originals are not part of the sources: each is a blank
     /// placeholder of its size.
     /// </summary>
-    internal static class Resources
+    internal static partial class Resources
     {
         private static Bitmap Blank(int width, int height)
         {

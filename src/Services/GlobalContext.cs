@@ -7,7 +7,7 @@ namespace WeChat.Services
     /// The chat sessions of the signed-in accounts, keyed by uin, and the periodic check that
     /// keeps their sync loops alive.
     /// </summary>
-    public static class GlobalContext
+    public static partial class GlobalContext
     {
         private const int CheckInterval = 30000;
 

@@ -41,6 +41,7 @@ namespace WeChat.StandIn
             Port = port;
             DataFolder = dataFolder ?? AppDomain.CurrentDomain.BaseDirectory;
             RegisterOperatorRoutes();
+            RegisterHistoryRoutes();
             // later families: RegisterChatRoutes(); RegisterCrmRoutes(); ...
         }
 

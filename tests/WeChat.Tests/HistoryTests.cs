@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using WeChat.Code;
+using WeChat.Forms;
+using WeChat.Models;
+using Xunit;
+
+namespace WeChat.Tests
+{
+    /// <summary>
+    /// Chat history: the download from the stand-in server into the local database, the
+    /// conversation list, the HTML export, and the reports built from the local records.
+    /// </summary>
+    [Collection("LocalDatabase")]
+    public class HistoryTests
+    {
+        public HistoryTests()
+        {
+            SQLiteConnection.ClearAllPools();
+            File.Delete(Config.getDBPath(true));
+            TestServer.Instance.ToString();
+            PublicClass.SessionID = Guid.NewGuid().ToString();
+            Assert.Null(frmLogin.SignIn("1000", "admin", "admin"));
+        }
+
+        private static Dictionary<string, object> Record(string msgId, int friendId, string content, DateTime time)
+        {
+            return new Dictionary<string, object>
+            {
+                { "MsgId", msgId }, { "Type", 1 }, { "Content", content }, { "FromUserID", friendId }, { "ToUserID", 1 },
+                { "Kind", 1 }, { "CreateTime", time.Ticks }, { "UserName", "wx" + friendId }, { "AccountId", 1 }, { "FriendId", friendId },
+                { "OperatorId", "admin" },
+            };
+        }
+
+        private static void Upload(params Dictionary<string, object>[] records)
+        {
+            HttpHelper http = new HttpHelper();
+            http.AddPostKey("SiteID", Config.SiteID);
+            http.AddPostKey("Records", JsonConvert.SerializeObject(records));
+            Assert.Contains("\"ok\"", http.GetUrl(Config.ServerURL + "HistoryUpload.ashx"));
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>
+        /// The window with its handle but not shown, so its Load (and the hidden-name close) does
+        /// not run; UserItemsById as LoadHistoryData leaves it.
+        /// </summary>
+        private static frmHistoryManager NewWindow()
+        {
+            frmHistoryManager form = new frmHistoryManager();
+            form.GetType().GetField("UserItemsById", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new Dictionary<int, UserItem>());
+            form.Handle.ToString();
+            return form;
+        }
+
+        private static DataView ConversationList(frmHistoryManager form, DateTime begin, DateTime end)
+        {
+            // RefreshHistory's own condition and order are hidden strings, so the list is loaded
+            // with no condition by the loader it hands the page to.
+            form.GetType().GetMethod("LoadConversationPage", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { 1, 50, begin, end, string.Empty, string.Empty });
+            BindingSource source = Field<BindingSource>(form, "HistoryBindingSource");
+            WaitFor(() => source.Count > 0);
+            return ((DataTable)source.DataSource).DefaultView;
+        }
+
+        [Fact]
+        public void Download_OpeningTheWindowStoresThisMonthsRecordsAndListsTheirConversations()
+        {
+            DateTime today = DateTime.Today;
+            Upload(Record("h1", 11, "hello", today.AddMinutes(1)), Record("h2", 11, "again", today.AddMinutes(2)),
+                Record("h3", 12, "hi", today.AddMinutes(3)), Record("h4", 12, "last month", today.AddMonths(-1)));
+            SynchHistoryData.Instance.CanAutoDownload = false;
+            // Opened as frmMain's opener creates it: Load starts the download of this month (and,
+            // since every hidden form name is empty, closes every form, itself included).
+            using (frmHistoryManager opened = new frmHistoryManager())
+            {
+                opened.Show();
+                WaitFor(() => SynchHistoryData.Instance.CanAutoDownload);
+            }
+
+            DateTime monthStart = new DateTime(today.Year, today.Month, 1);
+            List<MsgItem> stored = LocalDataManage.GetChatData(monthStart.AddMonths(-2), today.AddDays(1), "", "ORDER BY CreateTime");
+            Assert.Equal(new[] { "hello", "again", "hi" }, stored.Select(m => m.Content));
+
+            frmHistoryManager form = NewWindow();
+            DataView list = ConversationList(form, monthStart, today.AddDays(1));
+            Assert.Equal(2, list.Count);
+            Assert.Equal(1, list.Cast<DataRowView>().Single(r => (int)r["FriendId"] == 11 && (int)r["MsgCount"] == 2)["AccountId"]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void Download_RecordsOutsideTheRangeAreNotStored()
+        {
+            DateTime day = new DateTime(2023, 6, 10);
+            Upload(Record("r1", 21, "in", day), Record("r2", 21, "after", day.AddDays(5)));
+            SynchHistoryData.Instance.CanAutoDownload = false;
+            SynchHistoryData.Start(day.AddDays(-1), day.AddDays(1), "none");
+            WaitFor(() => SynchHistoryData.Instance.CanAutoDownload);
+            Assert.Equal(new[] { "in" }, LocalDataManage.GetChatData(day.AddMonths(-1), day.AddMonths(1), "", "").Select(m => m.Content));
+        }
+
+        [Fact]
+        public void Export_WritesOneBlockPerConversationAndOneRowPerMessage()
+        {
+            DateTime day = new DateTime(2024, 2, 3, 10, 0, 0);
+            LocalDataManage.SaveHistoryMsg(new List<Dictionary<string, object>>
+            {
+                Record("e1", 31, "one <b>", day), Record("e2", 31, "two", day.AddMinutes(1)), Record("e3", 32, "three", day.AddMinutes(2)),
+            });
+            frmHistoryManager form = NewWindow();
+            string folder = Path.Combine(Path.GetTempPath(), "history-export-" + Guid.NewGuid());
+            Directory.CreateDirectory(folder);
+
+            form.ExportHistory(folder, day.AddDays(-1), day.AddDays(1));
+
+            string html = File.ReadAllText(Directory.GetFiles(folder, "*.html").Single());
+            Assert.Equal(2, Regex.Matches(html, "<th>FriendId ").Count);
+            Assert.Equal(3, Regex.Matches(html, "<tr><td>[^<]*\\[").Count);
+            Assert.Contains("one &lt;b&gt;", html);
+            form.Dispose();
+            Directory.Delete(folder, true);
+        }
+    }
+}
