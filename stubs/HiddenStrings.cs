@@ -86,6 +86,8 @@ namespace Localization
 
         internal static string Text063() => string.Empty;
 
+        internal static string Text091() => string.Empty;
+
         internal static string Text098() => string.Empty;
 
         internal static string Text107() => string.Empty;

@@ -1,17 +1,7 @@
-using AmiUtility.Json;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AmiUtility.Collections;
-using WeChat.Model;
-using WeChat.DAL;
 using WeChat.Properties;
-using AmiUtility.DataExport;
-using AmiUtility.TextTransfer;
-using WeChat.Common;
-using AmiUtility;
-using AmiUtility.Win;
-using WeChat.Controls.BaseControl;
 namespace WeChat.Forms
 {
 	public partial class frmReport : Form
@@ -44,7 +34,7 @@ namespace WeChat.Forms
 					waitingForm.CallFrom(this);
 					// ShowReport is posted to the message queue rather than called, so this click
 					// handler returns before the report is built.
-					BeginInvoke(new Action(context.ShowReport), null, null);
+					BeginInvoke(new Action(context.ShowReport));
 					return true;
 				}
 				if (context.name == "msgconstatistics")
@@ -67,7 +57,7 @@ namespace WeChat.Forms
 					// cancelling keeps it on screen.
 					ClearReport();
 					waitingForm.CallFrom(this);
-					BeginInvoke(new Action(opargs.ShowReport), null, null);
+					BeginInvoke(new Action(opargs.ShowReport));
 					return true;
 				}
 				if (context.name == "gitconstatistics")
@@ -88,7 +78,7 @@ namespace WeChat.Forms
 					accargs.reporttime = $"报表范围 {accargs.begin.ToString("yyyy-MM-dd HH:mm:ss")}-{accargs.end.ToString("yyyy-MM-dd HH:mm:ss")}";
 					ClearReport();
 					waitingForm.CallFrom(this);
-					BeginInvoke(new Action(accargs.ShowReport), null, null);
+					BeginInvoke(new Action(accargs.ShowReport));
 					return true;
 				}
 				if (context.name == "msgcontimeline")
@@ -107,7 +97,7 @@ namespace WeChat.Forms
 					ownerargs.owner = frmrsu.nickname;
 					ClearReport();
 					waitingForm.CallFrom(this);
-					BeginInvoke(new Action(ownerargs.ShowReport), null, null);
+					BeginInvoke(new Action(ownerargs.ShowReport));
 					return true;
 				}
 				if (context.name == "holidaystatictics")
@@ -119,7 +109,7 @@ namespace WeChat.Forms
 					rangeargs.reporttime = $"报表范围 {rangeargs.begin.ToString("yyyy-MM-dd HH:mm:ss")}-{rangeargs.end.ToString("yyyy-MM-dd HH:mm:ss")}";
 					ClearReport();
 					waitingForm.CallFrom(this);
-					BeginInvoke(new Action(rangeargs.ShowReport), null, null);
+					BeginInvoke(new Action(rangeargs.ShowReport));
 					return true;
 				}
 				if (context.name == "dailyactivestatictics")
@@ -146,7 +136,7 @@ namespace WeChat.Forms
 					userargs.reporttime = $"报表范围 {userargs.begin.ToString("yyyy-MM-dd HH:mm:ss")}-{userargs.end.ToString("yyyy-MM-dd HH:mm:ss")}";
 					ClearReport();
 					waitingForm.CallFrom(this);
-					BeginInvoke(new Action(userargs.ShowReport), null, null);
+					BeginInvoke(new Action(userargs.ShowReport));
 					return true;
 				}
 				if (context.name == "wdailyactivestatictics")
@@ -158,7 +148,7 @@ namespace WeChat.Forms
 					periodargs.reporttime = $"报表范围 {periodargs.begin.ToString("yyyy-MM-dd HH:mm:ss")}-{periodargs.end.ToString("yyyy-MM-dd HH:mm:ss")}";
 					ClearReport();
 					waitingForm.CallFrom(this);
-					BeginInvoke(new Action(periodargs.ShowReport), null, null);
+					BeginInvoke(new Action(periodargs.ShowReport));
 					return true;
 				}
 				if (context.name == "monthlyoperator")
@@ -170,13 +160,13 @@ namespace WeChat.Forms
 					detailargs.reporttime = $"报表范围 {detailargs.begin.ToString("yyyy-MM-dd HH:mm:ss")}-{detailargs.end.ToString("yyyy-MM-dd HH:mm:ss")}";
 					ClearReport();
 					waitingForm.CallFrom(this);
-					BeginInvoke(new Action(detailargs.ShowReport), null, null);
+					BeginInvoke(new Action(detailargs.ShowReport));
 					return true;
 				}
 			}
 			catch (Exception ex)
 			{
-				Logger.Exception(ToolString.MakeString("Exception ", ex.ToString()));
+				LogMessage("Exception " + ex.ToString());
 			}
 			return true;
 		}

@@ -1,12 +1,7 @@
 using System.Data;
 using System.Runtime.CompilerServices;
 using Microsoft.Reporting.WinForms;
-using WeChat.Class;
 using WeChat.DS;
-using WeChat.DS.DataMultiMsgTableAdapters;
-using WeChat.DS.DataSourceTableAdapters;
-using WeChat.DS.DataWeiXinLogTableAdapters;
-using WeChat.DS.DataXmlMsgTableAdapters;
 
 namespace WeChat.Forms
 {

@@ -15,14 +15,14 @@ namespace WeChat.Forms
                 this.flowPanel.Controls.Clear();
 
                 // All entries start unselected, so no report is built until one is clicked.
-                AddLabel("workspace_page_1", GetTableAlpha(), false);
-                AddLabel("workspace_page_2", GetTableBeta(), false);
-                AddLabel("workspace_page_3", GetTableGamma(), false);
-                AddLabel("workspace_page_4", GetTableDelta(), false);
-                AddLabel("workspace_page_5", GetTableEpsilon(), false);
-                AddLabel("workspace_page_6", GetTableZeta(), false);
-                AddLabel("workspace_page_7", GetTableEta(), false);
-                AddLabel("workspace_page_8", GetTableTheta(), false);
+                AddLabel("historyreport", GetTableAlpha(), false);
+                AddLabel("msgconstatistics", GetTableBeta(), false);
+                AddLabel("gitconstatistics", GetTableGamma(), false);
+                AddLabel("msgcontimeline", GetTableDelta(), false);
+                AddLabel("holidaystatictics", GetTableEpsilon(), false);
+                AddLabel("dailyactivestatictics", GetTableZeta(), false);
+                AddLabel("wdailyactivestatictics", GetTableEta(), false);
+                AddLabel("monthlyoperator", GetTableTheta(), false);
 
                 // Each entry gets 34 pixels of list height, although a label is 30 tall, so eight
                 // entries give 272.
@@ -87,7 +87,8 @@ namespace WeChat.Forms
             label1.AutoSize = false;
             label1.MouseDown += new MouseEventHandler(OnLabelMouseDown);
             label1.MouseEnter += new EventHandler(OnLabelMouseEnter);
-            label1.MouseLeave += new EventHandler(UpdateLabelStates);
+            label1.MouseLeave += new EventHandler(OnLabelMouseLeave);
+            label1.Click += new EventHandler(UpdateLabelStates);
             label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             label1.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
             label1.Padding = new System.Windows.Forms.Padding(5, 0, 0, 0);

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using Newtonsoft.Json;
 using WeChat.Code;
 using WeChat.Forms;
@@ -145,6 +146,66 @@ namespace WeChat.Tests
             Assert.Contains("one &lt;b&gt;", html);
             form.Dispose();
             Directory.Delete(folder, true);
+        }
+
+        private static void Exec(string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(PublicClass.GetSQLiteConnectionString(Config.getDBPath(true))))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            {
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        private static Label ClickReport(frmReport report, string name)
+        {
+            Label label = Field<FlowLayoutPanel>(report, "flowPanel").Controls.Cast<Label>().Single(l => l.Name == name);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label, new object[] { EventArgs.Empty });
+            return label;
+        }
+
+        [Fact]
+        public void Report_ChatCountsEqualTheStoredChatRecords()
+        {
+            LocalDataManage.GetAllCount();
+            Exec("INSERT INTO chatmsg (Isconsult, IsSend, Status, CustomerId) VALUES (0,0,1,'c1'),(0,1,2,'c1'),(0,0,3,'c2'),(1,0,1,'c2')");
+            frmReport report = new frmReport();
+            report.Show();
+            ClickReport(report, "historyreport");
+            ReportViewer viewer = Field<ReportViewer>(report, "reportViewer");
+            WaitFor(() => viewer.LocalReport.DataSources.Count == 1);
+
+            DataTable table = (DataTable)viewer.LocalReport.DataSources[0].Value;
+            Assert.Equal(new[] { 2, 2, 2, 1, 1, 1 }, table.Rows.Cast<DataRow>().Select(r => (int)r["Count"]));
+            Assert.Equal(1, viewer.RefreshCount);
+            report.Dispose();
+        }
+
+        [Fact]
+        public void Report_NeedingAnOperatorAsksForOneAndCancellingBuildsNothing()
+        {
+            frmReport report = new frmReport();
+            report.Show();
+            bool asked = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                frmReportSelectOperator select = Application.OpenForms.OfType<frmReportSelectOperator>().FirstOrDefault();
+                if (select != null)
+                {
+                    asked = true;
+                    select.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            Label label = ClickReport(report, "msgconstatistics");
+            timer.Dispose();
+
+            Assert.True(asked);
+            Assert.NotEqual(1, Convert.ToInt32(label.Tag));
+            Assert.Equal(0, Field<ReportViewer>(report, "reportViewer").LocalReport.DataSources.Count);
+            report.Dispose();
         }
     }
 }
