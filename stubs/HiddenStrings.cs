@@ -62,6 +62,8 @@ namespace HostProvider
 
         internal static string GetRuntimeState() => string.Empty;
 
+        internal static string GetDefault() => string.Empty;
+
         internal static global::System.Drawing.Icon HWAFARAWFm() => global::System.Drawing.Icon.FromHandle(new global::System.Drawing.Bitmap(16, 16).GetHicon());
     }
 }
@@ -84,6 +86,8 @@ namespace Localization
 
         internal static string Text119() => string.Empty;
 
+        internal static string Text056() => string.Empty;
+
         internal static string Text063() => string.Empty;
 
         internal static string Text091() => string.Empty;
@@ -95,6 +99,8 @@ namespace Localization
         internal static string Text155() => string.Empty;
 
         internal static string Text159() => string.Empty;
+
+        internal static string Text171() => string.Empty;
 
         internal static string Text172() => string.Empty;
 
@@ -168,6 +174,14 @@ namespace DataModule
         internal static string H4Bq1D9xWA() => string.Empty;
 
         internal static string GetHtmlHeadInfo() => string.Empty;
+
+        internal static string GetUserSetting() => string.Empty;
+
+        internal static string GetDefaultSettings() => string.Empty;
+
+        internal static string GetDefaultSetting() => string.Empty;
+
+        internal static string GetAppSetting() => string.Empty;
     }
 }
 
@@ -200,6 +214,8 @@ namespace ContactBridge
     internal static class BindingProvider
     {
         internal static string LsCa730LWR() => string.Empty;
+
+        internal static string GetShared() => string.Empty;
     }
 }
 
@@ -219,5 +235,7 @@ namespace WeChat.Properties
     internal static partial class Resources
     {
         internal static global::System.Drawing.Image WaPcyyP3kf() => new global::System.Drawing.Bitmap(16, 16);
+
+        internal static global::System.Drawing.Image GetImage() => new global::System.Drawing.Bitmap(16, 16);
     }
 }

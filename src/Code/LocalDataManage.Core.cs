@@ -419,6 +419,53 @@ namespace WeChat.Code
             return list;
         }
 
+        /// <summary>
+        /// The stored contacts (users without a uin of their own) of one chat account.
+        /// </summary>
+        public static List<UserItem> GetFriendListByOwner(string owner)
+        {
+            List<UserItem> list = new List<UserItem>();
+            string file = OpenDataFile(true);
+            if (file == null)
+                return list;
+            try
+            {
+                dataLock.EnterReadLock();
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(file)))
+                {
+                    conn.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(conn))
+                    {
+                        cmd.CommandText = "SELECT id,userName,nickName,remarkName,cName,owner FROM user WHERE IFNULL(uin,'')='' AND owner=@owner ORDER BY id";
+                        cmd.Parameters.Add("@owner", DbType.String).Value = owner ?? string.Empty;
+                        using (SQLiteDataReader reader = cmd.ExecuteReader())
+                        {
+                            while (reader.Read())
+                            {
+                                UserItem item = new UserItem();
+                                item.id = Convert.ToInt32(reader["id"]);
+                                item.UserName = Convert.ToString(reader["userName"]);
+                                item.NickName = Convert.ToString(reader["nickName"]);
+                                item.RemarkName = Convert.ToString(reader["remarkName"]);
+                                item.CName = Convert.ToString(reader["cName"]);
+                                item.Owner = Convert.ToString(reader["owner"]);
+                                list.Add(item);
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                WriteLog("GetFriendListByOwner: " + ex.ToString());
+            }
+            finally
+            {
+                dataLock.ExitReadLock();
+            }
+            return list;
+        }
+
         #endregion
     }
 }

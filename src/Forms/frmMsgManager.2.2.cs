@@ -14,22 +14,18 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Web;
 
-using Microsoft.Reporting.WinForms;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 using WeChat.Models;
-using WeChat.DAL;
 using WeChat.Code;
 
 
 using CefSharp;
 using CefSharp.WinForms;
-using WeChat.Code.Properties;
 using WeChat.Properties;
 using System.Management;
-using WeChat.Panels;
 using WeChat.Controls;
 using WeChat.Forms;
 using System.Text.RegularExpressions;
@@ -244,7 +240,7 @@ namespace WeChat.Forms
         internal static void SetCustomFormat(object picker, object format) => ((ToolStripDateTimePicker)picker).CustomFormat = (string)format;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetImeMode(object picker, ImeMode value) => ((ToolStripDateTimePicker)picker).imemode = value;
+        internal static void SetImeMode(object picker, ImeMode value) => ((ToolStripDateTimePicker)picker).ImeMode = value;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetMaxDate(object picker, DateTime value) => ((ToolStripDateTimePicker)picker).MaxDate = value;

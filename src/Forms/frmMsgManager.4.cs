@@ -22,7 +22,7 @@ namespace WeChat.Forms
             search.owner = this;
             search.txt = searchBox.Text.Trim();
             // 检测
-            if (string.IsNullOrEmpty(search.txt) || string.Compare(search.txt, GetLoginUser()) == 0)
+            if (string.IsNullOrEmpty(search.txt) || string.Compare(search.txt, (string)GetLoginUser()) == 0)
             {
                 return;
             }
@@ -49,7 +49,7 @@ namespace WeChat.Forms
                     uNames = "()";
                 }
                 infoLabel.Text = string.Format(GetSearchTitleFormat(), f.search.txt);
-                toolbar.PageIndex = 1;
+                toolbar.CurrentPageIndex = 1;
                 toolbar.RecordCount = 0;
 
                 cachedSql = "";
@@ -71,7 +71,7 @@ namespace WeChat.Forms
         public string GetSql()
         {
             string sqlStr = "";
-            sqlStr = string.Concat(new object[] { BoxInt(95896), currentUser.Uin, BoxInt(95912), currentUser.StrTalker, BoxInt(95952), selectedItem.StrTalker, BoxInt(95984), selectedItem.StrTalker, BoxInt(95952), currentUser.StrTalker, BoxInt(96022) });
+            sqlStr = string.Concat(new object[] { BoxInt(95896), currentUser.Uin, BoxInt(95912), currentUser.UserName, BoxInt(95952), selectedItem.UserName, BoxInt(95984), selectedItem.UserName, BoxInt(95952), currentUser.UserName, BoxInt(96022) });
             bool isSorted = sortBox.SelectedIndex > 0;
             if (isSorted)
             {
@@ -121,12 +121,12 @@ namespace WeChat.Forms
                     name = GetUnknownName();
                 }
                 infoLabel.Text = string.Format(GetContactTitleFormat(), selectedItem.UserType == 0 ? name : name + GetGroupSuffix());
-                toolbar.PageIndex = 1;
+                toolbar.CurrentPageIndex = 1;
                 toolbar.RecordCount = 0;
                 string sql = GetSql();
                 cachedSql = sql;
                 criteria = (string)BoxInt(73658);
-                state.parms = new object[] { toolbar.PageIndex, toolbar.PageSize, dtpFrom.Value, dtpTo.Value, cachedSql, criteria };
+                state.parms = new object[] { toolbar.CurrentPageIndex, toolbar.PageSize, dtpFrom.Value, dtpTo.Value, cachedSql, criteria };
                 new Action(state.Run).BeginInvoke(null, null);
             }
             catch (Exception ex)
@@ -167,7 +167,7 @@ namespace WeChat.Forms
         {
             PageState f = new PageState();
             f.owner = this;
-            f.parms = new object[] { toolbar.PageIndex, toolbar.PageSize, dtpFrom.Value, dtpTo.Value, cachedSql, criteria };
+            f.parms = new object[] { toolbar.CurrentPageIndex, toolbar.PageSize, dtpFrom.Value, dtpTo.Value, cachedSql, criteria };
             new Action(f.Run).BeginInvoke(null, null);
         }
         #endregion

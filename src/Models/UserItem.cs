@@ -26,6 +26,7 @@ namespace WeChat.Models
         public long LastChatTime;
         public string LastChatUser;
         public string CName;
+        public int UserType;
         public long LastEditTick;
         public string Remark;
         public string Tags;

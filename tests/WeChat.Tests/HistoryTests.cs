@@ -207,5 +207,30 @@ namespace WeChat.Tests
             Assert.Equal(0, Field<ReportViewer>(report, "reportViewer").LocalReport.DataSources.Count);
             report.Dispose();
         }
+
+        [Fact]
+        public void MsgManager_ListsAccountsWithTheirContactsAndSearchesTheStoredMessages()
+        {
+            DateTime today = DateTime.Today;
+            LocalDataManage.SaveHistoryMsg(new List<Dictionary<string, object>>
+            {
+                Record("m1", 41, "hello there", today.AddMinutes(1)), Record("m2", 41, "bye", today.AddMinutes(2)), Record("m3", 42, "hello <you>", today.AddMinutes(3)),
+            });
+            Exec("INSERT INTO user (id, uin, userName, nickName, owner, lastOperatorId) VALUES (1, 'u1', 'acc1', 'Account', '', 'admin'), (41, '', 'wx41', 'Friend', 'acc1', '')");
+            frmMsgManager form = new frmMsgManager();
+            form.Show();
+            TreeView tree = Field<TreeView>(form, "userTree");
+            Assert.Equal("Account", tree.Nodes.Cast<TreeNode>().Single().Text);
+            Assert.Equal("wx41", ((UserItem)tree.Nodes[0].Nodes.Cast<TreeNode>().Single().Tag).UserName);
+
+            Field<ToolStripTextBox>(form, "searchBox").Text = "hello";
+            Field<ToolStripButton>(form, "searchButton").PerformClick();
+            CefSharp.WinForms.ChromiumWebBrowser view = Field<CefSharp.WinForms.ChromiumWebBrowser>(form, "htmlView");
+            WaitFor(() => view.Html != null && view.Html.Contains("hello &lt;you&gt;"));
+            Assert.Contains("hello there", view.Html);
+            Assert.DoesNotContain("bye", view.Html);
+            Assert.Equal(2, Field<WeChat.Controls.MyToolStrip>(form, "toolbar").RecordCount);
+            form.Dispose();
+        }
     }
 }
