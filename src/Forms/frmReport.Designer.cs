@@ -70,6 +70,7 @@ namespace WeChat.Forms
             // 
             this.splitContainer.Dock = DockStyle.Fill;
             this.splitContainer.FixedPanel = FixedPanel.Panel1;
+            this.splitContainer.Panel1MinSize = 200;
             this.splitContainer.SplitterDistance = 200;
             this.splitContainer.Panel1.Controls.Add(this.flowPanel);
             this.splitContainer.Panel1.Controls.Add(this.rangePanel);
