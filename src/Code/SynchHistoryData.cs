@@ -58,6 +58,20 @@ namespace WeChat.Code
             {
                 months.Add(month);
             }
+            try
+            {
+                DownloadMonths(months);
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Log("聊天记录下载失败：" + ex.ToString());
+            }
+            CanAutoDownload = true;
+            ShowProgress(100);
+        }
+
+        private void DownloadMonths(List<DateTime> months)
+        {
             for (int m = 0; m < months.Count && !cancel; m++)
             {
                 DataMonthStr = months[m].ToString("yyyyMM");
@@ -85,8 +99,6 @@ namespace WeChat.Code
                     ShowProgress((m * 100 + n * 100 / ServerMaxFileNumber) / months.Count);
                 }
             }
-            CanAutoDownload = true;
-            ShowProgress(100);
         }
 
         private JObject Post(string page, int fileNumber)

@@ -96,19 +96,17 @@ namespace WeChat.Tests
             Upload(Record("h1", 11, "hello", today.AddMinutes(1)), Record("h2", 11, "again", today.AddMinutes(2)),
                 Record("h3", 12, "hi", today.AddMinutes(3)), Record("h4", 12, "last month", today.AddMonths(-1)));
             SynchHistoryData.Instance.CanAutoDownload = false;
-            // Opened as frmMain's opener creates it: Load starts the download of this month (and,
-            // since every hidden form name is empty, closes every form, itself included).
-            using (frmHistoryManager opened = new frmHistoryManager())
-            {
-                opened.Show();
-                WaitFor(() => SynchHistoryData.Instance.CanAutoDownload);
-            }
+            // The download Load starts (Load itself is not run: it closes every open form, since
+            // every hidden form name is empty).
+            frmHistoryManager form = NewWindow();
+            form.GetType().GetMethod("BeginDownload", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            Assert.True(Field<ToolStripProgressBar>(form, "statusProgressBar").Available);
+            WaitFor(() => SynchHistoryData.Instance.CanAutoDownload);
 
             DateTime monthStart = new DateTime(today.Year, today.Month, 1);
             List<MsgItem> stored = LocalDataManage.GetChatData(monthStart.AddMonths(-2), today.AddDays(1), "", "ORDER BY CreateTime");
             Assert.Equal(new[] { "hello", "again", "hi" }, stored.Select(m => m.Content));
 
-            frmHistoryManager form = NewWindow();
             DataView list = ConversationList(form, monthStart, today.AddDays(1));
             Assert.Equal(2, list.Count);
             Assert.Equal(1, list.Cast<DataRowView>().Single(r => (int)r["FriendId"] == 11 && (int)r["MsgCount"] == 2)["AccountId"]);
