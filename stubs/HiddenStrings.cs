@@ -67,6 +67,8 @@ namespace HostProvider
         internal static string GetDefault() => string.Empty;
 
         internal static string ReadValue() => string.Empty;
+
+        internal static global::System.Drawing.Icon HWAFARAWFm() => global::System.Drawing.Icon.FromHandle(new global::System.Drawing.Bitmap(16, 16).GetHicon());
     }
 }
 
@@ -117,6 +119,26 @@ namespace Localization
         internal static string Text009() => string.Empty;
 
         internal static string Text186() => string.Empty;
+
+        internal static string Text056() => string.Empty;
+
+        internal static string Text063() => string.Empty;
+
+        internal static string Text091() => string.Empty;
+
+        internal static string Text098() => string.Empty;
+
+        internal static string Text159() => string.Empty;
+
+        internal static string Text171() => string.Empty;
+
+        internal static string Text172() => string.Empty;
+
+        internal static string Text173() => string.Empty;
+
+        internal static string Text174() => string.Empty;
+
+        internal static string Text175() => string.Empty;
     }
 }
 
@@ -193,6 +215,20 @@ namespace DataModule
         internal static string xFkQD4nsTF() => string.Empty;
 
         internal static string GetUserInfo() => string.Empty;
+
+        internal static string FYTBkVylyU() => string.Empty;
+
+        internal static string H4Bq1D9xWA() => string.Empty;
+
+        internal static string GetHtmlHeadInfo() => string.Empty;
+
+        internal static string GetUserSetting() => string.Empty;
+
+        internal static string GetDefaultSettings() => string.Empty;
+
+        internal static string GetDefaultSetting() => string.Empty;
+
+        internal static string GetAppSetting() => string.Empty;
     }
 }
 
@@ -222,5 +258,78 @@ namespace WeChat.Models
         internal static string GetResourceString(int id) => string.Empty;
 
         internal static string DecryptString(int id) => string.Empty;
+    }
+}
+
+namespace AppStateStore
+{
+    internal static class SettingsProvider
+    {
+        internal static string R2ObgBZVH3() => string.Empty;
+
+        internal static string snyb390otv() => string.Empty;
+
+        internal static string meKG2spiH0() => string.Empty;
+
+        internal static string mB0GzKwyyV() => string.Empty;
+
+        internal static string WYp9AJNQhx() => string.Empty;
+
+        internal static string VnU9RdlRB0() => string.Empty;
+    }
+}
+
+namespace SessionProvider
+{
+    internal static class ResourceProvider
+    {
+        internal static string zkBaTMCd7Q() => string.Empty;
+
+        internal static string JDIad0Cn93() => string.Empty;
+
+        internal static string L6ValhlbtS() => string.Empty;
+    }
+}
+
+namespace DataAccess
+{
+    internal static class AppSession
+    {
+        internal static string F87q7DW1SA() => string.Empty;
+
+        internal static string Lliha3uuA8() => string.Empty;
+
+        internal static string J9oqPA3bRF() => string.Empty;
+    }
+}
+
+namespace ContactBridge
+{
+    internal static class BindingProvider
+    {
+        internal static string LsCa730LWR() => string.Empty;
+
+        internal static string GetShared() => string.Empty;
+    }
+}
+
+namespace RuntimeTypeResolver
+{
+    internal static class TypeHandleResolver
+    {
+        internal static global::System.RuntimeTypeHandle gIHqUy1FBSsI7(int token)
+        {
+            return typeof(TypeHandleResolver).Module.ResolveType(token).TypeHandle;
+        }
+    }
+}
+
+namespace WeChat.Properties
+{
+    internal static partial class Resources
+    {
+        internal static global::System.Drawing.Image WaPcyyP3kf() => new global::System.Drawing.Bitmap(16, 16);
+
+        internal static global::System.Drawing.Image GetImage() => new global::System.Drawing.Bitmap(16, 16);
     }
 }

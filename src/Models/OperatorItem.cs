@@ -1,11 +1,12 @@
-/*
- * One operator of the site, as the grids show it by id.
- */
 namespace WeChat.Models
 {
+    /// <summary>
+    /// 客服: an operator of the site and the department it belongs to.
+    /// </summary>
     public class OperatorItem
     {
         public int id;
         public string name;
+        public int depid;
     }
 }
