@@ -74,6 +74,8 @@ namespace Localization
 
         internal static string Text067() => string.Empty;
 
+        internal static string Text038() => string.Empty;
+
         internal static string Text072() => string.Empty;
 
         internal static string Text078() => string.Empty;
@@ -159,6 +161,10 @@ namespace DataModule
         internal static string oaXqfGrhdn() => string.Empty;
 
         internal static string xFkQD4nsTF() => string.Empty;
+
+        internal static string GetItems() => string.Empty;
+
+        internal static string GetName() => string.Empty;
     }
 }
 

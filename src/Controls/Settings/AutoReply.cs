@@ -22,14 +22,14 @@ namespace WeChat.Controls.Settings
             if (linkLabel == null)
                 return;
             OpenFileDialog dialog = new OpenFileDialog();
-            SetFileFilter(dialog, LoadDefaultValue());
+            SetFileFilter(dialog, GetSharedValue());
             if (ShowCommonDialog(dialog) != DialogResult.OK)
                 return;
             FileInfo fileInfo = new FileInfo((string)GetFileName(dialog));
             // The check is strictly greater, so a file exactly at the limit is accepted.
             if (GetFileLength(fileInfo) > PublicClass.pic_size_max)
             {
-                ShowMessage(GetReplyStore(), GetReplyConfig());
+                ShowMessage(GetStoredItems(), GetStoredName());
                 return;
             }
             string file = (string)GetFileName(dialog);
@@ -52,7 +52,7 @@ namespace WeChat.Controls.Settings
         {
             // Caps the list at 15 entries. With 14 items an add proceeds, and with 15 the click is
             // ignored.
-            if (GetListItemCount(GetListItems(this.replyListView)) >= 15)
+            if (GetItemCount(GetListItems(this.replyListView)) >= 15)
                 return;
             frmAddAutoReply addAutoReply = new frmAddAutoReply();
             if (ShowFormDialog(addAutoReply) != DialogResult.OK)
@@ -60,19 +60,19 @@ namespace WeChat.Controls.Settings
             ListViewItem listViewItem = new ListViewItem();
             SetItemText(listViewItem, GetReplyText(addAutoReply));
             // The second column stores the reply mode as its ToString text.
-            AddSubItem(GetItemSubItems(listViewItem), GetReplyMode(addAutoReply).ToString());
+            AddSubItem(GetSubItems(listViewItem), GetTimeSpan(addAutoReply).ToString());
             AddListItem(GetListItems(this.replyListView), listViewItem);
             SetControlEnabled(this.actionButton, true);
         }
 
         private void OnReplySelectionChanged(object sender, EventArgs e)
         {
-            if (GetSelectedItemCount(GetSelectedItems(this.replyListView)) == 0)
+            if (GetSelectedCount(GetSelectedItems(this.replyListView)) == 0)
                 return;
             // Only the first selected item is taken, even when several are selected, and it is
             // removed at once.
             ListViewItem listViewItem = (ListViewItem)GetSelectedItemAt(GetSelectedItems(this.replyListView), 0);
-            RemoveItem(listViewItem);
+            RemoveListItem(listViewItem);
             SetControlEnabled(this.actionButton, true);
         }
 
@@ -86,7 +86,7 @@ namespace WeChat.Controls.Settings
                 return;
             // A comparison result of 0 means the text is unchanged, so confirming without edits
             // leaves the button untouched.
-            if (CompareTexts(this.customReplyText, customReply.CustomReplyContent) == 0)
+            if (CompareStrings(this.customReplyText, customReply.CustomReplyContent) == 0)
                 return;
             this.customReplyText = customReply.CustomReplyContent;
             SetControlEnabled(this.actionButton, true);

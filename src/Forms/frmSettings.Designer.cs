@@ -1,0 +1,71 @@
+namespace WeChat.Forms
+{
+    partial class frmSettings
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.tabSettings = new System.Windows.Forms.TabControl();
+            this.tabAutoReply = new System.Windows.Forms.TabPage();
+            this.autoReply = new WeChat.Controls.Settings.AutoReply();
+            this.tabSettings.SuspendLayout();
+            this.tabAutoReply.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // tabSettings
+            // 
+            this.tabSettings.Controls.Add(this.tabAutoReply);
+            this.tabSettings.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabSettings.Location = new System.Drawing.Point(0, 0);
+            this.tabSettings.Name = "tabSettings";
+            this.tabSettings.SelectedIndex = 0;
+            this.tabSettings.Size = new System.Drawing.Size(700, 720);
+            this.tabSettings.TabIndex = 0;
+            // 
+            // tabAutoReply
+            // 
+            this.tabAutoReply.Controls.Add(this.autoReply);
+            this.tabAutoReply.Location = new System.Drawing.Point(4, 24);
+            this.tabAutoReply.Name = "tabAutoReply";
+            this.tabAutoReply.Size = new System.Drawing.Size(692, 692);
+            this.tabAutoReply.TabIndex = 1;
+            this.tabAutoReply.Text = "自动回复";
+            this.tabAutoReply.UseVisualStyleBackColor = true;
+            // 
+            // autoReply
+            // 
+            this.autoReply.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.autoReply.Name = "autoReply";
+            this.autoReply.TabIndex = 0;
+            // 
+            // frmSettings
+            // 
+            this.ClientSize = new System.Drawing.Size(700, 720);
+            this.Controls.Add(this.tabSettings);
+            this.Name = "frmSettings";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "设置";
+            this.tabSettings.ResumeLayout(false);
+            this.tabAutoReply.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.TabControl tabSettings;
+        private System.Windows.Forms.TabPage tabAutoReply;
+        internal WeChat.Controls.Settings.AutoReply autoReply;
+    }
+}
