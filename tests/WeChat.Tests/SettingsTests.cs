@@ -1,0 +1,121 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WeChat.Code;
+using WeChat.Controls.Settings;
+using WeChat.Forms;
+using WeChat.Models;
+using WeChat.Services;
+using Xunit;
+
+namespace WeChat.Tests
+{
+    /// <summary>
+    /// The settings window: the auto-reply page saved to Config and applied by WXUser.ReceiveMsg,
+    /// and the operator accounts page against the stand-in back-end.
+    /// </summary>
+    [Collection("ChatService")]
+    public class SettingsTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Runs a click that opens a modal dialog of type T, fills the dialog and confirms it.
+        /// </summary>
+        private static void WithDialog<T>(Action open, Action<T> fill) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (dialog == null || !dialog.Visible)
+                    return;
+                timer.Stop();
+                fill(dialog);
+            };
+            timer.Start();
+            open();
+            timer.Dispose();
+        }
+
+        private static frmWXLogin SignIn()
+        {
+            TestServer.Instance.ToString();
+            frmWXLogin login = new frmWXLogin();
+            Assert.True(login.SignIn());
+            return login;
+        }
+
+        /// <summary>
+        /// Adds a rule on the settings window's auto-reply page, turns the reply on and saves.
+        /// </summary>
+        private static void SaveRule(string reply)
+        {
+            using (frmSettings settings = new frmSettings())
+            {
+                settings.Show();
+                AutoReply page = Field<AutoReply>(settings, "autoReply");
+                WithDialog<frmAddAutoReply>(() => Call(page, "OnAddReplyClicked", null, EventArgs.Empty), d =>
+                {
+                    Field<TextBox>(d, "txtReply").Text = reply;
+                    Field<NumericUpDown>(d, "numTimeSpan").Value = 5;
+                    Field<Button>(d, "btnOK").PerformClick();
+                });
+                Field<CheckBox>(page, "enableAutoReplyCheckBox").Checked = true;
+                Call(page, "OnActionButtonClicked", null, EventArgs.Empty);
+            }
+        }
+
+        [Fact]
+        public void AutoReplyRule_IsSavedAndAnswersAContactButNotAGroup()
+        {
+            string reply = "自动回复 " + Guid.NewGuid();
+            SaveRule(reply);
+            Assert.True(Config.AutoReply);
+            Assert.Contains(reply, Config.AutoMsgList);
+            Assert.Contains(JArray.Parse(Config.AutoReplyRules), r => (string)r["ReplyTxt"] == reply && (string)r["TimeSpan"] == "5");
+
+            frmWXLogin a = SignIn();
+            frmWXLogin b = SignIn();
+            ChatContext context = new ChatContext(a._chatservice.uin, a._me);
+            GlobalContext.AddChatContext(context.uin, context);
+            try
+            {
+                WXUser friend = a._contact_all.Cast<WXUser>().First(c => c.UserName == b._me.UserName);
+                WXUser room = new WXUser { UserName = "@@room" + Guid.NewGuid().ToString("N"), Owner = context.uin };
+                room.ReceiveMsg(new WXMsg { MsgId = Guid.NewGuid().ToString("N"), FromUserName = room.UserName, ToUserName = a._me.UserName, Type = 1, Content = "hi all", CreateTime = DateTime.Now });
+                friend.ReceiveMsg(new WXMsg { MsgId = Guid.NewGuid().ToString("N"), FromUserName = friend.UserName, ToUserName = a._me.UserName, Type = 1, Content = "在吗", CreateTime = DateTime.Now });
+                // The reply goes out after the configured delay (at least a second) on a pool thread.
+                JToken got = null;
+                for (int i = 0; i < 100 && got == null; i++)
+                {
+                    Thread.Sleep(200);
+                    JArray synced = (JArray)b._chatservice.WxSync()["AddMsgList"];
+                    got = synced.FirstOrDefault(m => m["Content"].ToString() == reply);
+                }
+                Assert.NotNull(got);
+                Assert.Equal(a._me.UserName, got["FromUserName"].ToString());
+                Assert.DoesNotContain(room.AllMsgs, m => m.Content == reply);
+            }
+            finally
+            {
+                a._chatservice.WxLogout();
+                b._chatservice.WxLogout();
+                GlobalContext.RemoveChatContext(context.uin);
+                Config.AutoReply = false;
+                Config.AutoMsgEnable = false;
+            }
+        }
+    }
+}
