@@ -165,6 +165,20 @@ namespace DataModule
         internal static string GetItems() => string.Empty;
 
         internal static string GetName() => string.Empty;
+
+        internal static string VBKQQRr9M1() => string.Empty;
+    }
+}
+
+namespace ContactBridge
+{
+    internal static class BindingProvider
+    {
+        internal static string KIWqGsV3aB() => string.Empty;
+
+        internal static string Fe9qemGpoo() => string.Empty;
+
+        internal static string Tmhq9pJyeL() => string.Empty;
     }
 }
 

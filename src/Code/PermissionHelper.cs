@@ -3,7 +3,7 @@ namespace WeChat.Code
     /// <summary>
     /// 权限判断
     /// </summary>
-    public class PermissionHelper
+    public partial class PermissionHelper
     {
         /// <summary>
         /// True when value holds every bit of permission.

@@ -18,14 +18,18 @@ namespace WeChat.Forms
         private void InitializeComponent()
         {
             this.tabSettings = new System.Windows.Forms.TabControl();
+            this.tabAccountEdit = new System.Windows.Forms.TabPage();
+            this.accountEdit = new WeChat.Controls.Settings.AccountEdit();
             this.tabAutoReply = new System.Windows.Forms.TabPage();
             this.autoReply = new WeChat.Controls.Settings.AutoReply();
             this.tabSettings.SuspendLayout();
+            this.tabAccountEdit.SuspendLayout();
             this.tabAutoReply.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabSettings
             // 
+            this.tabSettings.Controls.Add(this.tabAccountEdit);
             this.tabSettings.Controls.Add(this.tabAutoReply);
             this.tabSettings.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabSettings.Location = new System.Drawing.Point(0, 0);
@@ -33,6 +37,22 @@ namespace WeChat.Forms
             this.tabSettings.SelectedIndex = 0;
             this.tabSettings.Size = new System.Drawing.Size(700, 720);
             this.tabSettings.TabIndex = 0;
+            // 
+            // tabAccountEdit
+            // 
+            this.tabAccountEdit.Controls.Add(this.accountEdit);
+            this.tabAccountEdit.Location = new System.Drawing.Point(4, 24);
+            this.tabAccountEdit.Name = "tabAccountEdit";
+            this.tabAccountEdit.Size = new System.Drawing.Size(692, 692);
+            this.tabAccountEdit.TabIndex = 0;
+            this.tabAccountEdit.Text = "操作员账号";
+            this.tabAccountEdit.UseVisualStyleBackColor = true;
+            // 
+            // accountEdit
+            // 
+            this.accountEdit.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.accountEdit.Name = "accountEdit";
+            this.accountEdit.TabIndex = 0;
             // 
             // tabAutoReply
             // 
@@ -58,6 +78,7 @@ namespace WeChat.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "设置";
             this.tabSettings.ResumeLayout(false);
+            this.tabAccountEdit.ResumeLayout(false);
             this.tabAutoReply.ResumeLayout(false);
             this.ResumeLayout(false);
         }
@@ -65,6 +86,8 @@ namespace WeChat.Forms
         #endregion
 
         private System.Windows.Forms.TabControl tabSettings;
+        private System.Windows.Forms.TabPage tabAccountEdit;
+        internal WeChat.Controls.Settings.AccountEdit accountEdit;
         private System.Windows.Forms.TabPage tabAutoReply;
         internal WeChat.Controls.Settings.AutoReply autoReply;
     }

@@ -117,5 +117,47 @@ namespace WeChat.Tests
                 Config.AutoMsgEnable = false;
             }
         }
+
+        [Fact]
+        public void OperatorAdded_IsStoredListedAgainAndSignsIn()
+        {
+            TestServer.Instance.ToString();
+            if (string.IsNullOrEmpty(PublicClass.SessionID))
+                PublicClass.SessionID = Guid.NewGuid().ToString("N");
+            Assert.Null(frmLogin.SignIn("1000", "admin", "admin"));
+            string account = "op" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (frmSettings settings = new frmSettings())
+            {
+                settings.Show();
+                AccountEdit page = Field<AccountEdit>(settings, "accountEdit");
+                Assert.Contains(Field<ListView>(page, "accountList").Items.Cast<ListViewItem>(), i => i.Text == "admin");
+                Call(page, "AddOperator", null, EventArgs.Empty);
+                Field<TextBox>(page, "accountBox").Text = account;
+                Field<TextBox>(page, "displayNameBox").Text = "新客服";
+                Field<CheckedListBox>(page, "permissionList").SetItemChecked(1, true);
+                WithDialog<frmSetPassword>(() => Call(page, "SaveOperator", null, EventArgs.Empty), d =>
+                {
+                    Field<TextBox>(d, "txtPassword").Text = "pw1";
+                    Field<TextBox>(d, "txtConfirm").Text = "pw1";
+                    Field<Button>(d, "btnOK").PerformClick();
+                });
+            }
+            using (frmSettings again = new frmSettings())
+            {
+                again.Show();
+                ListViewItem row = Field<ListView>(Field<AccountEdit>(again, "accountEdit"), "accountList").Items.Cast<ListViewItem>().Single(i => i.Text == account);
+                Assert.Equal("新客服", row.SubItems[1].Text);
+                Assert.Equal(2L, (long)((JObject)row.Tag)["Permission"]);
+            }
+            try
+            {
+                Assert.Null(frmLogin.SignIn("1000", account, "pw1"));
+                Assert.Equal(account, PublicClass.OperatorID);
+            }
+            finally
+            {
+                Assert.Null(frmLogin.SignIn("1000", "admin", "admin"));
+            }
+        }
     }
 }

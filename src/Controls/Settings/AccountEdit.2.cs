@@ -18,15 +18,15 @@ namespace WeChat.Controls.Settings
             try
             {
                 HttpHelper h = new HttpHelper();
-                h.MethodType = MethodType.POST;
+                h.PostMode = 1;
                 h.KeepAlive = false;
-                h.UseCookie = true;
-                h.SetPostData("Code", "PERMISSION_CODE");
-                h.SetPostData("SiteID", Config.SiteID);
-                h.SetPostData("OperatorID", PublicClass.OperatorID);
-                h.SetPostData("SessionID", PublicClass.SessionID);
+                h.HandleCookies = true;
+                h.AddPostKey("Code", "PERMISSION_CODE");
+                h.AddPostKey("SiteID", Config.SiteID);
+                h.AddPostKey("OperatorID", PublicClass.OperatorID);
+                h.AddPostKey("SessionID", PublicClass.SessionID);
                 string url = Config.ServerURL + "Settings/QueryPermission";
-                string json = h.PostRequest(url);
+                string json = h.GetUrl(url);
 
                 // If the reply isn't a JSON array, jData is null and jData.Count throws, which
                 // reaches the catch below.

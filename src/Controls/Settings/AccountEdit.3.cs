@@ -485,7 +485,7 @@ namespace WeChat.Controls.Settings {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void DisposeContainer(object container, bool disposing) {
-            ((System.Windows.Forms.ContainerControl)(container)).Dispose(disposing);
+            ((AccountEdit)(container)).Dispose(disposing);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace WeChat.Controls.Settings
                 return;
             }
             // Only the first selected item is used, even when several are selected.
-            ListViewItem lvi = (ListViewItem)GetSelectedItemAt(GetSelectedItems(accountList), 0);
+            ListViewItem lvi = (ListViewItem)GetSelectedItem(GetSelectedItems(accountList), 0);
             JObject jObject = GetItemTag(lvi) as JObject;
             if (jObject == null)
             {
@@ -40,18 +40,18 @@ namespace WeChat.Controls.Settings
             accountName = GetJsonValue(jObject, LookupString(160238)).ToString();
             contactName = GetJsonValue(jObject, LookupString(160264)).ToString();
             displayName = GetJsonValue(jObject, LookupString(40718)).ToString();
-            expiryTime = CheckLongValue(GetJsonValue(jObject, LookupString(160286)));
-            loginLimit = CheckIntValue(GetJsonValue(jObject, LookupString(160320)));
-            departmentCode = (string)CheckStringValue(GetJsonValue(jObject, LookupString(160348)));
+            expiryTime = CheckLong(GetJsonValue(jObject, LookupString(160286)));
+            loginLimit = CheckInt(GetJsonValue(jObject, LookupString(160320)));
+            departmentCode = (string)CheckString(GetJsonValue(jObject, LookupString(160348)));
             // pendingStatusText is set here but not read by any code in this file.
             pendingStatusText = (string)LookupString(160380);
-            SetControlText(statusLabel, GetSessionInfo());
-            BringControlToFront(detailPanel);
-            SetControlText(limitBox, limitValue);
+            SetText(statusLabel, GetSessionToken());
+            BringToFront2(detailPanel);
+            SetText(limitBox, limitValue);
             // The lock radio is checked when the password is empty or matches the
             // LookupString(8402) string, and the unlock radio when it matches LookupString(43516);
             // any other value leaves both radios as they were for the previously shown account.
-            if (IsEmptyString(password) || CompareStrings(password, LookupString(8402)) == 0)
+            if (IsNullOrEmptyString(password) || CompareStrings(password, LookupString(8402)) == 0)
             {
                 SetRadioChecked(lockRadio, true);
                 SetRadioChecked(unlockRadio, false);
@@ -61,21 +61,21 @@ namespace WeChat.Controls.Settings
                 SetRadioChecked(lockRadio, false);
                 SetRadioChecked(unlockRadio, true);
             }
-            SetControlText(accountBox, accountName);
-            SetControlText(contactBox, contactName);
-            SetControlText(displayNameBox, displayName);
+            SetText(accountBox, accountName);
+            SetText(contactBox, contactName);
+            SetText(displayNameBox, displayName);
             // An account whose id matches the LookupString(34218) string shows the hint, gets
             // every permission shown and a disabled list, and returns before ShowPermissions;
             // other accounts get an editable list built from the value read into expiryTime.
             if (CompareStrings(operatorId, LookupString(34218)) == 0)
             {
-                SetControlVisible(hintLabel, true);
+                SetVisible(hintLabel, true);
                 ShowAllPermissions();
-                SetControlEnabled(permissionList, false);
+                SetEnabled(permissionList, false);
                 return;
             }
-            SetControlVisible(hintLabel, false);
-            SetControlEnabled(permissionList, true);
+            SetVisible(hintLabel, false);
+            SetEnabled(permissionList, true);
             ShowPermissions(expiryTime);
         }
 
@@ -91,7 +91,7 @@ namespace WeChat.Controls.Settings
             {
                 return;
             }
-            state.lvi = (ListViewItem)GetSelectedItemAt(GetSelectedItems(accountList), 0);
+            state.lvi = (ListViewItem)GetSelectedItem(GetSelectedItems(accountList), 0);
             JObject jObject = GetItemTag(state.lvi) as JObject;
             if (null == jObject)
             {
@@ -103,15 +103,15 @@ namespace WeChat.Controls.Settings
             bool flag = CompareStrings(state.deloperatorid, LookupString(34218)) == 0;
             if (flag)
             {
-                ShowMessage(GetProfileSettings(), GetProfileOptions());
+                ShowMessage(GetAccountSetting(), GetSecuritySetting());
                 return;
             }
-            string text = (string)GetProfileOptions();
-            string message = (string)GetSessionUser();
+            string text = (string)GetSecuritySetting();
+            string message = (string)GetCurrentAccount();
             MessageBoxButtons buttons = MessageBoxButtons.YesNo;
             // Button2 (No) is the default button, so pressing Enter does not confirm; only an
             // explicit Yes queues the delete.
-            DialogResult dialogResult = ShowMessageWithOwner(this, message, text, buttons, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
+            DialogResult dialogResult = ShowMessageDialog(this, message, text, buttons, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
             if (dialogResult != DialogResult.Yes)
             {
                 return;
@@ -131,7 +131,7 @@ namespace WeChat.Controls.Settings
             {
                 return;
             }
-            ListViewItem lvi = (ListViewItem)GetSelectedItemAt(GetSelectedItems(accountList), 0);
+            ListViewItem lvi = (ListViewItem)GetSelectedItem(GetSelectedItems(accountList), 0);
             JObject jObject = GetItemTag(lvi) as JObject;
             if (null == jObject)
             {
@@ -139,7 +139,7 @@ namespace WeChat.Controls.Settings
             }
             targetState.target = GetJsonValue(jObject, LookupString(5610)).ToString();
             frmSetPassword frmSetPassword = new frmSetPassword();
-            bool flag = ShowFormDialog(frmSetPassword, this) == DialogResult.OK;
+            bool flag = ShowDialogOwned(frmSetPassword, this) == DialogResult.OK;
             if (!flag)
             {
                 return;
@@ -159,7 +159,7 @@ namespace WeChat.Controls.Settings
             {
                 return;
             }
-            edit.lvi = (ListViewItem)GetSelectedItemAt(GetSelectedItems(accountList), 0);
+            edit.lvi = (ListViewItem)GetSelectedItem(GetSelectedItems(accountList), 0);
             // The account JObject stays on the edit state together with the list item and the
             // dialog.
             edit.account = GetItemTag(edit.lvi) as JObject;
@@ -169,7 +169,7 @@ namespace WeChat.Controls.Settings
             }
             string target = GetJsonValue(edit.account, LookupString(5610)).ToString();
             edit.frm = new frmSetDepartment();
-            bool flag = ShowFormDialog(edit.frm, this) == DialogResult.OK;
+            bool flag = ShowDialogOwned(edit.frm, this) == DialogResult.OK;
             if (!flag)
             {
                 return;
@@ -178,15 +178,15 @@ namespace WeChat.Controls.Settings
             save.edit = edit;
             // Even after OK, a department id of 0 or an empty department name ends the handler
             // without queuing anything.
-            if (GetSelectedDepartmentId(save.edit.frm) == 0 || IsEmptyString(GetSelectedDepartmentName(save.edit.frm)))
+            if (GetSelectedDepartmentId(save.edit.frm) == 0 || IsNullOrEmptyString(GetSelectedDepartmentName(save.edit.frm)))
             {
                 return;
             }
             save.jObject = new JObject();
             // The department id is sent under key 160320, the key LoadAccountDetails reads into
             // loginLimit, together with the operator id under 5610.
-            AddJsonProperty(save.jObject, LookupString(160320), IntToJsonToken(GetSelectedDepartmentId(save.edit.frm)));
-            AddJsonProperty(save.jObject, LookupString(5610), ToJsonToken(target));
+            AddJsonProperty(save.jObject, LookupString(160320), IntToJToken(GetSelectedDepartmentId(save.edit.frm)));
+            AddJsonProperty(save.jObject, LookupString(5610), ToJToken(target));
             BeginInvokeAction(new Action(save.Execute), null, null);
         }
 
@@ -198,7 +198,7 @@ namespace WeChat.Controls.Settings
             {
                 return;
             }
-            ListViewItem lvi = (ListViewItem)GetSelectedItemAt(GetSelectedItems(accountList), 0);
+            ListViewItem lvi = (ListViewItem)GetSelectedItem(GetSelectedItems(accountList), 0);
             edit.account = GetItemTag(lvi) as JObject;
             if (null == edit.account)
             {
@@ -208,10 +208,10 @@ namespace WeChat.Controls.Settings
             edit.frm = new frmSetLoginLimit();
             // The dialog is prefilled from the account's current values under keys 160406, 160434
             // and 160450, the same keys used for the payload below.
-            SetPositionLimit(edit.frm, CheckIntValue(GetJsonValue(edit.account, LookupString(160406))));
-            SetIpList(edit.frm, CheckStringValue(GetJsonValue(edit.account, LookupString(160434))));
-            SetMacList(edit.frm, CheckStringValue(GetJsonValue(edit.account, LookupString(160450))));
-            bool flag = ShowFormDialog(edit.frm, this) == DialogResult.OK;
+            SetPositionLimit(edit.frm, CheckInt(GetJsonValue(edit.account, LookupString(160406))));
+            SetIpList(edit.frm, CheckString(GetJsonValue(edit.account, LookupString(160434))));
+            SetMacList(edit.frm, CheckString(GetJsonValue(edit.account, LookupString(160450))));
+            bool flag = ShowDialogOwned(edit.frm, this) == DialogResult.OK;
             if (!flag)
             {
                 return;
@@ -221,10 +221,10 @@ namespace WeChat.Controls.Settings
             save.jObject = new JObject();
             // The payload holds the dialog's position limit, IP list and MAC list, and the
             // operator id under 5610 tells Execute which account to update.
-            AddJsonProperty(save.jObject, LookupString(160406), IntToJsonToken(GetPositionLimit(save.edit.frm)));
-            AddJsonProperty(save.jObject, LookupString(160434), ToJsonToken(GetIpList(save.edit.frm)));
-            AddJsonProperty(save.jObject, LookupString(160450), ToJsonToken(GetMacList(save.edit.frm)));
-            AddJsonProperty(save.jObject, LookupString(5610), ToJsonToken(target));
+            AddJsonProperty(save.jObject, LookupString(160406), IntToJToken(GetPositionLimit(save.edit.frm)));
+            AddJsonProperty(save.jObject, LookupString(160434), ToJToken(GetIpList(save.edit.frm)));
+            AddJsonProperty(save.jObject, LookupString(160450), ToJToken(GetMacList(save.edit.frm)));
+            AddJsonProperty(save.jObject, LookupString(5610), ToJToken(target));
             BeginInvokeAction(new Action(save.Execute), null, null);
         }
 
