@@ -182,6 +182,24 @@ namespace ContactBridge
     }
 }
 
+namespace AppStateStore
+{
+    internal static class SettingsProvider
+    {
+        internal static string FetchUserRecord() => string.Empty;
+
+        internal static string GetSettingsRecord() => string.Empty;
+    }
+}
+
+namespace DataAccess
+{
+    internal static class AppSession
+    {
+        internal static string QueryData() => string.Empty;
+    }
+}
+
 namespace Metadata
 {
     internal static class TokenResolver

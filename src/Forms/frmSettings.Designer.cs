@@ -22,6 +22,8 @@ namespace WeChat.Forms
             this.accountEdit = new WeChat.Controls.Settings.AccountEdit();
             this.tabAutoReply = new System.Windows.Forms.TabPage();
             this.autoReply = new WeChat.Controls.Settings.AutoReply();
+            this.tabWeiXinAccount = new System.Windows.Forms.TabPage();
+            this.weiXinAccount = new WeChat.Controls.Settings.WeiXinAccount();
             this.tabSettings.SuspendLayout();
             this.tabAccountEdit.SuspendLayout();
             this.tabAutoReply.SuspendLayout();
@@ -31,6 +33,7 @@ namespace WeChat.Forms
             // 
             this.tabSettings.Controls.Add(this.tabAccountEdit);
             this.tabSettings.Controls.Add(this.tabAutoReply);
+            this.tabSettings.Controls.Add(this.tabWeiXinAccount);
             this.tabSettings.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabSettings.Location = new System.Drawing.Point(0, 0);
             this.tabSettings.Name = "tabSettings";
@@ -70,6 +73,22 @@ namespace WeChat.Forms
             this.autoReply.Name = "autoReply";
             this.autoReply.TabIndex = 0;
             // 
+            // tabWeiXinAccount
+            // 
+            this.tabWeiXinAccount.Controls.Add(this.weiXinAccount);
+            this.tabWeiXinAccount.Location = new System.Drawing.Point(4, 24);
+            this.tabWeiXinAccount.Name = "tabWeiXinAccount";
+            this.tabWeiXinAccount.Size = new System.Drawing.Size(692, 692);
+            this.tabWeiXinAccount.TabIndex = 2;
+            this.tabWeiXinAccount.Text = "微信账号";
+            this.tabWeiXinAccount.UseVisualStyleBackColor = true;
+            // 
+            // weiXinAccount
+            // 
+            this.weiXinAccount.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.weiXinAccount.Name = "weiXinAccount";
+            this.weiXinAccount.TabIndex = 0;
+            // 
             // frmSettings
             // 
             this.ClientSize = new System.Drawing.Size(700, 720);
@@ -80,6 +99,7 @@ namespace WeChat.Forms
             this.tabSettings.ResumeLayout(false);
             this.tabAccountEdit.ResumeLayout(false);
             this.tabAutoReply.ResumeLayout(false);
+            this.tabWeiXinAccount.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
@@ -90,5 +110,7 @@ namespace WeChat.Forms
         internal WeChat.Controls.Settings.AccountEdit accountEdit;
         private System.Windows.Forms.TabPage tabAutoReply;
         internal WeChat.Controls.Settings.AutoReply autoReply;
+        private System.Windows.Forms.TabPage tabWeiXinAccount;
+        internal WeChat.Controls.Settings.WeiXinAccount weiXinAccount;
     }
 }

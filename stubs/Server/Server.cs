@@ -54,6 +54,7 @@ namespace WeChat.StandIn
             DataFolder = dataFolder ?? AppDomain.CurrentDomain.BaseDirectory;
             RegisterOperatorRoutes();
             RegisterChatRoutes();
+            RegisterSettingsRoutes();
             // later families: RegisterChatRoutes(); RegisterCrmRoutes(); ...
         }
 

@@ -159,5 +159,30 @@ namespace WeChat.Tests
                 Assert.Null(frmLogin.SignIn("1000", "admin", "admin"));
             }
         }
+
+        [Fact]
+        public void ChatAccounts_AreLoadedFromTheBackEnd()
+        {
+            TestServer.Instance.ToString();
+            if (string.IsNullOrEmpty(PublicClass.SessionID))
+                PublicClass.SessionID = Guid.NewGuid().ToString("N");
+            Assert.Null(frmLogin.SignIn("1000", "admin", "admin"));
+            using (frmSettings settings = new frmSettings())
+            {
+                settings.Show();
+                Field<TabControl>(settings, "tabSettings").SelectedIndex = 2;
+                WeiXinAccount page = Field<WeiXinAccount>(settings, "weiXinAccount");
+                ComboBox roles = Field<ComboBox>(page, "RoleCombo");
+                for (int i = 0; i < 100 && roles.Items.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                JArray accounts = Field<JArray>(page, "Accounts");
+                Assert.NotEmpty(accounts);
+                Assert.Equal(accounts.Count, roles.Items.Count);
+                Assert.All(accounts, a => Assert.False(string.IsNullOrEmpty((string)a["ID"])));
+            }
+        }
     }
 }

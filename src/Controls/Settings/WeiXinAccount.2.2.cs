@@ -21,13 +21,13 @@ namespace WeChat.Controls.Settings
                 Code.HttpHelper httpHelper = null;
 
                 httpHelper = new Code.HttpHelper();
-                httpHelper.AddQuery("SiteID", Code.Config.SiteID);
-                httpHelper.AddQuery("SessionID", Code.PublicClass.SessionID);
-                httpHelper.AddQuery("OperatorID", Code.PublicClass.OperatorID);
-                httpHelper.AddQuery("State", "QueryWeiXinManage");
+                httpHelper.AddPostKey("SiteID", Code.Config.SiteID);
+                httpHelper.AddPostKey("SessionID", Code.PublicClass.SessionID);
+                httpHelper.AddPostKey("OperatorID", Code.PublicClass.OperatorID);
+                httpHelper.AddPostKey("State", "QueryWeiXinManage");
 
                 string url = Code.Config.ServerURL + "CommHandler.ashx";
-                string json = httpHelper.MethodProxy.doPOST(url);
+                string json = httpHelper.GetUrl(url);
                 Accounts = JsonConvert.DeserializeObject(json) as JArray;
 
                 // Binding must run on the UI thread; exceptions thrown inside come back through
@@ -47,11 +47,11 @@ namespace WeChat.Controls.Settings
                         operators.Rows.InsertAt(row, 1);
                     }
 
-                    fpmDisplayAgent.DataSource = operators;
-                    fpmDisplayAgent.DisplayMember = "OperatorName";
-                    fpmDisplayAgent.ValueMember = "OperatorID";
+                    RoleCombo.DataSource = operators;
+                    RoleCombo.DisplayMember = "OperatorName";
+                    RoleCombo.ValueMember = "OperatorID";
                     // Clears the selection that setting DataSource makes.
-                    fpmDisplayAgent.SelectedIndex = -1;
+                    RoleCombo.SelectedIndex = -1;
                 }));
             }
             catch (Exception ex)
