@@ -405,7 +405,7 @@ namespace WeChat.Controls.Settings
             this.lockRadio.Text = "锁定";
             this.unlockRadio.AutoSize = true;
             this.unlockRadio.Checked = true;
-            this.unlockRadio.Location = new Point(180, 144);
+            this.unlockRadio.Location = new Point(200, 144);
             this.unlockRadio.Name = "unlockRadio";
             this.unlockRadio.TabIndex = 5;
             this.unlockRadio.Text = "正常";
