@@ -139,6 +139,8 @@ namespace Localization
         internal static string Text174() => string.Empty;
 
         internal static string Text175() => string.Empty;
+
+        internal static string Text038() => string.Empty;
     }
 }
 
@@ -163,6 +165,18 @@ namespace WeChat.Forms
         internal static string ReadStoredSettingEight() => string.Empty;
 
         internal static string ReadSettingFourteen() => string.Empty;
+
+        internal static string OS9P72ifsM() => string.Empty;
+
+        internal static string mxaPFgG8P0() => string.Empty;
+
+        internal static string GetLocalizedText() => string.Empty;
+
+        internal static string GetPagingSource() => string.Empty;
+
+        internal static string GetBindingData() => string.Empty;
+
+        internal static string GetEditSource() => string.Empty;
     }
 }
 
@@ -229,6 +243,12 @@ namespace DataModule
         internal static string GetDefaultSetting() => string.Empty;
 
         internal static string GetAppSetting() => string.Empty;
+
+        internal static string GetItems() => string.Empty;
+
+        internal static string GetName() => string.Empty;
+
+        internal static string VBKQQRr9M1() => string.Empty;
     }
 }
 
@@ -276,6 +296,10 @@ namespace AppStateStore
         internal static string WYp9AJNQhx() => string.Empty;
 
         internal static string VnU9RdlRB0() => string.Empty;
+
+        internal static string FetchUserRecord() => string.Empty;
+
+        internal static string GetSettingsRecord() => string.Empty;
     }
 }
 
@@ -300,6 +324,8 @@ namespace DataAccess
         internal static string Lliha3uuA8() => string.Empty;
 
         internal static string J9oqPA3bRF() => string.Empty;
+
+        internal static string QueryData() => string.Empty;
     }
 }
 
@@ -310,6 +336,12 @@ namespace ContactBridge
         internal static string LsCa730LWR() => string.Empty;
 
         internal static string GetShared() => string.Empty;
+
+        internal static string KIWqGsV3aB() => string.Empty;
+
+        internal static string Fe9qemGpoo() => string.Empty;
+
+        internal static string Tmhq9pJyeL() => string.Empty;
     }
 }
 

@@ -55,6 +55,7 @@ namespace WeChat.StandIn
             RegisterOperatorRoutes();
             RegisterChatRoutes();
             RegisterHistoryRoutes();
+            RegisterSettingsRoutes();
             // later families: RegisterChatRoutes(); RegisterCrmRoutes(); ...
         }
 
