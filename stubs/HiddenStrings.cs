@@ -85,6 +85,14 @@ namespace Localization
         internal static string Text095() => string.Empty;
 
         internal static string Text100() => string.Empty;
+
+        internal static string Text008() => string.Empty;
+
+        internal static string Text133() => string.Empty;
+
+        internal static string Text168() => string.Empty;
+
+        internal static string Text034() => string.Empty;
     }
 }
 

@@ -19,12 +19,6 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using WeChat.Controls;
 
-namespace WeChat.Controls
-{
-    //事件委托
-    public delegate void FriendSelectedEventHandler(WXUser friendUser, bool ischecked);
-}
-
 namespace FriendList
 {
     internal class FriendListBox : ListBox

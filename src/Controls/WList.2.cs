@@ -33,7 +33,7 @@ namespace WeChat.Controls
             }
             catch (Exception exception)
             {
-                Output.Debug("按键事件异常:未捕获的异常:\r\n异常信息:" + exception.ToString());
+                WeChat.Code.MyConsole.Write("按键事件异常:未捕获的异常:\r\n异常信息:" + exception.ToString());
             }
         }
 
@@ -158,7 +158,7 @@ namespace WeChat.Controls
             }
             catch (Exception ex)
             {
-                Output.Debug("加载通讯录异常:" + ex.ToString());
+                WeChat.Code.MyConsole.Write("加载通讯录异常:" + ex.ToString());
             }
         }
 
@@ -174,7 +174,7 @@ namespace WeChat.Controls
             }
             catch (Exception ex)
             {
-                Output.Debug("刷新通讯录2异常:" + ex.ToString());
+                WeChat.Code.MyConsole.Write("刷新通讯录2异常:" + ex.ToString());
             }
         }
     }

@@ -273,6 +273,7 @@ namespace WeChat.Forms
             }
             SetItemSelected(selected, true);
             bool all = CompareStrings(GetControlName(selected), GetLocalizedString(8378)) == 0;
+            SetListChatContext(chatList, GlobalContext.GetChatContext(GetControlName(selected)));
             SetControlVisible(allChatList, all);
             SetControlVisible(chatList, !all);
             BringControlToFront(all ? (Control)allChatList : chatList);
@@ -714,6 +715,7 @@ namespace WeChat.Forms
         internal static void SetHistoryMsgFriendUser(object history, object user) => ((HistoryMsg)history).FriendUser = (WXUser)user;
         internal static void ClearTabsFastReply(object tabs) => ((WTabs)tabs).ClearFastReply();
         internal static void ClearAllChatItems(object list) => ((WAllChatList)list).ClearItems();
+        internal static void SetListChatContext(object list, object context) => ((WList)list).ChatContext = (ChatContext)context;
         internal static void CheckListTopUser(object list, object user) => ((WList)list).CheckTop((WXUser)user);
         internal static void CheckAllListTopUser(object list, object user) => ((WAllChatList)list).CheckTop((WXUser)user);
         internal static void OnMsgDealFinished(object list, object user) => ((WAllChatList)list).OnMsgDealFinished((WXUser)user);

@@ -68,6 +68,14 @@ namespace WeChat.Models
         public string Remarks = string.Empty;
         public string RemarkPYInitial = string.Empty;
         public string Tags = string.Empty;
+        /// <summary>
+        /// 后台记录的ID, 0为没有记录
+        /// </summary>
+        public int id;
+        /// <summary>
+        /// 在选择列表中被勾选
+        /// </summary>
+        public bool IsChecked;
         public int delflag;
         public int ContactFlag;
         public int Status;

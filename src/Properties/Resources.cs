@@ -36,6 +36,35 @@ namespace WeChat.Properties
             get { return string.Empty; }
         }
 
+        /// <summary>
+        /// The contact picker's font name, a text of the resource file: empty, so the default
+        /// font is used.
+        /// </summary>
+        internal static string Fontmicrosoftyaheiui
+        {
+            get { return string.Empty; }
+        }
+
+        internal static Image update_group_blue
+        {
+            get { return Blank(20, 20); }
+        }
+
+        internal static Image updata_group_gry
+        {
+            get { return Blank(20, 20); }
+        }
+
+        internal static Image down
+        {
+            get { return Blank(9, 9); }
+        }
+
+        internal static Image right
+        {
+            get { return Blank(9, 9); }
+        }
+
         internal static Image GetAppIcon()
         {
             return Blank(32, 32);

@@ -331,6 +331,68 @@ namespace WeChat.Services
         }
 
         /// <summary>
+        /// 最近联系人 (副本)
+        /// </summary>
+        public List<object> GetLatestContacts()
+        {
+            lock (Contact_Latest)
+            {
+                return new List<object>(Contact_Latest);
+            }
+        }
+
+        /// <summary>
+        /// 通讯录按分组排好: 没有分组的联系人在前, 然后每个分组一个标题和它的联系人;
+        /// showAll 为 false 时按设置隐藏群聊和系统账号
+        /// </summary>
+        public List<object> Get_Contact_All_Format(bool showAll)
+        {
+            List<object> users;
+            lock (Contact_All)
+            {
+                users = Contact_All.Where(c => c is WXUser && (showAll || !((((WXUser)c).IsRoomContact() && IsRoomContactHidden()) || (IsConstantCharacter((WXUser)c) && IsHideConstant())))).ToList();
+            }
+            return FormatByCategory(users);
+        }
+
+        /// <summary>
+        /// 模糊查询, 结果按分组排好
+        /// </summary>
+        public List<object> Search_Contact_All_Format(string key)
+        {
+            List<object> users;
+            lock (Contact_All)
+            {
+                users = SearchContact(key);
+            }
+            return FormatByCategory(users);
+        }
+
+        private static List<object> FormatByCategory(List<object> users)
+        {
+            List<string> categories = Config.GetCategoryList();
+            foreach (WXUser user in users)
+            {
+                if (!string.IsNullOrEmpty(user.Category) && !categories.Contains(user.Category))
+                {
+                    categories.Add(user.Category);
+                }
+            }
+            List<object> list = users.Where(u => string.IsNullOrEmpty(((WXUser)u).Category)).ToList();
+            foreach (string category in categories)
+            {
+                List<object> members = users.Where(u => ((WXUser)u).Category == category).ToList();
+                if (members.Count == 0)
+                {
+                    continue;
+                }
+                list.Add(new SearchListGroupItem(category));
+                list.AddRange(members);
+            }
+            return list;
+        }
+
+        /// <summary>
         /// 联系人同步完成, 通知联系人列表
         /// </summary>
         private void OpenContactHandler()
