@@ -88,26 +88,26 @@ namespace WeChat.Controls
         }
 
         /// <summary>
-        /// 当前账号; 换账号时重新载入通讯录和最近聊天
+        /// 当前账号; 每次给出时重新载入通讯录和最近聊天
         /// </summary>
         public ChatContext ChatContext
         {
             get { return chatContext; }
             set
             {
-                if (chatContext == value)
-                    return;
                 if (chatContext != null)
                 {
                     chatContext.ChatListSync -= new WXChatListSyncEventHandler(this.OnChatListSync);
                     chatContext.NewChat -= new WXSyncUpdateEventHandler(this.OnNewChat);
                 }
                 chatContext = value;
-                ClearListItems(GetListItems(contactGrid));
-                ClearListItems(GetListItems(directory));
                 this.searchBox.Text = string.Empty;
                 if (chatContext == null)
+                {
+                    ClearListItems(GetListItems(contactGrid));
+                    ClearListItems(GetListItems(directory));
                     return;
+                }
                 // 联系人同步完成后通知通讯录; 新会话刷新最近聊天
                 chatContext.ChatListSync += new WXChatListSyncEventHandler(this.OnChatListSync);
                 chatContext.NewChat += new WXSyncUpdateEventHandler(this.OnNewChat);

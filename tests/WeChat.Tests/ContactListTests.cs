@@ -131,16 +131,15 @@ namespace WeChat.Tests
             string remark = "备注" + Guid.NewGuid().ToString("N").Substring(0, 6);
             AnswerDialog<frmEditNameRemark>(f => f.RemarkName = remark);
             Call(list, "OnUserInfoClick");
-            ChatService service = ChatService.GetChatService(context.uin);
-            string onServer = null;
-            for (int i = 0; i < 200 && onServer != remark; i++)
+            // The contact takes the name once the chat server has accepted it.
+            for (int i = 0; i < 200 && friend.RemarkName != remark; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
-                onServer = service.GetContact(0)["MemberList"].First(m => (string)m["UserName"] == friend.UserName)["RemarkName"].ToString();
             }
-            Assert.Equal(remark, onServer);
             Assert.Equal(remark, friend.RemarkName);
+            JToken onServer = ChatService.GetChatService(context.uin).GetContact(0)["MemberList"].First(m => (string)m["UserName"] == friend.UserName);
+            Assert.Equal(remark, onServer["RemarkName"].ToString());
             list.Dispose();
         }
 
