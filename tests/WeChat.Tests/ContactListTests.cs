@@ -159,6 +159,37 @@ namespace WeChat.Tests
             list.Dispose();
         }
 
+        [Fact]
+        public void FriendListBox_ContactClickRaisesFriendSelectedAndGroupClickCollapses()
+        {
+            Type type = typeof(WList).Assembly.GetType("FriendList.FriendListBox");
+            ListBox box = (ListBox)Activator.CreateInstance(type, true);
+            WXUser a = new WXUser { UserName = "@a", NickName = "A", IsChecked = true };
+            WXUser b = new WXUser { UserName = "@b", NickName = "B" };
+            ListGroupItem group = new ListGroupItem("G");
+            group.Items.AddRange(new WXUser[] { a, b });
+            box.Items.AddRange(new object[] { group, a, b });
+            List<object[]> selected = new List<object[]>();
+            type.GetEvent("FriendSelected").AddEventHandler(box, new FriendSelectedEventHandler((u, c) => selected.Add(new object[] { u, c })));
+            FieldInfo hover = type.GetField("MouseMoveIndex", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo click = type.GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            Action<int> clickRow = i => { box.SelectedIndex = i; hover.SetValue(box, i); click.Invoke(box, new object[] { EventArgs.Empty }); };
+            clickRow(1);
+            Assert.Same(a, selected.Single()[0]);
+            Assert.True((bool)selected.Single()[1]);
+            clickRow(0);
+            Assert.True(group.Collapsed);
+            Assert.Equal(new object[] { group }, box.Items.Cast<object>());
+            clickRow(0);
+            Assert.Equal(new object[] { group, a, b }, box.Items.Cast<object>());
+            // A click while the pointer is over no row does nothing.
+            box.SelectedIndex = 2;
+            hover.SetValue(box, -1);
+            click.Invoke(box, new object[] { EventArgs.Empty });
+            Assert.Single(selected);
+            box.Dispose();
+        }
+
         /// <summary>
         /// Fills the next dialog of type T as the operator would, and closes it with result.
         /// </summary>
