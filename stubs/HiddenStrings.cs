@@ -141,6 +141,14 @@ namespace Localization
         internal static string Text175() => string.Empty;
 
         internal static string Text038() => string.Empty;
+
+        internal static string Text008() => string.Empty;
+
+        internal static string Text133() => string.Empty;
+
+        internal static string Text168() => string.Empty;
+
+        internal static string Text034() => string.Empty;
     }
 }
 
