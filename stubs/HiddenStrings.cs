@@ -190,3 +190,55 @@ namespace WeChat.Models
         internal static string DecryptString(int id) => string.Empty;
     }
 }
+
+namespace SessionProvider
+{
+    internal static class ResourceProvider
+    {
+        internal static string Fn4imYNcMO() => string.Empty;
+
+        internal static string kyFiOHJsOe() => string.Empty;
+
+        internal static string cfdi64ZdYp() => string.Empty;
+
+        internal static string P6gdqiPpr1() => string.Empty;
+
+        internal static string rExTVN7bOr() => string.Empty;
+
+        internal static string e0OWT83sWv() => string.Empty;
+
+        internal static string nTEWSOEh3Q() => string.Empty;
+
+        internal static string SfaBdvfu9S() => string.Empty;
+
+        internal static string UOydg0fXiC() => string.Empty;
+
+        internal static string IxwTBmJkMy() => string.Empty;
+
+        internal static string pZ6d0JCStp() => string.Empty;
+
+        internal static string drkWz8nnB3() => string.Empty;
+    }
+}
+
+namespace AppStateStore
+{
+    internal static class SettingsProvider
+    {
+        internal static string PHv93iBMAP() => string.Empty;
+
+        internal static string vyWbd0MSD4() => string.Empty;
+
+        internal static string C7q9CGDQve() => string.Empty;
+
+        internal static string Joq9lOlkQR() => string.Empty;
+    }
+}
+
+namespace MediaResources
+{
+    internal static class LocalizedResources
+    {
+        internal static string ResourceText34() => string.Empty;
+    }
+}

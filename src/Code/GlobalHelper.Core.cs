@@ -11,6 +11,19 @@ namespace WeChat.Code
         public static List<OperatorItem> Operators = new List<OperatorItem>();
 
         /// <summary>
+        /// 当前聊天账号的用户名
+        /// </summary>
+        public static string NowUserName = string.Empty;
+
+        /// <summary>
+        /// 表情文本转成页面HTML: faces are plain characters, so the text is HTML-encoded only.
+        /// </summary>
+        public static string EmoticonFormat(string text)
+        {
+            return System.Net.WebUtility.HtmlEncode(text);
+        }
+
+        /// <summary>
         /// The operator with that id, or null.
         /// </summary>
         public static OperatorItem GetOperator(int id)

@@ -60,7 +60,7 @@ namespace WeChat.Controls
                     try
                     {
                         img1.Save(ms, ImageFormat.Png);
-                        data = "data:image/jpeg;base64," + Convert.ToBase64String(ms.ToArray());
+                        data = "data:image/png;base64," + Convert.ToBase64String(ms.ToArray());
                         if (!GlobalHelper.HeadImages.ContainsKey(member.UserName))
                             GlobalHelper.HeadImages.Add(member.UserName, data);
                     }

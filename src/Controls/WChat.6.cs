@@ -16,7 +16,7 @@ namespace WeChat.Controls
     {
         private void RefreshChatBinding()
         {
-            ChatService chat = GlobalService.GetService(MeUser.Owner) as ChatService;
+            ChatService chat = ChatService.GetChatService(MeUser.Owner);
             // The as cast gives null for a missing or non-chat service, so this returns silently.
             if (chat == null)
                 return;
@@ -25,7 +25,7 @@ namespace WeChat.Controls
 
         private void RebindChatService()
         {
-            ChatService chat = GlobalService.GetService(MeUser.Owner) as ChatService;
+            ChatService chat = ChatService.GetChatService(MeUser.Owner);
             if (chat == null)
                 return;
             chat.WxInitChat(MeUser.UserName, chatUser.UserName);

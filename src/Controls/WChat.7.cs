@@ -112,7 +112,7 @@ namespace WeChat.Controls
         /// string.Concat treats a null argument as an empty string, so ConcatFourStrings("a", null,
         /// "b", "c") yields "abc".
         /// </summary>
-        internal static string ConcatFourStrings(string first, string second, string third, string fourth)
+        internal static string ConcatFourStrings(object first, object second, object third, object fourth)
         {
             return string.Concat(first, second, third, fourth);
         }
@@ -132,7 +132,7 @@ namespace WeChat.Controls
 
         internal static void ShowNoticeTip(string text)
         {
-            GlobalEvent.DisplayNoticeTip(text);
+            GlobalEvent.OnDisplayNotice(string.Empty, text);
         }
 
         internal static void SetMsgFromUserName(WXMsg msg, string userName)
@@ -220,9 +220,9 @@ namespace WeChat.Controls
         /// HttpUtility.UrlEncode uses UTF-8 and encodes a space as '+', so "a b" becomes "a+b". A
         /// null input returns null.
         /// </summary>
-        internal static string UrlEncodeText(string text)
+        internal static string UrlEncodeText(object text)
         {
-            return HttpUtility.UrlEncode(text);
+            return HttpUtility.UrlEncode((string)text);
         }
 
         internal static object GetMsgUrl(WXMsg msg)
@@ -265,14 +265,14 @@ namespace WeChat.Controls
             return msg.RecommendInfo;
         }
 
-        internal static object GetRecommendNickName(RecommendMsg recommend)
+        internal static object GetRecommendNickName(object recommend)
         {
-            return recommend.NickName;
+            return ((RecommendMsg)recommend).NickName;
         }
 
-        internal static object HtmlToPlainText(string html)
+        internal static object HtmlToPlainText(object html)
         {
-            return CheckData.HtmlToText(html);
+            return CheckData.HtmlToText((string)html);
         }
 
         internal static object ToBase64Gif(string path)
@@ -400,7 +400,7 @@ namespace WeChat.Controls
             return SessionProvider.ResourceProvider.SfaBdvfu9S();
         }
 
-        internal static int GetUserTag(WXUser user)
+        internal static string GetUserTag(WXUser user)
         {
             return user.UserTag;
         }
@@ -420,14 +420,14 @@ namespace WeChat.Controls
             return SessionProvider.ResourceProvider.IxwTBmJkMy();
         }
 
-        internal static object GetRecommendUserName(RecommendMsg recommend)
+        internal static object GetRecommendUserName(object recommend)
         {
-            return recommend.UserName;
+            return ((RecommendMsg)recommend).UserName;
         }
 
-        internal static object GetRecommendTicket(RecommendMsg recommend)
+        internal static object GetRecommendTicket(object recommend)
         {
-            return recommend.Ticket;
+            return ((RecommendMsg)recommend).Ticket;
         }
 
         internal static object GetHelperValueK()
@@ -435,9 +435,9 @@ namespace WeChat.Controls
             return SessionProvider.ResourceProvider.pZ6d0JCStp();
         }
 
-        internal static object GetRecommendContent(RecommendMsg recommend)
+        internal static object GetRecommendContent(object recommend)
         {
-            return recommend.Content;
+            return ((RecommendMsg)recommend).Content;
         }
 
         internal static int GetUserDictCount(Dictionary<string, WXUser> users)
@@ -590,9 +590,9 @@ namespace WeChat.Controls
         /// Takes a format and three arguments that fill {0} to {2}. A {3} or higher in the format
         /// throws FormatException.
         /// </summary>
-        internal static string FormatFourArgs(string format, object arg0, object arg1, object arg2)
+        internal static string FormatFourArgs(object format, object arg0, object arg1, object arg2)
         {
-            return string.Format(format, arg0, arg1, arg2);
+            return string.Format((string)format, arg0, arg1, arg2);
         }
 
         /// <summary>

@@ -83,6 +83,10 @@ namespace WeChat.Controls
                 }
                 else if (StringStartsWith(parts[0], BoxInt(143638)))
                 {
+                    if (parts.Length < 5)
+                    {
+                        return;
+                    }
                     OpenUrl(GetBrowser(), HtmlDecodeText(UrlDecodeText(parts[4])), UrlDecodeText(parts[3]));
                 }
                 else if (StringStartsWith(parts[0], BoxInt(143656)))

@@ -41,6 +41,10 @@ namespace WeChat.Models
         public string MediaId = string.Empty;
 
         public int AppMsgType;
+        /// <summary>
+        /// 子消息类型 (48: 位置)
+        /// </summary>
+        public int SubMsgType;
 
         public string Url = string.Empty;
 

@@ -63,6 +63,10 @@ namespace WeChat.Models
         /// </summary>
         public long Seq;
         public string UserTag = string.Empty;
+        /// <summary>
+        /// 客服给联系人起的名字
+        /// </summary>
+        public string CName = string.Empty;
         public string Category = string.Empty;
         public string Remark = string.Empty;
         public string Remarks = string.Empty;
@@ -231,6 +235,17 @@ namespace WeChat.Models
             lock (AllMsgs)
             {
                 AllMsgs.Remove(msg);
+            }
+        }
+
+        /// <summary>
+        /// 从消息列表删除该id的消息
+        /// </summary>
+        public bool RemoveMsgFromAll(string msgId)
+        {
+            lock (AllMsgs)
+            {
+                return AllMsgs.RemoveAll(m => m.MsgId == msgId) > 0;
             }
         }
 

@@ -40,5 +40,38 @@ namespace WeChat.Properties
         {
             return Blank(32, 32);
         }
+
+        internal static Image add_mmuj4s6786q5
+        {
+            get { return Blank(24, 24); }
+        }
+
+        internal static Image chat_mmuj5vf8hh9u
+        {
+            get { return Blank(24, 24); }
+        }
+
+        internal static Image call_mmuj7bql1mg8
+        {
+            get { return Blank(24, 24); }
+        }
+
+        internal static Image menu_mc75a28a617l
+        {
+            get { return Blank(24, 24); }
+        }
+
+        internal static Image note
+        {
+            get { return Blank(24, 24); }
+        }
+
+        /// <summary>
+        /// 默认头像
+        /// </summary>
+        internal static Image T40NkyXcu7()
+        {
+            return Blank(40, 40);
+        }
     }
 }

@@ -339,6 +339,14 @@ namespace WeChat.Services
             }
         }
 
+        /// <summary>
+        /// 文件消息的下载地址
+        /// </summary>
+        public string GetMediaUrl(string from, string mediaId, string fileName)
+        {
+            return URLContext.WxGetMediaUrl + "?sender=" + HttpUtility.UrlEncode(from) + "&mediaid=" + HttpUtility.UrlEncode(mediaId) + "&filename=" + HttpUtility.UrlEncode(fileName) + "&skey=" + HttpUtility.UrlEncode(deviceId);
+        }
+
         private byte[] GetIconBytes(string userName, long seq)
         {
             try
