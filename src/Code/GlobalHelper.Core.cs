@@ -16,11 +16,12 @@ namespace WeChat.Code
         public static string NowUserName = string.Empty;
 
         /// <summary>
-        /// 表情文本转成页面HTML: faces are plain characters, so the text is HTML-encoded only.
+        /// 表情文本转成页面HTML: the faces of frmFace are plain characters that the page shows as
+        /// they are.
         /// </summary>
         public static string EmoticonFormat(string text)
         {
-            return System.Net.WebUtility.HtmlEncode(text);
+            return text;
         }
 
         /// <summary>
