@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using WeChat.Models;
@@ -84,8 +85,19 @@ namespace WeChat.Controls
                 return;
             }
             this.titleLabel.Text = string.IsNullOrEmpty(friendUser.RemarkName) ? friendUser.NickName : friendUser.RemarkName;
-            // The messages come from the local message store (LocalDataManage, MsgData.HistoryMsg)
-            // once it is in the build.
+            List<WXMsg> msgs;
+            lock (friendUser.AllMsgs)
+            {
+                msgs = new List<WXMsg>(friendUser.AllMsgs);
+            }
+            string meName = meUser == null ? string.Empty : meUser.ShowName;
+            foreach (WXMsg msg in msgs)
+            {
+                string sender = msg.Incoming == 1 ? friendUser.ShowName : meName;
+                this.messageList.Items.Add(msg.CreateTime.ToString("yyyy-MM-dd HH:mm:ss") + "  " + sender + ": " + (msg.Type == 1 ? msg.Content : "[" + msg.Type + "]"));
+            }
+            if (this.messageList.Items.Count > 0)
+                this.messageList.TopIndex = this.messageList.Items.Count - 1;
         }
 
         private void OnCloseButtonClick(object sender, EventArgs e)

@@ -128,6 +128,7 @@ namespace WeChat.Controls
                     chatUser.MsgSent += new MsgSentEventHandler(OnMsgSent);
                 }
                 this.ContactNameLabel.Text = chatUser == null ? string.Empty : chatUser.ShowName;
+                SetChatEnabled(chatUser != null);
                 RefreshMessages();
             }
         }
@@ -233,6 +234,20 @@ namespace WeChat.Controls
             SetMsgId(msg, NewMsgId());
             SetMsgStatus(msg, 0);
             return msg;
+        }
+
+        /// <summary>
+        /// The designer leaves the buttons disabled until a chat is open.
+        /// </summary>
+        private void SetChatEnabled(bool enabled)
+        {
+            ContactPicture.Enabled = enabled;
+            EmojiPicture.Enabled = enabled;
+            ActionPicture.Enabled = enabled;
+            ProfilePicture.Enabled = enabled;
+            AttachmentPicture.Enabled = enabled;
+            TimeLabel.Enabled = enabled;
+            SendButton.Enabled = enabled;
         }
 
         private static string NewMsgId()

@@ -12,6 +12,7 @@ namespace WeChat.Forms
         private Border3DStyle border3DStyle = Border3DStyle.RaisedInner;
         private ButtonBorderStyle borderSingleStyle = ButtonBorderStyle.Solid;
         private Color borderColor = Color.DarkGray;
+        private bool activated;
 
         public FloatLayerBase()
         {
@@ -63,7 +64,10 @@ namespace WeChat.Forms
         public void Show(Control control, int offsetX, int offsetY)
         {
             this.Location = ScreenPoint(control, offsetX, offsetY);
-            this.Show(control.FindForm());
+            if (this.Visible)
+                this.Activate();
+            else
+                this.Show(control.FindForm());
         }
 
         /// <summary>
@@ -81,9 +85,18 @@ namespace WeChat.Forms
             return new Point(p.X + offsetX, p.Y + offsetY);
         }
 
+        protected override void OnActivated(System.EventArgs e)
+        {
+            base.OnActivated(e);
+            activated = true;
+        }
+
         protected override void OnDeactivate(System.EventArgs e)
         {
             base.OnDeactivate(e);
+            if (!activated)
+                return;
+            activated = false;
             if (this.Modal)
                 this.DialogResult = DialogResult.Cancel;
             else
