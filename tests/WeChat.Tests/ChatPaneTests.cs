@@ -130,15 +130,67 @@ namespace WeChat.Tests
                 string text = "撤回我 " + Guid.NewGuid();
                 chat.SendTextToUser(text);
                 WXMsg msg = friend.AllMsgs.Single();
-                Type contextType = typeof(WChat).GetNestedType("MessageContext", BindingFlags.NonPublic);
-                object revoke = Activator.CreateInstance(contextType, true);
-                contextType.GetField("Owner").SetValue(revoke, chat);
-                contextType.GetField("msg").SetValue(revoke, msg);
-                contextType.GetMethod("Revoke", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(revoke, null);
+                Run(New("MessageContext", "Owner", chat, "msg", msg), "Revoke");
                 Assert.Empty(friend.AllMsgs);
                 Assert.Null(SyncedMessages(b._chatservice).FirstOrDefault());
                 Assert.False(a._chatservice.RevokeMsg(msg.MsgId, msg.SvrMsgId, friend.UserName));
             }
+        }
+
+        /// <summary>
+        /// The forward command's send to the friends picked in frmFriendsSelect.
+        /// </summary>
+        [Fact]
+        public void Forward_SendsToEachPickedFriend()
+        {
+            frmWXLogin a = SignIn(), b = SignIn();
+            WXUser friend;
+            using (WChat chat = OpenChat(a, b, out friend))
+            {
+                chat.SendTextToUser("转发我 " + Guid.NewGuid());
+                WXMsg msg = friend.AllMsgs.Single();
+                WXUser other = a._contact_all.Cast<WXUser>().First(c => c != friend && c.UserName.StartsWith("@") && !c.UserName.StartsWith("@@"));
+                object request = New("ForwardRequest", "Owner", chat, "wmsg", msg);
+                object payload = New("ForwardPayload", "Request", request, "cs", a._chatservice);
+                object selection = New("FriendSelection", "Payload", payload, "friends", new System.Collections.Generic.List<WXUser> { friend, other });
+                Run(selection, "SendToFriends");
+                Assert.Equal(2, friend.AllMsgs.Count);
+                Assert.All(new[] { friend.AllMsgs.Last(), other.AllMsgs.Single() }, m => { Assert.Equal(msg.Content, m.Content); Assert.Equal(1, m.Status); });
+                Assert.Equal(2, SyncedMessages(b._chatservice).Count(m => m["Content"].ToString() == msg.Content));
+            }
+        }
+
+        /// <summary>
+        /// The resend command's ResendMsg on a message whose send failed.
+        /// </summary>
+        [Fact]
+        public void Resend_SendsTheFailedMessageAgain()
+        {
+            frmWXLogin a = SignIn(), b = SignIn();
+            WXUser friend;
+            using (WChat chat = OpenChat(a, b, out friend))
+            {
+                WXMsg msg = new WXMsg { FromUserName = a._me.UserName, ToUserName = friend.UserName, Type = 1, Content = "重发 " + Guid.NewGuid(), MsgId = DateTime.Now.Ticks.ToString(), Status = -1 };
+                friend.AddMsgToALL(msg);
+                typeof(WChat).GetMethod("ResendMsg", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chat, new object[] { friend, msg.MsgId });
+                Assert.Equal(1, msg.Status);
+                Assert.Same(msg, friend.AllMsgs.Single());
+                Assert.Contains(SyncedMessages(b._chatservice), m => m["Content"].ToString() == msg.Content);
+            }
+        }
+
+        private static object New(string type, params object[] fields)
+        {
+            Type t = typeof(WChat).GetNestedType(type, BindingFlags.NonPublic);
+            object o = Activator.CreateInstance(t, true);
+            for (int i = 0; i < fields.Length; i += 2)
+                t.GetField((string)fields[i]).SetValue(o, fields[i + 1]);
+            return o;
+        }
+
+        private static void Run(object o, string method)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, null);
         }
 
         [Fact]
