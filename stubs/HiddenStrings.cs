@@ -308,6 +308,14 @@ namespace AppStateStore
         internal static string FetchUserRecord() => string.Empty;
 
         internal static string GetSettingsRecord() => string.Empty;
+
+        internal static string PHv93iBMAP() => string.Empty;
+
+        internal static string vyWbd0MSD4() => string.Empty;
+
+        internal static string C7q9CGDQve() => string.Empty;
+
+        internal static string Joq9lOlkQR() => string.Empty;
     }
 }
 
@@ -320,6 +328,30 @@ namespace SessionProvider
         internal static string JDIad0Cn93() => string.Empty;
 
         internal static string L6ValhlbtS() => string.Empty;
+
+        internal static string Fn4imYNcMO() => string.Empty;
+
+        internal static string kyFiOHJsOe() => string.Empty;
+
+        internal static string cfdi64ZdYp() => string.Empty;
+
+        internal static string P6gdqiPpr1() => string.Empty;
+
+        internal static string rExTVN7bOr() => string.Empty;
+
+        internal static string e0OWT83sWv() => string.Empty;
+
+        internal static string nTEWSOEh3Q() => string.Empty;
+
+        internal static string SfaBdvfu9S() => string.Empty;
+
+        internal static string UOydg0fXiC() => string.Empty;
+
+        internal static string IxwTBmJkMy() => string.Empty;
+
+        internal static string pZ6d0JCStp() => string.Empty;
+
+        internal static string drkWz8nnB3() => string.Empty;
     }
 }
 
@@ -371,5 +403,13 @@ namespace WeChat.Properties
         internal static global::System.Drawing.Image WaPcyyP3kf() => new global::System.Drawing.Bitmap(16, 16);
 
         internal static global::System.Drawing.Image GetImage() => new global::System.Drawing.Bitmap(16, 16);
+    }
+}
+
+namespace MediaResources
+{
+    internal static class LocalizedResources
+    {
+        internal static string ResourceText34() => string.Empty;
     }
 }

@@ -36,5 +36,19 @@ namespace WeChat.Code
             }
             return operators;
         }
+
+        /// <summary>
+        /// 当前聊天账号的用户名
+        /// </summary>
+        public static string NowUserName = string.Empty;
+
+        /// <summary>
+        /// 表情文本转成页面HTML: the faces of frmFace are plain characters that the page shows as
+        /// they are.
+        /// </summary>
+        public static string EmoticonFormat(string text)
+        {
+            return text;
+        }
     }
 }
