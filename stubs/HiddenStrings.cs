@@ -172,3 +172,88 @@ namespace Metadata
         }
     }
 }
+
+namespace Bootstrap
+{
+    internal static class StartupRunner
+    {
+        internal static void zPsqUy9zEqOEL()
+        {
+        }
+    }
+}
+
+namespace RuntimeTypeResolver
+{
+    internal static class TypeHandleResolver
+    {
+        internal static global::System.RuntimeTypeHandle gIHqUy1FBSsI7(int token)
+        {
+            return typeof(TypeHandleResolver).Module.ResolveType(token).TypeHandle;
+        }
+    }
+}
+
+namespace MediaResources
+{
+    internal static class LocalizedResources
+    {
+        internal static global::System.Drawing.Icon ResourceIcon() => global::System.Drawing.Icon.FromHandle(new global::System.Drawing.Bitmap(16, 16).GetHicon());
+    }
+}
+
+namespace DataAccess
+{
+    internal static class AppSession
+    {
+        internal static string vH2qLOEm3s() => string.Empty;
+    }
+}
+
+namespace ControlTextHost
+{
+    internal static class AppServiceHub
+    {
+        internal static string bQ9IbVU7EH() => string.Empty;
+
+        internal static string DHuILDtWyR() => string.Empty;
+
+        internal static string GWrIjcJt8k() => string.Empty;
+
+        internal static string XcWIIMa6HK() => string.Empty;
+
+        internal static string fhAIi8BN4A() => string.Empty;
+
+        internal static string oieIr6WfSf() => string.Empty;
+
+        internal static string R1BIWxSr3t() => string.Empty;
+
+        internal static string zt5IaX6Q2d() => string.Empty;
+
+        internal static string znRIG8xGnU() => string.Empty;
+
+        internal static string L6OIhse5qe() => string.Empty;
+    }
+}
+
+namespace SessionProvider
+{
+    internal static class ResourceProvider
+    {
+        internal static string gJWaZ4R44g() => string.Empty;
+
+        internal static string sYoaCMqdkN() => string.Empty;
+    }
+}
+
+namespace AppStateStore
+{
+    internal static class SettingsProvider
+    {
+        internal static string meKG2spiH0() => string.Empty;
+
+        internal static string snyb390otv() => string.Empty;
+
+        internal static string vyWbd0MSD4() => string.Empty;
+    }
+}

@@ -142,7 +142,7 @@ namespace WeChat.Forms
             return (long)json[(string)LookupString(key)];
         }
 
-        private static Knowledge ToKnowledge(JObject json)
+        internal static Knowledge ToKnowledge(JObject json)
         {
             Knowledge item = new Knowledge();
             item.question = JsonText(json, 54230);
