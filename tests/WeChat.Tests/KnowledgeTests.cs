@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
@@ -166,6 +167,39 @@ namespace WeChat.Tests
                 System.Threading.Thread.Sleep(20);
             }
             Assert.Equal("怎么退货", data.Knowledge[0]["question"]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void StudyWindow_GetsNoRecordsBehindItsHiddenPath_AndAClickTogglesARowsCheck()
+        {
+            _ = TestServer.Instance;
+            frmKnowledgeStudy form = new frmKnowledgeStudy();
+            form.Show();
+            ListView list = Field<ListView>(form, "itemListView");
+            // The record request's path and keys are hidden: the back-end gives no page.
+            for (int i = 0; i < 100 && form.Cursor != Cursors.Default; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(list.VirtualMode);
+            Assert.Equal(0, list.VirtualListSize);
+
+            ListViewItem first = new ListViewItem(new string[] { "", "怎么退货", "", "" });
+            typeof(frmKnowledgeStudy).GetMethod("ShowRecords", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { new List<ListViewItem> { first, new ListViewItem(new string[] { "", "多少钱", "", "" }) }, 2 });
+            Assert.Equal(2, list.VirtualListSize);
+            MethodInfo click = typeof(frmKnowledgeStudy).GetMethod("OnListMouseClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            Rectangle row = list.GetItemRect(0);
+            MouseEventArgs onRow = new MouseEventArgs(MouseButtons.Left, 1, row.X + 60, row.Y + row.Height / 2, 0);
+            click.Invoke(form, new object[] { list, onRow });
+            Assert.True(first.Checked);
+            click.Invoke(form, new object[] { list, onRow });
+            Assert.False(first.Checked);
+            // Below the rows nothing changes.
+            click.Invoke(form, new object[] { list, new MouseEventArgs(MouseButtons.Left, 1, 60, list.ClientSize.Height - 2, 0) });
+            Assert.False(first.Checked);
             form.Dispose();
         }
     }
