@@ -352,6 +352,10 @@ namespace SessionProvider
         internal static string pZ6d0JCStp() => string.Empty;
 
         internal static string drkWz8nnB3() => string.Empty;
+
+        internal static string gJWaZ4R44g() => string.Empty;
+
+        internal static string sYoaCMqdkN() => string.Empty;
     }
 }
 
@@ -366,6 +370,8 @@ namespace DataAccess
         internal static string J9oqPA3bRF() => string.Empty;
 
         internal static string QueryData() => string.Empty;
+
+        internal static string vH2qLOEm3s() => string.Empty;
     }
 }
 
@@ -411,5 +417,43 @@ namespace MediaResources
     internal static class LocalizedResources
     {
         internal static string ResourceText34() => string.Empty;
+
+        internal static global::System.Drawing.Icon ResourceIcon() => global::System.Drawing.Icon.FromHandle(new global::System.Drawing.Bitmap(16, 16).GetHicon());
+    }
+}
+
+namespace Bootstrap
+{
+    internal static class StartupRunner
+    {
+        internal static void zPsqUy9zEqOEL()
+        {
+        }
+    }
+}
+
+namespace ControlTextHost
+{
+    internal static class AppServiceHub
+    {
+        internal static string bQ9IbVU7EH() => string.Empty;
+
+        internal static string DHuILDtWyR() => string.Empty;
+
+        internal static string GWrIjcJt8k() => string.Empty;
+
+        internal static string XcWIIMa6HK() => string.Empty;
+
+        internal static string fhAIi8BN4A() => string.Empty;
+
+        internal static string oieIr6WfSf() => string.Empty;
+
+        internal static string R1BIWxSr3t() => string.Empty;
+
+        internal static string zt5IaX6Q2d() => string.Empty;
+
+        internal static string znRIG8xGnU() => string.Empty;
+
+        internal static string L6OIhse5qe() => string.Empty;
     }
 }
