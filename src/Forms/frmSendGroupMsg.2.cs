@@ -26,14 +26,14 @@ namespace WeChat.Forms
                 WXUser me = ctxt.me;
 
                 WXMsg msg = new WXMsg();
-                msg.clientmsgid = DateTime.Now.Ticks.ToString();
-                msg.fromuser = me.UserName;
-                msg.isread = false;
-                msg.type = type;
-                msg.content = content;
-                msg.status = 0;
-                msg.time = DateTime.Now;
-                msg.tousers = user.UserName;
+                msg.MsgId = DateTime.Now.Ticks.ToString();
+                msg.FromUserName = me.UserName;
+                msg.Readed = false;
+                msg.Type = type;
+                msg.Content = content;
+                msg.Status = 0;
+                msg.CreateTime = DateTime.Now;
+                msg.ToUserName = user.UserName;
 
                 if (type == 3 || type == 47)
                 {
@@ -41,11 +41,11 @@ namespace WeChat.Forms
                     // returned id is reused for every later recipient.
                     if (this.uploadedFileIds.ContainsKey(content))
                     {
-                        msg.filehash = this.uploadedFileIds[content];
+                        msg.MediaId = this.uploadedFileIds[content];
                     }
                     else
                     {
-                        string path = Config.CachePath;
+                        string path = Config.CacheDir;
                         if (!Directory.Exists(path))
                             Directory.CreateDirectory(path);
 
@@ -63,21 +63,21 @@ namespace WeChat.Forms
                         }
 
                         FileInfo fi = new FileInfo(path);
-                        msg.subtype = 6;
-                        msg.filename = fi.Name;
-                        msg.filesize = fi.Length.ToString();
+                        msg.AppMsgType = 6;
+                        msg.FileName = fi.Name;
+                        msg.FileSize = fi.Length.ToString();
 
-                        JObject obj = (JObject)srv.UploadFile(path, msg.fromuser, msg.tousers);
+                        JObject obj = (JObject)srv.UploadMedia(path, msg.FromUserName, msg.ToUserName);
                         string hash = String.Empty;
-                        // A reply without a "msg" entry throws here, and the catch below logs it
+                        // A reply without the media-id entry throws here, and the catch below logs it
                         // and returns false.
-                        if (obj == null || String.IsNullOrEmpty(hash = obj["msg"].ToString()))
+                        if (obj == null || String.IsNullOrEmpty(hash = obj[global::StringResources.StringTable.GetString(10138)].ToString()))
                         {
                             Cursor.Current = Cursors.Default;
                             return false;
                         }
 
-                        msg.filehash = hash;
+                        msg.MediaId = hash;
                         // Dictionary.Add throws on a duplicate key, so it is checked again before
                         // adding.
                         if (!this.uploadedFileIds.ContainsKey(content))
@@ -85,7 +85,7 @@ namespace WeChat.Forms
                     }
                 }
 
-                if (msg.type == 3 || msg.type == 47)
+                if (msg.Type == 3 || msg.Type == 47)
                 {
                     user.SendFileMsg(msg, "");
                 }
@@ -94,9 +94,9 @@ namespace WeChat.Forms
                     // The prefix goes only to ordinary contacts, never to chat rooms or official
                     // accounts. For example, prefix "A" and content "hi" give "A:\nhi".
                     if (withPrefix && !String.IsNullOrEmpty(user.MsgPrefix) && !user.IsChatRoom && !user.IsOfficial)
-                        msg.content = String.Concat(user.MsgPrefix, ":\n", content);
+                        msg.Content = String.Concat(user.MsgPrefix, ":\n", content);
                     else
-                        msg.content = content;
+                        msg.Content = content;
 
                     user.SendMsg(msg, false);
                 }
@@ -106,7 +106,7 @@ namespace WeChat.Forms
             }
             catch (Exception ex)
             {
-                LogHelper.writeLog(String.Concat("发送群消息出错: ", ex.ToString()));
+                LogHelper.Log(String.Concat("发送群消息出错: ", ex.ToString()));
                 result = false;
             }
             return result;

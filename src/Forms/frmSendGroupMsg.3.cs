@@ -112,6 +112,7 @@ namespace WeChat.Forms
             this.groupListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
                 this.groupNameColumn,
                 this.memberColumn});
+            this.groupListView.CheckBoxes = true;
             this.groupListView.FullRowSelect = true;
             this.groupListView.Location = new System.Drawing.Point(14, 233);
             this.groupListView.MultiSelect = false;

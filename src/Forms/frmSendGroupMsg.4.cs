@@ -119,17 +119,17 @@ namespace WeChat.Forms
                                         continue;
                                     if (groupType == 2)
                                     {
-                                        if (user.IsFriend && !user.IsChatRoom && !user.IsPublicAccount)
+                                        if (user.IsFriend && !user.IsChatRoom && !user.IsPublicAccount())
                                             d.senddata.Friends.Add(user);
                                     }
                                     else if (groupType == 3)
                                     {
-                                        if (user.IsPublicAccount)
+                                        if (user.IsPublicAccount())
                                             d.senddata.Friends.Add(user);
                                     }
                                     else if (groupType == 4)
                                     {
-                                        if ((user.IsFriend && !user.IsChatRoom) || user.IsPublicAccount)
+                                        if ((user.IsFriend && !user.IsChatRoom) || user.IsPublicAccount())
                                             d.senddata.Friends.Add(user);
                                     }
                                 }
@@ -151,28 +151,20 @@ namespace WeChat.Forms
                     System.IDisposable c2 = items as System.IDisposable;
                     if (c2 != null) c2.Dispose();
                 }
-                d.receiver = d.receiver.TrimEnd(new char[] { ',' });
+                d.receiver = d.receiver.TrimEnd(new char[] { '；' });
                 statusLabel.Visible = true;
                 sending = true;
                 sendButton.Enabled = false;
                 try
                 {
-                    try
-                    {
-                        // BeginInvoke returns without waiting, so the finally below runs as soon
-                        // as the work is queued. The catch only sees errors from queuing, not
-                        // errors thrown inside agr.
-                        new System.Action(d.agr).BeginInvoke(null, null);
-                    }
-                    catch (Exception ex)
-                    {
-                        MainForm.log("群发消息出错：" + ex.ToString());
-                    }
+                    // BeginInvoke returns without waiting; agr resets the state when the send
+                    // ends. The catch only sees errors from queuing.
+                    new System.Action(d.agr).BeginInvoke(null, null);
                 }
-                finally
+                catch (Exception ex)
                 {
-                    sending = false;
-                    statusLabel.Visible = false;
+                    MainForm.log("群发消息出错：" + ex.ToString());
+                    EndSending();
                 }
             }
         }

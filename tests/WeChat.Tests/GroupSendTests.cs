@@ -1,0 +1,99 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WeChat.Forms;
+using WeChat.Models;
+using WeChat.Services;
+using Xunit;
+
+namespace WeChat.Tests
+{
+    /// <summary>
+    /// Group send: the compose-and-send window against the stand-in chat server.
+    /// </summary>
+    [Collection("ChatService")]
+    public class GroupSendTests
+    {
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Click(object form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A signed-in account whose context runs, as the chat sign-in leaves it.
+        /// </summary>
+        private static ChatContext SignedInContext()
+        {
+            TestServer.Instance.ToString();
+            frmWXLogin login = new frmWXLogin();
+            Assert.True(login.SignIn());
+            ChatContext context = new ChatContext(login._chatservice.uin, login._me);
+            login._contact_all.ForEach(c => context.AddToAll((WXUser)c));
+            GlobalContext.AddChatContext(context.uin, context);
+            context.Start();
+            return context;
+        }
+
+        private static void WaitFor(Func<bool> done, int ms)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+        }
+
+        [Fact]
+        public void ComposeAndSend_ArrivesAtBothContactsWithTheInterval()
+        {
+            ChatContext context = SignedInContext();
+            frmSendGroupMsg form = new frmSendGroupMsg();
+            try
+            {
+                form.Show();
+                ComboBox account = Field<ComboBox>(form, "accountComboBox");
+                account.SelectedValue = context.uin;
+                Field<RadioButton>(form, "friendRadioButton").Checked = true;
+                form.GetType().GetMethod("OnRefreshGroupsLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                FlowLayoutPanel targets = Field<FlowLayoutPanel>(form, "friendPanel");
+                Assert.True(targets.Controls.Count >= 2);
+                while (targets.Controls.Count > 2)
+                {
+                    targets.Controls.RemoveAt(2);
+                }
+                WXUser[] to = targets.Controls.Cast<Label>().Select(l => (WXUser)l.Tag).ToArray();
+                string text = "群发 " + Guid.NewGuid();
+                ListView messages = Field<ListView>(form, "groupListView");
+                messages.Items.Add(new ListViewItem(text) { Tag = 1, Checked = true });
+                Field<NumericUpDown>(form, "intervalUpDown").Value = 3;
+                Button send = Field<Button>(form, "sendButton");
+
+                Stopwatch watch = Stopwatch.StartNew();
+                Click(form, "HandleSendClick");
+                Assert.False(send.Enabled);
+                WaitFor(() => send.Enabled, 30000);
+
+                Assert.True(send.Enabled);
+                Assert.True(watch.ElapsedMilliseconds >= 2 * 3000);
+                foreach (WXUser user in to)
+                {
+                    Assert.Contains(TestServer.Instance.SentMessagesTo(user.UserName), m => m.Content == text && m.From == context.me.UserName);
+                }
+            }
+            finally
+            {
+                form.Dispose();
+                context.Stop();
+                GlobalContext.RemoveChatContext(context.uin);
+            }
+        }
+    }
+}
