@@ -660,7 +660,8 @@ namespace WeChat.StandIn
                     room.Members.Add((string)m["UserName"]);
                 }
                 session.Account.Contacts.Add(room);
-                return new { BaseResponse = new { Ret = 0, ErrMsg = "" }, ChatRoomName = room.UserName, Topic = room.NickName, MemberCount = room.Members.Count, MemberList = room.Members.Select(n => new { UserName = n, MemberStatus = 0 }).ToArray() };
+                // ErrMsg "[]" is the clean answer the client's group tools look for.
+                return new { BaseResponse = new { Ret = 0, ErrMsg = "[]" }, ChatRoomName = room.UserName, Topic = room.NickName, TopicName = room.NickName, MemberCount = room.Members.Count, MemberList = room.Members.Select(n => RoomMember(session.Account, n)).ToArray() };
             }
         }
 
@@ -687,7 +688,7 @@ namespace WeChat.StandIn
                         room.Members.Add(name);
                     }
                 }
-                return new { BaseResponse = new { Ret = 0, ErrMsg = "" }, MemberCount = room.Members.Count, MemberList = room.Members.Select(n => new { UserName = n, MemberStatus = 0 }).ToArray() };
+                return new { BaseResponse = new { Ret = 0, ErrMsg = "" }, MemberCount = room.Members.Count, MemberList = room.Members.Select(n => RoomMember(session.Account, n)).ToArray() };
             }
         }
 

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using WeChat.Controls.Group;
 using WeChat.Forms;
 using WeChat.Models;
 using WeChat.Services;
@@ -91,6 +92,39 @@ namespace WeChat.Tests
             finally
             {
                 form.Dispose();
+                context.Stop();
+                GlobalContext.RemoveChatContext(context.uin);
+            }
+        }
+    
+        [Fact]
+        public void BatchCreate_SplitsContactsIntoGroupsOfTheChosenSize()
+        {
+            ChatContext context = SignedInContext();
+            GroupSetup setup = new GroupSetup(context);
+            try
+            {
+                int before = TestServer.Instance.RoomsOf(context.uin).Count;
+                string[] friends = context.GetFriendList().Select(u => u.UserName).ToArray();
+                Assert.True(friends.Length >= 2);
+                Type paramType = typeof(GroupSetup).GetNestedType("BatchParam", BindingFlags.NonPublic);
+                object p = Activator.CreateInstance(paramType);
+                paramType.GetField("num").SetValue(p, friends.Length - 1);
+                paramType.GetField("s").SetValue(p, 0);
+                paramType.GetField("allnum").SetValue(p, friends.Length);
+                paramType.GetField("members").SetValue(p, friends.ToDictionary(f => f, f => f));
+                paramType.GetField("roomname").SetValue(p, "批量1");
+                typeof(GroupSetup).GetMethod("RunBatchWorker", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(setup, new[] { p });
+
+                var rooms = TestServer.Instance.RoomsOf(context.uin).Skip(before).ToList();
+                Assert.Equal(2, rooms.Count);
+                Assert.Equal(friends.Take(friends.Length - 1), rooms[0].Members.Where(m => m != context.me.UserName));
+                Assert.Equal(friends.Skip(friends.Length - 1), rooms[1].Members.Where(m => m != context.me.UserName));
+                Assert.All(rooms, r => Assert.NotNull(context.GetContactInAll(r.UserName)));
+            }
+            finally
+            {
+                setup.Dispose();
                 context.Stop();
                 GlobalContext.RemoveChatContext(context.uin);
             }

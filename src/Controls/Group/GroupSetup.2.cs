@@ -176,7 +176,7 @@ namespace WeChat.Controls.Group
                 mbts = MessageBoxButtons.YesNo;
                 // Button2 is the default, so pressing Enter picks No. Any answer other than Yes
                 // cancels before the controls are disabled.
-                dr = MessageBox.Show(this, caption, ms, mbts, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+                dr = MessageBox.Show(this, ms, caption, mbts, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
                 if (dr != System.Windows.Forms.DialogResult.Yes)
                 {
                     return;
@@ -186,7 +186,7 @@ namespace WeChat.Controls.Group
                 string roomname = this.roomNameBox2.Text.Trim();
 
                 // These inputs are disabled so a second request cannot start while one is running.
-                // SunChat turns them back on when it fails.
+                // SunChat turns them back on when it ends.
                 groupTypeBox.Enabled = false;
                 MainTabControl.Enabled = false;
                 createButton.Enabled = false;
@@ -214,14 +214,10 @@ namespace WeChat.Controls.Group
             JObject obj = service.CreateRoom(roomname, members);
             if (obj["BaseResponse"] != null && string.Compare(obj["BaseResponse"]["Ret"].ToString(), "0") == 0)
             {
-                // An ErrMsg other than "[]" re-enables the inputs, but the group is still built
-                // and stored below.
-                if (string.Compare("[]", obj["BaseResponse"]["ErrMsg"].ToString()) != 0)
-                {
-                    createButton.Enabled = true;
-                    MainTabControl.Enabled = true;
-                    groupTypeBox.Enabled = true;
-                }
+                // The inputs are re-enabled, and the group is built and stored below.
+                createButton.Enabled = true;
+                MainTabControl.Enabled = true;
+                groupTypeBox.Enabled = true;
 
                 // The service's ChatRoomName becomes the group's UserName. The display name is the
                 // name the user typed.

@@ -12,13 +12,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using WeChat.Services;
-using WeChat.EntityDB;
+
 using System.Security.Cryptography;
 using WeChat.Models;
 using Newtonsoft.Json.Linq;
 using WeChat.Code;
 using Newtonsoft.Json;
-using WeChat.Select;
+
 using System.Web;
 
 namespace WeChat.Controls.Group
@@ -166,6 +166,7 @@ namespace WeChat.Controls.Group
                     // The err field is cleared before each call, so after a failure state.err
                     // holds only the message from the failing batch.
                     state.success = TryCreateChatRoom(r + FormatIndex(49992) + minutenum, l, ref state.err);
+                    l = new List<string>();
                     minutenum++;
                     // A failed creation stops the remaining batches. state.ayy still runs below,
                     // and state.success is false at that point.
