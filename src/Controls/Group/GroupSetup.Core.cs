@@ -50,7 +50,12 @@ namespace WeChat.Controls.Group
         public ChatContext ChatContext
         {
             get { return chatContext; }
-            set { chatContext = value; }
+            set
+            {
+                chatContext = value;
+                if (IsHandleCreated)
+                    RefreshLists();
+            }
         }
 
         private void GroupSetup_Load(object sender, EventArgs e)
