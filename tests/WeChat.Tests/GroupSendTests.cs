@@ -98,6 +98,35 @@ namespace WeChat.Tests
         }
     
         [Fact]
+        public void ComposeAndSend_WithNoMessageTickedSendsNothing()
+        {
+            ChatContext context = SignedInContext();
+            frmSendGroupMsg form = new frmSendGroupMsg();
+            try
+            {
+                form.Show();
+                Field<ComboBox>(form, "accountComboBox").SelectedValue = context.uin;
+                Field<RadioButton>(form, "friendRadioButton").Checked = true;
+                form.GetType().GetMethod("OnRefreshGroupsLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+                WXUser to = (WXUser)Field<FlowLayoutPanel>(form, "friendPanel").Controls[0].Tag;
+                string text = "未勾选 " + Guid.NewGuid();
+                Field<ListView>(form, "groupListView").Items.Add(new ListViewItem(text) { Tag = 1 });
+
+                Click(form, "HandleSendClick");
+
+                Assert.True(Field<Button>(form, "sendButton").Enabled);
+                System.Threading.Thread.Sleep(500);
+                Assert.DoesNotContain(TestServer.Instance.SentMessagesTo(to.UserName), m => m.Content == text);
+            }
+            finally
+            {
+                form.Dispose();
+                context.Stop();
+                GlobalContext.RemoveChatContext(context.uin);
+            }
+        }
+
+        [Fact]
         public void BatchCreate_SplitsContactsIntoGroupsOfTheChosenSize()
         {
             ChatContext context = SignedInContext();
