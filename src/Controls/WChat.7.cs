@@ -343,7 +343,7 @@ namespace WeChat.Controls
         /// Index 0 is the whole match, and index 1 onward are the capture groups in pattern order.
         /// An index past the last group returns a group whose Success is false instead of throwing.
         /// </summary>
-        internal static Group GetGroupByIndex(GroupCollection groups, int index)
+        internal static System.Text.RegularExpressions.Group GetGroupByIndex(GroupCollection groups, int index)
         {
             return groups[index];
         }
@@ -357,7 +357,7 @@ namespace WeChat.Controls
             return capture.Value;
         }
 
-        internal static bool IsGroupSuccess(Group group)
+        internal static bool IsGroupSuccess(System.Text.RegularExpressions.Group group)
         {
             return group.Success;
         }
