@@ -118,3 +118,88 @@ namespace Metadata
         }
     }
 }
+
+namespace TextResources
+{
+    internal static class StringResources
+    {
+        internal static string ResourceText7() => string.Empty;
+
+        internal static string ResourceText14() => string.Empty;
+
+        internal static string ResourceText15() => string.Empty;
+
+        internal static string ResourceText23() => string.Empty;
+
+        internal static string ResourceText28() => string.Empty;
+
+        internal static string ResourceText30() => string.Empty;
+    }
+}
+
+namespace WeChat.Forms
+{
+    public partial class frmCRM
+    {
+        internal static string GetDataSet() => string.Empty;
+
+        internal static string GetDataStore() => string.Empty;
+
+        internal static string GetDictionaryProvider() => string.Empty;
+
+        internal static string GetCurrentView() => string.Empty;
+    }
+}
+
+namespace DataAccess
+{
+    internal static class AppSession
+    {
+        internal static string F87q7DW1SA() => string.Empty;
+
+        internal static string Lliha3uuA8() => string.Empty;
+
+        internal static string J9oqPA3bRF() => string.Empty;
+    }
+}
+
+namespace AppStateStore
+{
+    internal static class SettingsProvider
+    {
+        internal static string vyWbd0MSD4() => string.Empty;
+
+        internal static string GetCurrentOperator() => string.Empty;
+    }
+}
+
+namespace RuntimeTypeResolver
+{
+    internal static class TypeHandleResolver
+    {
+        internal static global::System.RuntimeTypeHandle gIHqUy1FBSsI7(int token)
+        {
+            return typeof(TypeHandleResolver).Module.ResolveType(token).TypeHandle;
+        }
+    }
+}
+
+namespace WeChat.Controls.CRM
+{
+    public partial class CRMTabInfo
+    {
+        internal static string GetAllText() => string.Empty;
+
+        internal static string GetFirstSourceText() => string.Empty;
+
+        internal static string GetSecondSourceText() => string.Empty;
+
+        internal static string GetPeriodOptions() => string.Empty;
+
+        internal static string GetStatusOptions() => string.Empty;
+
+        internal static string GetOptionItems() => string.Empty;
+
+        internal static string GetDateFormat() => string.Empty;
+    }
+}

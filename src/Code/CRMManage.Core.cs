@@ -311,6 +311,54 @@ namespace WeChat.Code
 
         #endregion
 
+        #region 客户子资料
+
+        /// <summary>
+        /// The customer's purchase record (null when it has none).
+        /// </summary>
+        public static ConsumeItem GetConsumeItem(int pid)
+        {
+            return ReadChild<ConsumeItem>("t_consume", pid, "读取本地消费信息时错误：");
+        }
+
+        /// <summary>
+        /// The customer's social-circle record (null when it has none).
+        /// </summary>
+        public static FriendCircleItem GetFriendCircleItem(int pid)
+        {
+            return ReadChild<FriendCircleItem>("friend_circle", pid, "读取本地朋友圈信息时错误：");
+        }
+
+        /// <summary>
+        /// The customer's needs record (null when it has none).
+        /// </summary>
+        public static DemandItem GetDemandItem(int pid)
+        {
+            return ReadChild<DemandItem>("Demand", pid, "读取本地需求信息时错误：");
+        }
+
+        /// <summary>
+        /// The first record of the table that belongs to the customer and is not deleted; the
+        /// table name is always one of the fixed names above.
+        /// </summary>
+        private static T ReadChild<T>(string table, int pid, string error) where T : class, new()
+        {
+            T item = null;
+            Read("SELECT * FROM " + table + " WHERE pid=@pid AND delflag=0 ORDER BY id LIMIT 1", cmd => cmd.Parameters.Add("@pid", DbType.Int32).Value = pid, reader =>
+            {
+                DataTable data = new DataTable();
+                for (int i = 0; i < reader.FieldCount; i++)
+                    data.Columns.Add(reader.GetName(i), typeof(object));
+                DataRow row = data.NewRow();
+                for (int i = 0; i < reader.FieldCount; i++)
+                    row[i] = reader.GetValue(i);
+                item = CheckData.ConvertToModel<T>(row);
+            }, error);
+            return item;
+        }
+
+        #endregion
+
         #region 同步时间戳
 
         public static long GetTagSynchTick()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -19,6 +20,25 @@ namespace WeChat.Code
         public static string videoplay_base64 = string.Empty;
         public static string map_base64 = string.Empty;
         public static string wxfolder_base64 = string.Empty;
+
+        /// <summary>
+        /// 客户资料: the chat accounts that own customers, the site's tags (by id), the customer
+        /// categories (by id), the site's operators (by id) and the customer sync.
+        /// </summary>
+        public static List<WeChat.Models.WXOwnerItem> WXOwnerList = new List<WeChat.Models.WXOwnerItem>();
+        public static Dictionary<int, WeChat.Models.TagItem> Tags = new Dictionary<int, WeChat.Models.TagItem>();
+        public static Dictionary<int, WeChat.Models.DictionaryItem> Categorys = new Dictionary<int, WeChat.Models.DictionaryItem>();
+        public static Dictionary<int, WeChat.Models.OperatorItem> AllOperators = new Dictionary<int, WeChat.Models.OperatorItem>();
+        public static SynchWorker SynchData = SynchClientData.Instance;
+
+        /// <summary>
+        /// The title of a customer category, empty when the id is none of them.
+        /// </summary>
+        public static string GetCategoryTitle(int id)
+        {
+            WeChat.Models.DictionaryItem item;
+            return Categorys != null && Categorys.TryGetValue(id, out item) ? item.title : string.Empty;
+        }
 
         public static void LoadGlobalImages()
         {

@@ -194,7 +194,7 @@ namespace WeChat.Forms
                     // Tests for the success marker that the Load methods return.
                     if (StartsWithText(parms[0].ToString(), LookupItem(5846)))
                     {
-                        SetComboBoxDataSource(GetComboBox(Mavr718V1l), null);
+                        SetComboBoxDataSource(GetComboBox(filterComboBox), null);
 
                         List<KeyValuePair<int, string>> m = new List<KeyValuePair<int, string>>();
 
@@ -213,10 +213,10 @@ namespace WeChat.Forms
                         }
                         // Display and value members are set before the data source, so binding
                         // uses them from the start.
-                        SetDisplayMember(GetComboBox(Mavr718V1l), LookupItem(34204));
-                        SetValueMember(GetComboBox(Mavr718V1l), LookupItem(16208));
-                        SetComboBoxDataSource(GetComboBox(Mavr718V1l), m);
-                        SetSelectedIndex(Mavr718V1l, 0);
+                        SetDisplayMember(GetComboBox(filterComboBox), LookupItem(34204));
+                        SetValueMember(GetComboBox(filterComboBox), LookupItem(16208));
+                        SetComboBoxDataSource(GetComboBox(filterComboBox), m);
+                        SetSelectedIndex(filterComboBox, 0);
 
                         this.ClearTabInfo(tabInfo);
 
@@ -295,7 +295,7 @@ namespace WeChat.Forms
         {
             try
             {
-                // With nothing current, item stays null: the DNkrraitYg control is disabled and
+                // With nothing current, item stays null: the deleteClientButton control is disabled and
                 // the detail tab and count control receive null.
                 object current = this.basicInfoSource.Current;
                 WeChat.Models.BasicInfoItem item = null;
@@ -305,7 +305,7 @@ namespace WeChat.Forms
                     item = this.GetSelectedCRM();
                 }
 
-                SetItemEnabled(this.DNkrraitYg, item != null);
+                SetItemEnabled(this.deleteClientButton, item != null);
                 SetBasicInfo(this.tabInfo, item);
                 UpdateCountControl(this.countControl, item);
             }

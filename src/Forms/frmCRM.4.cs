@@ -83,7 +83,7 @@ namespace WeChat.Forms
             this.sideSplitContainer.Panel1Collapsed = !this.sideSplitContainer.Panel1Collapsed;
             // The check state mirrors whether the side panel is visible, so it is set after the
             // collapse flag changes.
-            AD4rUNNC9c.Checked = !this.sideSplitContainer.Panel1Collapsed;
+            sideToggleButton.Checked = !this.sideSplitContainer.Panel1Collapsed;
         }
 
         private void OnAddClientClick(object sender, EventArgs e)
@@ -134,14 +134,14 @@ namespace WeChat.Forms
         {
             DeleteContext context = new DeleteContext();
             context.Owner = this;
-            context.item = GetSelectedRow();
+            context.item = GetSelectedCRM();
             // With no row selected there is nothing to confirm, so no dialog is shown.
             if (context.item == null)
             {
                 return;
             }
-            string aa = string.Empty;
-            string text = string.Empty;
+            string aa = "点击【是】确认删除";
+            string text = "确定删除该客户吗？";
             MessageBoxButtons bb = MessageBoxButtons.YesNo;
             // The default button is No (Button2), so pressing Enter in the prompt does not delete
             // the client.

@@ -177,7 +177,7 @@ namespace WeChat.Forms
             this.secondaryActionButton.Name = (string)LookupItem(39054);
             this.secondaryActionButton.Size = new System.Drawing.Size(97, 28);
             this.secondaryActionButton.Text = (string)LookupItem(39080);
-            this.secondaryActionButton.Click += new System.EventHandler(this.OnSecondaryActionClick);
+            this.secondaryActionButton.Click += new System.EventHandler(this.OnClientCategoryClick);
             // 
             // processSelectedButton
             // 
@@ -250,7 +250,7 @@ namespace WeChat.Forms
             this.searchButton.Name = (string)LookupItem(39388);
             this.searchButton.Size = new System.Drawing.Size(63, 25);
             this.searchButton.Text = (string)LookupItem(39410);
-            this.searchButton.Click += new System.EventHandler(this.OnSearchClick);
+            this.searchButton.Click += new System.EventHandler(this.OnRefreshClick);
             // 
             // editClientButton
             // 
@@ -260,7 +260,7 @@ namespace WeChat.Forms
             this.editClientButton.Name = (string)LookupItem(39418);
             this.editClientButton.Size = new System.Drawing.Size(93, 25);
             this.editClientButton.Text = (string)LookupItem(39442);
-            this.editClientButton.Click += new System.EventHandler(this.OnEditClientClick);
+            this.editClientButton.Click += new System.EventHandler(this.OnToggleDetailClick);
             // 
             // mainSplitContainer
             // 

@@ -82,7 +82,7 @@ namespace WeChat.Forms
                             }
 
                             bw.ReportProgress(0, "正在获取群组信息...");
-                            result = GetWXGroup(bw);
+                            result = SyncConsume(bw);
                             if (result != "")
                             {
                                 e.Result = new object[] { result };
@@ -133,7 +133,7 @@ namespace WeChat.Forms
                             {
                                 GlobalHelper.WXOwnerList.Add(item);
 
-                                WXIDList.Add(item.WXID);
+                                WXIDList.Add(item.owneruin);
                             }
                         }
 
@@ -152,7 +152,7 @@ namespace WeChat.Forms
                         int count = 0;
                         // The search fills count through ref with the total match count, which is
                         // returned beside the page of data.
-                        CRMBasicInfo data = CRMManage.SearchBasicInfoData(Convert.ToString(queryString[0]), Convert.ToString(queryString[1]), ref count, Convert.ToInt32(queryString[2]), Convert.ToInt32(queryString[3]), queryString[4].ToString(), queryString[5].ToString());
+                        CRMBasicInfo data = CRMManage.SearchBasicInfoData(Convert.ToInt32(queryString[0]), Convert.ToInt32(queryString[1]), ref count, Convert.ToDateTime(queryString[2]), Convert.ToDateTime(queryString[3]), queryString[4].ToString(), queryString[5].ToString());
                         e.Result = new object[] { "", data, count };
                         break;
                         #endregion
@@ -160,7 +160,7 @@ namespace WeChat.Forms
                     // on the tags, categories and account list set by an earlier gridData run.
                     case "loadGridData":
                         int total = 0;
-                        CRMBasicInfo gridData = CRMManage.SearchBasicInfoData(Convert.ToString(queryString[0]), Convert.ToString(queryString[1]), ref total, Convert.ToInt32(queryString[2]), Convert.ToInt32(queryString[3]), queryString[4].ToString(), queryString[5].ToString());
+                        CRMBasicInfo gridData = CRMManage.SearchBasicInfoData(Convert.ToInt32(queryString[0]), Convert.ToInt32(queryString[1]), ref total, Convert.ToDateTime(queryString[2]), Convert.ToDateTime(queryString[3]), queryString[4].ToString(), queryString[5].ToString());
                         e.Result = new object[] { "", gridData, total };
                         break;
                 }
@@ -193,23 +193,23 @@ namespace WeChat.Forms
                 }
                 else
                 {
-                    httpHelper.AddPostPara("isEnd", "");
+                    httpHelper.AddPostKey("isEnd", "");
                 }
 
                 if (bw.CancellationPending)
                     return "操作已取消";
 
                 int pageSize = 800;
-                httpHelper.AddPostPara("siteid", Config.SiteID);
-                httpHelper.AddPostPara("opid", PublicClass.OperatorID);
-                httpHelper.AddPostPara("sessionid", PublicClass.SessionID);
+                httpHelper.AddPostKey("siteid", Config.SiteID);
+                httpHelper.AddPostKey("opid", PublicClass.OperatorID);
+                httpHelper.AddPostKey("sessionid", PublicClass.SessionID);
                 // The tick value is read again on every pass, so each request sends whatever value
                 // it returns after the previous page was stored.
-                httpHelper.AddPostPara("ms", GetTagsGroupSyncTickValue().ToString());
-                httpHelper.AddPostPara("PageIndex", pageSize.ToString());
-                httpHelper.AddPostPara("action", "GetTagsGroup");
+                httpHelper.AddPostKey("ms", GetTagsGroupSyncTickValue().ToString());
+                httpHelper.AddPostKey("PageIndex", pageSize.ToString());
+                httpHelper.AddPostKey("action", "GetTagsGroup");
 
-                string response = httpHelper.Post(string.Format("{0}hndlTagsManageData.ashx", Config.ServerURL));
+                string response = httpHelper.GetUrl(string.Format("{0}hndlTagsManageData.ashx", Config.ServerURL));
                 if (HasHttpError(httpHelper))
                     return "服务器请求失败";
 
@@ -256,21 +256,21 @@ namespace WeChat.Forms
                 }
                 else
                 {
-                    httpHelper.AddPostPara("isEnd", "");
+                    httpHelper.AddPostKey("isEnd", "");
                 }
 
                 if (bw.CancellationPending)
                     return "操作已取消";
 
                 int pageSize = 800;
-                httpHelper.AddPostPara("siteid", Config.SiteID);
-                httpHelper.AddPostPara("opid", PublicClass.OperatorID);
-                httpHelper.AddPostPara("sessionid", PublicClass.SessionID);
-                httpHelper.AddPostPara("ms", GetTagSyncTickValue().ToString());
-                httpHelper.AddPostPara("PageIndex", pageSize.ToString());
-                httpHelper.AddPostPara("action", "GetTags");
+                httpHelper.AddPostKey("siteid", Config.SiteID);
+                httpHelper.AddPostKey("opid", PublicClass.OperatorID);
+                httpHelper.AddPostKey("sessionid", PublicClass.SessionID);
+                httpHelper.AddPostKey("ms", GetTagSyncTickValue().ToString());
+                httpHelper.AddPostKey("PageIndex", pageSize.ToString());
+                httpHelper.AddPostKey("action", "GetTags");
 
-                string response = httpHelper.Post(string.Format("{0}hndlTagsManageData.ashx", Config.ServerURL));
+                string response = httpHelper.GetUrl(string.Format("{0}hndlTagsManageData.ashx", Config.ServerURL));
                 if (HasHttpError(httpHelper))
                     return "服务器请求失败";
 

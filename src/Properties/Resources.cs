@@ -17,5 +17,25 @@ namespace WeChat.Properties
         {
             return Blank(32, 32);
         }
+
+        internal static Image arrow_small_down16
+        {
+            get { return Blank(16, 16); }
+        }
+
+        internal static Image arrow_small_up16
+        {
+            get { return Blank(16, 16); }
+        }
+
+        internal static Image QXdYuOnVfM()
+        {
+            return Blank(16, 16);
+        }
+
+        internal static Image vCfYY1ks91()
+        {
+            return Blank(16, 16);
+        }
     }
 }

@@ -23,6 +23,24 @@ namespace WeChat.Services
             }
         }
 
+        /// <summary>
+        /// The signed-in chat accounts as customer owners, one for each session's uin.
+        /// </summary>
+        public static List<WeChat.Models.WXOwnerItem> GetAllOnlineWXOwnerItem()
+        {
+            List<WeChat.Models.WXOwnerItem> items = new List<WeChat.Models.WXOwnerItem>();
+            lock (contexts)
+            {
+                foreach (string uin in contexts.Keys)
+                {
+                    WeChat.Models.WXOwnerItem item = new WeChat.Models.WXOwnerItem();
+                    item.owneruin = uin;
+                    items.Add(item);
+                }
+            }
+            return items;
+        }
+
         public static void StartThreadCheck()
         {
             StopThreadCheck();

@@ -4,11 +4,7 @@
  */
 using System;
 using System.Windows.Forms;
-using WeChat.DataModel;
-using WeChat.Provider;
-using WeChat.Helper;
 using WeChat.Forms;
-using WeChat.Common;
 
 namespace WeChat.Controls.CRM
 {

@@ -310,7 +310,7 @@ namespace WeChat.Controls.CRM
         /// </summary>
         internal static object GetSharedValue()
         {
-            return StringResources.ResourceText30();
+            return TextResources.StringResources.ResourceText30();
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace WeChat.Controls.CRM
 
         internal static object GetSelectedTags(object form) => ((frmSetClientTags)form).SelectedTags;
 
-        internal static void DisposeContainer(object control, bool disposing) => ((ContainerControl)control).Dispose(disposing);
+        internal static void DisposeContainer(object control, bool disposing) => ((CRMTabInfo)control).Dispose(disposing);
 
         /// <summary>
         /// Each SuspendLayout needs a matching ResumeLayout once setup is done; suspensions nest by

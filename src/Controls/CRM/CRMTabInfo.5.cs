@@ -29,16 +29,17 @@ namespace WeChat.Controls.CRM
             {
                 // The labels are cleared and buttons re-enabled before the success check, so the
                 // tab becomes usable again even when the request failed.
-                SetControlText(Tab.Host.lblTip5, string.Empty);
-                SetControlText(Tab.Host.lblTip4, string.Empty);
-                SetControlText(Tab.Host.lblTip3, string.Empty);
-                SetControlText(Tab.Host.lblTip2, string.Empty);
-                SetControlText(Tab.Host.lblTip1, string.Empty);
+                SetControlText(Tab.Owner.page5HintLabel, string.Empty);
+                SetControlText(Tab.Owner.page4HintLabel, string.Empty);
+                SetControlText(Tab.Owner.page3HintLabel, string.Empty);
+                SetControlText(Tab.Owner.page2HintLabel, string.Empty);
+                SetControlText(Tab.Owner.page1HintLabel, string.Empty);
 
-                SetControlEnabled(Tab.Host.btnAction4, true);
-                SetControlEnabled(Tab.Host.btnAction3, true);
-                SetControlEnabled(Tab.Host.btnAction2, true);
-                SetControlEnabled(Tab.Host.btnAction1, true);
+                SetControlEnabled(Tab.Owner.page5ActionButton, true);
+                SetControlEnabled(Tab.Owner.page4ActionButton, true);
+                SetControlEnabled(Tab.Owner.page3ActionButton, true);
+                SetControlEnabled(Tab.Owner.page2ActionButton, true);
+                SetControlEnabled(Tab.Owner.page1ActionButton, true);
 
                 // A null jData counts as failure even if success is true, because every later read
                 // indexes into it.
@@ -214,7 +215,7 @@ namespace WeChat.Controls.CRM
 
                 // The cache refresh runs after all four sections, so it sees nbasicInfo with any
                 // id assigned above.
-                InvokeFrmCrmUpdateCache(Tab.Host.OwnerForm, Tab.nbasicInfo);
+                InvokeFrmCrmUpdateCache(Tab.Owner.OwnerForm, Tab.nbasicInfo);
                 // All four items are passed even when their sections were skipped, so an item may
                 // still carry id 0 here.
                 PostAllItemsToApi(Tab.nbasicInfo, Tab.nconsume, Tab.nfriendCircle, Tab.ndemand);

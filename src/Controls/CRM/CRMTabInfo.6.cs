@@ -22,7 +22,7 @@ namespace WeChat.Controls.CRM
         /// Every member is static and does exactly one cast followed by one read, write or call. An
         /// argument of the wrong type fails right at that cast with an InvalidCastException.
         /// </summary>
-        private sealed class CrmItemAccessors
+        private sealed partial class CrmItemAccessors
         {
             /// <summary>
             /// NoInlining keeps each accessor a real call in its own frame, so a failing cast is

@@ -38,20 +38,20 @@ namespace WeChat.Controls.CRM
 
                 // The chained assignment clears all four message labels in one statement, so
                 // messages from an earlier attempt do not remain.
-                lablMMmsg.Text = lblMMMsg.Text = lblMMMsgInfo.Text = lblMsgInfo.Text = "";
+                page1HintLabel.Text = page2HintLabel.Text = page3HintLabel.Text = page4HintLabel.Text = page5HintLabel.Text = "";
                 // The remark name is the only required field, and a value of only spaces counts as
                 // empty because it is trimmed first.
-                if (string.IsNullOrEmpty(txtRemarkName.Text.Trim()))
+                if (string.IsNullOrEmpty(page1TextBox1.Text.Trim()))
                 {
-                    txtRemarkName.Focus();
+                    page1TextBox1.Focus();
                     // Convert.ToString turns a null result into an empty string, so the label
                     // never receives null.
-                    lablMMmsg.Text = Convert.ToString(GetCurrentUserContext());
+                    page1HintLabel.Text = Convert.ToString(GetCurrentUserContext());
                     // Switching to the basic page makes the focused text box visible. The check
                     // avoids reassigning the tab when it is already selected.
-                    if (tabControl.SelectedTab != tabBasicInfo)
+                    if (tabControl.SelectedTab != tabPage1)
                     {
-                        tabControl.SelectedTab = tabBasicInfo;
+                        tabControl.SelectedTab = tabPage1;
                     }
                     return;
                 }
@@ -59,7 +59,7 @@ namespace WeChat.Controls.CRM
                 snapshot.nbasicInfo = new BasicInfoItem();
                 // The basic record id always comes from the loaded contact, because ObjCRM is
                 // known to be non-null here.
-                snapshot.nbasicInfo.BasicInfoId = ObjCRM.BasicInfoId;
+                snapshot.nbasicInfo.id = ObjCRM.id;
 
                 snapshot.nconsume = new ConsumeItem();
                 // A missing stored record leaves ConsumeId at its default. The payload is still
@@ -67,7 +67,7 @@ namespace WeChat.Controls.CRM
                 // down.
                 if (consumeInfo != null)
                 {
-                    snapshot.nconsume.ConsumeId = consumeInfo.ConsumeId;
+                    snapshot.nconsume.id = consumeInfo.id;
                 }
 
                 // The same pattern as the purchase section: the id is copied only when a stored
@@ -75,83 +75,83 @@ namespace WeChat.Controls.CRM
                 snapshot.nfriendCircle = new FriendCircleItem();
                 if (friendCircleInfo != null)
                 {
-                    snapshot.nfriendCircle.FriendCircleId = friendCircleInfo.FriendCircleId;
+                    snapshot.nfriendCircle.id = friendCircleInfo.id;
                 }
 
                 // The same pattern again for the needs record.
                 snapshot.ndemand = new DemandItem();
                 if (demandInfo != null)
                 {
-                    snapshot.ndemand.DemandId = demandInfo.DemandId;
+                    snapshot.ndemand.id = demandInfo.id;
                 }
 
                 // Every text value is trimmed, so leading or trailing spaces alone never register
                 // as a change.
-                snapshot.nbasicInfo.RemarkName = txtRemarkName.Text.Trim();
-                snapshot.nbasicInfo.Nickname = txtNickname.Text.Trim();
-                snapshot.nbasicInfo.WxNumber = txtWxNumber.Text.Trim();
+                snapshot.nbasicInfo.remarkname = page1TextBox1.Text.Trim();
+                snapshot.nbasicInfo.nickname = page1TextBox2.Text.Trim();
+                snapshot.nbasicInfo.wxnum = page1TextBox3.Text.Trim();
                 // Convert.ToString gives an empty string for a null SelectedValue. In that case
                 // both OwnerUin and WxOwner become empty, so the displayed owner text is not
                 // stored without an id.
                 string ownerUin = Convert.ToString(ownerComboBox.SelectedValue);
-                snapshot.nbasicInfo.OwnerUin = string.IsNullOrEmpty(ownerUin) ? "" : ownerUin;
-                snapshot.nbasicInfo.WxOwner = string.IsNullOrEmpty(ownerUin) ? "" : ownerComboBox.Text;
+                snapshot.nbasicInfo.owneruin = string.IsNullOrEmpty(ownerUin) ? "" : ownerUin;
+                snapshot.nbasicInfo.wxowner = string.IsNullOrEmpty(ownerUin) ? "" : ownerComboBox.Text;
                 // SelectedIndex is stored as a number; with nothing selected it is -1.
-                snapshot.nbasicInfo.Sex = sourceComboBox.SelectedIndex;
+                snapshot.nbasicInfo.sex = sourceComboBox.SelectedIndex;
                 // Index 0 is treated as a blank entry. For example, index 0 gives "", while index
                 // 2 stores the visible text of that item.
-                snapshot.nbasicInfo.Age = periodComboBox.SelectedIndex == 0 ? "" : periodComboBox.Text;
-                snapshot.nbasicInfo.Married = "";
+                snapshot.nbasicInfo.age = periodComboBox.SelectedIndex == 0 ? "" : periodComboBox.Text;
+                snapshot.nbasicInfo.married = "";
                 // DateTimePicker.Value carries a time of day as well as the date, and that full
                 // value is what gets stored and compared.
-                snapshot.nbasicInfo.Birthday = startDatePicker.Value;
-                snapshot.nbasicInfo.Mobile = txtMobile.Text.Trim();
-                snapshot.nbasicInfo.Qq = txtQq.Text.Trim();
-                snapshot.nbasicInfo.Job = txtJob.Text.Trim();
-                snapshot.nbasicInfo.Education = statusComboBox.SelectedIndex == 0 ? "" : statusComboBox.Text;
-                snapshot.nbasicInfo.Income = optionComboBox.SelectedIndex == 0 ? "" : optionComboBox.Text;
-                snapshot.nbasicInfo.Address = txtAddress.Text.Trim();
+                snapshot.nbasicInfo.birthday = startDatePicker.Value;
+                snapshot.nbasicInfo.mobile = page1TextBox4.Text.Trim();
+                snapshot.nbasicInfo.qq = page1TextBox5.Text.Trim();
+                snapshot.nbasicInfo.job = page1TextBox6.Text.Trim();
+                snapshot.nbasicInfo.education = statusComboBox.SelectedIndex == 0 ? "" : statusComboBox.Text;
+                snapshot.nbasicInfo.income = optionComboBox.SelectedIndex == 0 ? "" : optionComboBox.Text;
+                snapshot.nbasicInfo.address = page1TextBox7.Text.Trim();
                 // Convert.ToInt32 returns 0 for a null SelectedValue and throws for text that is
                 // not a number. A throw lands in the catch at the end and nothing is saved.
-                snapshot.nbasicInfo.Creator = Convert.ToInt32(operatorComboBox.SelectedValue);
-                snapshot.nbasicInfo.Category = Convert.ToInt32(categoryComboBox.SelectedValue) == 0 ? 0 : Convert.ToInt32(categoryComboBox.SelectedValue);
-                snapshot.nbasicInfo.Remark = txtRemark.Text.Trim();
+                snapshot.nbasicInfo.creator = Convert.ToInt32(operatorComboBox.SelectedValue);
+                snapshot.nbasicInfo.category = Convert.ToInt32(categoryComboBox.SelectedValue) == 0 ? 0 : Convert.ToInt32(categoryComboBox.SelectedValue);
+                snapshot.nbasicInfo.remark = page1TextBox8.Text.Trim();
                 // The tag string from GetSelectedTags is compared as a whole, so any difference in
                 // its content or order counts as a change.
-                snapshot.nbasicInfo.Tags = GetSelectedTags();
+                snapshot.nbasicInfo.tags = GetSelectedTags();
                 // LastEditor and LastEditTime are set on every attempt but are never compared
                 // below, so they never appear in the change table on their own.
-                snapshot.nbasicInfo.LastEditor = Convert.ToInt32(WeChat.Code.PublicClass.OperatorID);
-                snapshot.nbasicInfo.LastEditTime = DateTime.Now;
+                snapshot.nbasicInfo.lasteditor = Convert.ToInt32(WeChat.Code.PublicClass.OperatorID);
+                snapshot.nbasicInfo.lastedittime = DateTime.Now;
 
                 // The purchase fields are copied unconditionally. Whether they are sent depends on
                 // the comparison further down.
-                snapshot.nconsume.Standard = txtStandard.Text.Trim();
-                snapshot.nconsume.Habit = txtHabit.Text.Trim();
-                snapshot.nconsume.Code1 = txtCode1.Text.Trim();
-                snapshot.nconsume.Code2 = txtCode2.Text.Trim();
-                snapshot.nconsume.Code3 = txtCode3.Text.Trim();
-                snapshot.nconsume.Code4 = txtCode4.Text.Trim();
-                snapshot.nconsume.Code5 = txtCode5.Text.Trim();
-                snapshot.nconsume.Code6 = txtCode6.Text.Trim();
-                snapshot.nconsume.Code7 = txtCode7.Text.Trim();
-                snapshot.nconsume.Code8 = txtCode8.Text.Trim();
-                snapshot.nconsume.Code9 = txtCode9.Text.Trim();
+                snapshot.nconsume.standard = page2TextBox1.Text.Trim();
+                snapshot.nconsume.habit = page2TextBox2.Text.Trim();
+                snapshot.nconsume.hzpppqx = page2TextBox3.Text.Trim();
+                snapshot.nconsume.zjgmhzp = page2TextBox4.Text.Trim();
+                snapshot.nconsume.hfpppqx = page2TextBox5.Text.Trim();
+                snapshot.nconsume.zjgmhfp = page2TextBox6.Text.Trim();
+                snapshot.nconsume.cyppqx = page2TextBox7.Text.Trim();
+                snapshot.nconsume.zjgmyf = page2TextBox8.Text.Trim();
+                snapshot.nconsume.spppqx = page2TextBox9.Text.Trim();
+                snapshot.nconsume.zjgmsp = page2TextBox10.Text.Trim();
+                snapshot.nconsume.zhfx = page2TextBox11.Text.Trim();
 
                 // The social-circle notes and custom fields are copied the same way.
-                snapshot.nfriendCircle.CircleNote = txtCircleNote.Text.Trim();
-                snapshot.nfriendCircle.CircleNote2 = txtCircleNote2.Text.Trim();
-                snapshot.nfriendCircle.CircleNote3 = txtCircleNote3.Text.Trim();
-                snapshot.nfriendCircle.CircleCustom1 = txtCircleCustom1.Text.Trim();
-                snapshot.nfriendCircle.CircleCustom2 = txtCircleCustom2.Text.Trim();
-                snapshot.nfriendCircle.CircleCustom3 = txtCircleCustom3.Text.Trim();
+                snapshot.nfriendCircle.pyqxh = page3TextBox1.Text.Trim();
+                snapshot.nfriendCircle.pyqhysj = page3TextBox2.Text.Trim();
+                snapshot.nfriendCircle.grhxfx = page3TextBox3.Text.Trim();
+                snapshot.nfriendCircle.custom1 = page3TextBox4.Text.Trim();
+                snapshot.nfriendCircle.custom2 = page3TextBox5.Text.Trim();
+                snapshot.nfriendCircle.custom3 = page3TextBox6.Text.Trim();
 
                 // The needs fields are copied the same way.
-                snapshot.ndemand.DemandTitle = txtDemandTitle.Text.Trim();
-                snapshot.ndemand.DemandDetail = txtDemandDetail.Text.Trim();
-                snapshot.ndemand.DemandCustom1 = txtDemandCustom1.Text.Trim();
-                snapshot.ndemand.DemandCustom2 = txtDemandCustom2.Text.Trim();
-                snapshot.ndemand.DemandCustom3 = txtDemandCustom3.Text.Trim();
+                snapshot.ndemand.xjdxq = page4TextBox1.Text.Trim();
+                snapshot.ndemand.qzxq = page4TextBox2.Text.Trim();
+                snapshot.ndemand.custom1 = page4TextBox3.Text.Trim();
+                snapshot.ndemand.custom2 = page4TextBox4.Text.Trim();
+                snapshot.ndemand.custom3 = page4TextBox5.Text.Trim();
 
                 // htbasic maps a resource text, used as the JSON field name, to the new value, and
                 // holds only fields that differ. Hashtable.Add throws on a duplicate key, so every
@@ -161,85 +161,85 @@ namespace WeChat.Controls.CRM
                 // counts as a change. A null stored value against an empty text also counts:
                 // Compare(null, "") is not 0, so an empty entry is added. Trimmed text that equals
                 // the stored value, such as " Ann " against "Ann", adds nothing.
-                if (string.Compare(ObjCRM.RemarkName, snapshot.nbasicInfo.RemarkName) != 0)
+                if (string.Compare(ObjCRM.remarkname, snapshot.nbasicInfo.remarkname) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(34684), snapshot.nbasicInfo.RemarkName);
+                    snapshot.htbasic.Add(GetResourceText(34684), snapshot.nbasicInfo.remarkname);
                 }
-                if (string.Compare(ObjCRM.Nickname, snapshot.nbasicInfo.Nickname) != 0)
+                if (string.Compare(ObjCRM.nickname, snapshot.nbasicInfo.nickname) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(29672), snapshot.nbasicInfo.Nickname);
+                    snapshot.htbasic.Add(GetResourceText(29672), snapshot.nbasicInfo.nickname);
                 }
-                if (string.Compare(ObjCRM.WxNumber, snapshot.nbasicInfo.WxNumber) != 0)
+                if (string.Compare(ObjCRM.wxnum, snapshot.nbasicInfo.wxnum) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(39680), snapshot.nbasicInfo.WxNumber);
+                    snapshot.htbasic.Add(GetResourceText(39680), snapshot.nbasicInfo.wxnum);
                 }
-                if (string.Compare(ObjCRM.OwnerUin, snapshot.nbasicInfo.OwnerUin) != 0)
+                if (string.Compare(ObjCRM.owneruin, snapshot.nbasicInfo.owneruin) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(39854), snapshot.nbasicInfo.OwnerUin);
+                    snapshot.htbasic.Add(GetResourceText(39854), snapshot.nbasicInfo.owneruin);
                 }
-                if (string.Compare(ObjCRM.WxOwner, snapshot.nbasicInfo.WxOwner) != 0)
+                if (string.Compare(ObjCRM.wxowner, snapshot.nbasicInfo.wxowner) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(39768), snapshot.nbasicInfo.WxOwner);
+                    snapshot.htbasic.Add(GetResourceText(39768), snapshot.nbasicInfo.wxowner);
                 }
                 // Sex is an int, so it is compared with != and boxed into the table. It later
                 // reaches the JSON as its decimal text.
-                if (ObjCRM.Sex != snapshot.nbasicInfo.Sex)
+                if (ObjCRM.sex != snapshot.nbasicInfo.sex)
                 {
-                    snapshot.htbasic.Add(GetResourceText(34620), snapshot.nbasicInfo.Sex);
+                    snapshot.htbasic.Add(GetResourceText(34620), snapshot.nbasicInfo.sex);
                 }
-                if (string.Compare(ObjCRM.Age, snapshot.nbasicInfo.Age) != 0)
+                if (string.Compare(ObjCRM.age, snapshot.nbasicInfo.age) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(40038), snapshot.nbasicInfo.Age);
+                    snapshot.htbasic.Add(GetResourceText(40038), snapshot.nbasicInfo.age);
                 }
                 // DateTime equality compares ticks, so any difference down to the time of day
                 // marks the birthday as changed.
-                if (ObjCRM.Birthday != snapshot.nbasicInfo.Birthday)
+                if (ObjCRM.birthday != snapshot.nbasicInfo.birthday)
                 {
-                    snapshot.htbasic.Add(GetResourceText(38706), snapshot.nbasicInfo.Birthday);
+                    snapshot.htbasic.Add(GetResourceText(38706), snapshot.nbasicInfo.birthday);
                 }
-                if (string.Compare(ObjCRM.Mobile, snapshot.nbasicInfo.Mobile) != 0)
+                if (string.Compare(ObjCRM.mobile, snapshot.nbasicInfo.mobile) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(40478), snapshot.nbasicInfo.Mobile);
+                    snapshot.htbasic.Add(GetResourceText(40478), snapshot.nbasicInfo.mobile);
                 }
-                if (string.Compare(ObjCRM.Qq, snapshot.nbasicInfo.Qq) != 0)
+                if (string.Compare(ObjCRM.qq, snapshot.nbasicInfo.qq) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(40570), snapshot.nbasicInfo.Qq);
+                    snapshot.htbasic.Add(GetResourceText(40570), snapshot.nbasicInfo.qq);
                 }
-                if (string.Compare(ObjCRM.Job, snapshot.nbasicInfo.Job) != 0)
+                if (string.Compare(ObjCRM.job, snapshot.nbasicInfo.job) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(40200), snapshot.nbasicInfo.Job);
+                    snapshot.htbasic.Add(GetResourceText(40200), snapshot.nbasicInfo.job);
                 }
-                if (string.Compare(ObjCRM.Education, snapshot.nbasicInfo.Education) != 0)
+                if (string.Compare(ObjCRM.education, snapshot.nbasicInfo.education) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(40278), snapshot.nbasicInfo.Education);
+                    snapshot.htbasic.Add(GetResourceText(40278), snapshot.nbasicInfo.education);
                 }
-                if (string.Compare(ObjCRM.Income, snapshot.nbasicInfo.Income) != 0)
+                if (string.Compare(ObjCRM.income, snapshot.nbasicInfo.income) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(40384), snapshot.nbasicInfo.Income);
+                    snapshot.htbasic.Add(GetResourceText(40384), snapshot.nbasicInfo.income);
                 }
-                if (string.Compare(ObjCRM.Address, snapshot.nbasicInfo.Address) != 0)
+                if (string.Compare(ObjCRM.address, snapshot.nbasicInfo.address) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(39944), snapshot.nbasicInfo.Address);
+                    snapshot.htbasic.Add(GetResourceText(39944), snapshot.nbasicInfo.address);
                 }
                 // Creator and Category are ints compared directly. A value of 0 coming from an
                 // empty selection differs from any nonzero stored id.
-                if (ObjCRM.Creator != snapshot.nbasicInfo.Creator)
+                if (ObjCRM.creator != snapshot.nbasicInfo.creator)
                 {
-                    snapshot.htbasic.Add(GetResourceText(40820), snapshot.nbasicInfo.Creator);
+                    snapshot.htbasic.Add(GetResourceText(40820), snapshot.nbasicInfo.creator);
                 }
-                if (ObjCRM.Category != snapshot.nbasicInfo.Category)
+                if (ObjCRM.category != snapshot.nbasicInfo.category)
                 {
-                    snapshot.htbasic.Add(GetResourceText(38686), snapshot.nbasicInfo.Category);
+                    snapshot.htbasic.Add(GetResourceText(38686), snapshot.nbasicInfo.category);
                 }
-                if (string.Compare(ObjCRM.Remark, snapshot.nbasicInfo.Remark) != 0)
+                if (string.Compare(ObjCRM.remark, snapshot.nbasicInfo.remark) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(40718), snapshot.nbasicInfo.Remark);
+                    snapshot.htbasic.Add(GetResourceText(40718), snapshot.nbasicInfo.remark);
                 }
                 // Tags is the last basic field checked. From here the basic table is complete and
                 // later code only reads it.
-                if (string.Compare(ObjCRM.Tags, snapshot.nbasicInfo.Tags) != 0)
+                if (string.Compare(ObjCRM.tags, snapshot.nbasicInfo.tags) != 0)
                 {
-                    snapshot.htbasic.Add(GetResourceText(40644), snapshot.nbasicInfo.Tags);
+                    snapshot.htbasic.Add(GetResourceText(40644), snapshot.nbasicInfo.tags);
                 }
 
                 // hconsume follows the same rule as htbasic. It differs only when no stored
@@ -248,49 +248,49 @@ namespace WeChat.Controls.CRM
                 // With a stored record, only the changed purchase fields are added.
                 if (consumeInfo != null)
                 {
-                    if (string.Compare(consumeInfo.Standard, snapshot.nconsume.Standard) != 0)
+                    if (string.Compare(consumeInfo.standard, snapshot.nconsume.standard) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179228), snapshot.nconsume.Standard);
+                        snapshot.hconsume.Add(GetResourceText(179228), snapshot.nconsume.standard);
                     }
-                    if (string.Compare(consumeInfo.Habit, snapshot.nconsume.Habit) != 0)
+                    if (string.Compare(consumeInfo.habit, snapshot.nconsume.habit) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179248), snapshot.nconsume.Habit);
+                        snapshot.hconsume.Add(GetResourceText(179248), snapshot.nconsume.habit);
                     }
-                    if (string.Compare(consumeInfo.Code1, snapshot.nconsume.Code1) != 0)
+                    if (string.Compare(consumeInfo.hzpppqx, snapshot.nconsume.hzpppqx) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179262), snapshot.nconsume.Code1);
+                        snapshot.hconsume.Add(GetResourceText(179262), snapshot.nconsume.hzpppqx);
                     }
-                    if (string.Compare(consumeInfo.Code2, snapshot.nconsume.Code2) != 0)
+                    if (string.Compare(consumeInfo.zjgmhzp, snapshot.nconsume.zjgmhzp) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179280), snapshot.nconsume.Code2);
+                        snapshot.hconsume.Add(GetResourceText(179280), snapshot.nconsume.zjgmhzp);
                     }
-                    if (string.Compare(consumeInfo.Code3, snapshot.nconsume.Code3) != 0)
+                    if (string.Compare(consumeInfo.hfpppqx, snapshot.nconsume.hfpppqx) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179298), snapshot.nconsume.Code3);
+                        snapshot.hconsume.Add(GetResourceText(179298), snapshot.nconsume.hfpppqx);
                     }
-                    if (string.Compare(consumeInfo.Code4, snapshot.nconsume.Code4) != 0)
+                    if (string.Compare(consumeInfo.zjgmhfp, snapshot.nconsume.zjgmhfp) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179316), snapshot.nconsume.Code4);
+                        snapshot.hconsume.Add(GetResourceText(179316), snapshot.nconsume.zjgmhfp);
                     }
-                    if (string.Compare(consumeInfo.Code5, snapshot.nconsume.Code5) != 0)
+                    if (string.Compare(consumeInfo.cyppqx, snapshot.nconsume.cyppqx) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179334), snapshot.nconsume.Code5);
+                        snapshot.hconsume.Add(GetResourceText(179334), snapshot.nconsume.cyppqx);
                     }
-                    if (string.Compare(consumeInfo.Code6, snapshot.nconsume.Code6) != 0)
+                    if (string.Compare(consumeInfo.zjgmyf, snapshot.nconsume.zjgmyf) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179350), snapshot.nconsume.Code6);
+                        snapshot.hconsume.Add(GetResourceText(179350), snapshot.nconsume.zjgmyf);
                     }
-                    if (string.Compare(consumeInfo.Code7, snapshot.nconsume.Code7) != 0)
+                    if (string.Compare(consumeInfo.spppqx, snapshot.nconsume.spppqx) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179366), snapshot.nconsume.Code7);
+                        snapshot.hconsume.Add(GetResourceText(179366), snapshot.nconsume.spppqx);
                     }
-                    if (string.Compare(consumeInfo.Code8, snapshot.nconsume.Code8) != 0)
+                    if (string.Compare(consumeInfo.zjgmsp, snapshot.nconsume.zjgmsp) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179382), snapshot.nconsume.Code8);
+                        snapshot.hconsume.Add(GetResourceText(179382), snapshot.nconsume.zjgmsp);
                     }
-                    if (string.Compare(consumeInfo.Code9, snapshot.nconsume.Code9) != 0)
+                    if (string.Compare(consumeInfo.zhfx, snapshot.nconsume.zhfx) != 0)
                     {
-                        snapshot.hconsume.Add(GetResourceText(179398), snapshot.nconsume.Code9);
+                        snapshot.hconsume.Add(GetResourceText(179398), snapshot.nconsume.zhfx);
                     }
                 }
                 else
@@ -298,17 +298,17 @@ namespace WeChat.Controls.CRM
                     // With no stored record, all eleven purchase fields are added, even empty
                     // ones. The table is therefore never empty and a payload is always built for
                     // this section.
-                    snapshot.hconsume.Add(GetResourceText(179228), snapshot.nconsume.Standard);
-                    snapshot.hconsume.Add(GetResourceText(179248), snapshot.nconsume.Habit);
-                    snapshot.hconsume.Add(GetResourceText(179262), snapshot.nconsume.Code1);
-                    snapshot.hconsume.Add(GetResourceText(179280), snapshot.nconsume.Code2);
-                    snapshot.hconsume.Add(GetResourceText(179298), snapshot.nconsume.Code3);
-                    snapshot.hconsume.Add(GetResourceText(179316), snapshot.nconsume.Code4);
-                    snapshot.hconsume.Add(GetResourceText(179334), snapshot.nconsume.Code5);
-                    snapshot.hconsume.Add(GetResourceText(179350), snapshot.nconsume.Code6);
-                    snapshot.hconsume.Add(GetResourceText(179366), snapshot.nconsume.Code7);
-                    snapshot.hconsume.Add(GetResourceText(179382), snapshot.nconsume.Code8);
-                    snapshot.hconsume.Add(GetResourceText(179398), snapshot.nconsume.Code9);
+                    snapshot.hconsume.Add(GetResourceText(179228), snapshot.nconsume.standard);
+                    snapshot.hconsume.Add(GetResourceText(179248), snapshot.nconsume.habit);
+                    snapshot.hconsume.Add(GetResourceText(179262), snapshot.nconsume.hzpppqx);
+                    snapshot.hconsume.Add(GetResourceText(179280), snapshot.nconsume.zjgmhzp);
+                    snapshot.hconsume.Add(GetResourceText(179298), snapshot.nconsume.hfpppqx);
+                    snapshot.hconsume.Add(GetResourceText(179316), snapshot.nconsume.zjgmhfp);
+                    snapshot.hconsume.Add(GetResourceText(179334), snapshot.nconsume.cyppqx);
+                    snapshot.hconsume.Add(GetResourceText(179350), snapshot.nconsume.zjgmyf);
+                    snapshot.hconsume.Add(GetResourceText(179366), snapshot.nconsume.spppqx);
+                    snapshot.hconsume.Add(GetResourceText(179382), snapshot.nconsume.zjgmsp);
+                    snapshot.hconsume.Add(GetResourceText(179398), snapshot.nconsume.zhfx);
                 }
 
                 // The social-circle table uses the same two branches: changed fields only, or
@@ -316,41 +316,41 @@ namespace WeChat.Controls.CRM
                 snapshot.hfriendcircle = new Hashtable();
                 if (friendCircleInfo != null)
                 {
-                    if (string.Compare(friendCircleInfo.CircleNote, snapshot.nfriendCircle.CircleNote) != 0)
+                    if (string.Compare(friendCircleInfo.pyqxh, snapshot.nfriendCircle.pyqxh) != 0)
                     {
-                        snapshot.hfriendcircle.Add(GetResourceText(179410), snapshot.nfriendCircle.CircleNote);
+                        snapshot.hfriendcircle.Add(GetResourceText(179410), snapshot.nfriendCircle.pyqxh);
                     }
-                    if (string.Compare(friendCircleInfo.CircleNote2, snapshot.nfriendCircle.CircleNote2) != 0)
+                    if (string.Compare(friendCircleInfo.pyqhysj, snapshot.nfriendCircle.pyqhysj) != 0)
                     {
-                        snapshot.hfriendcircle.Add(GetResourceText(179424), snapshot.nfriendCircle.CircleNote2);
+                        snapshot.hfriendcircle.Add(GetResourceText(179424), snapshot.nfriendCircle.pyqhysj);
                     }
-                    if (string.Compare(friendCircleInfo.CircleNote3, snapshot.nfriendCircle.CircleNote3) != 0)
+                    if (string.Compare(friendCircleInfo.grhxfx, snapshot.nfriendCircle.grhxfx) != 0)
                     {
-                        snapshot.hfriendcircle.Add(GetResourceText(179442), snapshot.nfriendCircle.CircleNote3);
+                        snapshot.hfriendcircle.Add(GetResourceText(179442), snapshot.nfriendCircle.grhxfx);
                     }
-                    if (string.Compare(friendCircleInfo.CircleCustom1, snapshot.nfriendCircle.CircleCustom1) != 0)
+                    if (string.Compare(friendCircleInfo.custom1, snapshot.nfriendCircle.custom1) != 0)
                     {
-                        snapshot.hfriendcircle.Add(GetResourceText(179458), snapshot.nfriendCircle.CircleCustom1);
+                        snapshot.hfriendcircle.Add(GetResourceText(179458), snapshot.nfriendCircle.custom1);
                     }
-                    if (string.Compare(friendCircleInfo.CircleCustom2, snapshot.nfriendCircle.CircleCustom2) != 0)
+                    if (string.Compare(friendCircleInfo.custom2, snapshot.nfriendCircle.custom2) != 0)
                     {
-                        snapshot.hfriendcircle.Add(GetResourceText(179476), snapshot.nfriendCircle.CircleCustom2);
+                        snapshot.hfriendcircle.Add(GetResourceText(179476), snapshot.nfriendCircle.custom2);
                     }
-                    if (string.Compare(friendCircleInfo.CircleCustom3, snapshot.nfriendCircle.CircleCustom3) != 0)
+                    if (string.Compare(friendCircleInfo.custom3, snapshot.nfriendCircle.custom3) != 0)
                     {
-                        snapshot.hfriendcircle.Add(GetResourceText(179494), snapshot.nfriendCircle.CircleCustom3);
+                        snapshot.hfriendcircle.Add(GetResourceText(179494), snapshot.nfriendCircle.custom3);
                     }
                 }
                 else
                 {
                     // Every field is sent here, so this section also always produces a payload
                     // when it has no stored record.
-                    snapshot.hfriendcircle.Add(GetResourceText(179410), snapshot.nfriendCircle.CircleNote);
-                    snapshot.hfriendcircle.Add(GetResourceText(179424), snapshot.nfriendCircle.CircleNote2);
-                    snapshot.hfriendcircle.Add(GetResourceText(179442), snapshot.nfriendCircle.CircleNote3);
-                    snapshot.hfriendcircle.Add(GetResourceText(179458), snapshot.nfriendCircle.CircleCustom1);
-                    snapshot.hfriendcircle.Add(GetResourceText(179476), snapshot.nfriendCircle.CircleCustom2);
-                    snapshot.hfriendcircle.Add(GetResourceText(179494), snapshot.nfriendCircle.CircleCustom3);
+                    snapshot.hfriendcircle.Add(GetResourceText(179410), snapshot.nfriendCircle.pyqxh);
+                    snapshot.hfriendcircle.Add(GetResourceText(179424), snapshot.nfriendCircle.pyqhysj);
+                    snapshot.hfriendcircle.Add(GetResourceText(179442), snapshot.nfriendCircle.grhxfx);
+                    snapshot.hfriendcircle.Add(GetResourceText(179458), snapshot.nfriendCircle.custom1);
+                    snapshot.hfriendcircle.Add(GetResourceText(179476), snapshot.nfriendCircle.custom2);
+                    snapshot.hfriendcircle.Add(GetResourceText(179494), snapshot.nfriendCircle.custom3);
                 }
 
                 // The needs table follows the same two-branch rule. Its three custom fields use
@@ -359,36 +359,36 @@ namespace WeChat.Controls.CRM
                 snapshot.hndemand = new Hashtable();
                 if (demandInfo != null)
                 {
-                    if (string.Compare(demandInfo.DemandTitle, snapshot.ndemand.DemandTitle) != 0)
+                    if (string.Compare(demandInfo.xjdxq, snapshot.ndemand.xjdxq) != 0)
                     {
-                        snapshot.hndemand.Add(GetResourceText(179512), snapshot.ndemand.DemandTitle);
+                        snapshot.hndemand.Add(GetResourceText(179512), snapshot.ndemand.xjdxq);
                     }
-                    if (string.Compare(demandInfo.DemandDetail, snapshot.ndemand.DemandDetail) != 0)
+                    if (string.Compare(demandInfo.qzxq, snapshot.ndemand.qzxq) != 0)
                     {
-                        snapshot.hndemand.Add(GetResourceText(179526), snapshot.ndemand.DemandDetail);
+                        snapshot.hndemand.Add(GetResourceText(179526), snapshot.ndemand.qzxq);
                     }
-                    if (string.Compare(demandInfo.DemandCustom1, snapshot.ndemand.DemandCustom1) != 0)
+                    if (string.Compare(demandInfo.custom1, snapshot.ndemand.custom1) != 0)
                     {
-                        snapshot.hndemand.Add(GetResourceText(179458), snapshot.ndemand.DemandCustom1);
+                        snapshot.hndemand.Add(GetResourceText(179458), snapshot.ndemand.custom1);
                     }
-                    if (string.Compare(demandInfo.DemandCustom2, snapshot.ndemand.DemandCustom2) != 0)
+                    if (string.Compare(demandInfo.custom2, snapshot.ndemand.custom2) != 0)
                     {
-                        snapshot.hndemand.Add(GetResourceText(179476), snapshot.ndemand.DemandCustom2);
+                        snapshot.hndemand.Add(GetResourceText(179476), snapshot.ndemand.custom2);
                     }
-                    if (string.Compare(demandInfo.DemandCustom3, snapshot.ndemand.DemandCustom3) != 0)
+                    if (string.Compare(demandInfo.custom3, snapshot.ndemand.custom3) != 0)
                     {
-                        snapshot.hndemand.Add(GetResourceText(179494), snapshot.ndemand.DemandCustom3);
+                        snapshot.hndemand.Add(GetResourceText(179494), snapshot.ndemand.custom3);
                     }
                 }
                 else
                 {
                     // With no stored needs record, all five fields are added, including empty
                     // ones.
-                    snapshot.hndemand.Add(GetResourceText(179512), snapshot.ndemand.DemandTitle);
-                    snapshot.hndemand.Add(GetResourceText(179526), snapshot.ndemand.DemandDetail);
-                    snapshot.hndemand.Add(GetResourceText(179458), snapshot.ndemand.DemandCustom1);
-                    snapshot.hndemand.Add(GetResourceText(179476), snapshot.ndemand.DemandCustom2);
-                    snapshot.hndemand.Add(GetResourceText(179494), snapshot.ndemand.DemandCustom3);
+                    snapshot.hndemand.Add(GetResourceText(179512), snapshot.ndemand.xjdxq);
+                    snapshot.hndemand.Add(GetResourceText(179526), snapshot.ndemand.qzxq);
+                    snapshot.hndemand.Add(GetResourceText(179458), snapshot.ndemand.custom1);
+                    snapshot.hndemand.Add(GetResourceText(179476), snapshot.ndemand.custom2);
+                    snapshot.hndemand.Add(GetResourceText(179494), snapshot.ndemand.custom3);
                 }
 
                 // The payload is reset to null first. It stays null when nothing changed, which is
@@ -399,7 +399,7 @@ namespace WeChat.Controls.CRM
                     snapshot.updateBasic = new JObject();
                     // The record id is added first under its own key. JObject.Add throws if a
                     // later field key has the same text, and that throw ends in the catch below.
-                    snapshot.updateBasic.Add(GetResourceText(5968), snapshot.nbasicInfo.BasicInfoId);
+                    snapshot.updateBasic.Add((string)GetResourceText(5968), snapshot.nbasicInfo.id);
 
                     foreach (DictionaryEntry d in snapshot.htbasic)
                     {
@@ -408,7 +408,7 @@ namespace WeChat.Controls.CRM
                         // Sex = 1 becomes "1".
                         if (d.Value != null && d.Value.GetType() == typeof(DateTime))
                         {
-                            snapshot.updateBasic.Add(d.Key.ToString(), Convert.ToDateTime(d.Value).ToString(GetResourceText(2924)));
+                            snapshot.updateBasic.Add(d.Key.ToString(), Convert.ToDateTime(d.Value).ToString((string)GetResourceText(2924)));
                         }
                         else
                         {
@@ -426,8 +426,8 @@ namespace WeChat.Controls.CRM
                     // Each child payload carries its own record id plus the contact's BasicInfoId
                     // under a second key, which ties the child record to the contact. The id is
                     // the default value when there was no stored record.
-                    snapshot.updateconsume.Add(GetResourceText(5968), snapshot.nconsume.ConsumeId);
-                    snapshot.updateconsume.Add(GetResourceText(54802), snapshot.nbasicInfo.BasicInfoId);
+                    snapshot.updateconsume.Add((string)GetResourceText(5968), snapshot.nconsume.id);
+                    snapshot.updateconsume.Add((string)GetResourceText(54802), snapshot.nbasicInfo.id);
                     foreach (DictionaryEntry d in snapshot.hconsume)
                     {
                         // The purchase table holds only strings, so no date handling is needed
@@ -442,8 +442,8 @@ namespace WeChat.Controls.CRM
                     snapshot.updatefriendcircle = new JObject();
                     // The social-circle payload is built the same way, with its own id followed by
                     // the contact id.
-                    snapshot.updatefriendcircle.Add(GetResourceText(5968), snapshot.nfriendCircle.FriendCircleId);
-                    snapshot.updatefriendcircle.Add(GetResourceText(54802), snapshot.nbasicInfo.BasicInfoId);
+                    snapshot.updatefriendcircle.Add((string)GetResourceText(5968), snapshot.nfriendCircle.id);
+                    snapshot.updatefriendcircle.Add((string)GetResourceText(54802), snapshot.nbasicInfo.id);
                     foreach (DictionaryEntry d in snapshot.hfriendcircle)
                     {
                         snapshot.updatefriendcircle.Add(d.Key.ToString(), d.Value == null ? "" : d.Value.ToString());
@@ -455,8 +455,8 @@ namespace WeChat.Controls.CRM
                 {
                     snapshot.updatedemand = new JObject();
                     // The needs payload is built the same way.
-                    snapshot.updatedemand.Add(GetResourceText(5968), snapshot.ndemand.DemandId);
-                    snapshot.updatedemand.Add(GetResourceText(54802), snapshot.nbasicInfo.BasicInfoId);
+                    snapshot.updatedemand.Add((string)GetResourceText(5968), snapshot.ndemand.id);
+                    snapshot.updatedemand.Add((string)GetResourceText(54802), snapshot.nbasicInfo.id);
                     foreach (DictionaryEntry d in snapshot.hndemand)
                     {
                         snapshot.updatedemand.Add(d.Key.ToString(), d.Value == null ? "" : d.Value.ToString());
@@ -473,11 +473,11 @@ namespace WeChat.Controls.CRM
                 // Convert.ToString makes a null result an empty string before it is copied to all
                 // five labels.
                 string waitText = Convert.ToString(GetSharedValue());
-                lablMMmsg.Text = lblMMMsg.Text = lblMMMsgInfo.Text = lblMsgInfo.Text = lblUpdateMsg.Text = waitText;
+                page1HintLabel.Text = page2HintLabel.Text = page3HintLabel.Text = page4HintLabel.Text = page5HintLabel.Text = waitText;
                 // The buttons are disabled before the background save starts, so a second click
                 // cannot start another save at the same time. Nothing in this method enables them
                 // again.
-                btnUpDate.Enabled = btnUpDate2.Enabled = btnUpDateCRM.Enabled = btntiao.Enabled = false;
+                page1ActionButton.Enabled = page2ActionButton.Enabled = page3ActionButton.Enabled = page4ActionButton.Enabled = page5ActionButton.Enabled = false;
                 // BeginInvoke on a delegate runs SaveChanges on a thread-pool thread and this
                 // method returns at once. No callback is given and EndInvoke is never called, so
                 // an exception inside SaveChanges never reaches the catch below.
