@@ -123,7 +123,21 @@ namespace TextResources
 {
     internal static class StringResources
     {
+        internal static string ResourceText2() => string.Empty;
+
+        internal static string ResourceText3() => string.Empty;
+
+        internal static string ResourceText4() => string.Empty;
+
+        internal static string ResourceText5() => string.Empty;
+
+        internal static string ResourceText6() => string.Empty;
+
         internal static string ResourceText7() => string.Empty;
+
+        internal static string ResourceText32() => string.Empty;
+
+        internal static string ResourceTextOther() => string.Empty;
 
         internal static string ResourceText14() => string.Empty;
 

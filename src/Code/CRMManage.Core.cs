@@ -210,6 +210,20 @@ namespace WeChat.Code
             return tags;
         }
 
+
+        /// <summary>
+        /// The tag groups and the tags that are not deleted, for the tag window.
+        /// </summary>
+        public static TagsData GetTagsData()
+        {
+            TagsData data = new TagsData();
+            Read("SELECT Id,Name FROM dbTagGroup WHERE DelFlag=0 ORDER BY Id", null, reader =>
+                data.tbgroups.Rows.Add(CheckData.Check_Int(reader["Id"]), CheckData.Check_String(reader["Name"])), "读取本地标签分类时错误：");
+            Read("SELECT GroupId,Id,Name FROM dbTag WHERE DelFlag=0 ORDER BY Id", null, reader =>
+                data.tbtags.Rows.Add(CheckData.Check_Int(reader["GroupId"]), CheckData.Check_Int(reader["Id"]), CheckData.Check_String(reader["Name"])), "读取本地标签时错误：");
+            return data;
+        }
+
         #endregion
 
         #region 数据字典

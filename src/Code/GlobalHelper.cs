@@ -32,6 +32,11 @@ namespace WeChat.Code
         public static SynchWorker SynchData = SynchClientData.Instance;
 
         /// <summary>
+        /// The birthday a new customer starts with.
+        /// </summary>
+        public static DateTime DefaultBirthday = new DateTime(1980, 1, 1);
+
+        /// <summary>
         /// The title of a customer category, empty when the id is none of them.
         /// </summary>
         public static string GetCategoryTitle(int id)

@@ -15,7 +15,7 @@ namespace WeChat.Forms
         {
             try
             {
-                this._TagsData = (WeChat.DS.TagsData)MyService.GetTags();
+                this._TagsData = WeChat.Code.CRMManage.GetTagsData();
 
                 // Tree nodes must be built on the UI thread, so the fetched data is handed over
                 // through Invoke. Exceptions thrown while rebuilding come back through Invoke and
@@ -24,7 +24,7 @@ namespace WeChat.Forms
             }
             catch (Exception Err)
             {
-                MyCommon.Forms.MessageBoxX.Show("初始化微信用户列表及分组列表出现错误。\n" + Err.ToString());
+                MessageBox.Show("初始化微信用户列表及分组列表出现错误。\n" + Err.ToString());
             }
         }
 
@@ -34,51 +34,39 @@ namespace WeChat.Forms
             this.ku1N0viL4p.Nodes.Clear();
             this.ku1N0viL4p.BeginUpdate() ;
 
-            for(int i = 0 ; i <= this._TagsData.tbgroups.Count-1 ;i++)
+            foreach (WeChat.DS.TagsData.tbgroupsRow dr in this._TagsData.tbgroups.Rows)
             {
-                DataRow[] drs ;
-                int iGroupID_tbgroups ;
-                TreeNode Node ;
-                    
-                iGroupID_tbgroups = Convert.ToInt32(this._TagsData.tbgroups[i]["iGroupID_tbgroups"]) ;
-                    
-                // The filter is built from an int, so no quoting is needed. Members whose group ID
-                // matches no group row are never shown.
-                drs = this._TagsData.wechatuser.Select("iGroupID_tbgroups = " + iGroupID_tbgroups) ;
-                
+                int groupid = Convert.ToInt32(dr["id"]);
+                // The filter is built from an integer, so group 3 gives "groupid= 3" and matches
+                // only the tags in that group.
+                DataRow[] rows = this._TagsData.tbtags.Select("groupid= " + groupid);
 
-                Node = new TreeNode() ; 
-                Node.Text = this._TagsData.tbgroups[i]["cTitle_tbgroups"].ToString () ;
-                // Image index 0 is the group icon and 1 the member icon, in image list order.
-                Node.ImageIndex = 0 ;
-                Node.SelectedImageIndex = 0 ;
-                Node.Tag = iGroupID_tbgroups ;
-                // Group and user IDs are both plain ints, so the "group_" and "user_" prefixes
-                // keep node names apart.
-                Node.Name = "group_" + iGroupID_tbgroups ;
+                TreeNode tnode = new TreeNode();
+                tnode.Text = dr["name"].ToString();
+                // Image index 0 is the group icon and 1 the tag icon, in image list order.
+                tnode.ImageIndex = 0;
+                tnode.SelectedImageIndex = 0;
+                tnode.Tag = groupid;
+                // Group nodes are named by bare id and tag nodes by "m_" plus id, so group 5 ("5")
+                // and tag 5 ("m_5") never share a name.
+                tnode.Name = groupid.ToString();
 
-                this.ku1N0viL4p.Nodes.Add (Node) ;
-
-
-                for(int j = 0 ; j <= drs.Length-1 ;j++)
+                for (int i = 0; i < rows.Length; i++)
                 {
-                    DataRow dr ;
-                    int iAcountId_wechatgroups ;
-                    TreeNode Node2 ;
-                    
-                    dr = drs[j] ;
+                    DataRow drc = rows[i];
+                    int tagid = Convert.ToInt32(drc["id"]);
 
-                    iAcountId_wechatgroups = Convert.ToInt32(dr["iAcountId_wechatgroups"] );
-                    
-                    Node2 = new TreeNode() ; 
-                    Node2.Text = dr["cUserName_wechatgroups"].ToString () ;
-                    Node2.ImageIndex = 1 ;
-                    Node2.SelectedImageIndex = 1 ;
-                    Node2.Tag = iAcountId_wechatgroups ;
-                    Node2.Name = "user_" + iAcountId_wechatgroups ;
-                    
-                    Node.Nodes.Add(Node2) ;
+                    TreeNode tnodechild = new TreeNode();
+                    tnodechild.Text = drc["name"].ToString();
+                    tnodechild.ImageIndex = 1;
+                    tnodechild.SelectedImageIndex = 1;
+                    tnodechild.Tag = tagid;
+                    tnodechild.Name = "m_" + tagid;
+
+                    tnode.Nodes.Add(tnodechild);
                 }
+
+                this.ku1N0viL4p.Nodes.Add(tnode);
             }
             this.ku1N0viL4p.EndUpdate() ;
 

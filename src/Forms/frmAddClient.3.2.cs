@@ -21,12 +21,12 @@ namespace WeChat.Forms
 				// LoadFormData is handed over as a delegate instead of being called directly. Any
 				// exception that reaches this catch is reported using its full ToString text,
 				// stack trace included, and is not rethrown.
-				CUUUqBQUo0QjmmrHdLM(this, new Action(LoadFormData));
+				BeginControlInvoke(this, new Action(LoadFormData));
 			}
 			catch (Exception ex)
 			{
 				Exception obj = ex;
-				yUegEEQ1R2T2rgPdeeS(WPUPIWQ0ylck5dT3Rr0(GetLocalizedText(33556), obj.ToString()));
+				LogMessage(ConcatStrings(GetLocalizedText(33556), obj.ToString()));
 			}
 		}
 
@@ -46,39 +46,39 @@ namespace WeChat.Forms
 			List<KeyValuePair<string, string>> list4 = new List<KeyValuePair<string, string>>();
 			// The leading entry has an empty key, so selecting index 0 yields an empty value, not
 			// an owner account.
-			list4.Add(new KeyValuePair<string, string>("", (string)lXaqinQtsKRxa8gkpZh()));
+			list4.Add(new KeyValuePair<string, string>("", (string)GetConsumeLookup()));
 			// With no owner list this combo box still holds the one leading entry.
 			if (GlobalHelper.WXOwnerList != null)
 			{
 				foreach (WXOwnerItem current in GlobalHelper.WXOwnerList)
 				{
-					KeyValuePair<string, string> value = new KeyValuePair<string, string>((string)FqBlfOQMLV2K4LcMLVB(current), (string)T4TlhRQ43w5RyynYT8T(current));
+					KeyValuePair<string, string> value = new KeyValuePair<string, string>((string)GetOwnerUin(current), (string)GetOwnerWxId(current));
 					list4.Add(value);
 				}
 			}
-			MeLnrlQgtl8jea8n1FH(DistrictComboBox, GetLocalizedText(33622));
-			sR2jNbQkSrt5CdFILYX(DistrictComboBox, GetLocalizedText(16126));
-			UAS0EiQRKmYJFRvH5IX(DistrictComboBox, list4);
-			i3NrrVQcrIetEMRgc9K(DistrictComboBox, 0);
+			SetComboBoxDisplayMember(DistrictComboBox, GetLocalizedText(33622));
+			SetComboBoxValueMember(DistrictComboBox, GetLocalizedText(16126));
+			SetComboBoxDataSource(DistrictComboBox, list4);
+			SetListControlSelectedIndex(DistrictComboBox, 0);
 
-			jpJ9YoQsTwKdDXfx2Yk(LmghR1QQpS2lX4dZ8SQ(CityComboBox), new object[] { lXaqinQtsKRxa8gkpZh(), Bkgv65QqGZu9IwRluOa(), JUlw4eQPpCD78lDPd9L() });
-			i3NrrVQcrIetEMRgc9K(CityComboBox, 0);
+			AddComboBoxItemsRange(GetComboBoxItems(CityComboBox), new object[] { GetConsumeLookup(), GetLookupListOne(), GetLookupListTwo() });
+			SetListControlSelectedIndex(CityComboBox, 0);
 
-			sjMRJQQ2ZX7dtLDZ4cm(LmghR1QQpS2lX4dZ8SQ(ProvinceComboBox), lXaqinQtsKRxa8gkpZh());
-			jpJ9YoQsTwKdDXfx2Yk(LmghR1QQpS2lX4dZ8SQ(ProvinceComboBox), rybaIHQdRUJZ7B7MPqx(SA9rnjQNBowU7WOfSnU(), new char[] { '|' }));
-			i3NrrVQcrIetEMRgc9K(ProvinceComboBox, 0);
+			AddComboBoxItem(GetComboBoxItems(ProvinceComboBox), GetConsumeLookup());
+			AddComboBoxItemsRange(GetComboBoxItems(ProvinceComboBox), SplitString(GetLookupListThree(), new char[] { '|' }));
+			SetListControlSelectedIndex(ProvinceComboBox, 0);
 
-			j8J6w7Q52KWX7gTCuIi(BirthDatePicker, DateTimePickerFormat.Custom);
-			lTni2BQy1qHue4MC4B8(BirthDatePicker, JDuOpcQZZgwmXkDqZg2());
-			atbGCQQDmgLoN7BsONM(BirthDatePicker, nrfMSrQpgLpwqFOKmKC());
+			SetDateTimePickerFormat(BirthDatePicker, DateTimePickerFormat.Custom);
+			SetDateTimePickerCustomFormat(BirthDatePicker, GetLookupListFour());
+			SetDateTimePickerValue(BirthDatePicker, GetDefaultBirthday());
 
-			sjMRJQQ2ZX7dtLDZ4cm(LmghR1QQpS2lX4dZ8SQ(IndustryComboBox), lXaqinQtsKRxa8gkpZh());
-			jpJ9YoQsTwKdDXfx2Yk(LmghR1QQpS2lX4dZ8SQ(IndustryComboBox), rybaIHQdRUJZ7B7MPqx(UipWlEQTMBNvSJphdwL(), new char[] { '|' }));
-			i3NrrVQcrIetEMRgc9K(IndustryComboBox, 0);
+			AddComboBoxItem(GetComboBoxItems(IndustryComboBox), GetConsumeLookup());
+			AddComboBoxItemsRange(GetComboBoxItems(IndustryComboBox), SplitString(GetLookupListFive(), new char[] { '|' }));
+			SetListControlSelectedIndex(IndustryComboBox, 0);
 
-			sjMRJQQ2ZX7dtLDZ4cm(LmghR1QQpS2lX4dZ8SQ(JobTitleComboBox), lXaqinQtsKRxa8gkpZh());
-			jpJ9YoQsTwKdDXfx2Yk(LmghR1QQpS2lX4dZ8SQ(JobTitleComboBox), rybaIHQdRUJZ7B7MPqx(hhcoOeQBlodfHFWKut6(), new char[] { '|' }));
-			i3NrrVQcrIetEMRgc9K(JobTitleComboBox, 0);
+			AddComboBoxItem(GetComboBoxItems(JobTitleComboBox), GetConsumeLookup());
+			AddComboBoxItemsRange(GetComboBoxItems(JobTitleComboBox), SplitString(GetLookupListSix(), new char[] { '|' }));
+			SetListControlSelectedIndex(JobTitleComboBox, 0);
 
 			List<KeyValuePair<int, string>> d = new List<KeyValuePair<int, string>>();
 			// The current operator goes first, so index 0 below preselects them. Example: operator
@@ -91,30 +91,30 @@ namespace WeChat.Forms
 				bool flag8 = current2.Key == CheckInt(PublicClass.OperatorID);
 				if (!flag8)
 				{
-					KeyValuePair<int, string> item2 = new KeyValuePair<int, string>(current2.Key, (string)pPxsxUQWey7V72js4C0(current2.Value));
+					KeyValuePair<int, string> item2 = new KeyValuePair<int, string>(current2.Key, (string)GetOperatorName(current2.Value));
 					d.Add(item2);
 				}
 			}
-			MeLnrlQgtl8jea8n1FH(l5cMtvenMW, GetLocalizedText(33622));
-			sR2jNbQkSrt5CdFILYX(l5cMtvenMW, GetLocalizedText(16126));
-			UAS0EiQRKmYJFRvH5IX(l5cMtvenMW, d);
-			i3NrrVQcrIetEMRgc9K(l5cMtvenMW, 0);
+			SetComboBoxDisplayMember(GroupComboBox, GetLocalizedText(33622));
+			SetComboBoxValueMember(GroupComboBox, GetLocalizedText(16126));
+			SetComboBoxDataSource(GroupComboBox, d);
+			SetListControlSelectedIndex(GroupComboBox, 0);
 
 			List<KeyValuePair<int, string>> f = new List<KeyValuePair<int, string>>();
 			// The leading category entry uses key 0, which sits ahead of the real category keys.
-			f.Add(new KeyValuePair<int, string>(0, (string)lXaqinQtsKRxa8gkpZh()));
+			f.Add(new KeyValuePair<int, string>(0, (string)GetConsumeLookup()));
 			if (GlobalHelper.Categorys != null)
 			{
 				foreach (KeyValuePair<int, DictionaryItem> tarCategory in GlobalHelper.Categorys)
 				{
-					KeyValuePair<int, string> item = new KeyValuePair<int, string>(tarCategory.Key, (string)tA1fqSQi9AHVKsLq3yn(tarCategory.Value));
+					KeyValuePair<int, string> item = new KeyValuePair<int, string>(tarCategory.Key, (string)GetDictionaryTitle(tarCategory.Value));
 					f.Add(item);
 				}
 			}
-			MeLnrlQgtl8jea8n1FH(GenderComboBox, GetLocalizedText(33622));
-			sR2jNbQkSrt5CdFILYX(GenderComboBox, GetLocalizedText(16126));
-			UAS0EiQRKmYJFRvH5IX(GenderComboBox, f);
-			i3NrrVQcrIetEMRgc9K(GenderComboBox, 0);
+			SetComboBoxDisplayMember(GenderComboBox, GetLocalizedText(33622));
+			SetComboBoxValueMember(GenderComboBox, GetLocalizedText(16126));
+			SetComboBoxDataSource(GenderComboBox, f);
+			SetListControlSelectedIndex(GenderComboBox, 0);
 		}
 
 		internal static void SetControlVisible(object b, bool c)
@@ -241,7 +241,7 @@ namespace WeChat.Forms
 			return ((Control)b).Name;
 		}
 
-		internal static object GetLocalizedText(int b)
+		internal static string GetLocalizedText(int b)
 		{
 			return StringResources.StringTable.rLdcoQXjdLZ(b);
 		}

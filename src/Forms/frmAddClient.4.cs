@@ -43,37 +43,37 @@ namespace WeChat.Forms
             }
 
             //基本信息
-            BasicInfo.RemarkName = TagTextBox.Text.Trim();
-            BasicInfo.WxName = XeQMR4fela.Text.Trim();
-            BasicInfo.WxNum = EmailTextBox.Text.Trim();
+            BasicInfo.remarkname = TagTextBox.Text.Trim();
+            BasicInfo.nickname = AliasTextBox.Text.Trim();
+            BasicInfo.wxnum = EmailTextBox.Text.Trim();
 
             string ownerUin = Convert.ToString(DistrictComboBox.SelectedValue);
             // A null selection converts to an empty string, so owner id and owner name are either
             // both set or both blank.
-            BasicInfo.OwnerUin = string.IsNullOrEmpty(ownerUin) ? "" : ownerUin;
-            BasicInfo.WxOwner = string.IsNullOrEmpty(ownerUin) ? "" : DistrictComboBox.Text;
+            BasicInfo.owneruin = string.IsNullOrEmpty(ownerUin) ? "" : ownerUin;
+            BasicInfo.wxowner = string.IsNullOrEmpty(ownerUin) ? "" : DistrictComboBox.Text;
             // The raw index is stored, so with no selection this is -1.
-            BasicInfo.Sex = CityComboBox.SelectedIndex;
+            BasicInfo.sex = CityComboBox.SelectedIndex;
             // Index 0 counts as no choice and is stored as an empty string, not as the item text.
-            BasicInfo.Age = ProvinceComboBox.SelectedIndex == 0 ? "" : ProvinceComboBox.Text;
-            BasicInfo.Married = "";
+            BasicInfo.age = ProvinceComboBox.SelectedIndex == 0 ? "" : ProvinceComboBox.Text;
+            BasicInfo.married = "";
 
             //设置出生日期
-            BasicInfo.Birthday = BirthDatePicker.Value;
+            BasicInfo.birthday = BirthDatePicker.Value;
 
-            BasicInfo.Mobile = WeChatIdTextBox.Text.Trim();
-            BasicInfo.QQ = NicknameTextBox.Text.Trim();
-            BasicInfo.Job = NameTextBox.Text.Trim();
+            BasicInfo.mobile = WeChatIdTextBox.Text.Trim();
+            BasicInfo.qq = NicknameTextBox.Text.Trim();
+            BasicInfo.job = NameTextBox.Text.Trim();
 
             //下拉项目
-            BasicInfo.Education = IndustryComboBox.SelectedIndex == 0 ? "" : IndustryComboBox.Text;
-            BasicInfo.Income = JobTitleComboBox.SelectedIndex == 0 ? "" : JobTitleComboBox.Text;
-            BasicInfo.Address = PhoneTextBox.Text.Trim();
+            BasicInfo.education = IndustryComboBox.SelectedIndex == 0 ? "" : IndustryComboBox.Text;
+            BasicInfo.income = JobTitleComboBox.SelectedIndex == 0 ? "" : JobTitleComboBox.Text;
+            BasicInfo.address = PhoneTextBox.Text.Trim();
             // A null SelectedValue converts to 0.
-            BasicInfo.Creator = Convert.ToInt32(l5cMtvenMW.SelectedValue);
-            BasicInfo.Category = Convert.ToInt32(GenderComboBox.SelectedValue) == 0 ? 0 : Convert.ToInt32(GenderComboBox.SelectedValue);
-            BasicInfo.Remark = NoteTextBox.Text.Trim();
-            BasicInfo.Tags = GetTagList();
+            BasicInfo.creator = Convert.ToInt32(GroupComboBox.SelectedValue);
+            BasicInfo.category = Convert.ToInt32(GenderComboBox.SelectedValue) == 0 ? 0 : Convert.ToInt32(GenderComboBox.SelectedValue);
+            BasicInfo.remark = NoteTextBox.Text.Trim();
+            BasicInfo.tags = GetTagList();
 
             //消费信息
             bool hasConsume = false;
@@ -97,17 +97,17 @@ namespace WeChat.Forms
                 // A new object is built only when text was found; otherwise Consume keeps whatever
                 // it held before.
                 Consume = new ConsumeItem();
-                Consume.Standard = ksOxwINyin.Text.Trim();
-                Consume.Habit = ConsumeTypeTextBox.Text.Trim();
-                Consume.ConsumeNote = ShopAddressTextBox.Text.Trim();
-                Consume.ConsumeExtra = StoreNameTextBox.Text.Trim();
-                Consume.ConsumeDate = ConsumeDateTextBox.Text.Trim();
-                Consume.Quantity = htFMAFU81Z.Text.Trim();
-                Consume.PaymentMethod = PaymentMethodTextBox.Text.Trim();
-                Consume.Price = PriceTextBox.Text.Trim();
-                Consume.ProductCode = ProductCodeTextBox.Text.Trim();
-                Consume.ProductName = ProductNameTextBox.Text.Trim();
-                Consume.OrderNumber = OrderNumberTextBox.Text.Trim();
+                Consume.standard = ConsumeTitleTextBox.Text.Trim();
+                Consume.habit = ConsumeTypeTextBox.Text.Trim();
+                Consume.hzpppqx = ShopAddressTextBox.Text.Trim();
+                Consume.zjgmhzp = StoreNameTextBox.Text.Trim();
+                Consume.hfpppqx = ConsumeDateTextBox.Text.Trim();
+                Consume.zjgmhfp = QuantityTextBox.Text.Trim();
+                Consume.cyppqx = PaymentMethodTextBox.Text.Trim();
+                Consume.zjgmyf = PriceTextBox.Text.Trim();
+                Consume.spppqx = ProductCodeTextBox.Text.Trim();
+                Consume.zjgmsp = ProductNameTextBox.Text.Trim();
+                Consume.zhfx = OrderNumberTextBox.Text.Trim();
             }
 
             //朋友圈信息
@@ -128,12 +128,12 @@ namespace WeChat.Forms
             {
                 // As above, FriendCircle is replaced only when the scanned tab has text.
                 FriendCircle = new FriendCircleItem();
-                FriendCircle.PublishTime = CircleTimeTextBox.Text.Trim();
-                FriendCircle.Post = CirclePostTextBox.Text.Trim();
-                FriendCircle.Location = CircleLocationTextBox.Text.Trim();
-                FriendCircle.Images = CircleImageTextBox.Text.Trim();
-                FriendCircle.Content = CircleContentTextBox.Text.Trim();
-                FriendCircle.Note = CircleNoteTextBox.Text.Trim();
+                FriendCircle.pyqxh = CircleTimeTextBox.Text.Trim();
+                FriendCircle.pyqhysj = CirclePostTextBox.Text.Trim();
+                FriendCircle.grhxfx = CircleLocationTextBox.Text.Trim();
+                FriendCircle.custom1 = CircleImageTextBox.Text.Trim();
+                FriendCircle.custom2 = CircleContentTextBox.Text.Trim();
+                FriendCircle.custom3 = CircleNoteTextBox.Text.Trim();
             }
 
             //需求
@@ -154,11 +154,11 @@ namespace WeChat.Forms
             {
                 // Demand is likewise left as it was when the scanned tab is blank.
                 Demand = new DemandItem();
-                Demand.Deadline = DemandDeadlineTextBox.Text.Trim();
-                Demand.Description = DemandDescriptionTextBox.Text.Trim();
-                Demand.Budget = MioxLanI5j.Text.Trim();
-                Demand.DemandType = DemandTypeTextBox.Text.Trim();
-                Demand.Title = DemandTitleTextBox.Text.Trim();
+                Demand.xjdxq = DemandDeadlineTextBox.Text.Trim();
+                Demand.qzxq = DemandDescriptionTextBox.Text.Trim();
+                Demand.custom1 = DemandBudgetTextBox.Text.Trim();
+                Demand.custom2 = DemandTypeTextBox.Text.Trim();
+                Demand.custom3 = DemandTitleTextBox.Text.Trim();
             }
 
             //对話框返回OK
