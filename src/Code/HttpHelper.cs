@@ -29,8 +29,13 @@ namespace WeChat.Code
 
         public HttpWebResponse WebResponse { get; private set; }
 
+        /// <summary>
+        /// Sets a key of the form; a key already added gets the new value (a helper reused for the
+        /// next page sends each key once).
+        /// </summary>
         public void AddPostKey(string key, string value)
         {
+            postKeys.RemoveAll(pair => pair.Key == key);
             postKeys.Add(new KeyValuePair<string, string>(key, value));
         }
 

@@ -22,6 +22,14 @@ namespace WeChat.StandIn
         public NameValueCollection Form { get; internal set; }
     }
 
+    /// <summary>An answer with response headers besides its JSON body (the back-end reports a call's
+    /// status in a header).</summary>
+    public sealed class StandInAnswer
+    {
+        public Dictionary<string, string> Headers { get; } = new Dictionary<string, string>();
+        public object Body { get; set; }
+    }
+
     public partial class StandInServer : IDisposable
     {
         private readonly object sync = new object();
@@ -41,6 +49,7 @@ namespace WeChat.StandIn
             Port = port;
             DataFolder = dataFolder ?? AppDomain.CurrentDomain.BaseDirectory;
             RegisterOperatorRoutes();
+            RegisterCrmRoutes();
             // later families: RegisterChatRoutes(); RegisterCrmRoutes(); ...
         }
 
@@ -188,6 +197,15 @@ namespace WeChat.StandIn
 
         private static void Answer(HttpListenerResponse response, int status, object body)
         {
+            StandInAnswer answer = body as StandInAnswer;
+            if (answer != null)
+            {
+                foreach (KeyValuePair<string, string> header in answer.Headers)
+                {
+                    response.Headers[header.Key] = header.Value;
+                }
+                body = answer.Body;
+            }
             byte[] bytes = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(body));
             response.StatusCode = status;
             response.ContentType = "application/json; charset=utf-8";
