@@ -21,7 +21,10 @@ namespace WeChat.Code
         public bool HandleCookies = true;
         public bool KeepAlive = true;
         public bool AllowAutoRedirect = true;
-        public int Timeout = 30000;
+        /// <summary>
+        /// Seconds, as every caller gives it (60).
+        /// </summary>
+        public int Timeout = 30;
 
         public bool Error { get; private set; }
 
@@ -62,7 +65,7 @@ namespace WeChat.Code
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.KeepAlive = KeepAlive;
                 request.AllowAutoRedirect = AllowAutoRedirect;
-                request.Timeout = Timeout;
+                request.Timeout = Timeout * 1000;
                 if (HandleCookies)
                 {
                     request.CookieContainer = cookies;
