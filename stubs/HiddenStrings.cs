@@ -184,6 +184,8 @@ namespace AppStateStore
         internal static string vyWbd0MSD4() => string.Empty;
 
         internal static string GetCurrentOperator() => string.Empty;
+
+        internal static string GetValue() => string.Empty;
     }
 }
 
@@ -215,5 +217,29 @@ namespace WeChat.Controls.CRM
         internal static string GetOptionItems() => string.Empty;
 
         internal static string GetDateFormat() => string.Empty;
+    }
+}
+
+namespace WeChat.Controls.CRM
+{
+    public partial class CRMMainTabInfo
+    {
+        internal static string GetSharedContext() => string.Empty;
+
+        internal static string GetSavingPrompt() => string.Empty;
+
+        internal static string GetUnselectedText() => string.Empty;
+
+        internal static string GetSexOptionOne() => string.Empty;
+
+        internal static string GetSexOptionTwo() => string.Empty;
+
+        internal static string GetAgeOptions() => string.Empty;
+
+        internal static string GetEducationOptions() => string.Empty;
+
+        internal static string GetIncomeOptions() => string.Empty;
+
+        internal static string GetBirthdayFormat() => string.Empty;
     }
 }

@@ -34,5 +34,10 @@ namespace WeChat.Models
         public DateTime lastedittime;
         public long ticks;
         public int delflag;
+
+        /// <summary>
+        /// The seq of the chat contact a customer made from a chat was taken from (not stored).
+        /// </summary>
+        public long nnseq;
     }
 }

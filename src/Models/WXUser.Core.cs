@@ -29,5 +29,27 @@ namespace WeChat.Models
         public string Uin = string.Empty;
 
         public Image Icon;
+
+        public string OwnerName = string.Empty;
+
+        public string DisplayName = string.Empty;
+        public string PYQuanPin = string.Empty;
+        public string RemarkPYQuanPin = string.Empty;
+        public string Alias = string.Empty;
+        public string Sex = string.Empty;
+        public string Province = string.Empty;
+        public string City = string.Empty;
+        public string Signature = string.Empty;
+        public long Seq;
+        public string UserTag = string.Empty;
+
+        /// <summary>
+        /// 客户资料: the contact's customer id and its customer records (null until it has them).
+        /// </summary>
+        public int id;
+        public BasicInfoItem basicinfo;
+        public ConsumeItem consume;
+        public FriendCircleItem friendCircle;
+        public DemandItem demand;
     }
 }

@@ -133,6 +133,26 @@ namespace WeChat.Tests
         }
 
         [Fact]
+        public void ChatTabPanel_ShowsTheContactsCustomerRecord()
+        {
+            WXUser contact = new WXUser { id = 4, basicinfo = new BasicInfoItem { id = 9, remarkname = "Ann", mobile = "13800000000", sex = 1 } };
+            CRMMainTabInfo panel = new CRMMainTabInfo();
+            Form host = new Form();
+            host.Controls.Add(panel);
+            panel.CrmUser = contact;
+            host.Show();
+            Application.DoEvents();
+
+            Assert.Equal("Ann", Field<TextBox>(panel, "customerIdTextBox").Text);
+            Assert.Equal("13800000000", Field<TextBox>(panel, "totalDisputeTextBox").Text);
+            Assert.Equal(1, Field<ComboBox>(panel, "customerLevelComboBox").SelectedIndex);
+
+            panel.CrmUser = new WXUser { basicinfo = new BasicInfoItem { remarkname = "Bob" } };
+            Assert.Equal("Bob", Field<TextBox>(panel, "customerIdTextBox").Text);
+            host.Dispose();
+        }
+
+        [Fact]
         public void AddClient_WithoutRemarkNameIsRefused()
         {
             frmAddClient add = new frmAddClient();

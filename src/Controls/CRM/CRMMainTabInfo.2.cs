@@ -21,89 +21,89 @@ namespace WeChat.Controls.CRM
     public partial class CRMMainTabInfo : UserControl
     {
         /// <summary>
-        /// Copies _basicInfo into the profile controls, shows creator and modifier names and times,
+        /// Copies basicInfoItem into the profile controls, shows creator and modifier names and times,
         /// then fills the consumption, extended and supplement boxes only when those objects are
         /// non-null, leaving earlier text in place otherwise.
         /// </summary>
         private void BindTabControls()
         {
-            SetControlText(txtRemarkName, GetBasicInfoRemarkName(_basicInfo));
-            SetControlText(txtNickname, GetBasicInfoNickname(_basicInfo));
-            SetControlText(txtWxNum, GetBasicInfoWxNum(_basicInfo));
+            SetControlText(customerIdTextBox, GetBasicInfoRemarkName(basicInfoItem));
+            SetControlText(textBox2, GetBasicInfoNickname(basicInfoItem));
+            SetControlText(addressTextBox, GetBasicInfoWxNum(basicInfoItem));
             // The stored sex value is used directly as the index. The list holds unselected,
             // option one and option two, so only 0 to 2 are valid, and any other value makes the
             // setter throw.
-            cmbSex.SelectedIndex = GetBasicInfoSex(_basicInfo);
+            customerLevelComboBox.SelectedIndex = GetBasicInfoSex(basicInfoItem);
 
             // A negative result means no match and selects the "unselected" entry. Any other
             // result is shifted by one to skip that entry, so age index 2 becomes SelectedIndex 3.
             // The same rule applies to education and income below.
-            int index = AgeToInt(GetBasicInfoAge(_basicInfo));
-            cmbAge.SelectedIndex = index < 0 ? 0 : index + 1;
+            int index = AgeToInt(GetBasicInfoAge(basicInfoItem));
+            contactCountComboBox.SelectedIndex = index < 0 ? 0 : index + 1;
             // DateTime.MinValue stands for no birthday, and the picker then shows the current date
             // instead.
-            dtpBirthday.Value = (GetBasicInfoBirthday(_basicInfo) == DateTime.MinValue) ? GetCurrentDate() : GetBasicInfoBirthday(_basicInfo);
-            SetControlText(txtMobile, GetBasicInfoMobile(_basicInfo));
-            SetControlText(txtQq, GetBasicInfoQq(_basicInfo));
-            SetControlText(txtJob, GetBasicInfoJob(_basicInfo));
+            dateTimePicker1.Value = (GetBasicInfoBirthday(basicInfoItem) == DateTime.MinValue) ? GetCurrentDate() : GetBasicInfoBirthday(basicInfoItem);
+            SetControlText(totalDisputeTextBox, GetBasicInfoMobile(basicInfoItem));
+            SetControlText(boundCardTextBox, GetBasicInfoQq(basicInfoItem));
+            SetControlText(groupTextBox, GetBasicInfoJob(basicInfoItem));
 
-            index = EducationToInt(GetBasicInfoEducation(_basicInfo));
-            cmbEducation.SelectedIndex = index < 0 ? 0 : index + 1;
-            index = IncomeToInt(GetBasicInfoIncome(_basicInfo));
-            cmbIncome.SelectedIndex = index < 0 ? 0 : index + 1;
-            SetControlText(txtAddress, GetBasicInfoAddress(_basicInfo));
+            index = EducationToInt(GetBasicInfoEducation(basicInfoItem));
+            comboBox11.SelectedIndex = index < 0 ? 0 : index + 1;
+            index = IncomeToInt(GetBasicInfoIncome(basicInfoItem));
+            verifyTimeComboBox.SelectedIndex = index < 0 ? 0 : index + 1;
+            SetControlText(disputeFlagTextBox, GetBasicInfoAddress(basicInfoItem));
 
             // A creator of 0 means none is recorded, so the current operator, which LoadCrmLookups
             // puts first in the list, is preselected.
-            SetSelectedValue(cmbCreator, (object)(GetBasicInfoCreator(_basicInfo) == 0 ? ToCheckedInt(PublicClass.OperatorID) : GetBasicInfoCreator(_basicInfo)));
-            SetSelectedValue(cmbCategory, (object)GetBasicInfoCategory(_basicInfo));
-            SetControlText(txtRemark, GetBasicInfoRemark(_basicInfo));
-            LoadTags((string)GetBasicInfoTags(_basicInfo));
+            SetSelectedValue(serviceComboBox, (object)(GetBasicInfoCreator(basicInfoItem) == 0 ? ToCheckedInt(PublicClass.OperatorID) : GetBasicInfoCreator(basicInfoItem)));
+            SetSelectedValue(remarkComboBox, (object)GetBasicInfoCategory(basicInfoItem));
+            SetControlText(levelNoteTextBox, GetBasicInfoRemark(basicInfoItem));
+            LoadTags((string)GetBasicInfoTags(basicInfoItem));
 
             // When no operator matches, the label falls back to Config.UserName. The lookup uses
             // the stored creator, not the defaulted one chosen above.
-            OperatorItem oi = (OperatorItem)FindOperator(GetBasicInfoCreator(_basicInfo));
-            SetControlText(lblCreator, oi == null ? Config.UserName : oi.Name);
+            OperatorItem oi = (OperatorItem)FindOperator(GetBasicInfoCreator(basicInfoItem));
+            SetControlText(valueLabel1, oi == null ? Config.UserName : oi.name);
             // An unset creation time shows the current time, in 24-hour "yyyy-MM-dd HH:mm:ss"
             // form.
-            SetControlText(lblCreateTime, (GetBasicInfoCreateTime(_basicInfo) != DateTime.MinValue) ? GetBasicInfoCreateTime(_basicInfo).ToString("yyyy-MM-dd HH:mm:ss") : GetNow().ToString("yyyy-MM-dd HH:mm:ss"));
+            SetControlText(valueLabel2, (GetBasicInfoCreateTime(basicInfoItem) != DateTime.MinValue) ? GetBasicInfoCreateTime(basicInfoItem).ToString("yyyy-MM-dd HH:mm:ss") : GetNow().ToString("yyyy-MM-dd HH:mm:ss"));
 
-            oi = (OperatorItem)FindOperator(GetBasicInfoModifier(_basicInfo));
-            SetControlText(lblModifier, oi == null ? Config.UserName : oi.Name);
-            SetControlText(lblModifyTime, (GetBasicInfoModifyTime(_basicInfo) != DateTime.MinValue) ? GetBasicInfoModifyTime(_basicInfo).ToString("yyyy-MM-dd HH:mm:ss") : GetNow().ToString("yyyy-MM-dd HH:mm:ss"));
+            oi = (OperatorItem)FindOperator(GetBasicInfoModifier(basicInfoItem));
+            SetControlText(valueLabel3, oi == null ? Config.UserName : oi.name);
+            SetControlText(valueLabel4, (GetBasicInfoModifyTime(basicInfoItem) != DateTime.MinValue) ? GetBasicInfoModifyTime(basicInfoItem).ToString("yyyy-MM-dd HH:mm:ss") : GetNow().ToString("yyyy-MM-dd HH:mm:ss"));
 
-            if (_consumeInfo != null)
+            if (consumeItem != null)
             {
-                SetControlText(txtConsumeStandard, GetConsumeStandard(_consumeInfo));
-                SetControlText(txtConsumeHabit, GetConsumeHabit(_consumeInfo));
-                SetControlText(txtConsumeDetail1, GetConsumeDetailOne(_consumeInfo));
-                SetControlText(txtConsumeDetail2, GetConsumeDetailTwo(_consumeInfo));
-                SetControlText(txtConsumeDetail3, GetConsumeDetailThree(_consumeInfo));
-                SetControlText(txtConsumeDetail4, GetConsumeDetailFour(_consumeInfo));
-                SetControlText(txtConsumeDetail5, GetConsumeDetailFive(_consumeInfo));
-                SetControlText(txtConsumeDetail6, GetConsumeDetailSix(_consumeInfo));
-                SetControlText(txtConsumeDetail7, GetConsumeDetailSeven(_consumeInfo));
-                SetControlText(txtConsumeDetail8, GetConsumeDetailEight(_consumeInfo));
-                SetControlText(txtConsumeDetail9, GetConsumeDetailNine(_consumeInfo));
+                SetControlText(mobileTextBox, GetConsumeStandard(consumeItem));
+                SetControlText(nicknameTextBox, GetConsumeHabit(consumeItem));
+                SetControlText(servicePhoneTextBox, GetConsumeDetailOne(consumeItem));
+                SetControlText(servicePhoneTimeTextBox, GetConsumeDetailTwo(consumeItem));
+                SetControlText(textBox35, GetConsumeDetailThree(consumeItem));
+                SetControlText(textBox36, GetConsumeDetailFour(consumeItem));
+                SetControlText(textBox37, GetConsumeDetailFive(consumeItem));
+                SetControlText(boundMobileTextBox, GetConsumeDetailSix(consumeItem));
+                SetControlText(textBox39, GetConsumeDetailSeven(consumeItem));
+                SetControlText(workPhoneTextBox, GetConsumeDetailEight(consumeItem));
+                SetControlText(downloadTextBox, GetConsumeDetailNine(consumeItem));
             }
 
-            if (_extendedInfo != null)
+            if (friendCircleItem != null)
             {
-                SetControlText(txtExtended1, GetExtendedInfoOne(_extendedInfo));
-                SetControlText(txtExtended2, GetExtendedInfoTwo(_extendedInfo));
-                SetControlText(txtExtended3, GetExtendedInfoThree(_extendedInfo));
-                SetControlText(txtExtended4, GetExtendedInfoFour(_extendedInfo));
-                SetControlText(txtExtended5, GetExtendedInfoFive(_extendedInfo));
-                SetControlText(txtExtended6, GetExtendedInfoSix(_extendedInfo));
+                SetControlText(textBox51, GetExtendedInfoOne(friendCircleItem));
+                SetControlText(textBox52, GetExtendedInfoTwo(friendCircleItem));
+                SetControlText(regionTextBox, GetExtendedInfoThree(friendCircleItem));
+                SetControlText(birthDateTextBox1, GetExtendedInfoFour(friendCircleItem));
+                SetControlText(cardNumberTextBox1, GetExtendedInfoFive(friendCircleItem));
+                SetControlText(imageContactTextBox1, GetExtendedInfoSix(friendCircleItem));
             }
 
-            if (_supplementInfo != null)
+            if (demandItem != null)
             {
-                SetControlText(txtSupplement1, GetSupplementInfoOne(_supplementInfo));
-                SetControlText(txtSupplement2, GetSupplementInfoTwo(_supplementInfo));
-                SetControlText(txtSupplement3, GetSupplementInfoThree(_supplementInfo));
-                SetControlText(txtSupplement4, GetSupplementInfoFour(_supplementInfo));
-                SetControlText(txtSupplement5, GetSupplementInfoFive(_supplementInfo));
+                SetControlText(textBox61, GetSupplementInfoOne(demandItem));
+                SetControlText(occupationTextBox, GetSupplementInfoTwo(demandItem));
+                SetControlText(birthDateTextBox2, GetSupplementInfoThree(demandItem));
+                SetControlText(cardNumberTextBox2, GetSupplementInfoFour(demandItem));
+                SetControlText(imageContactTextBox2, GetSupplementInfoFive(demandItem));
             }
         }
 
@@ -134,30 +134,30 @@ namespace WeChat.Controls.CRM
             if (GlobalHelper.Tags == null)
                 GlobalHelper.Tags = CRMManage.GetTags();
 
-            cmbSex.Items.Clear();
-            cmbSex.Items.AddRange(new object[] { GetUnselectedText(), GetSexOptionOne(), GetSexOptionTwo() });
-            cmbSex.SelectedIndex = 0;
+            customerLevelComboBox.Items.Clear();
+            customerLevelComboBox.Items.AddRange(new object[] { GetUnselectedText(), GetSexOptionOne(), GetSexOptionTwo() });
+            customerLevelComboBox.SelectedIndex = 0;
 
-            cmbAge.Items.Clear();
-            cmbAge.Items.Add(GetUnselectedText());
+            contactCountComboBox.Items.Clear();
+            contactCountComboBox.Items.Add(GetUnselectedText());
             // The options are pipe-separated. Their order must match what AgeToInt returns,
             // because of the one-place shift in BindTabControls.
-            cmbAge.Items.AddRange(((string)GetAgeOptions()).Split(new char[] { '|' }));
-            cmbAge.SelectedIndex = 0;
+            contactCountComboBox.Items.AddRange(((string)GetAgeOptions()).Split(new char[] { '|' }));
+            contactCountComboBox.SelectedIndex = 0;
 
-            dtpBirthday.Format = DateTimePickerFormat.Custom;
-            SetPickerCustomFormat(dtpBirthday, GetBirthdayFormat());
-            dtpBirthday.Value = GetNow();
+            dateTimePicker1.Format = DateTimePickerFormat.Custom;
+            SetPickerCustomFormat(dateTimePicker1, GetBirthdayFormat());
+            dateTimePicker1.Value = GetNow();
 
-            cmbEducation.Items.Clear();
-            cmbEducation.Items.Add(GetUnselectedText());
-            cmbEducation.Items.AddRange(((string)GetEducationOptions()).Split(new char[] { '|' }));
-            cmbEducation.SelectedIndex = 0;
+            comboBox11.Items.Clear();
+            comboBox11.Items.Add(GetUnselectedText());
+            comboBox11.Items.AddRange(((string)GetEducationOptions()).Split(new char[] { '|' }));
+            comboBox11.SelectedIndex = 0;
 
-            cmbIncome.Items.Clear();
-            cmbIncome.Items.Add(GetUnselectedText());
-            cmbIncome.Items.AddRange(((string)GetIncomeOptions()).Split(new char[] { '|' }));
-            cmbIncome.SelectedIndex = 0;
+            verifyTimeComboBox.Items.Clear();
+            verifyTimeComboBox.Items.Add(GetUnselectedText());
+            verifyTimeComboBox.Items.AddRange(((string)GetIncomeOptions()).Split(new char[] { '|' }));
+            verifyTimeComboBox.SelectedIndex = 0;
 
             // Builds the creator list with the current operator first. Operators with the same ID
             // are skipped so that ID appears only once.
@@ -168,17 +168,17 @@ namespace WeChat.Controls.CRM
             foreach (KeyValuePair<int, OperatorItem> kvp in GlobalHelper.AllOperators)
             {
                 if (kvp.Key != ToCheckedInt(PublicClass.OperatorID))
-                    ds.Add(new KeyValuePair<int, string>(kvp.Key, kvp.Value.Name));
+                    ds.Add(new KeyValuePair<int, string>(kvp.Key, kvp.Value.name));
             }
 
             // The member names come from the string table. They must name properties of
             // KeyValuePair for the display text and the key to bind.
-            cmbCreator.DisplayMember = (string)GetLocalizedString(34204);
-            cmbCreator.ValueMember = (string)GetLocalizedString(16208);
-            cmbCreator.DataSource = ds;
-            cmbCreator.SelectedIndex = 0;
+            serviceComboBox.DisplayMember = (string)GetLocalizedString(34204);
+            serviceComboBox.ValueMember = (string)GetLocalizedString(16208);
+            serviceComboBox.DataSource = ds;
+            serviceComboBox.SelectedIndex = 0;
 
-            // A new list is needed because the previous one is now cmbCreator's DataSource, and
+            // A new list is needed because the previous one is now serviceComboBox's DataSource, and
             // changing it would alter the creator list.
             ds = new List<KeyValuePair<int, string>>();
             // Key 0 is the "unselected" category, so a stored category of 0 selects it in
@@ -193,13 +193,13 @@ namespace WeChat.Controls.CRM
             if (GlobalHelper.Categorys != null)
             {
                 foreach (KeyValuePair<int, DictionaryItem> kvp in GlobalHelper.Categorys)
-                    ds.Add(new KeyValuePair<int, string>(kvp.Key, kvp.Value.Name));
+                    ds.Add(new KeyValuePair<int, string>(kvp.Key, kvp.Value.title));
             }
 
-            cmbCategory.DisplayMember = (string)GetLocalizedString(34204);
-            cmbCategory.ValueMember = (string)GetLocalizedString(16208);
-            cmbCategory.DataSource = ds;
-            cmbCategory.SelectedIndex = 0;
+            remarkComboBox.DisplayMember = (string)GetLocalizedString(34204);
+            remarkComboBox.ValueMember = (string)GetLocalizedString(16208);
+            remarkComboBox.DataSource = ds;
+            remarkComboBox.SelectedIndex = 0;
         }
 
         /// <summary>

@@ -10,11 +10,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WeChat.Code;
-using WeChat.Data;
-using WeChat.Meta;
 using WeChat.Models;
-using WeChat.Class;
-using WeChat.Controls.DLG;
 
 namespace WeChat.Controls.CRM
 {
@@ -31,8 +27,8 @@ namespace WeChat.Controls.CRM
                 CRMMainTabInfo host = State.Host;
                 // Hints are cleared and action buttons re-enabled before the result check, so the
                 // form becomes usable again whether the save failed or succeeded.
-                host.lbHint5.Text = host.lbHint4.Text = host.lbHint3.Text = host.lbHint2.Text = host.lbHint1.Text = string.Empty;
-                host.btnAction4.Enabled = host.btnAction3.Enabled = host.btnAction2.Enabled = host.btnAction1.Enabled = true;
+                host.page5HintLabel.Text = host.contactHintLabel.Text = host.page3HintLabel.Text = host.page2HintLabel.Text = host.customerHintLabel.Text = string.Empty;
+                host.savePage5Button.Enabled = host.saveContactButton.Enabled = host.savePage3Button.Enabled = host.savePage2Button.Enabled = host.saveCustomerButton.Enabled = true;
 
                 // A missing payload counts as a failure, so none of the id reads below ever index
                 // a null jData.
@@ -54,9 +50,9 @@ namespace WeChat.Controls.CRM
                 var demandid = CheckData.Check_Int(jData[GetResourceText(295014)]);
 
                 // Only a cache with no id yet adopts the returned user id; an existing id is kept.
-                if (userid > 0 && host.cache.id == 0)
+                if (userid > 0 && host.customerItem.id == 0)
                 {
-                    host.cache.id = userid;
+                    host.customerItem.id = userid;
                 }
 
                 // An empty change table means nothing in this section was edited, so even a
@@ -77,7 +73,7 @@ namespace WeChat.Controls.CRM
                         State.nbasicInfo.uid = userid.ToString();
                         State.nbasicInfo.lasteditor = CheckData.Check_Int(PublicClass.OperatorID);
                         SetBasicInfoCreateTime(State.nbasicInfo, DateTime.Now);
-                        SetBasicInfoNnseq(State.nbasicInfo, GetWxUserNameSeq(host.cache));
+                        SetBasicInfoNnseq(State.nbasicInfo, GetWxUserNameSeq(host.customerItem));
                         CallCreateBasicInfoItem(State.nbasicInfo);
                     }
                     else
@@ -86,7 +82,7 @@ namespace WeChat.Controls.CRM
                     }
                     // Host and cache both receive the record, so later reads of either see the
                     // saved state.
-                    host.basicinfo = host.cache.basicinfo = State.nbasicInfo;
+                    host.basicInfoItem = host.customerItem.basicinfo = State.nbasicInfo;
                 }
 
                 if (consumeid > 0 && State.hconsume.Count > 0)
@@ -108,7 +104,7 @@ namespace WeChat.Controls.CRM
                     {
                         CallUpdateConsumeItemColumns(consumeid, State.hconsume);
                     }
-                    host.consume = host.cache.consume = State.nconsume;
+                    host.consumeItem = host.customerItem.consume = State.nconsume;
                 }
 
                 if (friendid > 0 && State.hfriendcircle.Count > 0)
@@ -128,31 +124,28 @@ namespace WeChat.Controls.CRM
                     {
                         CallUpdateFriendCircleItemColumns(friendid, State.hfriendcircle);
                     }
-                    host.friendCircle = host.cache.friendCircle = State.nfriendCircle;
+                    host.friendCircleItem = host.customerItem.friendCircle = State.nfriendCircle;
                 }
 
-                // This early return also skips the final post, so the post happens only when the
-                // demand section runs.
-                if (demandid <= 0 || State.hndemand.Count <= 0)
+                if (demandid > 0 && State.hndemand.Count > 0)
                 {
-                    return;
+                    State.hndemand[GetResourceText(40916)] = CheckData.Check_Int(PublicClass.OperatorID);
+                    State.hndemand[GetResourceText(41028)] = DateTime.Now;
+                    if (GetDemandItemId(State.ndemand) == 0)
+                    {
+                        SetDemandItemId(State.ndemand, demandid);
+                        SetDemandItemPid(State.ndemand, pid);
+                        SetDemandItemLastEditTime(State.ndemand, DateTime.Now);
+                        SetDemandItemLastEditor(State.ndemand, CheckData.Check_Int(PublicClass.OperatorID));
+                        SetDemandItemCreateTime(State.ndemand, DateTime.Now);
+                        CallCreateDemandItem(State.ndemand);
+                    }
+                    else
+                    {
+                        CallUpdateDemandItemColumns(demandid, State.hndemand);
+                    }
+                    host.demandItem = host.customerItem.demand = State.ndemand;
                 }
-                State.hndemand[GetResourceText(40916)] = CheckData.Check_Int(PublicClass.OperatorID);
-                State.hndemand[GetResourceText(41028)] = DateTime.Now;
-                if (GetDemandItemId(State.ndemand) == 0)
-                {
-                    SetDemandItemId(State.ndemand, demandid);
-                    SetDemandItemPid(State.ndemand, pid);
-                    SetDemandItemLastEditTime(State.ndemand, DateTime.Now);
-                    SetDemandItemLastEditor(State.ndemand, CheckData.Check_Int(PublicClass.OperatorID));
-                    SetDemandItemCreateTime(State.ndemand, DateTime.Now);
-                    CallCreateDemandItem(State.ndemand);
-                }
-                else
-                {
-                    CallUpdateDemandItemColumns(demandid, State.hndemand);
-                }
-                host.demand = host.cache.demand = State.ndemand;
                 // Posts all four records together, including those whose sections were skipped
                 // above.
                 PostAllItemsToApi(State.nbasicInfo, State.nconsume, State.nfriendCircle, State.ndemand);

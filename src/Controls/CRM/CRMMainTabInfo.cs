@@ -38,22 +38,22 @@ namespace WeChat.Controls.CRM
             {
                 // Clears earlier status text so that messages from a previous attempt do not stay
                 // next to a new validation prompt.
-                EnStatusLabel.Text = "";
-                EnValueLabel.Text = "";
-                EnValueResLabel.Text = "";
-                EnResultPrompt.Text = "";
+                page2HintLabel.Text = "";
+                page3HintLabel.Text = "";
+                contactHintLabel.Text = "";
+                customerHintLabel.Text = "";
                 // The remark name is the only required field. A value of only spaces counts as
                 // empty because it is trimmed first.
-                if (string.IsNullOrEmpty(remarkNameTxtBox.Text.Trim()))
+                if (string.IsNullOrEmpty(customerIdTextBox.Text.Trim()))
                 {
-                    remarkNameTxtBox.Focus();
+                    customerIdTextBox.Focus();
                     // Switches back to the page that holds the remark name box, so that the
                     // focused control and the prompt are visible to the user.
-                    if (tabControlInfo.SelectedTab != TabPageInfo)
+                    if (mainTabControl.SelectedTab != customerInfoPage)
                     {
-                        tabControlInfo.SelectedTab = TabPageInfo;
+                        mainTabControl.SelectedTab = customerInfoPage;
                     }
-                    EnResultPrompt.Text = GetSharedContext();
+                    customerHintLabel.Text = GetSharedContext();
                     return;
                 }
                 // With no stored basic record there is no Id to send and nothing to compare
@@ -62,17 +62,17 @@ namespace WeChat.Controls.CRM
                 {
                     return;
                 }
-                EnStatusLabel.Text = "";
-                EnValueLabel.Text = "";
-                EnValueResLabel.Text = "";
-                EnResultPrompt.Text = "";
-                if (string.IsNullOrEmpty(remarkNameTxtBox.Text.Trim()))
+                page2HintLabel.Text = "";
+                page3HintLabel.Text = "";
+                contactHintLabel.Text = "";
+                customerHintLabel.Text = "";
+                if (string.IsNullOrEmpty(customerIdTextBox.Text.Trim()))
                 {
-                    remarkNameTxtBox.Focus();
-                    EnResultPrompt.Text = GetSharedContext();
-                    if (tabControlInfo.SelectedTab != TabPageInfo)
+                    customerIdTextBox.Focus();
+                    customerHintLabel.Text = GetSharedContext();
+                    if (mainTabControl.SelectedTab != customerInfoPage)
                     {
-                        tabControlInfo.SelectedTab = TabPageInfo;
+                        mainTabControl.SelectedTab = customerInfoPage;
                     }
                     return;
                 }
@@ -81,86 +81,86 @@ namespace WeChat.Controls.CRM
                 // stored records. When a section has no stored record, its Id keeps the default
                 // value of a new instance.
                 BasicInfoItem nbasicInfo = new BasicInfoItem();
-                nbasicInfo.Id = basicInfoItem.Id;
+                nbasicInfo.id = basicInfoItem.id;
                 ConsumeItem nconsume = new ConsumeItem();
                 if (consumeItem != null)
                 {
-                    nconsume.Id = consumeItem.Id;
+                    nconsume.id = consumeItem.id;
                 }
                 FriendCircleItem nfriendCircle = new FriendCircleItem();
                 if (friendCircleItem != null)
                 {
-                    nfriendCircle.Id = friendCircleItem.Id;
+                    nfriendCircle.id = friendCircleItem.id;
                 }
                 DemandItem ndemand = new DemandItem();
                 if (demandItem != null)
                 {
-                    ndemand.Id = demandItem.Id;
+                    ndemand.id = demandItem.id;
                 }
 
 
-                nbasicInfo.RemarkName = remarkNameTxtBox.Text.Trim();
-                nbasicInfo.Nickname = nick_nameTextBox.Text.Trim();
-                nbasicInfo.WxNum = wechatTxtBox.Text.Trim();
+                nbasicInfo.remarkname = customerIdTextBox.Text.Trim();
+                nbasicInfo.nickname = textBox2.Text.Trim();
+                nbasicInfo.wxnum = addressTextBox.Text.Trim();
                 // Convert.ToString turns a null SelectedValue into an empty string. When no owner
                 // is selected, both OwnerUin and WxOwner become empty, even if the combo box still
                 // shows some text.
-                string ownerUin = Convert.ToString(ownerComboBox.SelectedValue);
-                nbasicInfo.OwnerUin = (string.IsNullOrEmpty(ownerUin) ? "" : ownerUin);
-                nbasicInfo.WxOwner = (string.IsNullOrEmpty(ownerUin) ? "" : ownerComboBox.Text);
+                string ownerUin = Convert.ToString(zodiacComboBox.SelectedValue);
+                nbasicInfo.owneruin = (string.IsNullOrEmpty(ownerUin) ? "" : ownerUin);
+                nbasicInfo.wxowner = (string.IsNullOrEmpty(ownerUin) ? "" : zodiacComboBox.Text);
                 // Sex is stored as the combo box index, not as its text, so the order of the items
                 // in the combo box is part of the stored data.
-                nbasicInfo.Sex = SexComboBox.SelectedIndex;
+                nbasicInfo.sex = customerLevelComboBox.SelectedIndex;
                 // Index 0 is treated as "not chosen" and stored as an empty string. For example,
                 // index 0 gives "", and index 3 gives the text of the fourth entry. Education and
                 // Income below follow the same rule.
-                nbasicInfo.Age = ageComboBox.SelectedIndex == 0 ? "" : ageComboBox.Text;
-                nbasicInfo.Married = "";
-                nbasicInfo.Birthday = this.cliBirthdateTimePicker.Value;
-                nbasicInfo.Mobile = this.custPhonetxt.Text.Trim();
-                nbasicInfo.QQ = this.OICQTxtBox.Text.Trim();
-                nbasicInfo.Job = this.jobTxtBox.Text.Trim();
-                nbasicInfo.Education = educationComboBox.SelectedIndex == 0 ? "" : educationComboBox.Text;
-                nbasicInfo.Income = incomeComboBox.SelectedIndex == 0 ? "" : incomeComboBox.Text;
-                nbasicInfo.Address = this.addressTxtBox.Text.Trim();
+                nbasicInfo.age = contactCountComboBox.SelectedIndex == 0 ? "" : contactCountComboBox.Text;
+                nbasicInfo.married = "";
+                nbasicInfo.birthday = this.dateTimePicker1.Value;
+                nbasicInfo.mobile = this.totalDisputeTextBox.Text.Trim();
+                nbasicInfo.qq = this.boundCardTextBox.Text.Trim();
+                nbasicInfo.job = this.groupTextBox.Text.Trim();
+                nbasicInfo.education = comboBox11.SelectedIndex == 0 ? "" : comboBox11.Text;
+                nbasicInfo.income = verifyTimeComboBox.SelectedIndex == 0 ? "" : verifyTimeComboBox.Text;
+                nbasicInfo.address = this.disputeFlagTextBox.Text.Trim();
                 // Convert.ToInt32 turns a null SelectedValue into 0, so a combo box with nothing
                 // selected stores 0 and does not throw.
-                nbasicInfo.Creator = Convert.ToInt32(creatorComboBox.SelectedValue);
-                nbasicInfo.Category = Convert.ToInt32(categoryComboBox.SelectedValue) == 0 ? 0 : Convert.ToInt32(categoryComboBox.SelectedValue);
-                nbasicInfo.Remark = this.OtherRemarktxt.Text.Trim();
+                nbasicInfo.creator = Convert.ToInt32(serviceComboBox.SelectedValue);
+                nbasicInfo.category = Convert.ToInt32(remarkComboBox.SelectedValue) == 0 ? 0 : Convert.ToInt32(remarkComboBox.SelectedValue);
+                nbasicInfo.remark = this.levelNoteTextBox.Text.Trim();
                 // Tags are compared below as a single string, so the order GetSelectedTags
                 // produces matters. The same tags in a different order count as a change.
-                nbasicInfo.Tags = GetSelectedTags();
-                nbasicInfo.LastEditor = Convert.ToInt32(PublicClass.OperatorID);
+                nbasicInfo.tags = GetSelectedTags();
+                nbasicInfo.lasteditor = Convert.ToInt32(PublicClass.OperatorID);
                 // LastEditor and LastEditTime are never compared or added to htbasic, so they do
                 // not reach the payload from this handler.
-                nbasicInfo.LastEditTime = DateTime.Now;
-                nconsume.Standard = this.consumeStandardTxtBox.Text.Trim();
-                nconsume.Habit = this.consumeHabitTxtBox.Text.Trim();
-                nconsume.DetailOne = this.consumeDetailOneTxtBox.Text.Trim();
-                nconsume.DetailTwo = this.consumeDetailTwoTxtBox.Text.Trim();
-                nconsume.DetailThree = this.consumeDetailThreeTxtBox.Text.Trim();
-                nconsume.DetailFour = this.consumeDetailFourTxtBox.Text.Trim();
-                nconsume.DetailFive = this.consumeDetailFiveTxtBox.Text.Trim();
-                nconsume.DetailSix = this.consumeDetailSixTxtBox.Text.Trim();
-                nconsume.DetailSeven = this.consumeDetailSevenTxtBox.Text.Trim();
-                nconsume.DetailEight = this.consumeDetailEightTxtBox.Text.Trim();
-                nconsume.DetailNine = this.consumeDetailNineTxtBox.Text.Trim();
+                nbasicInfo.lastedittime = DateTime.Now;
+                nconsume.standard = this.mobileTextBox.Text.Trim();
+                nconsume.habit = this.nicknameTextBox.Text.Trim();
+                nconsume.hzpppqx = this.servicePhoneTextBox.Text.Trim();
+                nconsume.zjgmhzp = this.servicePhoneTimeTextBox.Text.Trim();
+                nconsume.hfpppqx = this.textBox35.Text.Trim();
+                nconsume.zjgmhfp = this.textBox36.Text.Trim();
+                nconsume.cyppqx = this.textBox37.Text.Trim();
+                nconsume.zjgmyf = this.boundMobileTextBox.Text.Trim();
+                nconsume.spppqx = this.textBox39.Text.Trim();
+                nconsume.zjgmsp = this.workPhoneTextBox.Text.Trim();
+                nconsume.zhfx = this.downloadTextBox.Text.Trim();
 
                 //人脉圈
-                nfriendCircle.DetailOne = this.friendDetailOneTxtBox.Text.Trim();
-                nfriendCircle.DetailTwo = this.friendDetailTwoTxtBox.Text.Trim();
-                nfriendCircle.DetailThree = this.friendDetailThreeTxtBox.Text.Trim();
-                nfriendCircle.Custom1 = this.friendCustom1TxtBox.Text.Trim();
-                nfriendCircle.Custom2 = this.friendCustom2TxtBox.Text.Trim();
-                nfriendCircle.Custom3 = this.friendCustom3TxtBox.Text.Trim();
+                nfriendCircle.pyqxh = this.textBox51.Text.Trim();
+                nfriendCircle.pyqhysj = this.textBox52.Text.Trim();
+                nfriendCircle.grhxfx = this.regionTextBox.Text.Trim();
+                nfriendCircle.custom1 = this.birthDateTextBox1.Text.Trim();
+                nfriendCircle.custom2 = this.cardNumberTextBox1.Text.Trim();
+                nfriendCircle.custom3 = this.imageContactTextBox1.Text.Trim();
 
                 //需求
-                ndemand.DetailOne = this.demandDetailOneTxtBox.Text.Trim();
-                ndemand.DetailTwo = this.demandDetailTwoTxtBox.Text.Trim();
-                ndemand.Custom1 = this.demandCustom1TxtBox.Text.Trim();
-                ndemand.Custom2 = this.demandCustom2TxtBox.Text.Trim();
-                ndemand.Custom3 = this.demandCustom3TxtBox.Text.Trim();
+                ndemand.xjdxq = this.textBox61.Text.Trim();
+                ndemand.qzxq = this.occupationTextBox.Text.Trim();
+                ndemand.custom1 = this.birthDateTextBox2.Text.Trim();
+                ndemand.custom2 = this.cardNumberTextBox2.Text.Trim();
+                ndemand.custom3 = this.imageContactTextBox2.Text.Trim();
 
                 // Collects only the changed basic fields, keyed by localized field names. When the
                 // stored Id is 0, every field in the list is included, which is how a new record
@@ -168,84 +168,84 @@ namespace WeChat.Controls.CRM
                 Hashtable htbasic = new Hashtable();
                 // string.Compare treats null as equal to null but smaller than any string. For
                 // example, a stored null remark name and a new "" count as a change and are sent.
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.RemarkName, nbasicInfo.RemarkName) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.remarkname, nbasicInfo.remarkname) != 0)
                 {
                     // Hashtable.Add throws ArgumentException on a duplicate key, so every
                     // localized name used within one table must be distinct. If two ever resolved
                     // to the same text, the catch block would log the error and nothing would be
                     // sent.
-                    htbasic.Add(GetLocalizedString(34684), nbasicInfo.RemarkName);
+                    htbasic.Add(GetLocalizedString(34684), nbasicInfo.remarkname);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.Nickname, nbasicInfo.Nickname) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.nickname, nbasicInfo.nickname) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(29672), nbasicInfo.Nickname);
+                    htbasic.Add(GetLocalizedString(29672), nbasicInfo.nickname);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.WxNum, nbasicInfo.WxNum) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.wxnum, nbasicInfo.wxnum) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(39680), nbasicInfo.WxNum);
+                    htbasic.Add(GetLocalizedString(39680), nbasicInfo.wxnum);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.OwnerUin, nbasicInfo.OwnerUin) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.owneruin, nbasicInfo.owneruin) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(39854), nbasicInfo.OwnerUin);
+                    htbasic.Add(GetLocalizedString(39854), nbasicInfo.owneruin);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.WxOwner, nbasicInfo.WxOwner) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.wxowner, nbasicInfo.wxowner) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(39768), nbasicInfo.WxOwner);
+                    htbasic.Add(GetLocalizedString(39768), nbasicInfo.wxowner);
                 }
-                if (basicInfoItem.Id == 0 || basicInfoItem.Sex != nbasicInfo.Sex)
+                if (basicInfoItem.id == 0 || basicInfoItem.sex != nbasicInfo.sex)
                 {
-                    htbasic.Add(GetLocalizedString(34620), nbasicInfo.Sex);
+                    htbasic.Add(GetLocalizedString(34620), nbasicInfo.sex);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.Age, nbasicInfo.Age) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.age, nbasicInfo.age) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(40038), nbasicInfo.Age);
+                    htbasic.Add(GetLocalizedString(40038), nbasicInfo.age);
                 }
                 // DateTime inequality compares the full value including time, so the birthday
                 // counts as changed whenever the picker's Value differs from the stored one in any
                 // part.
-                if (basicInfoItem.Id == 0 || basicInfoItem.Birthday != nbasicInfo.Birthday)
+                if (basicInfoItem.id == 0 || basicInfoItem.birthday != nbasicInfo.birthday)
                 {
-                    htbasic.Add(GetLocalizedString(38706), nbasicInfo.Birthday);
+                    htbasic.Add(GetLocalizedString(38706), nbasicInfo.birthday);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.Mobile, nbasicInfo.Mobile) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.mobile, nbasicInfo.mobile) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(40478), nbasicInfo.Mobile);
+                    htbasic.Add(GetLocalizedString(40478), nbasicInfo.mobile);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.QQ, nbasicInfo.QQ) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.qq, nbasicInfo.qq) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(40570), nbasicInfo.QQ);
+                    htbasic.Add(GetLocalizedString(40570), nbasicInfo.qq);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.Job, nbasicInfo.Job) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.job, nbasicInfo.job) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(40200), nbasicInfo.Job);
+                    htbasic.Add(GetLocalizedString(40200), nbasicInfo.job);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.Education, nbasicInfo.Education) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.education, nbasicInfo.education) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(40278), nbasicInfo.Education);
+                    htbasic.Add(GetLocalizedString(40278), nbasicInfo.education);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.Income, nbasicInfo.Income) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.income, nbasicInfo.income) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(40384), nbasicInfo.Income);
+                    htbasic.Add(GetLocalizedString(40384), nbasicInfo.income);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.Address, nbasicInfo.Address) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.address, nbasicInfo.address) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(39944), nbasicInfo.Address);
+                    htbasic.Add(GetLocalizedString(39944), nbasicInfo.address);
                 }
-                if (basicInfoItem.Id == 0 || basicInfoItem.Creator != nbasicInfo.Creator)
+                if (basicInfoItem.id == 0 || basicInfoItem.creator != nbasicInfo.creator)
                 {
-                    htbasic.Add(GetLocalizedString(40820), nbasicInfo.Creator);
+                    htbasic.Add(GetLocalizedString(40820), nbasicInfo.creator);
                 }
-                if (basicInfoItem.Id == 0 || basicInfoItem.Category != nbasicInfo.Category)
+                if (basicInfoItem.id == 0 || basicInfoItem.category != nbasicInfo.category)
                 {
-                    htbasic.Add(GetLocalizedString(38686), nbasicInfo.Category);
+                    htbasic.Add(GetLocalizedString(38686), nbasicInfo.category);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.Remark, nbasicInfo.Remark) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.remark, nbasicInfo.remark) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(40718), nbasicInfo.Remark);
+                    htbasic.Add(GetLocalizedString(40718), nbasicInfo.remark);
                 }
-                if (basicInfoItem.Id == 0 || string.Compare(basicInfoItem.Tags, nbasicInfo.Tags) != 0)
+                if (basicInfoItem.id == 0 || string.Compare(basicInfoItem.tags, nbasicInfo.tags) != 0)
                 {
-                    htbasic.Add(GetLocalizedString(40644), nbasicInfo.Tags);
+                    htbasic.Add(GetLocalizedString(40644), nbasicInfo.tags);
                 }
 
                 // Consumption fields are compared only when a stored record exists. With no stored
@@ -254,103 +254,103 @@ namespace WeChat.Controls.CRM
                 Hashtable hconsume = new Hashtable();
                 if (consumeItem != null)
                 {
-                    if (string.Compare(consumeItem.Standard, nconsume.Standard) != 0)
+                    if (string.Compare(consumeItem.standard, nconsume.standard) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179228), nconsume.Standard);
+                        hconsume.Add(GetLocalizedString(179228), nconsume.standard);
                     }
-                    if (string.Compare(consumeItem.Habit, nconsume.Habit) != 0)
+                    if (string.Compare(consumeItem.habit, nconsume.habit) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179248), nconsume.Habit);
+                        hconsume.Add(GetLocalizedString(179248), nconsume.habit);
                     }
-                    if (string.Compare(consumeItem.DetailOne, nconsume.DetailOne) != 0)
+                    if (string.Compare(consumeItem.hzpppqx, nconsume.hzpppqx) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179262), nconsume.DetailOne);
+                        hconsume.Add(GetLocalizedString(179262), nconsume.hzpppqx);
                     }
-                    if (string.Compare(consumeItem.DetailTwo, nconsume.DetailTwo) != 0)
+                    if (string.Compare(consumeItem.zjgmhzp, nconsume.zjgmhzp) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179280), nconsume.DetailTwo);
+                        hconsume.Add(GetLocalizedString(179280), nconsume.zjgmhzp);
                     }
-                    if (string.Compare(consumeItem.DetailThree, nconsume.DetailThree) != 0)
+                    if (string.Compare(consumeItem.hfpppqx, nconsume.hfpppqx) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179298), nconsume.DetailThree);
+                        hconsume.Add(GetLocalizedString(179298), nconsume.hfpppqx);
                     }
-                    if (string.Compare(consumeItem.DetailFour, nconsume.DetailFour) != 0)
+                    if (string.Compare(consumeItem.zjgmhfp, nconsume.zjgmhfp) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179316), nconsume.DetailFour);
+                        hconsume.Add(GetLocalizedString(179316), nconsume.zjgmhfp);
                     }
-                    if (string.Compare(consumeItem.DetailFive, nconsume.DetailFive) != 0)
+                    if (string.Compare(consumeItem.cyppqx, nconsume.cyppqx) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179334), nconsume.DetailFive);
+                        hconsume.Add(GetLocalizedString(179334), nconsume.cyppqx);
                     }
-                    if (string.Compare(consumeItem.DetailSix, nconsume.DetailSix) != 0)
+                    if (string.Compare(consumeItem.zjgmyf, nconsume.zjgmyf) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179350), nconsume.DetailSix);
+                        hconsume.Add(GetLocalizedString(179350), nconsume.zjgmyf);
                     }
-                    if (string.Compare(consumeItem.DetailSeven, nconsume.DetailSeven) != 0)
+                    if (string.Compare(consumeItem.spppqx, nconsume.spppqx) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179366), nconsume.DetailSeven);
+                        hconsume.Add(GetLocalizedString(179366), nconsume.spppqx);
                     }
-                    if (string.Compare(consumeItem.DetailEight, nconsume.DetailEight) != 0)
+                    if (string.Compare(consumeItem.zjgmsp, nconsume.zjgmsp) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179382), nconsume.DetailEight);
+                        hconsume.Add(GetLocalizedString(179382), nconsume.zjgmsp);
                     }
-                    if (string.Compare(consumeItem.DetailNine, nconsume.DetailNine) != 0)
+                    if (string.Compare(consumeItem.zhfx, nconsume.zhfx) != 0)
                     {
-                        hconsume.Add(GetLocalizedString(179398), nconsume.DetailNine);
+                        hconsume.Add(GetLocalizedString(179398), nconsume.zhfx);
                     }
                 }
                 else
                 {
-                    hconsume.Add(GetLocalizedString(179228), nconsume.Standard);
-                    hconsume.Add(GetLocalizedString(179248), nconsume.Habit);
-                    hconsume.Add(GetLocalizedString(179262), nconsume.DetailOne);
-                    hconsume.Add(GetLocalizedString(179280), nconsume.DetailTwo);
-                    hconsume.Add(GetLocalizedString(179298), nconsume.DetailThree);
-                    hconsume.Add(GetLocalizedString(179316), nconsume.DetailFour);
-                    hconsume.Add(GetLocalizedString(179334), nconsume.DetailFive);
-                    hconsume.Add(GetLocalizedString(179350), nconsume.DetailSix);
-                    hconsume.Add(GetLocalizedString(179366), nconsume.DetailSeven);
-                    hconsume.Add(GetLocalizedString(179382), nconsume.DetailEight);
-                    hconsume.Add(GetLocalizedString(179398), nconsume.DetailNine);
+                    hconsume.Add(GetLocalizedString(179228), nconsume.standard);
+                    hconsume.Add(GetLocalizedString(179248), nconsume.habit);
+                    hconsume.Add(GetLocalizedString(179262), nconsume.hzpppqx);
+                    hconsume.Add(GetLocalizedString(179280), nconsume.zjgmhzp);
+                    hconsume.Add(GetLocalizedString(179298), nconsume.hfpppqx);
+                    hconsume.Add(GetLocalizedString(179316), nconsume.zjgmhfp);
+                    hconsume.Add(GetLocalizedString(179334), nconsume.cyppqx);
+                    hconsume.Add(GetLocalizedString(179350), nconsume.zjgmyf);
+                    hconsume.Add(GetLocalizedString(179366), nconsume.spppqx);
+                    hconsume.Add(GetLocalizedString(179382), nconsume.zjgmsp);
+                    hconsume.Add(GetLocalizedString(179398), nconsume.zhfx);
                 }
                 // Same rule for the social-circle section: only changed fields when a record is
                 // loaded, and all six fields otherwise.
                 Hashtable hfriendcircle = new Hashtable();
                 if (friendCircleItem != null)
                 {
-                    if (string.Compare(friendCircleItem.DetailOne, nfriendCircle.DetailOne) != 0)
+                    if (string.Compare(friendCircleItem.pyqxh, nfriendCircle.pyqxh) != 0)
                     {
-                        hfriendcircle.Add(GetLocalizedString(179410), nfriendCircle.DetailOne);
+                        hfriendcircle.Add(GetLocalizedString(179410), nfriendCircle.pyqxh);
                     }
-                    if (string.Compare(friendCircleItem.DetailTwo, nfriendCircle.DetailTwo) != 0)
+                    if (string.Compare(friendCircleItem.pyqhysj, nfriendCircle.pyqhysj) != 0)
                     {
-                        hfriendcircle.Add(GetLocalizedString(179424), nfriendCircle.DetailTwo);
+                        hfriendcircle.Add(GetLocalizedString(179424), nfriendCircle.pyqhysj);
                     }
-                    if (string.Compare(friendCircleItem.DetailThree, nfriendCircle.DetailThree) != 0)
+                    if (string.Compare(friendCircleItem.grhxfx, nfriendCircle.grhxfx) != 0)
                     {
-                        hfriendcircle.Add(GetLocalizedString(179442), nfriendCircle.DetailThree);
+                        hfriendcircle.Add(GetLocalizedString(179442), nfriendCircle.grhxfx);
                     }
-                    if (string.Compare(friendCircleItem.Custom1, nfriendCircle.Custom1) != 0)
+                    if (string.Compare(friendCircleItem.custom1, nfriendCircle.custom1) != 0)
                     {
-                        hfriendcircle.Add(GetLocalizedString(179458), nfriendCircle.Custom1);
+                        hfriendcircle.Add(GetLocalizedString(179458), nfriendCircle.custom1);
                     }
-                    if (string.Compare(friendCircleItem.Custom2, nfriendCircle.Custom2) != 0)
+                    if (string.Compare(friendCircleItem.custom2, nfriendCircle.custom2) != 0)
                     {
-                        hfriendcircle.Add(GetLocalizedString(179476), nfriendCircle.Custom2);
+                        hfriendcircle.Add(GetLocalizedString(179476), nfriendCircle.custom2);
                     }
-                    if (string.Compare(friendCircleItem.Custom3, nfriendCircle.Custom3) != 0)
+                    if (string.Compare(friendCircleItem.custom3, nfriendCircle.custom3) != 0)
                     {
-                        hfriendcircle.Add(GetLocalizedString(179494), nfriendCircle.Custom3);
+                        hfriendcircle.Add(GetLocalizedString(179494), nfriendCircle.custom3);
                     }
                 }
                 else
                 {
-                    hfriendcircle.Add(GetLocalizedString(179410), nfriendCircle.DetailOne);
-                    hfriendcircle.Add(GetLocalizedString(179424), nfriendCircle.DetailTwo);
-                    hfriendcircle.Add(GetLocalizedString(179442), nfriendCircle.DetailThree);
-                    hfriendcircle.Add(GetLocalizedString(179458), nfriendCircle.Custom1);
-                    hfriendcircle.Add(GetLocalizedString(179476), nfriendCircle.Custom2);
-                    hfriendcircle.Add(GetLocalizedString(179494), nfriendCircle.Custom3);
+                    hfriendcircle.Add(GetLocalizedString(179410), nfriendCircle.pyqxh);
+                    hfriendcircle.Add(GetLocalizedString(179424), nfriendCircle.pyqhysj);
+                    hfriendcircle.Add(GetLocalizedString(179442), nfriendCircle.grhxfx);
+                    hfriendcircle.Add(GetLocalizedString(179458), nfriendCircle.custom1);
+                    hfriendcircle.Add(GetLocalizedString(179476), nfriendCircle.custom2);
+                    hfriendcircle.Add(GetLocalizedString(179494), nfriendCircle.custom3);
                 }
 
                 // The demand section reuses the localized keys of the social-circle custom fields
@@ -359,34 +359,34 @@ namespace WeChat.Controls.CRM
                 Hashtable hndemand = new Hashtable();
                 if (demandItem != null)
                 {
-                    if (string.Compare(demandItem.DetailOne, ndemand.DetailOne) != 0)
+                    if (string.Compare(demandItem.xjdxq, ndemand.xjdxq) != 0)
                     {
-                        hndemand.Add(GetLocalizedString(179512), ndemand.DetailOne);
+                        hndemand.Add(GetLocalizedString(179512), ndemand.xjdxq);
                     }
-                    if (string.Compare(demandItem.DetailTwo, ndemand.DetailTwo) != 0)
+                    if (string.Compare(demandItem.qzxq, ndemand.qzxq) != 0)
                     {
-                        hndemand.Add(GetLocalizedString(179526), ndemand.DetailTwo);
+                        hndemand.Add(GetLocalizedString(179526), ndemand.qzxq);
                     }
-                    if (string.Compare(demandItem.Custom1, ndemand.Custom1) != 0)
+                    if (string.Compare(demandItem.custom1, ndemand.custom1) != 0)
                     {
-                        hndemand.Add(GetLocalizedString(179458), ndemand.Custom1);
+                        hndemand.Add(GetLocalizedString(179458), ndemand.custom1);
                     }
-                    if (string.Compare(demandItem.Custom2, ndemand.Custom2) != 0)
+                    if (string.Compare(demandItem.custom2, ndemand.custom2) != 0)
                     {
-                        hndemand.Add(GetLocalizedString(179476), ndemand.Custom2);
+                        hndemand.Add(GetLocalizedString(179476), ndemand.custom2);
                     }
-                    if (string.Compare(demandItem.Custom3, ndemand.Custom3) != 0)
+                    if (string.Compare(demandItem.custom3, ndemand.custom3) != 0)
                     {
-                        hndemand.Add(GetLocalizedString(179494), ndemand.Custom3);
+                        hndemand.Add(GetLocalizedString(179494), ndemand.custom3);
                     }
                 }
                 else
                 {
-                    hndemand.Add(GetLocalizedString(179512), ndemand.DetailOne);
-                    hndemand.Add(GetLocalizedString(179526), ndemand.DetailTwo);
-                    hndemand.Add(GetLocalizedString(179458), ndemand.Custom1);
-                    hndemand.Add(GetLocalizedString(179476), ndemand.Custom2);
-                    hndemand.Add(GetLocalizedString(179494), ndemand.Custom3);
+                    hndemand.Add(GetLocalizedString(179512), ndemand.xjdxq);
+                    hndemand.Add(GetLocalizedString(179526), ndemand.qzxq);
+                    hndemand.Add(GetLocalizedString(179458), ndemand.custom1);
+                    hndemand.Add(GetLocalizedString(179476), ndemand.custom2);
+                    hndemand.Add(GetLocalizedString(179494), ndemand.custom3);
                 }
 
                 // Each section's JObject stays null when nothing in it changed, which lets the
@@ -397,7 +397,7 @@ namespace WeChat.Controls.CRM
                     updateBasic = new JObject();
                     // RecordSN carries the record Id so the server can tell which row the changed
                     // fields belong to.
-                    updateBasic.Add("RecordSN", nbasicInfo.Id);
+                    updateBasic.Add("RecordSN", nbasicInfo.id);
                     // Hashtable enumeration order does not follow insertion order, so the property
                     // order in the JObject is not fixed. Only the key names identify the fields.
                     foreach (DictionaryEntry de in htbasic)
@@ -422,10 +422,10 @@ namespace WeChat.Controls.CRM
                 if (hconsume.Count > 0)
                 {
                     updateconsume = new JObject();
-                    updateconsume.Add("RecordSN", nconsume.Id);
+                    updateconsume.Add("RecordSN", nconsume.id);
                     // ItemSN links the child record to the customer's basic record Id, so a new
                     // child record, sent with a default RecordSN, still has a parent to attach to.
-                    updateconsume.Add("ItemSN", nbasicInfo.Id);
+                    updateconsume.Add("ItemSN", nbasicInfo.id);
 
                     foreach (DictionaryEntry de in hconsume)
                     {
@@ -437,8 +437,8 @@ namespace WeChat.Controls.CRM
                 if (hfriendcircle.Count > 0)
                 {
                     updatefriendcircle = new JObject();
-                    updatefriendcircle.Add("RecordSN", nfriendCircle.Id);
-                    updatefriendcircle.Add("ItemSN", nbasicInfo.Id);
+                    updatefriendcircle.Add("RecordSN", nfriendCircle.id);
+                    updatefriendcircle.Add("ItemSN", nbasicInfo.id);
 
                     foreach (DictionaryEntry de in hfriendcircle)
                     {
@@ -450,15 +450,15 @@ namespace WeChat.Controls.CRM
                 if (hndemand.Count > 0)
                 {
                     updatedemand = new JObject();
-                    updatedemand.Add("RecordSN", ndemand.Id);
-                    updatedemand.Add("ItemSN", nbasicInfo.Id);
+                    updatedemand.Add("RecordSN", ndemand.id);
+                    updatedemand.Add("ItemSN", nbasicInfo.id);
 
                     foreach (DictionaryEntry de in hndemand)
                     {
                         updatedemand.Add(de.Key.ToString(), (de.Value == null ? "" : de.Value.ToString()));
                     }
                 }
-                // This can only be true when basicInfoItem.Id is non-zero and all three child
+                // This can only be true when basicInfoItem.id is non-zero and all three child
                 // records exist, because a missing child record always fills its table. For
                 // example, a loaded customer with no consumption record always triggers a save.
                 if (updateBasic == null && updateconsume == null && updatefriendcircle == null && updatedemand == null)
@@ -468,40 +468,53 @@ namespace WeChat.Controls.CRM
                 // The same saving message goes into every status label, replacing whatever
                 // validation or result text was there before.
                 string message = GetSavingPrompt();
-                EnProgressLabel.Text = message;
-                EnStatusLabel.Text = message;
-                EnValueLabel.Text = message;
-                EnValueResLabel.Text = message;
-                EnResultPrompt.Text = message;
+                page5HintLabel.Text = message;
+                page2HintLabel.Text = message;
+                page3HintLabel.Text = message;
+                contactHintLabel.Text = message;
+                customerHintLabel.Text = message;
                 // All four action buttons are disabled before the background call starts, so the
                 // user cannot start another save or navigate away while this one is in progress.
                 // This handler does not enable them again.
-                btnGetInfo.Enabled = btnNew.Enabled = btnUpDate.Enabled = btnBack.Enabled = false;
+                saveCustomerButton.Enabled = savePage2Button.Enabled = savePage3Button.Enabled = saveContactButton.Enabled = savePage5Button.Enabled = false;
                 // The customer header is rebuilt from customerItem on every save and sent whole,
                 // whether or not any of its values changed. Nothing in the form edits these
                 // values.
                 JObject wuser = new JObject();
-                wuser.Add("RecordSN", customerItem.CustID);
+                wuser.Add("RecordSN", customerItem.id);
                 wuser.Add("Admin", customerItem.Owner);
-                wuser.Add("CustName", customerItem.CustName);
-                wuser.Add("WeChatNumber", customerItem.WeChatNumber);
-                wuser.Add("SubOptionURL", customerItem.SubOptionURL);
-                wuser.Add("QQ", customerItem.QQ);
-                wuser.Add("SaleCommisEarned", customerItem.SaleCommisEarned);
-                wuser.Add("ThumbPhotoURL", customerItem.ThumbPhotoURL);
-                wuser.Add("TQQOPenID", customerItem.TQQOPenID);
-                wuser.Add("AccessToken", customerItem.AccessToken);
-                wuser.Add("ExpiresIn", customerItem.ExpiresIn);
-                wuser.Add("OpenID", customerItem.OpenID);
-                wuser.Add("CreatedDate", customerItem.CreatedDate);
-                wuser.Add("WXOfficialAccountUserID", customerItem.WXOfficialAccountUserID);
+                wuser.Add("CustName", customerItem.NickName);
+                wuser.Add("WeChatNumber", customerItem.DisplayName);
+                wuser.Add("SubOptionURL", customerItem.Alias);
+                wuser.Add("QQ", customerItem.RemarkName);
+                wuser.Add("SaleCommisEarned", customerItem.Sex);
+                wuser.Add("ThumbPhotoURL", customerItem.Signature);
+                wuser.Add("TQQOPenID", customerItem.City);
+                wuser.Add("AccessToken", customerItem.Province);
+                wuser.Add("ExpiresIn", customerItem.PYQuanPin);
+                wuser.Add("OpenID", customerItem.RemarkPYQuanPin);
+                wuser.Add("CreatedDate", customerItem.UserTag);
+                wuser.Add("WXOfficialAccountUserID", customerItem.Seq);
                 // Action.BeginInvoke runs the post on a thread-pool thread, so the UI stays
                 // responsive during the request. The delegate only uses the JObjects built above
                 // and touches no controls. EndInvoke is never called, so an exception raised
                 // inside EditCustInfo stays on that thread and never reaches this catch block.
+                CrmFieldState state = new CrmFieldState();
+                state.Host = this;
+                state.htbasic = htbasic;
+                state.hconsume = hconsume;
+                state.hfriendcircle = hfriendcircle;
+                state.hndemand = hndemand;
+                state.nbasicInfo = nbasicInfo;
+                state.nconsume = nconsume;
+                state.nfriendCircle = nfriendCircle;
+                state.ndemand = ndemand;
                 new Action(() =>
                 {
-                    WeChatWebAPISendPost.EditCustInfo(updateBasic, updateconsume, updatefriendcircle, updatedemand, wuser);
+                    CrmFieldAccessors reply = new CrmFieldAccessors();
+                    reply.State = state;
+                    reply.success = WeChatWebAPISendPost.EditCustInfo(updateBasic, updateconsume, updatefriendcircle, updatedemand, wuser, out reply.jData, out reply.ErrorMessage);
+                    Invoke(new Action(reply.ApplyResponse));
                 }).BeginInvoke(null, null);
             }
             catch (Exception ex)

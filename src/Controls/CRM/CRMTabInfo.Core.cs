@@ -330,31 +330,7 @@ namespace WeChat.Controls.CRM
             {
                 CrmItemAccessors reply = new CrmItemAccessors();
                 reply.Tab = this;
-                try
-                {
-                    HttpHelper http = new HttpHelper();
-                    http.PostMode = 2;
-                    http.HandleCookies = false;
-                    http.Timeout = 60;
-                    http.AddPostKey((string)GetResourceText(5594), Config.SiteID);
-                    http.AddPostKey((string)GetResourceText(5610), PublicClass.OperatorID);
-                    http.AddPostKey((string)GetResourceText(5634), PublicClass.SessionID);
-                    http.AddPostKey((string)GetResourceText(294934), updateBasic == null ? string.Empty : updateBasic.ToString());
-                    http.AddPostKey((string)GetResourceText(294960), updateconsume == null ? string.Empty : updateconsume.ToString());
-                    http.AddPostKey((string)GetResourceText(294982), updatefriendcircle == null ? string.Empty : updatefriendcircle.ToString());
-                    http.AddPostKey((string)GetResourceText(295014), updatedemand == null ? string.Empty : updatedemand.ToString());
-                    string text = http.GetUrl(Config.ServerURL + (string)GetResourceText(38194));
-                    string result = http.Error || http.WebResponse == null ? null : ((NameValueCollection)http.WebResponse.Headers)[(string)GetResourceText(10482)];
-                    reply.success = !string.IsNullOrEmpty(result) && result.EndsWith((string)GetResourceText(5846));
-                    reply.Message = http.Error ? http.ErrorMsg : result;
-                    if (reply.success)
-                        reply.jData = JObject.Parse(text);
-                }
-                catch (Exception ex)
-                {
-                    reply.success = false;
-                    reply.Message = ex.ToString();
-                }
+                reply.success = WeChatWebAPISendPost.EditCustInfo(updateBasic, updateconsume, updatefriendcircle, updatedemand, null, out reply.jData, out reply.Message);
                 Owner.Invoke(new Action(reply.LoadTabData));
             }
         }
