@@ -89,6 +89,12 @@ namespace WeChat.Code
             }
             catch (Exception ex)
             {
+                // An error answer is closed, so its connection goes back to the pool.
+                WebException web = ex as WebException;
+                if (web != null && web.Response != null)
+                {
+                    web.Response.Close();
+                }
                 Error = true;
                 ErrorMsg = ex.Message;
                 return string.Empty;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.ComponentModel;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
@@ -28,6 +29,10 @@ namespace WeChat.Tests
 
         public CrmTests()
         {
+            // The client sync a main window started elsewhere must not write into the file being
+            // replaced.
+            SynchClientData.Instance.Stop();
+            WaitFor(() => !SynchClientData.Instance.DoSynch);
             SQLiteConnection.ClearAllPools();
             File.Delete(Config.getDBPath(true));
         }
@@ -109,6 +114,7 @@ namespace WeChat.Tests
             }
             finally
             {
+                WaitFor(() => !Field<BackgroundWorker>(crm, "worker").IsBusy);
                 crm.Dispose();
             }
         }
