@@ -316,6 +316,10 @@ namespace AppStateStore
         internal static string C7q9CGDQve() => string.Empty;
 
         internal static string Joq9lOlkQR() => string.Empty;
+
+        internal static string GetCurrentOperator() => string.Empty;
+
+        internal static string GetValue() => string.Empty;
     }
 }
 
@@ -455,5 +459,95 @@ namespace ControlTextHost
         internal static string znRIG8xGnU() => string.Empty;
 
         internal static string L6OIhse5qe() => string.Empty;
+    }
+}
+
+namespace TextResources
+{
+    internal static class StringResources
+    {
+        internal static string ResourceText2() => string.Empty;
+
+        internal static string ResourceText3() => string.Empty;
+
+        internal static string ResourceText4() => string.Empty;
+
+        internal static string ResourceText5() => string.Empty;
+
+        internal static string ResourceText6() => string.Empty;
+
+        internal static string ResourceText7() => string.Empty;
+
+        internal static string ResourceText32() => string.Empty;
+
+        internal static string ResourceTextOther() => string.Empty;
+
+        internal static string ResourceText14() => string.Empty;
+
+        internal static string ResourceText15() => string.Empty;
+
+        internal static string ResourceText23() => string.Empty;
+
+        internal static string ResourceText28() => string.Empty;
+
+        internal static string ResourceText30() => string.Empty;
+    }
+}
+
+namespace WeChat.Forms
+{
+    public partial class frmCRM
+    {
+        internal static string GetDataSet() => string.Empty;
+
+        internal static string GetDataStore() => string.Empty;
+
+        internal static string GetDictionaryProvider() => string.Empty;
+
+        internal static string GetCurrentView() => string.Empty;
+    }
+}
+
+namespace WeChat.Controls.CRM
+{
+    public partial class CRMTabInfo
+    {
+        internal static string GetAllText() => string.Empty;
+
+        internal static string GetFirstSourceText() => string.Empty;
+
+        internal static string GetSecondSourceText() => string.Empty;
+
+        internal static string GetPeriodOptions() => string.Empty;
+
+        internal static string GetStatusOptions() => string.Empty;
+
+        internal static string GetOptionItems() => string.Empty;
+
+        internal static string GetDateFormat() => string.Empty;
+    }
+}
+
+namespace WeChat.Controls.CRM
+{
+    public partial class CRMMainTabInfo
+    {
+        internal static string GetSharedContext() => string.Empty;
+
+        internal static string GetSavingPrompt() => string.Empty;
+
+        internal static string GetUnselectedText() => string.Empty;
+
+        internal static string GetSexOptionOne() => string.Empty;
+
+        internal static string GetSexOptionTwo() => string.Empty;
+
+        internal static string GetAgeOptions() => string.Empty;
+
+        internal static string GetEducationOptions() => string.Empty;
+
+        internal static string GetIncomeOptions() => string.Empty;
+
+        internal static string GetBirthdayFormat() => string.Empty;
     }
 }

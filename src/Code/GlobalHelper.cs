@@ -1,5 +1,6 @@
 using System.Collections;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -30,6 +31,27 @@ namespace WeChat.Code
         /// 头像 (data URI), 以UserName为键
         /// </summary>
         public static Hashtable HeadImages = Hashtable.Synchronized(new Hashtable());
+        /// 客户资料: the chat accounts that own customers, the site's tags (by id), the customer
+        /// categories (by id) and the customer sync.
+        /// </summary>
+        public static List<WeChat.Models.WXOwnerItem> WXOwnerList = new List<WeChat.Models.WXOwnerItem>();
+        public static Dictionary<int, WeChat.Models.TagItem> Tags = new Dictionary<int, WeChat.Models.TagItem>();
+        public static Dictionary<int, WeChat.Models.DictionaryItem> Categorys = new Dictionary<int, WeChat.Models.DictionaryItem>();
+        public static SynchWorker SynchData = SynchClientData.Instance;
+
+        /// <summary>
+        /// The birthday a new customer starts with.
+        /// </summary>
+        public static DateTime DefaultBirthday = new DateTime(1980, 1, 1);
+
+        /// <summary>
+        /// The title of a customer category, empty when the id is none of them.
+        /// </summary>
+        public static string GetCategoryTitle(int id)
+        {
+            WeChat.Models.DictionaryItem item;
+            return Categorys != null && Categorys.TryGetValue(id, out item) ? item.title : string.Empty;
+        }
 
         public static void LoadGlobalImages()
         {

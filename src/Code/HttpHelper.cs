@@ -21,7 +21,10 @@ namespace WeChat.Code
         public bool HandleCookies = true;
         public bool KeepAlive = true;
         public bool AllowAutoRedirect = true;
-        public int Timeout = 30000;
+        /// <summary>
+        /// Seconds, as every caller gives it (60).
+        /// </summary>
+        public int Timeout = 30;
 
         /// <summary>
         /// How many times a failed call is tried again.
@@ -39,8 +42,13 @@ namespace WeChat.Code
 
         public HttpWebResponse WebResponse { get; private set; }
 
+        /// <summary>
+        /// Sets a key of the form; a key already added gets the new value (a helper reused for the
+        /// next page sends each key once).
+        /// </summary>
         public void AddPostKey(string key, string value)
         {
+            postKeys.RemoveAll(pair => pair.Key == key);
             postKeys.Add(new KeyValuePair<string, string>(key, value));
         }
 
@@ -79,7 +87,7 @@ namespace WeChat.Code
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
                 request.KeepAlive = KeepAlive;
                 request.AllowAutoRedirect = AllowAutoRedirect;
-                request.Timeout = Timeout;
+                request.Timeout = Timeout * 1000;
                 if (HandleCookies)
                 {
                     request.CookieContainer = cookies;
@@ -103,6 +111,12 @@ namespace WeChat.Code
             }
             catch (Exception ex)
             {
+                // An error answer is closed, so its connection goes back to the pool.
+                WebException web = ex as WebException;
+                if (web != null && web.Response != null)
+                {
+                    web.Response.Close();
+                }
                 Error = true;
                 ErrorMsg = ex.Message;
                 return string.Empty;

@@ -47,6 +47,8 @@ namespace WeChat.Models
 
         public Image Icon;
 
+        public string OwnerName = string.Empty;
+
         public string DisplayName = string.Empty;
         public string PYQuanPin = string.Empty;
         public string RemarkPYQuanPin = string.Empty;
@@ -76,6 +78,13 @@ namespace WeChat.Models
         /// 后台记录的ID, 0为没有记录
         /// </summary>
         public int id;
+        /// <summary>
+        /// 客户资料: the contact's customer records (null until it has them).
+        /// </summary>
+        public BasicInfoItem basicinfo;
+        public ConsumeItem consume;
+        public FriendCircleItem friendCircle;
+        public DemandItem demand;
         /// <summary>
         /// 在选择列表中被勾选
         /// </summary>

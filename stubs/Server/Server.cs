@@ -34,6 +34,14 @@ namespace WeChat.StandIn
         public List<Cookie> Cookies { get; } = new List<Cookie>();
     }
 
+    /// <summary>An answer with response headers besides its JSON body (the back-end reports a call's
+    /// status in a header).</summary>
+    public sealed class StandInAnswer
+    {
+        public Dictionary<string, string> Headers { get; } = new Dictionary<string, string>();
+        public object Body { get; set; }
+    }
+
     public partial class StandInServer : IDisposable
     {
         private readonly object sync = new object();
@@ -56,7 +64,7 @@ namespace WeChat.StandIn
             RegisterChatRoutes();
             RegisterHistoryRoutes();
             RegisterSettingsRoutes();
-            // later families: RegisterChatRoutes(); RegisterCrmRoutes(); ...
+            RegisterCrmRoutes();
         }
 
         /// <summary>Adds a route: the path without the leading '/' ("" is the root), matched ignoring case.</summary>
@@ -214,6 +222,15 @@ namespace WeChat.StandIn
                 }
                 status = reply.Status;
                 body = reply.Json;
+            }
+            StandInAnswer answer = body as StandInAnswer;
+            if (answer != null)
+            {
+                foreach (KeyValuePair<string, string> header in answer.Headers)
+                {
+                    response.Headers[header.Key] = header.Value;
+                }
+                body = answer.Body;
             }
             byte[] bytes = reply != null && reply.Bytes != null ? reply.Bytes : Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(body));
             response.StatusCode = status;
