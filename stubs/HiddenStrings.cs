@@ -86,6 +86,8 @@ namespace Localization
     {
         internal static string CachedItemsText() => string.Empty;
 
+        internal static string Text116() => string.Empty;
+
         internal static string Text046() => string.Empty;
 
         internal static string Text067() => string.Empty;
@@ -257,6 +259,24 @@ namespace DataModule
         internal static string GetName() => string.Empty;
 
         internal static string VBKQQRr9M1() => string.Empty;
+
+        internal static string BqFqa8tWpQ() => string.Empty;
+
+        internal static string Y8OBTcq6bD() => string.Empty;
+
+        internal static string XJEB5rSyiY() => string.Empty;
+
+        internal static string UD6BRm5udf() => string.Empty;
+
+        internal static string vlvBUFL7G5() => string.Empty;
+
+        internal static string bToB4g3W22() => string.Empty;
+
+        internal static string lvlBWnjypm() => string.Empty;
+
+        internal static string CiYQd1R5wW() => string.Empty;
+
+        internal static string fcxQKUD6FW() => string.Empty;
     }
 }
 

@@ -12,7 +12,7 @@ namespace WeChat.Code
     /// the query), keeps the cookies between calls when HandleCookies is set, and records the
     /// response or the error of the last call.
     /// </summary>
-    public class HttpHelper
+    public partial class HttpHelper
     {
         private readonly List<KeyValuePair<string, string>> postKeys = new List<KeyValuePair<string, string>>();
         private readonly CookieContainer cookies = new CookieContainer();

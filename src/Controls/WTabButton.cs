@@ -44,6 +44,11 @@ namespace WeChat.Controls
             }
         }
 
+        /// <summary>
+        /// 设计器设置的按钮样式 (不影响绘制)
+        /// </summary>
+        public bool UseVisualStyleBackColor { get; set; }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

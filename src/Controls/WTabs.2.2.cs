@@ -107,7 +107,7 @@ namespace WeChat.Controls
 			openChatMenuItem.Enabled = false;
 			deleteMenuItem.Enabled = true;
 			int dataRowId = Convert.ToInt32(node.Tag);
-			DataRow dr = replyData.Reply.FindById(dataRowId);
+			DataRow dr = replyData.Reply.FindByid(dataRowId);
 			if (dr == null)
 			{
 				return;
@@ -131,7 +131,7 @@ namespace WeChat.Controls
 				return;
 			}
 			int dataRowId = Convert.ToInt32(node.Tag);
-			DataRow dr = replyData.Reply.FindById(dataRowId);
+			DataRow dr = replyData.Reply.FindByid(dataRowId);
 			if (dr == null)
 			{
 				return;
@@ -182,7 +182,7 @@ namespace WeChat.Controls
 				return;
 			}
 			int dataRowId = Convert.ToInt32(node.Tag);
-			DataRow dr = replyData.Reply.FindById(dataRowId);
+			DataRow dr = replyData.Reply.FindByid(dataRowId);
 			if (dr == null)
 			{
 				return;
@@ -222,7 +222,7 @@ namespace WeChat.Controls
 				return;
 			}
 			int dataRowId = Convert.ToInt32(node.Tag);
-			DataRow dr = replyData.Reply.FindById(dataRowId);
+			DataRow dr = replyData.Reply.FindByid(dataRowId);
 			if (dr == null)
 			{
 				return;

@@ -1,7 +1,7 @@
 /*
- * Builds the quick-reply tree from the fastReplyData tables. AddRowNodes walks ReplyType rows
- * downward from a parent id, and for each category AppendFilteredNodes attaches its Reply rows,
- * while PopulateNodes does the same reply step into any node collection. Both reply methods
+ * Builds the quick-reply tree from the replyData tables. AddReplyNodes walks ReplyType rows
+ * downward from a parent id, and for each category AddTreeNode attaches its Reply rows,
+ * while FillRootNodes does the same reply step into any node collection. Both reply methods
  * recompute the search test from searchBox on every row, so the tree follows the box's current
  * text. Categories and replies are told apart by the "type_" or "reply_" Name prefix and by a
  * string versus an int Tag.
@@ -21,14 +21,14 @@ namespace WeChat.Controls
         /// <param name="rootNode">根节点</param>
         /// <param name="pagerId">页id</param>
         /// <param name="filter">附加筛选条件</param>
-        private void AddRowNodes(TreeNode rootNode, int pagerId, string filter)
+        private void AddReplyNodes(TreeNode rootNode, int pagerId, string filter)
         {
             //通过根节点pagerId查找节点
             DataRow[] foundRows;
             // The filter is joined after AND, so it must be a non-empty, valid DataTable
             // expression, because an empty one leaves a dangling AND and Select throws while
-            // parsing it. Rows come back ordered by Sort.
-            foundRows = fastReplyData.ReplyType.Select("PaperId = '" + pagerId + "' AND " + filter, "Sort");
+            // parsing it. Rows come back ordered by seq.
+            foundRows = replyData.ReplyType.Select("PaperId = '" + pagerId + "' AND " + filter, "seq");
 
             foreach (DataRow dr in foundRows)
             {
@@ -42,14 +42,14 @@ namespace WeChat.Controls
 
                 // Replies are added before subcategories, so under each category its own replies
                 // are listed first.
-                AppendFilteredNodes(treeNode, dr["Id"].ToString(), filter);
+                AddTreeNode(treeNode, dr["Id"].ToString(), filter);
 
                 //递归查询子节点
-                AddRowNodes(treeNode, Convert.ToInt32(dr["Id"]), filter);
+                AddReplyNodes(treeNode, Convert.ToInt32(dr["Id"]), filter);
 
                 // A search is active only when the trimmed box text is non-empty and differs from
-                // GetSharedStateA(). Both reply methods repeat the same test.
-                bool searching = !string.IsNullOrEmpty(searchBox.Text.Trim()) && !searchBox.Text.Trim().Equals(GetSharedStateA());
+                // GetUserProfile(). Both reply methods repeat the same test.
+                bool searching = !string.IsNullOrEmpty(searchBox.Text.Trim()) && !searchBox.Text.Trim().Equals(GetUserProfile());
                 // During a search, a category with no matching replies and no surviving
                 // subcategories is dropped. Because pruning runs bottom-up, a branch whose leaves
                 // all fail the match disappears whole. Without a search, empty categories stay.
@@ -68,19 +68,19 @@ namespace WeChat.Controls
         /// <param name="rootNode">分类节点</param>
         /// <param name="typeId">分类id</param>
         /// <param name="filter">附加筛选条件</param>
-        private void AppendFilteredNodes(TreeNode rootNode, string typeId, string filter)
+        private void AddTreeNode(TreeNode rootNode, string typeId, string filter)
         {
             // The same expression rule as the category query applies here: the filter must be a
             // non-empty, valid expression.
             string expression = "TypeId = '" + typeId;
             expression = expression + "' AND " + filter;
             DataRow[] foundRows;
-            foundRows = fastReplyData.Reply.Select(expression, "Sort");
+            foundRows = replyData.Reply.Select(expression, "seq");
 
             foreach (DataRow dr in foundRows)
             {
                 bool matched = true;
-                if (!string.IsNullOrEmpty(searchBox.Text.Trim()) && !searchBox.Text.Trim().Equals(GetSharedStateA()))
+                if (!string.IsNullOrEmpty(searchBox.Text.Trim()) && !searchBox.Text.Trim().Equals(GetUserProfile()))
                 {
                     string searchKey = searchBox.Text.Trim();
                     // This is a case-insensitive substring match on Title or Content. For example,
@@ -136,20 +136,20 @@ namespace WeChat.Controls
         /// <param name="treeNodeCollection">结点集合</param>
         /// <param name="typeId">分类id</param>
         /// <param name="filter">附加筛选条件</param>
-        private void PopulateNodes(TreeNodeCollection treeNodeCollection, string typeId, string filter)
+        private void FillRootNodes(TreeNodeCollection treeNodeCollection, string typeId, string filter)
         {
-            // This works the same as AppendFilteredNodes, except the nodes go into the given
+            // This works the same as AddTreeNode, except the nodes go into the given
             // collection rather than under a category node, so it can fill a level that has no
             // parent node.
             string expression = "TypeId = '" + typeId;
             expression = expression + "' AND " + filter;
             DataRow[] foundRows;
-            foundRows = fastReplyData.Reply.Select(expression, "Sort");
+            foundRows = replyData.Reply.Select(expression, "seq");
 
             foreach (DataRow dr in foundRows)
             {
                 bool matched = true;
-                if (!string.IsNullOrEmpty(searchBox.Text.Trim()) && !searchBox.Text.Trim().Equals(GetSharedStateA()))
+                if (!string.IsNullOrEmpty(searchBox.Text.Trim()) && !searchBox.Text.Trim().Equals(GetUserProfile()))
                 {
                     string searchKey = searchBox.Text.Trim();
                     matched = dr["Title"].ToString().IndexOf(searchKey, StringComparison.OrdinalIgnoreCase) > -1
@@ -202,11 +202,11 @@ namespace WeChat.Controls
             string label = string.Empty;
             // When the converted text is empty, the label stays empty and the node gets no tooltip
             // text.
-            string text = ConvertHtmlToText(content);
+            string text = (string)ConvertHtmlToText(content);
             if (!string.IsNullOrEmpty(text))
             {
-                // The first line of every non-empty tooltip is the result of GetAppConfig().
-                label = label + GetAppConfig() + "\r\n";
+                // The first line of every non-empty tooltip is the result of (string)GetProviderValue().
+                label = label + (string)GetProviderValue() + "\r\n";
                 // Types "1", "2" and "3" get a prefix followed by the text unbroken, and other
                 // types are wrapped.
                 if (messageType == "1")

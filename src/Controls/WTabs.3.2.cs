@@ -19,7 +19,7 @@ namespace WeChat.Controls
             }
             int id = ToolMisc.String2Int(selnode.Tag.ToString());
             // A missing row leaves the click without effect, with nothing previewed or sent.
-            DataRow dr = replyData.FastReply.FindByid(id);
+            DataRow dr = replyData.Reply.FindByid(id);
             if (dr == null)
             {
                 return;
@@ -239,7 +239,7 @@ namespace WeChat.Controls
                 {
                     WTabs.FolderRowState folder = new WTabs.FolderRowState();
                     folder.node = selected;
-                    folder.row = replyData.FastReplyFolder.FindByid(ToolMisc.String2Int(folder.node.snode.Tag.ToString()));
+                    folder.row = replyData.ReplyType.FindByid(ToolMisc.String2Int(folder.node.snode.Tag.ToString()));
                     if (folder.row == null)
                     {
                         return;
@@ -265,7 +265,7 @@ namespace WeChat.Controls
 
                 WTabs.ReplyItemState item = new WTabs.ReplyItemState();
                 item.node = selected;
-                item.row = replyData.FastReply.FindByid(ToolMisc.String2Int(item.node.snode.Tag.ToString()));
+                item.row = replyData.Reply.FindByid(ToolMisc.String2Int(item.node.snode.Tag.ToString()));
                 if (item.row == null)
                 {
                     return;

@@ -47,7 +47,7 @@ namespace WeChat.Controls
                 {
                     return;
                 }
-                if (context.snode.Text.StartsWith("默认"))
+                if (context.snode.Name.StartsWith(GetStringResource(21892)))
                 {
                     ItemContext item = new ItemContext();
                     item.Node = context;
@@ -57,8 +57,8 @@ namespace WeChat.Controls
                         return;
                     }
                     item.id = Convert.ToInt32(row["id"]);
-                    // Entries whose text starts with "默认" are looked up in the ReplyType table,
-                    // and all others in Reply. In both tables the node Tag holds the row id.
+                    // Folder nodes (by their name prefix) are looked up in the ReplyType table, and
+                    // all others in Reply. In both tables the node Tag holds the row id.
                     new Action(item.Remove).BeginInvoke(null, null);
                 }
                 else
@@ -201,7 +201,7 @@ namespace WeChat.Controls
             {
                 id = Convert.ToInt32(node.Tag);
                 row = null;
-                if (node.Text.StartsWith("默认"))
+                if (node.Name.StartsWith(GetStringResource(21892)))
                 {
                     row = replyData.ReplyType.FindByid(id);
                 }
@@ -209,10 +209,9 @@ namespace WeChat.Controls
                 {
                     row = replyData.Reply.FindByid(id);
                 }
-                seq = Convert.ToInt32(row["seq"]);
                 // Rows already matching their index stay unmodified, so GetChanges below skips
                 // them.
-                if (row == null || seq == node.Index)
+                if (row == null || (seq = Convert.ToInt32(row["seq"])) == node.Index)
                 {
                     continue;
                 }

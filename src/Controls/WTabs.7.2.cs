@@ -33,9 +33,9 @@ public partial class WTabs : UserControl
 	/// </summary>
 	internal static object GetJsonValue(object obj, object key) => ((JObject)obj)[(string)key];
 
-	internal static object GetReplyType(object data) => ((FastReplyData)data).replytype;
+	internal static object GetReplyType(object data) => ((FastReplyData)data).ReplyType;
 
-	internal static object NewReplyTypeRow(object table) => ((FastReplyData.replytypeDataTable)table).NewreplytypeRow();
+	internal static object NewReplyTypeRow(object table) => ((FastReplyData.replytypeDataTable)table).NewReplyTypeRow();
 
 	internal static int CheckInt(object value)
 	{
@@ -59,9 +59,9 @@ public partial class WTabs : UserControl
 	/// </summary>
 	internal static void AcceptTableChanges(object table) => ((DataTable)table).AcceptChanges();
 
-	internal static object GetReply(object data) => ((FastReplyData)data).reply;
+	internal static object GetReply(object data) => ((FastReplyData)data).Reply;
 
-	internal static object NewReplyRow(object table) => ((FastReplyData.replyDataTable)table).NewreplyRow();
+	internal static object NewReplyRow(object table) => ((FastReplyData.replyDataTable)table).NewReplyRow();
 
 	/// <summary>
 	/// Each call needs a matching EndTreeUpdate, or the tree stops repainting.
@@ -214,26 +214,26 @@ public partial class WTabs : UserControl
 		return DataModule.SettingsProvider.Y8OBTcq6bD();
 	}
 
-	internal static void SetFolderPosition(object form, int value) => ((frmReplayFolderEdit)form).Postion = value;
+	internal static void SetFolderPosition(object form, int value) => ((frmReplayFolderEdit)form).type = value;
 
 	internal static DialogResult ShowDialogWithOwner(object form, object owner) => ((Form)form).ShowDialog((IWin32Window)owner);
 
-	internal static int GetFolderPosition(object form) => ((frmReplayFolderEdit)form).Postion;
+	internal static int GetFolderPosition(object form) => ((frmReplayFolderEdit)form).type;
 
 	internal static object GetParentNode(object node) => ((TreeNode)node).Parent;
 
-	internal static object GetFolderName(object form) => ((frmReplayFolderEdit)form).FolderName;
+	internal static object GetFolderName(object form) => ((frmReplayFolderEdit)form).name;
 
 	internal static object LoadFolderRecords()
 	{
 		return DataModule.SettingsProvider.XJEB5rSyiY();
 	}
 
-	internal static object GetReplayTitle(object form) => ((frmReplayEdit)form).ReplayTitle;
+	internal static object GetReplayTitle(object form) => ((frmReplayEdit)form).replytitle;
 
-	internal static object GetReplayContent(object form) => ((frmReplayEdit)form).ReplayContent;
+	internal static object GetReplayContent(object form) => ((frmReplayEdit)form).replycontent;
 
-	internal static object GetContentType(object form) => ((frmReplayEdit)form).ContentType;
+	internal static object GetContentType(object form) => ((frmReplayEdit)form).replyconenttype;
 
 	/// <summary>
 	/// Returns null for an unknown id, like the reply lookup.
@@ -245,18 +245,18 @@ public partial class WTabs : UserControl
 		return DataModule.SettingsProvider.UD6BRm5udf();
 	}
 
-	internal static void SetFolderName(object form, object name) => ((frmReplayFolderEdit)form).FolderName = (string)name;
+	internal static void SetFolderName(object form, object name) => ((frmReplayFolderEdit)form).name = (string)name;
 
 	internal static object LoadReplyDetails()
 	{
 		return DataModule.SettingsProvider.vlvBUFL7G5();
 	}
 
-	internal static void SetReplayTitle(object form, object title) => ((frmReplayEdit)form).ReplayTitle = (string)title;
+	internal static void SetReplayTitle(object form, object title) => ((frmReplayEdit)form).replytitle = (string)title;
 
-	internal static void SetReplayContent(object form, object content) => ((frmReplayEdit)form).ReplayContent = (string)content;
+	internal static void SetReplayContent(object form, object content) => ((frmReplayEdit)form).replycontent = (string)content;
 
-	internal static void SetContentType(object form, object type) => ((frmReplayEdit)form).ContentType = (string)type;
+	internal static void SetContentType(object form, object type) => ((frmReplayEdit)form).replyconenttype = (string)type;
 
 	internal static object LoadFolderNames()
 	{
@@ -345,7 +345,7 @@ public partial class WTabs : UserControl
 	/// </summary>
 	internal static bool FocusControl(object control) => ((Control)control).Focus();
 
-	internal static void DisposeContainer(object container, bool disposing) => ((ContainerControl)container).Dispose(disposing);
+	internal static void DisposeContainer(object container, bool disposing) => ((WTabs)container).Dispose(disposing);
 
 	internal static RuntimeTypeHandle ResolveTypeHandle(int token)
 	{

@@ -35,12 +35,12 @@ namespace WeChat.Controls
                     // dataset instead.
                     if (kind == 0)
                     {
-                        dtMaster = NPOIHelper.ReadToDataTable(Context.filename, "明细中文");
-                        dtDetail = NPOIHelper.ReadToDataTable(Context.filename, "明细资料");
+                        dtMaster = NPOIHelper.ExcelToDataTable(Context.filename, "明细中文");
+                        dtDetail = NPOIHelper.ExcelToDataTable(Context.filename, "明细资料");
                     }
                     else if (kind == 1)
                     {
-                        dtMaster = NPOIHelper.ReadToDataTable(Context.filename, "明细中文");
+                        dtMaster = NPOIHelper.ExcelToDataTable(Context.filename, "明细中文");
                         if (dtMaster == null || dtMaster.Rows.Count == 0)
                         {
                             // BeginInvoke posts the message to the owner's thread and returns at
@@ -104,7 +104,7 @@ namespace WeChat.Controls
                     }
                     else if (kind == 2)
                     {
-                        DataTable dtExcel = NPOIHelper.ReadToDataTable(Context.filename, "数量");
+                        DataTable dtExcel = NPOIHelper.ExcelToDataTable(Context.filename, "数量");
                         Int32 code = 0;
                         string Numb = string.Empty;
                         string detailNumb = string.Empty;
@@ -224,20 +224,20 @@ namespace WeChat.Controls
                     httpHelper.m_TimeOut = 2;
                     httpHelper.m_IsP2P = false;
                     httpHelper.m_IsAsnyc = true;
-                    httpHelper.AddPost("action", "CreateFromExcel");
+                    httpHelper.AddPostKey("action", "CreateFromExcel");
                     // mode is sent as its integer value, not its name.
-                    httpHelper.AddPost("mode", ((int)Context.mode).ToString());
-                    httpHelper.AddPost("siteid", Config.SiteID);
-                    httpHelper.AddPost("operatorid", PublicClass.OperatorID);
-                    httpHelper.AddPost("sessionid", PublicClass.SessionID);
-                    httpHelper.AddPost("json", json.ToString(Newtonsoft.Json.Formatting.None));
+                    httpHelper.AddPostKey("mode", ((int)Context.mode).ToString());
+                    httpHelper.AddPostKey("siteid", Config.SiteID);
+                    httpHelper.AddPostKey("operatorid", PublicClass.OperatorID);
+                    httpHelper.AddPostKey("sessionid", PublicClass.SessionID);
+                    httpHelper.AddPostKey("json", json.ToString(Newtonsoft.Json.Formatting.None));
                     string url = Config.ServerURL + "Logistics/Excel.ashx";
 
-                    string result = httpHelper.Post(url);
+                    string result = httpHelper.GetUrl(url);
 
                     // The text shown to the user is read from the WWW-Authenticate response
                     // header, not from the response body.
-                    state.Result = httpHelper.Http.GetStringHeader(HttpRequestHeader.WWWAuthenticate);
+                    state.Result = httpHelper.WebResponse.Headers[HttpResponseHeader.WwwAuthenticate];
                     Context.Owner.BeginInvoke(new Action(state.ShowResult));
                 }
                 catch (Exception ex)

@@ -245,8 +245,9 @@ namespace WeChat.Controls
             folderTree.Nodes.Clear();
             folderTree.BeginUpdate();
             currOperatorID = WeChat.Code.PublicClass.OperatorID;
+            string operatorFilter = "OperatorId = '" + currOperatorID + "'";
             // Root entries are filled first, so they come before the operator's folders.
-            FillRootNodes(folderTree.Nodes, GetStringResource(8378), currOperatorID);
+            FillRootNodes(folderTree.Nodes, GetStringResource(8378), operatorFilter);
             // The operator ID is appended to the filter expression, so only that operator's
             // folders are listed, in the given sort order.
             drZ = replyData.ReplyType.Select(GetStringResource(153112) + currOperatorID, GetStringResource(153152));
@@ -260,8 +261,8 @@ namespace WeChat.Controls
                     mynode.Tag = r[GetStringResource(5968)].ToString();
                     mynode.SelectedImageIndex = 0;
                     mynode.ImageIndex = 0;
-                    AddTreeNode(mynode, r[GetStringResource(5968)].ToString(), currOperatorID);
-                    AddReplyNodes(mynode, Convert.ToInt32(r[GetStringResource(5968)]), currOperatorID);
+                    AddTreeNode(mynode, r[GetStringResource(5968)].ToString(), operatorFilter);
+                    AddReplyNodes(mynode, Convert.ToInt32(r[GetStringResource(5968)]), operatorFilter);
                     string keyword = searchBox.Text.Trim();
                     // With search text that differs from the profile value, folders left with no
                     // child nodes are skipped. Children are built first so they can be counted.
