@@ -44,7 +44,7 @@ namespace WeChat.Controls
                     e.Result = new object[] { "-2" };
                     return;
                 }
-                string WebUrl = Config.ServerURL + "/FastWord.ashx";//远程url
+                string WebUrl = Config.ServerURL + "FastWord.ashx";//远程url
                 string result = (string)GetUrlContent(http, WebUrl);
                 if (HasError(http))
                 {

@@ -32,6 +32,7 @@ namespace WeChat.StandIn
         public object Json { get; set; }
         public int Status { get; set; } = 200;
         public List<Cookie> Cookies { get; } = new List<Cookie>();
+        public NameValueCollection Headers { get; } = new NameValueCollection();
     }
 
     public partial class StandInServer : IDisposable
@@ -56,6 +57,7 @@ namespace WeChat.StandIn
             RegisterChatRoutes();
             RegisterHistoryRoutes();
             RegisterSettingsRoutes();
+            RegisterQuickReplyRoutes();
             // later families: RegisterChatRoutes(); RegisterCrmRoutes(); ...
         }
 
@@ -211,6 +213,10 @@ namespace WeChat.StandIn
                 foreach (Cookie cookie in reply.Cookies)
                 {
                     response.AppendHeader("Set-Cookie", cookie.Name + "=" + cookie.Value + "; Path=/; Expires=" + cookie.Expires.ToUniversalTime().ToString("R"));
+                }
+                foreach (string key in reply.Headers)
+                {
+                    response.AppendHeader(key, reply.Headers[key]);
                 }
                 status = reply.Status;
                 body = reply.Json;
