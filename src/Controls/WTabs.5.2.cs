@@ -367,6 +367,8 @@ namespace WeChat.Controls
             // treeImageList
             // 
             this.treeImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject((string)GetStringResource(153920))));
+            // The tree's image stream is a missing resource: blank placeholders stand in for its seven images.
+            while (this.treeImageList.Images.Count < 7) this.treeImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.treeImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.treeImageList.Images.SetKeyName(0, (string)GetStringResource(57352));
             this.treeImageList.Images.SetKeyName(1, (string)GetStringResource(153962));
