@@ -1,18 +1,131 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using WeChat.Controls;
+using WeChat.DS;
 using Xunit;
 
 namespace WeChat.Tests
 {
+    /// <summary>
+    /// The quick replies of the chat tabs (WTabs) against the stand-in's FastWord.ashx.
+    /// </summary>
     public class QuickReplyTests
     {
-        [Fact]
-        public void Creates()
+        private static object Field(WTabs tabs, string name)
         {
+            return typeof(WTabs).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tabs);
+        }
+
+        private static void Call(WTabs tabs, string name, params object[] args)
+        {
+            typeof(WTabs).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, args);
+        }
+
+        private static object Nested(string type, params object[] fields)
+        {
+            Type t = typeof(WTabs).GetNestedType(type, BindingFlags.NonPublic);
+            object o = Activator.CreateInstance(t, true);
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                t.GetField((string)fields[i]).SetValue(o, fields[i + 1]);
+            }
+            return o;
+        }
+
+        private static void PostFastWord(WTabs tabs, JObject change)
+        {
+            typeof(WTabs).GetMethod("PostFastWord", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabs, new object[] { change.ToString() });
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 500 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done());
+        }
+
+        private static WTabs NewTabs()
+        {
+            TestServer.Instance.ToString();
             WTabs tabs = new WTabs();
             tabs.Handle.ToString();
+            return tabs;
+        }
+
+        private static FastReplyData.replyRow AddPhrase(WTabs tabs, int id, string title, string content)
+        {
+            FastReplyData data = (FastReplyData)Field(tabs, "replyData");
+            FastReplyData.replyRow row = data.Reply.NewReplyRow();
+            row["id"] = id;
+            row["TypeId"] = "0";
+            row["Title"] = title;
+            row["Content"] = content;
+            row["MessageType"] = "1";
+            row["seq"] = id;
+            data.Reply.Rows.Add(row);
+            return row;
+        }
+
+        [Fact]
+        public void AddedPhraseIsKeptByTheBackEndAndShownInTheTree()
+        {
+            WTabs tabs = NewTabs();
+            TreeView tree = (TreeView)Field(tabs, "folderTree");
+            string title = "phrase " + Guid.NewGuid().ToString("N");
+            object record = Nested("ReplyRecord", "owner", tabs);
+            object state = Nested("ReplyEditState", "record", record, "title", title, "content", "hello", "contenttype", "1");
+            Action apply = (Action)Delegate.CreateDelegate(typeof(Action), state, state.GetType().GetMethod("Apply", BindingFlags.NonPublic | BindingFlags.Instance));
+            apply.BeginInvoke(null, null);
+            WaitFor(() => tree.Nodes.Count == 1);
+            Assert.Equal(title, tree.Nodes[0].Text);
+            Assert.Contains(TestServer.Instance.QuickReplies()["phrase"], p => (string)p["Title"] == title && (string)p["Content"] == "hello");
+            tabs.Dispose();
+        }
+
+        [Fact]
+        public void ClickOnTextPhraseRaisesFastReplayWithItsContent()
+        {
+            WTabs tabs = NewTabs();
+            AddPhrase(tabs, 1, "greeting", "good morning");
+            string sent = null;
+            tabs.FastReplay += (cmd, content) => sent = content;
+            TreeNode node = new TreeNode("greeting") { Tag = 1 };
+            Call(tabs, "HandleFolderNodeClick", tabs, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, 0, 0));
+            Assert.Equal("good morning", sent);
+            tabs.Dispose();
+        }
+
+        [Fact]
+        public void MoveUpUploadsTheNewOrder()
+        {
+            WTabs tabs = NewTabs();
+            TreeView tree = (TreeView)Field(tabs, "folderTree");
+            FastReplyData data = (FastReplyData)Field(tabs, "replyData");
+            int first = new Random().Next(100000, 900000);
+            foreach (int id in new[] { first, first + 1 })
+            {
+                FastReplyData.replytypeRow row = data.ReplyType.NewReplyTypeRow();
+                row["id"] = id;
+                row["Name"] = "folder " + id;
+                row["PaperId"] = "0";
+                row["seq"] = id - first;
+                data.ReplyType.Rows.Add(row);
+                PostFastWord(tabs, new JObject(new JProperty("table", "ReplyType"), new JProperty("op", "add"), new JProperty("id", id), new JProperty("seq", id - first)));
+                tree.Nodes.Add(new TreeNode("folder " + id) { Tag = id.ToString() });
+            }
+            data.AcceptChanges();
+            tree.SelectedNode = tree.Nodes[1];
+            Call(tabs, "OnRemoveClick", tabs, EventArgs.Empty);
+            Assert.Equal(first + 1, Convert.ToInt32(tree.Nodes[0].Tag));
+            Func<int, int> keptSeq = id => (int)TestServer.Instance.QuickReplies()["category"].First(c => (int)c["id"] == id)["seq"];
+            WaitFor(() => keptSeq(first + 1) == 0 && keptSeq(first) == 1);
             tabs.Dispose();
         }
     }
