@@ -310,13 +310,13 @@ namespace WeChat.Controls
             internal void ReplayFile()
             {
                 filepath = owner.GetReplayFile(owner.SelectedContent());
-                owner.SendReplay(GetStringResource(61906), filepath);
+                owner.SendReplay(GetStringResource(61916), filepath);
             }
 
             internal void ReplayVoice()
             {
                 filepath = owner.GetReplayFile(owner.SelectedContent());
-                owner.SendReplay(GetStringResource(61906), filepath);
+                owner.SendReplay(GetStringResource(61916), filepath);
             }
         }
 
@@ -336,7 +336,7 @@ namespace WeChat.Controls
             internal void SendFile()
             {
                 filepath = owner.GetReplayFile(owner.SelectedContent());
-                owner.SendReplay(GetStringResource(61906), filepath);
+                owner.SendReplay(GetStringResource(61916), filepath);
             }
         }
 

@@ -35,6 +35,7 @@ namespace WeChat.Forms
             this.radChild.Name = "radChild";
             this.radChild.Size = new System.Drawing.Size(120, 20);
             this.radChild.TabIndex = 1;
+            this.radChild.Text = "当前分组下";
             // 
             // radRoot
             // 
@@ -42,6 +43,7 @@ namespace WeChat.Forms
             this.radRoot.Name = "radRoot";
             this.radRoot.Size = new System.Drawing.Size(120, 20);
             this.radRoot.TabIndex = 2;
+            this.radRoot.Text = "顶层";
             // 
             // btnOK
             // 
@@ -49,6 +51,7 @@ namespace WeChat.Forms
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 25);
             this.btnOK.TabIndex = 3;
+            this.btnOK.Text = "确定";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
@@ -58,6 +61,7 @@ namespace WeChat.Forms
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 25);
             this.btnCancel.TabIndex = 4;
+            this.btnCancel.Text = "取消";
             // 
             // frmReplayFolderEdit
             // 

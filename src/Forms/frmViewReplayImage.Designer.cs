@@ -35,6 +35,7 @@ namespace WeChat.Forms
             this.btnSend.Name = "btnSend";
             this.btnSend.Size = new System.Drawing.Size(75, 25);
             this.btnSend.TabIndex = 0;
+            this.btnSend.Text = "发送";
             this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
             // 
             // btnCancel
@@ -44,6 +45,7 @@ namespace WeChat.Forms
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 25);
             this.btnCancel.TabIndex = 1;
+            this.btnCancel.Text = "取消";
             // 
             // frmViewReplayImage
             // 

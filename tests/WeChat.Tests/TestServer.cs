@@ -1,6 +1,8 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
 using WeChat.Code;
 using WeChat.StandIn;
 
@@ -25,8 +27,34 @@ namespace WeChat.Tests
                         server.Log = null;
                         server.Start();
                         Config.ServerURL = server.BaseUrl;
+                        new Thread(CloseMessageBoxes) { IsBackground = true }.Start();
                     }
                     return server;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The main window's quick-reply load ends in a message box (its status header is a hidden
+        /// name): message boxes are closed so that none blocks a test.
+        /// </summary>
+        private static void CloseMessageBoxes()
+        {
+            while (true)
+            {
+                Thread.Sleep(200);
+                try
+                {
+                    foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                    {
+                        if (f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)
+                        {
+                            f.BeginInvoke((Action)f.Close);
+                        }
+                    }
+                }
+                catch (InvalidOperationException)
+                {
                 }
             }
         }
