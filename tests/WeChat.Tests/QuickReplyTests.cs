@@ -128,5 +128,17 @@ namespace WeChat.Tests
             WaitFor(() => keptSeq(first + 1) == 0 && keptSeq(first) == 1);
             tabs.Dispose();
         }
+
+        [Fact]
+        public void WebTabLoadsThePageTheBackEndNames()
+        {
+            WTabs tabs = NewTabs();
+            WeChat.Code.PublicClass.SessionID = Guid.NewGuid().ToString();
+            Assert.Null(WeChat.Forms.frmLogin.SignIn("1000", "admin", "admin"));
+            object browser = Field(tabs, "browser");
+            Call(tabs, "OnFourthTabClick", tabs, EventArgs.Empty);
+            WaitFor(() => ((string)browser.GetType().GetProperty("Address").GetValue(browser) ?? "").StartsWith(TestServer.Instance.BaseUrl + "linkman.html?"));
+            tabs.Dispose();
+        }
     }
 }
