@@ -40,6 +40,15 @@ namespace WeChat.StandIn
             }
         }
 
+        /// <summary>The kept sales orders (the Master rows of the imports).</summary>
+        public List<JObject> SalesOrders()
+        {
+            lock (replySync)
+            {
+                return new List<JObject>(salesOrders);
+            }
+        }
+
         private object FastWord(StandInRequest r)
         {
             string json = r.Form["json"];

@@ -140,5 +140,40 @@ namespace WeChat.Tests
             WaitFor(() => ((string)browser.GetType().GetProperty("Address").GetValue(browser) ?? "").StartsWith(TestServer.Instance.BaseUrl + "linkman.html?"));
             tabs.Dispose();
         }
+
+        [Fact]
+        public void ImportPostsTheWorkbooksOrdersToTheBackEnd()
+        {
+            WTabs tabs = NewTabs();
+            WeChat.Code.PublicClass.SessionID = Guid.NewGuid().ToString();
+            Assert.Null(WeChat.Forms.frmLogin.SignIn("1000", "admin", "admin"));
+            string numb = "N" + Guid.NewGuid().ToString("N");
+            NPOI.HSSF.UserModel.HSSFWorkbook book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            string[][] sheets = { new[] { "明细资料", "Type", "Numb", "Value", "Quantity" }, new[] { "明细中文", "Type", "WHType", "numb", "ItemCode", "ItemName", "Quantity" } };
+            foreach (string[] columns in sheets)
+            {
+                NPOI.SS.UserModel.ISheet sheet = book.CreateSheet(columns[0]);
+                NPOI.SS.UserModel.IRow header = sheet.CreateRow(0);
+                for (int i = 1; i < columns.Length; i++)
+                {
+                    header.CreateCell(i - 1).SetCellValue(columns[i]);
+                }
+                NPOI.SS.UserModel.IRow row = sheet.CreateRow(1);
+                for (int i = 1; i < columns.Length; i++)
+                {
+                    row.CreateCell(i - 1).SetCellValue(columns[i] == "Numb" || columns[i] == "numb" ? numb : columns[i].StartsWith("Item") ? "item" : "1");
+                }
+            }
+            string file = System.IO.Path.GetTempFileName();
+            using (System.IO.FileStream fs = System.IO.File.Create(file))
+            {
+                book.Write(fs);
+            }
+            object settings = Nested("ImportSettings", "Owner", tabs, "filename", file, "mode", WeChat.Code.ImportMode.importall);
+            object request = Nested("ImportRequest", "Context", settings, "kind", 0);
+            request.GetType().GetMethod("ImportAndUpload", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(request, null);
+            Assert.Contains(TestServer.Instance.SalesOrders(), o => (string)o["Numb"] == numb);
+            tabs.Dispose();
+        }
     }
 }
