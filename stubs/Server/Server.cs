@@ -32,6 +32,7 @@ namespace WeChat.StandIn
         public object Json { get; set; }
         public int Status { get; set; } = 200;
         public List<Cookie> Cookies { get; } = new List<Cookie>();
+        public NameValueCollection Headers { get; } = new NameValueCollection();
     }
 
     /// <summary>An answer with response headers besides its JSON body (the back-end reports a call's
@@ -65,6 +66,7 @@ namespace WeChat.StandIn
             RegisterHistoryRoutes();
             RegisterSettingsRoutes();
             RegisterCrmRoutes();
+            RegisterQuickReplyRoutes();
         }
 
         /// <summary>Adds a route: the path without the leading '/' ("" is the root), matched ignoring case.</summary>
@@ -219,6 +221,10 @@ namespace WeChat.StandIn
                 foreach (Cookie cookie in reply.Cookies)
                 {
                     response.AppendHeader("Set-Cookie", cookie.Name + "=" + cookie.Value + "; Path=/; Expires=" + cookie.Expires.ToUniversalTime().ToString("R"));
+                }
+                foreach (string key in reply.Headers)
+                {
+                    response.AppendHeader(key, reply.Headers[key]);
                 }
                 status = reply.Status;
                 body = reply.Json;
