@@ -225,6 +225,12 @@ namespace Messages
         internal static string LocalizedString25628() => string.Empty;
 
         internal static string LocalizedString25766() => string.Empty;
+
+        internal static string LocalizedString25610() => string.Empty;
+
+        internal static string LocalizedString25592() => string.Empty;
+
+        internal static string LocalizedString25240() => string.Empty;
     }
 }
 
@@ -257,6 +263,18 @@ namespace DataModule
         internal static string GetName() => string.Empty;
 
         internal static string VBKQQRr9M1() => string.Empty;
+
+        internal static string GetSystemSetting() => string.Empty;
+
+        internal static string GetPathSetting() => string.Empty;
+
+        internal static string GetImageExtensions() => string.Empty;
+
+        internal static string GetDocumentExtensions() => string.Empty;
+
+        internal static string GetFileTypeList() => string.Empty;
+
+        internal static string GetMaxLengthLimit() => string.Empty;
     }
 }
 

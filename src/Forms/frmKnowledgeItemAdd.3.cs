@@ -8,7 +8,6 @@ namespace WeChat.Forms
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using WeChat.Code;
-    using WeChat.Controls.ComboEx;
 
     public partial class frmKnowledgeItemAdd : Form
     {
@@ -58,7 +57,7 @@ namespace WeChat.Forms
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetTreeDropDown(object combo) => 
-            ((TreeCombo) combo).TreeDropDown;
+            ((ComboBox) combo);
 
         /// <summary>
         /// Null when no node is selected. Passing that on to GetNodeTag then throws
@@ -679,13 +678,13 @@ namespace WeChat.Forms
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetComboReadOnly(object combo, bool value)
         {
-            ((CustomCombo) combo).ReadOnly = value;
+            ((ComboBox) combo).DropDownStyle = value ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetTreeImageList(object combo, object imageList)
         {
-            ((TreeCombo) combo).TreeImageList = (ImageList) imageList;
+            // A plain ComboBox (the tree combo box has no source) shows no images.
         }
 
         /// <summary>

@@ -21,13 +21,13 @@ namespace WeChat.Forms
                 draft.contenttype = docRadio.Checked ? "text" : pdfRadio.Checked ? "text" : otherRadio.Checked ? "mixed" : "text";
 
             OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = GetDefaultValue();
+            SetFileFilter(openFileDialog, GetDefaultValue());
             if (draft.contenttype == "text")
-                openFileDialog.Filter = GetDefaultValue();
+                SetFileFilter(openFileDialog, GetDefaultValue());
             else if (draft.contenttype == "multimedia")
-                openFileDialog.Filter = GetSystemSetting();
+                SetFileFilter(openFileDialog, GetSystemSetting());
             else if (draft.contenttype == "mixed")
-                openFileDialog.Filter = GetPathSetting();
+                SetFileFilter(openFileDialog, GetPathSetting());
 
             if (openFileDialog.ShowDialog() != DialogResult.OK)
                 return;
@@ -37,17 +37,17 @@ namespace WeChat.Forms
             upload.fi = new FileInfo(openFileDialog.FileName);
             if (upload.za.contenttype == "text" && upload.fi.Length > WeChat.Code.PublicClass.pic_size_max)
             {
-                MessageBox.Show(GetImageExtensions(), GetDocumentExtensions());
+                ShowMessageWithCaption(GetImageExtensions(), GetDocumentExtensions());
                 return;
             }
             if (upload.za.contenttype == "multimedia" && upload.fi.Length > GetVideoSizeMax())
             {
-                MessageBox.Show(GetFileTypeList(), GetDocumentExtensions());
+                ShowMessageWithCaption(GetFileTypeList(), GetDocumentExtensions());
                 return;
             }
             if (upload.za.contenttype == "mixed" && upload.fi.Length > GetDocSizeMax())
             {
-                MessageBox.Show(GetMaxLengthLimit(), GetDocumentExtensions());
+                ShowMessageWithCaption(GetMaxLengthLimit(), GetDocumentExtensions());
                 return;
             }
             upload.file = openFileDialog.FileName;
@@ -143,7 +143,7 @@ namespace WeChat.Forms
 
         private void OnCancelClick(object sender, System.EventArgs e)
         {
-            HandleAction();
+            SetDialogResult(this, DialogResult.Cancel);
         }
 
         private void OnOkClick(object sender, System.EventArgs e)
