@@ -202,5 +202,32 @@ namespace WeChat.Tests
             Assert.False(first.Checked);
             form.Dispose();
         }
+
+        [Fact]
+        public void AddDialog_ListsCategoriesAndOkHandsTheEntryBack()
+        {
+            KnowledgeManage.AddKnowledgeType("售后", 0);
+            long type = KnowledgeManage.AddKnowledgeType("价格", 0);
+            frmKnowledgeItemAdd form = new frmKnowledgeItemAdd();
+            form.question = "多少钱";
+            form.typeid = type;
+            form.Show();
+            ComboBox combo = Field<ComboBox>(form, "typeCombo");
+            for (int i = 0; i < 200 && combo.Items.Count < 2; i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.Equal("价格", combo.Text);
+            Field<TextBox>(form, "titleTextBox").Text = "99元";
+            Field<NumericUpDown>(form, "span1UpDown").Value = 5;
+            Field<Button>(form, "okButton").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(type, form.typeid);
+            Assert.Equal("多少钱", form.question);
+            Assert.Equal("99元", form.answer);
+            Assert.Equal(5, form.span1);
+            form.Dispose();
+        }
     }
 }
