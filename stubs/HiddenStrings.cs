@@ -175,6 +175,18 @@ namespace WeChat.Forms
         internal static string ReadStoredSettingEight() => string.Empty;
 
         internal static string ReadSettingFourteen() => string.Empty;
+
+        internal static string OS9P72ifsM() => string.Empty;
+
+        internal static string mxaPFgG8P0() => string.Empty;
+
+        internal static string GetLocalizedText() => string.Empty;
+
+        internal static string GetPagingSource() => string.Empty;
+
+        internal static string GetBindingData() => string.Empty;
+
+        internal static string GetEditSource() => string.Empty;
     }
 }
 
@@ -215,6 +227,12 @@ namespace Messages
         internal static string LocalizedString25628() => string.Empty;
 
         internal static string LocalizedString25766() => string.Empty;
+
+        internal static string LocalizedString25610() => string.Empty;
+
+        internal static string LocalizedString25592() => string.Empty;
+
+        internal static string LocalizedString25240() => string.Empty;
     }
 }
 
@@ -265,6 +283,18 @@ namespace DataModule
         internal static string CiYQd1R5wW() => string.Empty;
 
         internal static string fcxQKUD6FW() => string.Empty;
+
+        internal static string GetSystemSetting() => string.Empty;
+
+        internal static string GetPathSetting() => string.Empty;
+
+        internal static string GetImageExtensions() => string.Empty;
+
+        internal static string GetDocumentExtensions() => string.Empty;
+
+        internal static string GetFileTypeList() => string.Empty;
+
+        internal static string GetMaxLengthLimit() => string.Empty;
     }
 }
 
