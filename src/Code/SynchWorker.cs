@@ -9,8 +9,7 @@ namespace WeChat.Code
     public abstract class SynchWorker
     {
         private readonly object locker = new object();
-        private Thread thread;
-        private volatile bool stopping;
+        private RunState current;
 
         protected int Interval = 60000;
 
@@ -23,12 +22,14 @@ namespace WeChat.Code
         {
             lock (locker)
             {
-                if (thread != null && thread.IsAlive)
+                // A run that is stopping still finishes its pass, but a new run starts beside it.
+                if (current != null && !current.Stopping)
                 {
                     return;
                 }
-                stopping = false;
-                thread = new Thread(() => Run(loop));
+                RunState run = new RunState();
+                current = run;
+                Thread thread = new Thread(() => Run(run, loop));
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -38,12 +39,15 @@ namespace WeChat.Code
         {
             lock (locker)
             {
-                stopping = true;
+                if (current != null)
+                {
+                    current.Stopping = true;
+                }
                 Monitor.PulseAll(locker);
             }
         }
 
-        private void Run(bool loop)
+        private void Run(RunState run, bool loop)
         {
             do
             {
@@ -58,13 +62,26 @@ namespace WeChat.Code
                 }
                 lock (locker)
                 {
-                    if (!stopping && loop)
+                    if (!run.Stopping && loop)
                     {
                         Monitor.Wait(locker, Interval);
                     }
+                    if (run.Stopping || !loop)
+                    {
+                        run.Stopping = true;
+                        if (current == run)
+                        {
+                            current = null;
+                        }
+                    }
                 }
             }
-            while (loop && !stopping);
+            while (loop && !run.Stopping);
+        }
+
+        private sealed class RunState
+        {
+            public volatile bool Stopping;
         }
 
         protected abstract void Synch();

@@ -61,7 +61,7 @@ namespace WeChat.Code
         public void Dispose()
         {
             Unregister();
-            window.DestroyHandle();
+            window.ReleaseHandle();
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace WeChat.Code
             public HotkeyWindow(SystemHotkey owner)
             {
                 this.owner = owner;
-                CreateHandle(new CreateParams());
+                CreateHandle(new CreateParams { Caption = string.Empty });
             }
 
             protected override void WndProc(ref Message m)
