@@ -234,6 +234,10 @@ namespace DataModule
     {
         internal static string oaXqfGrhdn() => string.Empty;
 
+        internal static string ibMBni4qsn() => string.Empty;
+
+        internal static string hh5qEqSbGU() => string.Empty;
+
         internal static string xFkQD4nsTF() => string.Empty;
 
         internal static string GetUserInfo() => string.Empty;
@@ -411,6 +415,10 @@ namespace WeChat.Properties
     internal static partial class Resources
     {
         internal static global::System.Drawing.Image WaPcyyP3kf() => new global::System.Drawing.Bitmap(16, 16);
+
+        internal static global::System.Drawing.Image RHpCTqqIY() => new global::System.Drawing.Bitmap(16, 16);
+
+        internal static global::System.Drawing.Image RbkYDv9xVS() => new global::System.Drawing.Bitmap(16, 16);
 
         internal static global::System.Drawing.Image GetImage() => new global::System.Drawing.Bitmap(16, 16);
     }

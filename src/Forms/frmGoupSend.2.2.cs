@@ -22,7 +22,7 @@ namespace WeChat.Forms
 					return;
 				}
 				DataGridViewCell cell = msgGrid.Rows[e.RowIndex].Cells[e.ColumnIndex];
-				bool isChecked = (bool)cell.Value;
+				bool isChecked = (bool)GetEditedFormattedCellValue(cell);
 				cell.Value = !isChecked;
 			}
 			catch (Exception ex)
@@ -122,13 +122,13 @@ namespace WeChat.Forms
 				{
 					return;
 				}
-				int id = (int)msgGrid.Rows[e.RowIndex].Cells[1].Value;
-				GroupSendData groupSendData = (GroupSendData)GetSendData(id);
+				int id = ValidateInt(msgGrid.Rows[e.RowIndex].Cells[1].Value);
+				GroupSendData groupSendData = (GroupSendData)LoadGroupSend(id);
 				// Rows with no send data show the idle status text.
 				if (groupSendData != null)
 				{
-					e.Value = string.Concat(GetEntryById(49396), GetSentCount(groupSendData), GetEntryById(16146),
-											GetFriendCount(groupSendData.Friends), GetEntryById(42044));
+					e.Value = string.Concat(GetEntryById(49396), GetSendNumber(groupSendData), GetEntryById(16146),
+											GetUserCount(groupSendData.Friends), GetEntryById(42044));
 				}
 				else
 				{
@@ -150,11 +150,11 @@ namespace WeChat.Forms
 				{
 					return;
 				}
-				DataRow dataRow = groupMsgsData.GroupMsgs.Rows.Find(GetGroupMsgId(data));
+				DataRow dataRow = groupMsgsData.GroupMsgs.Rows.Find(GetGroupSendId(data));
 				if (dataRow != null)
 				{
-					dataRow[(string)GetEntryById(49382)] = string.Concat(GetEntryById(49396), GetSentCount(data),
-																		 GetEntryById(16146), GetFriendCount(data.Friends),
+					dataRow[(string)GetEntryById(49382)] = string.Concat(GetEntryById(49396), GetSendNumber(data),
+																		 GetEntryById(16146), GetUserCount(data.Friends),
 																		 GetEntryById(42044));
 				}
 			}
@@ -173,10 +173,10 @@ namespace WeChat.Forms
 				{
 					return;
 				}
-				string text = string.Concat(GetEntryById(49584), GetFriendCount(data.Friends), GetEntryById(634));
+				string text = string.Concat(GetEntryById(49584), GetUserCount(data.Friends), GetEntryById(634));
 				text = string.Concat(text, GetEntryById(49596), GetSuccessCount(data), GetEntryById(634));
-				text = string.Concat(text, GetEntryById(49610), GetFailedCount(data));
-				DataRow dataRow = groupMsgsData.GroupMsgs.Rows.Find(GetGroupMsgId(data));
+				text = string.Concat(text, GetEntryById(49610), GetFailCount(data));
+				DataRow dataRow = groupMsgsData.GroupMsgs.Rows.Find(GetGroupSendId(data));
 				if (dataRow != null)
 				{
 					dataRow[(string)GetEntryById(49382)] = GetEntryById(49410);
@@ -184,7 +184,7 @@ namespace WeChat.Forms
 				}
 				// The row is updated first. The server post comes last, so a failed post leaves
 				// the grid showing the summary.
-				PostMessageToServer(text, GetGroupMsgId(data));
+				PostMessageToServer(text, GetGroupSendId(data));
 			}
 			catch (Exception ex)
 			{
@@ -206,7 +206,7 @@ namespace WeChat.Forms
 				SetPostMode(helper, 2);
 				SetHandleCookies(helper, false);
 				SetKeepAlive(helper, true);
-				SetTimeout(helper, 60);
+				SetHttpTimeout(helper, 60);
 				AddPostParameter(helper, GetEntryById(5556), GetEntryById(49714));
 				AddPostParameter(helper, GetEntryById(5968), groupMsgId.ToString());
 				AddPostParameter(helper, GetEntryById(49044), message);
@@ -217,7 +217,7 @@ namespace WeChat.Forms
 				});
 				FetchUrl(helper, url);
 				bool success = true;
-				if (HasRequestFailed(helper))
+				if (GetHttpError(helper))
 				{
 					success = false;
 				}
@@ -270,6 +270,7 @@ namespace WeChat.Forms
 				{
 					return;
 				}
+				StopGroupSend(GetMsgId(currentRow));
 				DataRow dataRow = groupMsgsData.GroupMsgs.Rows.Find(GetMsgId(currentRow));
 				if (dataRow != null)
 				{

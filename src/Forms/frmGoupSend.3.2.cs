@@ -171,7 +171,7 @@ namespace WeChat.Forms
     /// The cast fails with InvalidCastException unless the target is a GroupMsgsData set.
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetMsgsData(object target) => (object)((global::WeChat.DS.GroupMsgsData)target).MsgsData;
+    internal static object GetMsgsData(object target) => (object)((global::WeChat.DS.GroupMsgsData)target).GroupMsgs;
 
     /// <summary>
     /// The new row has the table's columns and defaults but stays detached until AddRow or
@@ -179,7 +179,7 @@ namespace WeChat.Forms
     /// the row.
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object CreateMsgsDataRow(object target) => (object)((global::WeChat.DS.GroupMsgsData.MsgsDataDataTable)target).NewMsgsDataRow();
+    internal static object CreateMsgsDataRow(object target) => (object)((global::WeChat.DS.GroupMsgsData.MsgsDataDataTable)target).NewRow();
 
     /// <summary>
     /// Each getter reads one field of GroupMsgItem. A non-GroupMsgItem argument throws

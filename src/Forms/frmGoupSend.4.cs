@@ -26,22 +26,22 @@ namespace WeChat.Forms
                 helper.HandleCookies = false;
                 helper.KeepAlive = true;
 
-                helper.AddParam("a::a", "GetGroupMsgs");
-                helper.AddParam("siteid", Config.SiteID);
-                helper.AddParam("OperatorID", PublicClass.OperatorID);
-                helper.AddParam("sessionid", PublicClass.SessionID);
+                helper.AddPostKey("a::a", "GetGroupMsgs");
+                helper.AddPostKey("siteid", Config.SiteID);
+                helper.AddPostKey("OperatorID", PublicClass.OperatorID);
+                helper.AddPostKey("sessionid", PublicClass.SessionID);
                 // The flag is sent as "1" or "0".
-                helper.AddParam("ischeck", this.eUnbamEYjE ? "1" : "0");
-                helper.AddParam("pageIndex", pageIndex.ToString());
-                helper.AddParam("pageSize", pageSize.ToString());
-                helper.AddParam("remark", remark);
-                helper.AddParam("birthday1", birthday1.ToString());
-                helper.AddParam("birthday2", birthday2.ToString());
+                helper.AddPostKey("ischeck", this.eUnbamEYjE ? "1" : "0");
+                helper.AddPostKey("pageIndex", pageIndex.ToString());
+                helper.AddPostKey("pageSize", pageSize.ToString());
+                helper.AddPostKey("remark", remark);
+                helper.AddPostKey("birthday1", birthday1.ToString());
+                helper.AddPostKey("birthday2", birthday2.ToString());
 
                 string url = Config.ServerURL + "ajax/ajaxHandler.aspx";
-                string res = helper.GetHtml(url);
+                string res = helper.GetUrl(url);
 
-                string content = helper.Response.Headers.Get("ResponseMsg");
+                string content = helper.WebResponse.Headers.Get("ResponseMsg");
                 // The body is parsed only when the ResponseMsg header ends with "GroupMsgsData";
                 // otherwise the header text is shown and null is returned.
                 if (string.IsNullOrEmpty(content) || !content.EndsWith("GroupMsgsData"))
@@ -106,8 +106,8 @@ namespace WeChat.Forms
             // Send stays disabled until a row becomes current again and OnCurrentChanged
             // re-enables it.
             this.sendButton.Enabled = false;
-            this.statusLabel.Text = GetAccountState();
-            object[] parms = new object[] { this.otobDUt01S.PageIndex, this.otobDUt01S.PageSize, "", 0, 0 };
+            this.statusLabel.Text = (string)GetAccountState();
+            object[] parms = new object[] { this.otobDUt01S.CurrentPageIndex, this.otobDUt01S.PageSize, "", 0, 0 };
             VbXeouNULt();
             // Delegate.BeginInvoke runs LoadUserList on a thread-pool thread, so this method
             // returns before the page is loaded, and exceptions thrown there are not caught by the
@@ -124,35 +124,35 @@ namespace WeChat.Forms
             // The cast requires the binding source to list DataRowView items.
             DataRowView row = (DataRowView)current;
             var node = new GroupMsgItem();
-            node.MsgID = JsonHelper.GetInt(row["MsgID"]);
-            node.CreateTime = JsonHelper.GetDateTime(row["CreateTime"]);
-            node.Owner = JsonHelper.GetStrings(row["Owner"]);
-            node.UserID = JsonHelper.GetInt(row["UserID"]);
-            node.OperatorID = JsonHelper.GetStrings(row["OperatorID"]);
-            node.OperatorName = JsonHelper.GetStrings(row["OperatorName"]);
-            node.Receiver = JsonHelper.GetStrings(row["Receiver"]);
-            node.DelFlag = JsonHelper.GetInt(row["DelFlag"]);
-            node.LastEditorName = JsonHelper.GetStrings(row["LastEditorName"]);
-            node.WXName = JsonHelper.GetStrings(row["WXName"]);
+            node.id = JsonHelper.GetInt(row["MsgID"]);
+            node.createtime = JsonHelper.GetDateTime(row["CreateTime"]);
+            node.owner = JsonHelper.GetStrings(row["Owner"]);
+            node.userid = JsonHelper.GetInt(row["UserID"]);
+            node.operatorid = JsonHelper.GetStrings(row["OperatorID"]);
+            node.operatorname = JsonHelper.GetStrings(row["OperatorName"]);
+            node.receiver = JsonHelper.GetStrings(row["Receiver"]);
+            node.delflag = JsonHelper.GetInt(row["DelFlag"]);
+            node.lasteditoname = JsonHelper.GetStrings(row["LastEditorName"]);
+            node.wxname = JsonHelper.GetStrings(row["WXName"]);
 
-            node.MsgType = JsonHelper.GetInt(row["MsgType"]);
-            node.Msg = JsonHelper.GetStrings(row["Msg"]);
-            node.MsgType1 = JsonHelper.GetInt(row["MsgType1"]);
-            node.Msg1 = JsonHelper.GetStrings(row["Msg1"]);
-            node.MsgType2 = JsonHelper.GetInt(row["MsgType2"]);
-            node.Msg2 = JsonHelper.GetStrings(row["Msg2"]);
-            node.MsgType3 = JsonHelper.GetInt(row["MsgType3"]);
-            node.Msg3 = JsonHelper.GetStrings(row["Msg3"]);
-            node.MsgType4 = JsonHelper.GetInt(row["MsgType4"]);
-            node.Msg4 = JsonHelper.GetStrings(row["Msg4"]);
-            node.SendResult = JsonHelper.GetStrings(row["SendResult"]);
+            node.msgtype = JsonHelper.GetInt(row["MsgType"]);
+            node.msg = JsonHelper.GetStrings(row["Msg"]);
+            node.msgtype1 = JsonHelper.GetInt(row["MsgType1"]);
+            node.msg1 = JsonHelper.GetStrings(row["Msg1"]);
+            node.msgtype2 = JsonHelper.GetInt(row["MsgType2"]);
+            node.msg2 = JsonHelper.GetStrings(row["Msg2"]);
+            node.msgtype3 = JsonHelper.GetInt(row["MsgType3"]);
+            node.msg3 = JsonHelper.GetStrings(row["Msg3"]);
+            node.msgtype4 = JsonHelper.GetInt(row["MsgType4"]);
+            node.msg4 = JsonHelper.GetStrings(row["Msg4"]);
+            node.sendresult = JsonHelper.GetStrings(row["SendResult"]);
             return node;
         }
 
         private void OnFormLoad(object sender, EventArgs e)
         {
             // Start from the first page with a record count of zero before the first fetch.
-            this.otobDUt01S.PageIndex = 1;
+            this.otobDUt01S.CurrentPageIndex = 1;
             this.otobDUt01S.RecordCount = 0;
             this.InitializePage();
         }
@@ -191,7 +191,7 @@ namespace WeChat.Forms
                 this.sendButton.Enabled = item != null;
                 // The null check short-circuits, so item.MsgID is read only when a message is
                 // selected.
-                this.cancelButton.Enabled = item != null && IsSendRunning(item.MsgID);
+                this.cancelButton.Enabled = item != null && IsSendRunning(item.id);
             }
             catch (Exception ex)
             {

@@ -59,6 +59,14 @@ namespace WeChat.Forms
         }
 
         /// <summary>
+        /// 发送一条消息给一个联系人 (已保存的群发消息亦经此发送)
+        /// </summary>
+        internal bool SendToUser(ChatContext cc, ChatService srv, WXUser user, int type, string content)
+        {
+            return SendGroupMessage(cc, srv, user, type, content, false);
+        }
+
+        /// <summary>
         /// 群发结束: 恢复发送按钮
         /// </summary>
         private void EndSending()
