@@ -158,5 +158,47 @@ namespace WeChat.Tests
                 GlobalContext.RemoveChatContext(context.uin);
             }
         }
+
+        [Fact]
+        public void SavedList_StopEndsARunningSendBeforeTheNextRecipient()
+        {
+            ChatContext context = SignedInContext();
+            frmGoupSend form = new frmGoupSend();
+            try
+            {
+                WXUser[] to = context.GetFriendList().Take(2).ToArray();
+                Assert.Equal(2, to.Length);
+                string text = "已保存 " + Guid.NewGuid();
+                var table = Field<WeChat.DS.GroupMsgsData>(form, "groupMsgsData").GroupMsgs;
+                System.Data.DataRow row = table.NewRow();
+                row["MsgID"] = 7001;
+                row["Owner"] = context.uin;
+                row["Receiver"] = to[0].ShowName + "；" + to[1].ShowName;
+                row["MsgType"] = 1;
+                row["Msg"] = text;
+                table.Rows.Add(row);
+                Type contextType = typeof(frmGoupSend).GetNestedType("SendContext", BindingFlags.NonPublic);
+                object send = Activator.CreateInstance(contextType);
+                contextType.GetField("wq").SetValue(send, form);
+                contextType.GetField("ids").SetValue(send, new System.Collections.Generic.List<long> { 7001 });
+                var worker = new System.Threading.Thread(() => contextType.GetMethod("wr", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(send, null));
+                worker.Start();
+
+                WaitFor(() => TestServer.Instance.SentMessagesTo(to[0].UserName).Any(m => m.Content == text), 10000);
+                Assert.True(WeChat.Code.SendGroupMsgHelper.IsRun(7001));
+                typeof(frmGoupSend).GetMethod("StopGroupSend", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { 7001 });
+                Assert.True(worker.Join(5000));
+
+                Assert.False(WeChat.Code.SendGroupMsgHelper.IsRun(7001));
+                Assert.Contains(TestServer.Instance.SentMessagesTo(to[0].UserName), m => m.Content == text);
+                Assert.DoesNotContain(TestServer.Instance.SentMessagesTo(to[1].UserName), m => m.Content == text);
+            }
+            finally
+            {
+                form.Dispose();
+                context.Stop();
+                GlobalContext.RemoveChatContext(context.uin);
+            }
+        }
     }
 }
