@@ -238,6 +238,8 @@ namespace DataModule
 
         internal static string hh5qEqSbGU() => string.Empty;
 
+        internal static string GetCurrentAccount() => string.Empty;
+
         internal static string xFkQD4nsTF() => string.Empty;
 
         internal static string GetUserInfo() => string.Empty;
@@ -557,5 +559,22 @@ namespace WeChat.Controls.CRM
         internal static string GetIncomeOptions() => string.Empty;
 
         internal static string GetBirthdayFormat() => string.Empty;
+    }
+}
+
+namespace AppDataProvider
+{
+    // Obfuscated data getters of the group tools; nothing built calls them. The owner list is the signed-in accounts.
+    internal static class Data
+    {
+        internal static object GetOwnerList() => global::WeChat.Services.GlobalContext.GetAllOnlineWXOwnerItem();
+
+        internal static object GetFriendList() => null;
+
+        internal static object GetContactList() => null;
+
+        internal static object GetSelfInfo() => null;
+
+        internal static object GetAppState() => null;
     }
 }

@@ -18,11 +18,14 @@ namespace WeChat.Forms
 
         private GroupSetup groupSetup;
 
+        private GroupAddFriend groupAddFriend;
+
         public frmGroupTools()
         {
             accountComboBox = new ComboBox();
             toolTabs = new TabControl();
             groupSetup = new GroupSetup();
+            groupAddFriend = new GroupAddFriend();
             SuspendLayout();
             accountComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             accountComboBox.Dock = DockStyle.Top;
@@ -31,6 +34,10 @@ namespace WeChat.Forms
             groupSetup.Dock = DockStyle.Fill;
             setupPage.Controls.Add(groupSetup);
             toolTabs.TabPages.Add(setupPage);
+            TabPage addFriendPage = new TabPage();
+            groupAddFriend.Dock = DockStyle.Fill;
+            addFriendPage.Controls.Add(groupAddFriend);
+            toolTabs.TabPages.Add(addFriendPage);
             toolTabs.Dock = DockStyle.Fill;
             Controls.Add(toolTabs);
             Controls.Add(accountComboBox);
@@ -58,6 +65,7 @@ namespace WeChat.Forms
         private void OnAccountChanged(object sender, EventArgs e)
         {
             groupSetup.ChatContext = accountComboBox.SelectedValue == null ? null : GlobalContext.GetChatContext(accountComboBox.SelectedValue.ToString());
+            groupAddFriend.ChatContext = groupSetup.ChatContext;
         }
     }
 }

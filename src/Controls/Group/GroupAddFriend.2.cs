@@ -36,14 +36,14 @@ namespace WeChat.Controls.Group
                     WXUser fd;
                     // Only checked rows whose fifth subitem equals the value returned by
                     // GetOwnerByIndex are taken.
-                    if (lvi.Checked && string.Compare(lvi.SubItems[4].Text, (string)GetOwnerByIndex(168092)) == 0)
+                    if (lvi.Checked && string.Compare(lvi.SubItems[4].Text, (string)GetOwnerAt(168092)) == 0)
                     {
                         fd = lvi.Tag as WXUser;
                         // Keying by user name means a user listed twice is sent only one request,
                         // with the first nickname seen.
                         if (!this.friendsToAdd.ContainsKey(fd.UserName))
                         {
-                            this.friendsToAdd.Add(fd.UserName, fd.Nick); 
+                            this.friendsToAdd.Add(fd.UserName, fd.NickName); 
                         }
                     }
                 }
@@ -75,9 +75,9 @@ namespace WeChat.Controls.Group
                 // The interval must be saved before the thread starts, because SendInvitations
                 // reads it back through GetGroupAddFriendInterval rather than from the numeric
                 // control.
-                SetGroupAddFriendTemplate(templateTextBox.Text.Trim());
-                SetGroupAddFriendInterval(ToInt(intervalNumeric.Value));
-                SaveConfiguration();
+                SetGroupAddFriendCall(templateTextBox.Text.Trim());
+                SetAddInterval(DecimalToInt(intervalNumeric.Value));
+                SaveSettings();
                 stopButton.Enabled = true;
                 worker = new System.Threading.Thread(SendInvitations);
                 // As a background thread, it does not keep the process alive when the application
@@ -155,11 +155,11 @@ namespace WeChat.Controls.Group
             try
             {
                 // The service instance is looked up by the current user's uin.
-                var svc = (ChatService)GetService(GetUin(chatContext.CurrentUser));
+                var svc = (ChatService)GetServiceByName(GetUserUin(chatContext.CurrentUser));
 
                 int  count = 0;
                 string calltext = string.Empty;
-                int sleeptime = GetGroupAddFriendInterval();
+                int sleeptime = GetAddInterval();
                 int i = 0;
                 bool suc = false;
                 Random ran = new Random();
@@ -230,7 +230,7 @@ namespace WeChat.Controls.Group
                             System.Threading.Thread.Sleep(sleeptime * 1000);
                         else
                         {
-                            this.BeginInvoke(new Action(RefreshStatusText));
+                            this.BeginInvoke(new Action(RefreshStatusLabel));
                             break;
                         }
                             
@@ -245,7 +245,7 @@ namespace WeChat.Controls.Group
                     }
                 }
                 // This runs whether the loop ran to its end or left through the break.
-                this.BeginInvoke(new Action(SetControlsEnabled));
+                this.BeginInvoke(new Action(EnableControls));
 
             }
             catch (Exception ex)

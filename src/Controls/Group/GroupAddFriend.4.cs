@@ -30,9 +30,9 @@ namespace WeChat.Controls.Group
         /// </summary>
         private void EnableControls()
         {
-            SetControlEnabled(ownerComboBox, true);
-            SetControlEnabled(friendComboBox, true);
-            SetControlEnabled(addButton, true);
+            SetControlEnabled(OwnerComboBox, true);
+            SetControlEnabled(GroupComboBox, true);
+            SetControlEnabled(aTlYAGlsyFq, true);
         }
 
         internal static void ResetSharedState()

@@ -39,7 +39,7 @@ namespace WeChat.Controls.Group
                 //选择项目
                 object obj = OwnerComboBox.SelectedValue;
                 //判断项目是否为空
-                if (obj != null && !IsEmptyString(obj.ToString()))
+                if (obj != null && !IsNullOrEmptyText(obj.ToString()))
                 {
                     // Filters come in pairs: friendship (onlyFriends/onlyNonFriends), gender
                     // (showMan/showWoman) and call state (onlyCall/onlyNonCall). In each pair,
@@ -52,7 +52,7 @@ namespace WeChat.Controls.Group
                     bool onlyCall = filterMarked.Checked;
                     bool onlyNonCall = filterAvatar.Checked;
                     //判断是否存在此群聊
-                    var user = FindContact(chatContext, obj.ToString()) as WXUser;
+                    var user = GetContactByName(chatContext, obj.ToString()) as WXUser;
                     // A missing group or one with no members leaves loadedItems null, so the list
                     // stays empty and the counter is blanked.
                     if (user != null && user.GroupMembers.Count > 0)
@@ -63,10 +63,10 @@ namespace WeChat.Controls.Group
                         // codes 1 and 2, and the last two mark friendship and call state. The
                         // filters below compare against these same strings, so two equal labels
                         // would make their filter unable to tell the cases apart.
-                        string male = (string)GetOwnerByIndex(47678);
-                        string female = (string)GetOwnerByIndex(47672);
-                        string yesText = (string)GetOwnerByIndex(168098);
-                        string noText = (string)GetOwnerByIndex(168092);
+                        string male = (string)GetOwnerAt(47678);
+                        string female = (string)GetOwnerAt(47672);
+                        string yesText = (string)GetOwnerAt(168098);
+                        string noText = (string)GetOwnerAt(168092);
                         //昵称
                         string nickname = string.Empty;
                         //备注
@@ -98,7 +98,7 @@ namespace WeChat.Controls.Group
                             friendState = noText;
                             sex = string.Empty;
                             nickname = string.Empty;
-                            if (!IsEmptyString(GetNickName(member)))
+                            if (!IsNullOrEmptyText(GetNickName(member)))
                                 nickname = (string)CheckString(GetNickName(member));
                             displayName = (string)CheckString(GetDisplayName(member));
                             remark = (string)CheckString(GetRemarkName(member));
@@ -135,7 +135,7 @@ namespace WeChat.Controls.Group
                             else
                             {
                                 //获取好友
-                                object contact = FindContact(chatContext, GetUserName(member));
+                                object contact = GetContactByName(chatContext, GetUserName(member));
                                 // A member found among the contacts counts as a friend. The
                                 // contact's fields replace the group values without CheckString,
                                 // except displayName, which stays the group one, and nickname,
@@ -143,7 +143,7 @@ namespace WeChat.Controls.Group
                                 if (contact != null)
                                 {
                                     var friend = contact as WXUser;
-                                    if (!IsEmptyString(GetNickName(friend)))
+                                    if (!IsNullOrEmptyText(GetNickName(friend)))
                                         nickname = (string)GetNickName(friend);
                                     remark = (string)GetRemarkName(friend);
                                     province = (string)GetProvince(friend);
@@ -176,7 +176,7 @@ namespace WeChat.Controls.Group
                                     continue;
                             }
                             //判断是否需要选择性别
-                            if (!IsEmptyString(sex) && !(showMan && showWoman))
+                            if (!IsNullOrEmptyText(sex) && !(showMan && showWoman))
                             {
                                 //判断是否显示男性
                                 if (showMan && CompareStrings(sex, male) != 0)
@@ -260,8 +260,8 @@ namespace WeChat.Controls.Group
                 friendList.DrawItem += OnDrawItem;
                 friendList.MouseClick -= OnListMouseClick;
                 friendList.MouseClick += OnListMouseClick;
-                friendList.MouseDoubleClick += OnListDoubleClick;
                 friendList.MouseDoubleClick -= OnListDoubleClick;
+                friendList.MouseDoubleClick += OnListDoubleClick;
                 this.friendList.RetrieveVirtualItem += this.OnRetrieveVirtualItem;
                 friendList.DrawColumnHeader += OnDrawColumnHeader;
             }
