@@ -633,6 +633,7 @@ namespace WeChat.StandIn
             lock (chatSync)
             {
                 int opcode = (int?)body["Opcode"] ?? 0;
+                if (opcode == 2) friendRequests.Add(new StandInFriendRequest { From = session.Account.UserName, To = userName, Content = (string)body["VerifyContent"] ?? "" });
                 if (opcode == 3 && !session.Account.Contacts.Any(c => c.UserName == userName))
                 {
                     StandInChatAccount other = AccountByUserName(userName);

@@ -1,6 +1,7 @@
 // Stand-in for the chat service's record of sent messages, as a group send reaches it: the
 // messages the stand-in chat server stored for one addressee (read by the group-send tries), the
-// rooms an account created, and the member entries of the room replies (createroom, updateroom).
+// rooms an account created, the member entries of the room replies (createroom, updateroom), and
+// the friend requests sent (verifyuser, Opcode 2), as the group tools' add-friend run reaches it.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -26,6 +27,17 @@ namespace WeChat.StandIn
             }
         }
 
+        private readonly List<StandInFriendRequest> friendRequests = new List<StandInFriendRequest>();
+
+        /// <summary>The friend requests sent to one user, oldest first.</summary>
+        public List<StandInFriendRequest> FriendRequestsTo(string userName)
+        {
+            lock (chatSync)
+            {
+                return friendRequests.Where(q => q.To == userName).ToList();
+            }
+        }
+
         /// <summary>The messages sent to one addressee, oldest first.</summary>
         public List<StandInChatMessage> SentMessagesTo(string userName)
         {
@@ -34,5 +46,12 @@ namespace WeChat.StandIn
                 return sentMessages.Where(m => m.To == userName).ToList();
             }
         }
+    }
+
+    public class StandInFriendRequest
+    {
+        public string From { get; set; }
+        public string To { get; set; }
+        public string Content { get; set; }
     }
 }

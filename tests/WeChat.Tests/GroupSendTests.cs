@@ -200,5 +200,31 @@ namespace WeChat.Tests
                 GlobalContext.RemoveChatContext(context.uin);
             }
         }
+
+        [Fact]
+        public void GroupAddFriend_SendsTheRequestWithTheTemplateFilledIn()
+        {
+            ChatContext context = SignedInContext();
+            GroupAddFriend control = new GroupAddFriend();
+            try
+            {
+                control.CreateControl();
+                control.ChatContext = context;
+                string stranger = "@e5b4a7f6c8d9e0312211009988776655";
+                WeChat.Code.Config.GroupAddFriendInterval = 1;
+                typeof(GroupAddFriend).GetField("friendsToAdd", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, new System.Collections.Generic.Dictionary<string, string> { { stranger, "王五" } });
+                typeof(GroupAddFriend).GetField("Y9TYXf8gpas", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, new[] { "你好" + WeChat.Tools.设置向导.客户昵称 });
+
+                typeof(GroupAddFriend).GetMethod("SendInvitations", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, null);
+
+                Assert.Contains(TestServer.Instance.FriendRequestsTo(stranger), q => q.Content == "你好王五" && q.From == context.me.UserName);
+            }
+            finally
+            {
+                control.Dispose();
+                context.Stop();
+                GlobalContext.RemoveChatContext(context.uin);
+            }
+        }
     }
 }
