@@ -1,7 +1,8 @@
 // Stand-in for the chat service's record of sent messages, as a group send reaches it: the
 // messages the stand-in chat server stored for one addressee (read by the group-send tries), the
 // rooms an account created, the member entries of the room replies (createroom, updateroom), and
-// the friend requests sent (verifyuser, Opcode 2), as the group tools' add-friend run reaches it.
+// the friend requests sent (verifyuser, Opcode 2), as the group tools' add-friend run reaches it, and
+// the saved group messages the group-message list pages through (ajax/ajaxHandler.aspx).
 using System.Collections.Generic;
 using System.Linq;
 
@@ -28,6 +29,44 @@ namespace WeChat.StandIn
         }
 
         private readonly List<StandInFriendRequest> friendRequests = new List<StandInFriendRequest>();
+
+        private readonly List<Dictionary<string, object>> groupMsgs = new List<Dictionary<string, object>>();
+
+        private void RegisterGroupSendRoutes()
+        {
+            Route("ajax/ajaxHandler.aspx", GroupSendAjax);
+        }
+
+        /// <summary>Stores a saved group message (MsgID, Owner, Receiver, MsgType, Msg, ...) for the list.</summary>
+        public void AddGroupMsg(Dictionary<string, object> msg)
+        {
+            lock (groupMsgs)
+            {
+                groupMsgs.Add(msg);
+            }
+        }
+
+        // ajax/ajaxHandler.aspx, a::a=GetGroupMsgs: one page (pageIndex from 1, pageSize) of the saved
+        // group messages, newest first, with the total, under the header ResponseMsg "...GroupMsgsData".
+        private object GroupSendAjax(StandInRequest r)
+        {
+            StandInAnswer answer = new StandInAnswer();
+            if (r.Form["a::a"] != "GetGroupMsgs")
+            {
+                answer.Headers["ResponseMsg"] = "unknown action";
+                return answer;
+            }
+            int pageIndex, pageSize;
+            int.TryParse(r.Form["pageIndex"], out pageIndex);
+            int.TryParse(r.Form["pageSize"], out pageSize);
+            lock (groupMsgs)
+            {
+                List<Dictionary<string, object>> all = Enumerable.Reverse(groupMsgs).ToList();
+                answer.Headers["ResponseMsg"] = "GroupMsgsData";
+                answer.Body = new { TotalRecord = all.Count, MsgItems = all.Skip(System.Math.Max(0, pageIndex - 1) * pageSize).Take(pageSize).ToList() };
+            }
+            return answer;
+        }
 
         /// <summary>The friend requests sent to one user, oldest first.</summary>
         public List<StandInFriendRequest> FriendRequestsTo(string userName)

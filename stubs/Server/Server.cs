@@ -65,6 +65,7 @@ namespace WeChat.StandIn
             RegisterHistoryRoutes();
             RegisterSettingsRoutes();
             RegisterCrmRoutes();
+            RegisterGroupSendRoutes();
         }
 
         /// <summary>Adds a route: the path without the leading '/' ("" is the root), matched ignoring case.</summary>

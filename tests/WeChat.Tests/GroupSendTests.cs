@@ -226,5 +226,25 @@ namespace WeChat.Tests
                 GlobalContext.RemoveChatContext(context.uin);
             }
         }
+
+        [Fact]
+        public void SavedList_LoadsThePageFromTheServer()
+        {
+            TestServer.Instance.AddGroupMsg(new System.Collections.Generic.Dictionary<string, object> { { "MsgID", 9001 }, { "Msg", "已保存的消息" }, { "MsgType", 1 } });
+            frmGoupSend form = new frmGoupSend();
+            try
+            {
+                form.Show();
+                var table = Field<WeChat.DS.GroupMsgsData>(form, "groupMsgsData").GroupMsgs;
+                WaitFor(() => table.FindByid(9001) != null, 10000);
+
+                Assert.Equal("已保存的消息", table.FindByid(9001)["Msg"]);
+                Assert.True(Field<WeChat.Controls.MyToolStrip>(form, "otobDUt01S").RecordCount >= 1);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
     }
 }
