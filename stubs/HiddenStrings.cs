@@ -242,6 +242,12 @@ namespace DataModule
     {
         internal static string oaXqfGrhdn() => string.Empty;
 
+        internal static string ibMBni4qsn() => string.Empty;
+
+        internal static string hh5qEqSbGU() => string.Empty;
+
+        internal static string GetCurrentAccount() => string.Empty;
+
         internal static string xFkQD4nsTF() => string.Empty;
 
         internal static string GetUserInfo() => string.Empty;
@@ -450,6 +456,10 @@ namespace WeChat.Properties
     {
         internal static global::System.Drawing.Image WaPcyyP3kf() => new global::System.Drawing.Bitmap(16, 16);
 
+        internal static global::System.Drawing.Image RHpCTqqIY() => new global::System.Drawing.Bitmap(16, 16);
+
+        internal static global::System.Drawing.Image RbkYDv9xVS() => new global::System.Drawing.Bitmap(16, 16);
+
         internal static global::System.Drawing.Image GetImage() => new global::System.Drawing.Bitmap(16, 16);
     }
 }
@@ -587,5 +597,22 @@ namespace WeChat.Controls.CRM
         internal static string GetIncomeOptions() => string.Empty;
 
         internal static string GetBirthdayFormat() => string.Empty;
+    }
+}
+
+namespace AppDataProvider
+{
+    // Obfuscated data getters of the group tools; nothing built calls them. The owner list is the signed-in accounts.
+    internal static class Data
+    {
+        internal static object GetOwnerList() => global::WeChat.Services.GlobalContext.GetAllOnlineWXOwnerItem();
+
+        internal static object GetFriendList() => null;
+
+        internal static object GetContactList() => null;
+
+        internal static object GetSelfInfo() => null;
+
+        internal static object GetAppState() => null;
     }
 }

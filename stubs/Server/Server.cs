@@ -67,6 +67,7 @@ namespace WeChat.StandIn
             RegisterSettingsRoutes();
             RegisterCrmRoutes();
             RegisterQuickReplyRoutes();
+            RegisterGroupSendRoutes();
         }
 
         /// <summary>Adds a route: the path without the leading '/' ("" is the root), matched ignoring case.</summary>

@@ -158,5 +158,93 @@ namespace WeChat.Tests
                 GlobalContext.RemoveChatContext(context.uin);
             }
         }
+
+        [Fact]
+        public void SavedList_StopEndsARunningSendBeforeTheNextRecipient()
+        {
+            ChatContext context = SignedInContext();
+            frmGoupSend form = new frmGoupSend();
+            try
+            {
+                WXUser[] to = context.GetFriendList().Take(2).ToArray();
+                Assert.Equal(2, to.Length);
+                string text = "已保存 " + Guid.NewGuid();
+                var table = Field<WeChat.DS.GroupMsgsData>(form, "groupMsgsData").GroupMsgs;
+                System.Data.DataRow row = table.NewRow();
+                row["MsgID"] = 7001;
+                row["Owner"] = context.uin;
+                row["Receiver"] = to[0].ShowName + "；" + to[1].ShowName;
+                row["MsgType"] = 1;
+                row["Msg"] = text;
+                table.Rows.Add(row);
+                Type contextType = typeof(frmGoupSend).GetNestedType("SendContext", BindingFlags.NonPublic);
+                object send = Activator.CreateInstance(contextType);
+                contextType.GetField("wq").SetValue(send, form);
+                contextType.GetField("ids").SetValue(send, new System.Collections.Generic.List<long> { 7001 });
+                var worker = new System.Threading.Thread(() => contextType.GetMethod("wr", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(send, null));
+                worker.Start();
+
+                WaitFor(() => TestServer.Instance.SentMessagesTo(to[0].UserName).Any(m => m.Content == text), 10000);
+                Assert.True(WeChat.Code.SendGroupMsgHelper.IsRun(7001));
+                typeof(frmGoupSend).GetMethod("StopGroupSend", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { 7001 });
+                Assert.True(worker.Join(5000));
+
+                Assert.False(WeChat.Code.SendGroupMsgHelper.IsRun(7001));
+                Assert.Contains(TestServer.Instance.SentMessagesTo(to[0].UserName), m => m.Content == text);
+                Assert.DoesNotContain(TestServer.Instance.SentMessagesTo(to[1].UserName), m => m.Content == text);
+            }
+            finally
+            {
+                form.Dispose();
+                context.Stop();
+                GlobalContext.RemoveChatContext(context.uin);
+            }
+        }
+
+        [Fact]
+        public void GroupAddFriend_SendsTheRequestWithTheTemplateFilledIn()
+        {
+            ChatContext context = SignedInContext();
+            GroupAddFriend control = new GroupAddFriend();
+            try
+            {
+                control.CreateControl();
+                control.ChatContext = context;
+                string stranger = "@e5b4a7f6c8d9e0312211009988776655";
+                WeChat.Code.Config.GroupAddFriendInterval = 1;
+                typeof(GroupAddFriend).GetField("friendsToAdd", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, new System.Collections.Generic.Dictionary<string, string> { { stranger, "王五" } });
+                typeof(GroupAddFriend).GetField("Y9TYXf8gpas", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, new[] { "你好" + WeChat.Tools.设置向导.客户昵称 });
+
+                typeof(GroupAddFriend).GetMethod("SendInvitations", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, null);
+
+                Assert.Contains(TestServer.Instance.FriendRequestsTo(stranger), q => q.Content == "你好王五" && q.From == context.me.UserName);
+            }
+            finally
+            {
+                control.Dispose();
+                context.Stop();
+                GlobalContext.RemoveChatContext(context.uin);
+            }
+        }
+
+        [Fact]
+        public void SavedList_LoadsThePageFromTheServer()
+        {
+            TestServer.Instance.AddGroupMsg(new System.Collections.Generic.Dictionary<string, object> { { "MsgID", 9001 }, { "Msg", "已保存的消息" }, { "MsgType", 1 } });
+            frmGoupSend form = new frmGoupSend();
+            try
+            {
+                form.Show();
+                var table = Field<WeChat.DS.GroupMsgsData>(form, "groupMsgsData").GroupMsgs;
+                WaitFor(() => table.FindByid(9001) != null, 10000);
+
+                Assert.Equal("已保存的消息", table.FindByid(9001)["Msg"]);
+                Assert.True(Field<WeChat.Controls.MyToolStrip>(form, "otobDUt01S").RecordCount >= 1);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
     }
 }
