@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using WeChat.DataAccess;
 using WeChat.Models;
 
 namespace WeChat.Forms
@@ -238,7 +237,7 @@ namespace WeChat.Forms
             {
                 // Any failure during sorting or rebuilding is shown to the user instead of
                 // propagating, and sortAscending keeps its old value.
-                MessageBoxEx.Show("设置查看的数据错误：#" + exception.ToString());
+                MessageBox.Show("设置查看的数据错误：#" + exception.ToString());
             }
         }
 

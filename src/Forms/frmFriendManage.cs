@@ -142,8 +142,8 @@ namespace WeChat.Forms
                 friendListView.DrawItem += OnFriendListDrawItem;
                 friendListView.MouseClick -= OnFriendListMouseClick;
                 friendListView.MouseClick += OnFriendListMouseClick;
-                friendListView.MouseDoubleClick += OnFriendListDoubleClick;
                 friendListView.MouseDoubleClick -= OnFriendListDoubleClick;
+                friendListView.MouseDoubleClick += OnFriendListDoubleClick;
                 friendListView.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(OnRetrieveVirtualItem);
                 friendListView.DrawColumnHeader += OnDrawColumnHeader;
             }
@@ -263,6 +263,8 @@ namespace WeChat.Forms
             string kwd = string.Compare(searchBox.Text.Trim(), SearchPlaceholder) == 0 ? "" : searchBox.Text.Trim();
             if (string.Compare(kwd, searchText) == 0)
                 return;
+
+            searchText = kwd;
 
             RefreshCategory(AllCategoryTag);
         }
