@@ -191,7 +191,8 @@ namespace WeChat.Forms
                 }
                 // The view and the buffer are emptied before the sorted sequence is read.
                 // filteredUsers itself is untouched, so it can still supply every user.
-                this.friendListView.Items.Clear();
+                if (!this.friendListView.VirtualMode)
+                    this.friendListView.Items.Clear();
                 this.friendListView.VirtualListSize = 0;
                 this.pendingItems.Clear();
                 // OrderBy is deferred, so the sort actually runs here. If a key selector throws,

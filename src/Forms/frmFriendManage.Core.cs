@@ -56,8 +56,8 @@ namespace WeChat.Forms
             if (node == null)
                 return;
             lastCategory = tag;
-            categoryTree.SelectedNode = null;
             categoryTree.SelectedNode = node;
+            OnCategorySelected(categoryTree, new TreeViewEventArgs(node));
         }
 
         private void SetState(string text)

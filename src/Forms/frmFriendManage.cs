@@ -37,7 +37,8 @@ namespace WeChat.Forms
                 // when the selection moves.
                 treeNode.ForeColor = SystemColors.HighlightText;
                 treeNode.BackColor = SystemColors.Highlight;
-                friendListView.Items.Clear();
+                if (!friendListView.VirtualMode)
+                    friendListView.Items.Clear();
                 // The virtual size drops to zero before pendingItems is emptied, so the list view
                 // requests no row index that the emptied list lacks.
                 friendListView.VirtualListSize = 0;
@@ -125,7 +126,8 @@ namespace WeChat.Forms
         /// </summary>
         private void PopulateFriendList(List<ListViewItem> users, bool newList)
         {
-            friendListView.Items.Clear();
+            if (!friendListView.VirtualMode)
+                friendListView.Items.Clear();
             if (users == null)
                 return;
 

@@ -246,5 +246,36 @@ namespace WeChat.Tests
                 form.Dispose();
             }
         }
+
+        /// <summary>
+        /// Contact categories: two ticked contacts move into the category picked.
+        /// </summary>
+        [Fact]
+        public void FriendManage_MovesTwoContactsIntoCategory()
+        {
+            WXUser me = new WXUser { UserName = "@me" };
+            ChatContext context = new ChatContext("fm-" + Guid.NewGuid().ToString("N"), me);
+            WXUser a = new WXUser { UserName = "@a", GroupID = "g1" };
+            WXUser b = new WXUser { UserName = "@b", GroupID = "g2" };
+            WXUser c = new WXUser { UserName = "@c" };
+            context.Contact_All.AddRange(new object[] { a, b, c });
+            frmFriendManage form = new frmFriendManage(context);
+            try
+            {
+                form.CreateControl();
+                Assert.Equal(3, Field<System.Collections.Generic.List<ListViewItem>>(form, "pendingItems").Count);
+                Click(form, "CheckAllItems");
+                Field<ComboBox>(form, "categoryBox").SelectedItem = "g1";
+                Click(form, "ApplyCategoryChanges");
+                Stopwatch watch = Stopwatch.StartNew();
+                while ((b.GroupID != "g1" || c.GroupID != "g1") && watch.ElapsedMilliseconds < 5000)
+                    Application.DoEvents();
+                Assert.Equal(new[] { "g1", "g1", "g1" }, new[] { a.GroupID, b.GroupID, c.GroupID });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
     }
 }
