@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using WeChat.DataAccess;
 using WeChat.Models;
 
 namespace WeChat.Forms
@@ -192,7 +191,8 @@ namespace WeChat.Forms
                 }
                 // The view and the buffer are emptied before the sorted sequence is read.
                 // filteredUsers itself is untouched, so it can still supply every user.
-                this.friendListView.Items.Clear();
+                if (!this.friendListView.VirtualMode)
+                    this.friendListView.Items.Clear();
                 this.friendListView.VirtualListSize = 0;
                 this.pendingItems.Clear();
                 // OrderBy is deferred, so the sort actually runs here. If a key selector throws,
@@ -238,7 +238,7 @@ namespace WeChat.Forms
             {
                 // Any failure during sorting or rebuilding is shown to the user instead of
                 // propagating, and sortAscending keeps its old value.
-                MessageBoxEx.Show("设置查看的数据错误：#" + exception.ToString());
+                MessageBox.Show("设置查看的数据错误：#" + exception.ToString());
             }
         }
 
