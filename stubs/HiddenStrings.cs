@@ -175,18 +175,6 @@ namespace WeChat.Forms
         internal static string ReadStoredSettingEight() => string.Empty;
 
         internal static string ReadSettingFourteen() => string.Empty;
-
-        internal static string OS9P72ifsM() => string.Empty;
-
-        internal static string mxaPFgG8P0() => string.Empty;
-
-        internal static string GetLocalizedText() => string.Empty;
-
-        internal static string GetPagingSource() => string.Empty;
-
-        internal static string GetBindingData() => string.Empty;
-
-        internal static string GetEditSource() => string.Empty;
     }
 }
 
