@@ -1,18 +1,37 @@
 /*
  * Stand-in for the obfuscator's hidden-string tables and start-up calls. The program reads its own
  * texts, keys and resource names from encrypted tables that are not decoded here: every id answers
- * string.Empty, and the warm-up calls, which have no visible effect, do nothing. The
+ * an empty string, one string instance of its own per id, kept for later calls (a comparison by
+ * reference tells one id from another, as with a table that decodes each id once; a comparison by
+ * value finds every answer equal). The warm-up calls, which have no visible effect, do nothing. The
  * metadata-token helper resolves a token in this program's own module.
  */
 namespace StringResources
 {
     internal static class StringTable
     {
-        internal static string rLdcoQXjdLZ(int id) => string.Empty;
+        private static readonly global::System.Collections.Generic.Dictionary<int, string> answers = new global::System.Collections.Generic.Dictionary<int, string>();
 
-        internal static string GetString(int id) => string.Empty;
+        internal static string rLdcoQXjdLZ(int id) => Answer(answers, id);
 
-        internal static string Lookup(int id) => string.Empty;
+        internal static string GetString(int id) => Answer(answers, id);
+
+        internal static string Lookup(int id) => Answer(answers, id);
+
+        /// <summary>The empty answer kept for the id: one instance of its own per id.</summary>
+        internal static string Answer(global::System.Collections.Generic.Dictionary<int, string> table, int id)
+        {
+            lock (table)
+            {
+                string answer;
+                if (!table.TryGetValue(id, out answer))
+                {
+                    answer = string.Copy(string.Empty);
+                    table[id] = answer;
+                }
+                return answer;
+            }
+        }
     }
 }
 
@@ -20,9 +39,11 @@ namespace StringTable
 {
     internal static class StringLookup
     {
-        internal static string HmSYV5FcJ9g(int id) => string.Empty;
+        private static readonly global::System.Collections.Generic.Dictionary<int, string> answers = new global::System.Collections.Generic.Dictionary<int, string>();
 
-        internal static string GetString(int id) => string.Empty;
+        internal static string HmSYV5FcJ9g(int id) => global::StringResources.StringTable.Answer(answers, id);
+
+        internal static string GetString(int id) => global::StringResources.StringTable.Answer(answers, id);
     }
 }
 
@@ -307,7 +328,7 @@ namespace WeChat.Services
 {
     public partial class ChatService
     {
-        internal static string ResolveByIndex(int id) => string.Empty;
+        internal static string ResolveByIndex(int id) => global::StringResources.StringTable.rLdcoQXjdLZ(id);
     }
 }
 
@@ -315,9 +336,9 @@ namespace WeChat.Models
 {
     public partial class WXUser
     {
-        internal static string GetResourceString(int id) => string.Empty;
+        internal static string GetResourceString(int id) => global::StringResources.StringTable.rLdcoQXjdLZ(id);
 
-        internal static string DecryptString(int id) => string.Empty;
+        internal static string DecryptString(int id) => global::StringResources.StringTable.rLdcoQXjdLZ(id);
     }
 }
 

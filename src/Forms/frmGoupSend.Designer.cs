@@ -151,7 +151,7 @@ namespace WeChat.Forms
             this.Controls.Add(this.splitContainer);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.toolStrip);
-            this.Name = "frmGoupSend";
+            this.Name = (string)GetEntryById(51582);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.OnFormLoad);
             this.splitContainer.Panel1.ResumeLayout(false);

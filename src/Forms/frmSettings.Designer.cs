@@ -93,7 +93,7 @@ namespace WeChat.Forms
             // 
             this.ClientSize = new System.Drawing.Size(700, 720);
             this.Controls.Add(this.tabSettings);
-            this.Name = "frmSettings";
+            this.Name = global::StringResources.StringTable.GetString(62740);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "设置";
             this.tabSettings.ResumeLayout(false);

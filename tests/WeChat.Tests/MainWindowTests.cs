@@ -55,6 +55,24 @@ namespace WeChat.Tests
         }
 
         [Fact]
+        public void ReportButton_OpensOneReportWindow()
+        {
+            string error;
+            frmMain main = SignedInMainWindow("admin", out error);
+            main.Show();
+            ToolStripButton report = (ToolStripButton)typeof(frmMain).GetField("toolButtonReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            report.PerformClick();
+            Application.DoEvents();
+            report.PerformClick();
+            Application.DoEvents();
+            frmReport[] open = Application.OpenForms.OfType<frmReport>().ToArray();
+            Assert.Single(open);
+            open[0].Dispose();
+            main.SysShutDown = true;
+            main.Dispose();
+        }
+
+        [Fact]
         public void SignIn_WithWrongPasswordIsRefused()
         {
             string error;
