@@ -1,6 +1,6 @@
 // Stand-in for the program's own back-end (not rebuilt here): it answers only the calls the client makes.
 // Family: operator sign-in. A sign-in service: the operator accounts are the ones in operators.json in the
-// data folder; the sessions are the ones opened by Login.ashx and kept in memory until Logout.ashx.
+// data folder; the sessions are the ones opened by Login.ashx and kept in memory.
 // The settings window's operator accounts (Settings/...) list, add, change and delete the
 // accounts of the signed-in operator's site in memory; an added account can sign in at once.
 using System;
@@ -33,7 +33,6 @@ namespace WeChat.StandIn
         private void RegisterOperatorRoutes()
         {
             Route("Login.ashx", Login);
-            Route("Logout.ashx", Logout);
             Route("Settings/QueryPermission", QueryPermission);
             Route("Settings/QueryOperator", QueryOperator);
             Route("Settings/SaveOperator", SaveOperator);
@@ -99,20 +98,6 @@ namespace WeChat.StandIn
                     op.Permission,
                     op.DepartmentID,
                 };
-            }
-        }
-
-        // Logout.ashx: SessionID.
-        private object Logout(StandInRequest r)
-        {
-            string sessionId = r.Form["SessionID"];
-            lock (sync)
-            {
-                if (string.IsNullOrEmpty(sessionId) || !sessions.Remove(sessionId))
-                {
-                    return new { state = "error", msg = "unknown session" };
-                }
-                return new { state = "ok" };
             }
         }
 
