@@ -61,6 +61,7 @@ namespace WeChat.Tests
             frmMain main = SignedInMainWindow("admin", out error);
             main.Show();
             ToolStripButton report = (ToolStripButton)typeof(frmMain).GetField("toolButtonReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            Assert.True(report.Enabled);
             report.PerformClick();
             Application.DoEvents();
             report.PerformClick();
