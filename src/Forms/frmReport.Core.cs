@@ -59,21 +59,23 @@ namespace WeChat.Forms
             return new Font(this.Font, FontStyle.Bold);
         }
 
-        private string GetTableAlpha() { return "聊天记录统计"; }
+        // The entries' captions are hidden texts. No piece names their ids, so each reads an unused id
+        // of its own.
+        private string GetTableAlpha() { return (string)ReportHelpers.ResolveValue(99400); }
 
-        private string GetTableBeta() { return "客服消息统计"; }
+        private string GetTableBeta() { return (string)ReportHelpers.ResolveValue(99401); }
 
-        private string GetTableGamma() { return "微信号消息统计"; }
+        private string GetTableGamma() { return (string)ReportHelpers.ResolveValue(99402); }
 
-        private string GetTableDelta() { return "地区统计"; }
+        private string GetTableDelta() { return (string)ReportHelpers.ResolveValue(99403); }
 
-        private string GetTableEpsilon() { return "消息统计"; }
+        private string GetTableEpsilon() { return (string)ReportHelpers.ResolveValue(99404); }
 
-        private string GetTableZeta() { return "好友日活跃统计"; }
+        private string GetTableZeta() { return (string)ReportHelpers.ResolveValue(99405); }
 
-        private string GetTableEta() { return "微信登录统计"; }
+        private string GetTableEta() { return (string)ReportHelpers.ResolveValue(99406); }
 
-        private string GetTableTheta() { return "客服登录统计"; }
+        private string GetTableTheta() { return (string)ReportHelpers.ResolveValue(99407); }
 
         private void LogMessage(string message)
         {
@@ -101,7 +103,7 @@ namespace WeChat.Forms
             public string name;
 
             /// <summary>
-            /// 聊天记录统计: the six counters of all stored chats.
+            /// historyreport: the six counters of all stored chats.
             /// </summary>
             public void ShowReport()
             {
