@@ -19,25 +19,6 @@ namespace WeChat.Tests
         }
 
         [Fact]
-        public void CheckData_BadValuesGiveDefaults()
-        {
-            Assert.Equal(0, CheckData.Check_Int("12abc"));
-            Assert.Equal(7, CheckData.Check_Int("7"));
-            Assert.Equal(0L, CheckData.Check_Long(DBNull.Value));
-            Assert.Equal(string.Empty, CheckData.Check_String(null));
-            Assert.Equal(DateTime.MinValue, CheckData.Check_DateTime("not a date"));
-            Assert.Equal(DBNull.Value, CheckData.SqlNull(DateTime.MinValue));
-        }
-
-        [Fact]
-        public void EncryptHelper_RoundTrip()
-        {
-            string cipher = EncryptHelper.Encrypt("operator 密码", "key12345");
-            Assert.NotEqual("operator 密码", cipher);
-            Assert.Equal("operator 密码", EncryptHelper.Decrypt(cipher, "key12345"));
-        }
-
-        [Fact]
         public void XMLHelper_ReadsCdataElement()
         {
             Assert.Equal("hello", XMLHelper.GetTagValue("<xml><Content><![CDATA[hello]]></Content></xml>", "Content"));

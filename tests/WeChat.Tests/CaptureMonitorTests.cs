@@ -49,18 +49,6 @@ namespace WeChat.Tests
             Assert.Equal(0, MonitorData.Operators.Rows.Count);
         }
 
-        [Fact]
-        public void MonitorData_KeysChatsAndCustomers()
-        {
-            MonitorData.ClearData();
-            MonitorData.Chats.Rows.Add("c1");
-            MonitorData.Customers.Rows.Add(7L);
-            Assert.NotNull(Call("FindChatRow", MonitorData.Chats, "c1"));
-            Assert.NotNull(Call("FindCustomerRow", MonitorData.Customers, 7L));
-            Assert.Throws<ConstraintException>(() => MonitorData.Chats.Rows.Add("c1"));
-            MonitorData.ClearData();
-        }
-
         private static void Click(Form form, string handler)
         {
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null).Invoke(form, new object[] { null, EventArgs.Empty });

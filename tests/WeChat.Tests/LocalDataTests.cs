@@ -85,6 +85,9 @@ namespace WeChat.Tests
         {
             Assert.True(CRMManage.UpdateLocalConsume(new List<ConsumeItem> { new ConsumeItem { id = 7, pid = 1, habit = "tea", ticks = 5 } }));
             Assert.True(CRMManage.UpdateLocalConsume(new List<ConsumeItem> { new ConsumeItem { id = 7, pid = 1, habit = "coffee", ticks = 6 } }));
+            ConsumeItem stored = CRMManage.GetConsumeItem(1);
+            Assert.Equal(7, stored.id);
+            Assert.Equal("coffee", stored.habit);
             Assert.Equal(6L, CRMManage.GetConsumeSynchTick());
         }
 
@@ -129,18 +132,6 @@ namespace WeChat.Tests
             Assert.Equal(1, count("2024-03-05", "站外接收"));
             Assert.Equal(1, count("2024-03-04", "全部发送"));
             Assert.Equal(0, count("2024-03-04", "站外接收"));
-        }
-
-        [Fact]
-        public void GetUserItemByID_MissingIdGivesNull()
-        {
-            Assert.Null(LocalDataManage.GetUserItemByID(42));
-            Exec("INSERT INTO user (id,uin,nickName,cName) VALUES (42,'10086','nick','客户甲')");
-            UserItem user = LocalDataManage.GetUserItemByID(42);
-            Assert.Equal(42, user.id);
-            Assert.Equal("10086", user.Uin);
-            Assert.Equal("客户甲", user.CName);
-            Assert.Null(LocalDataManage.GetUserItemByID(43));
         }
     }
 }

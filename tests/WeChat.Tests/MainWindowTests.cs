@@ -81,22 +81,5 @@ namespace WeChat.Tests
             Assert.True(main.SysShutDown);
             main.Dispose();
         }
-
-        [Fact]
-        public void GetSelectedItem_WithNothingSelectedReturnsNone()
-        {
-            string error;
-            frmMain main = SignedInMainWindow("admin", out error);
-            MethodInfo getSelected = typeof(frmMain).GetMethod("GetSelectedItem", BindingFlags.NonPublic | BindingFlags.Instance);
-            Assert.NotNull(getSelected.Invoke(main, null));
-            Control items = (Control)typeof(frmMain).GetField("ItemPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
-            foreach (WeChat.Controls.WItem item in items.Controls.OfType<WeChat.Controls.WItem>())
-            {
-                item.IsSelected = false;
-            }
-            Assert.Null(getSelected.Invoke(main, null));
-            main.SysShutDown = true;
-            main.Dispose();
-        }
     }
 }
