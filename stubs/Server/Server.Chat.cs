@@ -4,7 +4,7 @@
 // "scanned" and the next one "confirmed". Sessions, messages, remarks and rooms are kept in memory from the requests:
 // a sent message is stored and shows up in the addressee's next sync (when the addressee is one of the accounts),
 // a revoke removes it, and chat/post lets a try post a message from a contact to an account.
-// The chat records the client hands on (SyncWXMsg.ashx) are kept as well.
+// The chat records the client hands on (SyncWXMsg.ashx) are kept as well; they are the site's chat history.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -721,7 +721,8 @@ namespace WeChat.StandIn
         // SyncWXMsg.ashx (form): the chat records a signed-in operator hands on.
         private object SyncWXMsg(StandInRequest r)
         {
-            if (SessionOperator(r.Form["session"]) == null)
+            StandInOperator op = SessionOperator(r.Form["session"]);
+            if (op == null)
             {
                 return new { msg = "not signed in" };
             }
@@ -733,6 +734,14 @@ namespace WeChat.StandIn
             catch (JsonException)
             {
                 return new { msg = "bad data" };
+            }
+            foreach (JObject record in data.OfType<JObject>())
+            {
+                // Who handed it on, for the history download (Server.History.cs).
+                record["SiteID"] = op.SiteID;
+                record["OperatorID"] = op.OperatorID;
+                record["OperatorName"] = op.Name;
+                record["DepartmentID"] = op.DepartmentID.ToString();
             }
             lock (chatSync)
             {

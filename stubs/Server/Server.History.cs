@@ -1,10 +1,10 @@
 // Stand-in for the program's own back-end (not rebuilt here): it answers only the calls the client makes.
-// Family: chat history. The site's chat records are the ones posted to HistoryUpload.ashx (kept in memory);
-// the history download reads them back per month as numbered files of FileSize records.
+// Family: chat history. The site's chat history is the store of chat records the client hands on
+// (SyncWXMsg.ashx, Server.Chat.cs); the history download reads its messages back per month as numbered
+// files of FileSize records, each in the columns of the client's MsgData table.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace WeChat.StandIn
@@ -13,49 +13,61 @@ namespace WeChat.StandIn
     {
         private const int HistoryFileSize = 100;
 
-        // site id → records; a record is a JSON object with MsgId, CreateTime (ticks) and the message columns.
-        private readonly Dictionary<string, List<JObject>> history = new Dictionary<string, List<JObject>>(StringComparer.Ordinal);
+        // "@" + account owner, or owner + "/" + contact nickname → the id the history records carry.
+        private readonly Dictionary<string, int> historyIds = new Dictionary<string, int>(StringComparer.Ordinal);
 
         private void RegisterHistoryRoutes()
         {
-            Route("HistoryUpload.ashx", HistoryUpload);
             Route("HistoryFiles.ashx", HistoryFiles);
             Route("HistoryFile.ashx", HistoryFile);
         }
 
-        // HistoryUpload.ashx: SiteID, Records (a JSON array); a record with a MsgId already kept replaces it.
-        private object HistoryUpload(StandInRequest r)
+        private int HistoryId(string key)
         {
-            string siteId = r.Form["SiteID"] ?? string.Empty;
-            JArray records = JArray.Parse(r.Form["Records"] ?? "[]");
-            lock (sync)
+            int id;
+            if (!historyIds.TryGetValue(key, out id))
             {
-                List<JObject> list;
-                if (!history.TryGetValue(siteId, out list))
-                {
-                    history[siteId] = list = new List<JObject>();
-                }
-                foreach (JObject record in records)
-                {
-                    list.RemoveAll(o => (string)o["MsgId"] == (string)record["MsgId"]);
-                    list.Add(record);
-                }
-                return new { state = "ok", count = records.Count };
+                historyIds[key] = id = historyIds.Count + 1;
             }
+            return id;
+        }
+
+        // One handed-on message as a history record: flag 1 (received) comes from the contact (Kind 1),
+        // flag 0 (sent) from the account (Kind 0, with the operator who handed it on).
+        private JObject HistoryRecord(JObject synced)
+        {
+            string owner = (string)synced["Owner"] ?? string.Empty;
+            string contact = (string)synced["UserInfo"]?["NickName"] ?? string.Empty;
+            int accountId = HistoryId("@" + owner);
+            int friendId = HistoryId(owner + "/" + contact);
+            bool received = (int?)synced["flag"] == 1;
+            return new JObject
+            {
+                { "MsgId", synced["MsgId"] }, { "Type", synced["Type"] }, { "AppMsgType", synced["AppMsgType"] },
+                { "Content", synced["Content"] }, { "GroupUser", synced["GroupUser"] }, { "Owner", owner },
+                { "CreateTime", synced["CreateTime"] }, { "Kind", received ? 1 : 0 },
+                { "FromUserID", received ? friendId : accountId }, { "ToUserID", received ? accountId : friendId },
+                { "UserName", contact }, { "AccountId", accountId }, { "FriendId", friendId },
+                { "OperatorId", synced["OperatorID"] }, { "OperatorName", received ? string.Empty : synced["OperatorName"] },
+                { "DepartmentId", synced["DepartmentID"] },
+            };
         }
 
         private List<JObject> MonthRecords(StandInRequest r)
         {
             string month = r.Form["Month"] ?? string.Empty;
-            lock (sync)
+            string siteId = r.Form["SiteID"] ?? string.Empty;
+            if (SessionOperator(r.Form["SessionID"]) == null)
             {
-                List<JObject> list;
-                if (SessionOperator(r.Form["SessionID"]) == null || !history.TryGetValue(r.Form["SiteID"] ?? string.Empty, out list))
-                {
-                    return null;
-                }
-                return list.Where(o => new DateTime((long)o["CreateTime"]).ToString("yyyyMM") == month)
-                    .OrderBy(o => (long)o["CreateTime"]).ToList();
+                return null;
+            }
+            lock (chatSync)
+            {
+                return syncedRecords.OfType<JObject>()
+                    .Where(o => !string.IsNullOrEmpty((string)o["MsgId"]) && (string)o["SiteID"] == siteId
+                        && new DateTime((long)o["CreateTime"]).ToString("yyyyMM") == month)
+                    .GroupBy(o => (string)o["MsgId"]).Select(g => g.Last())
+                    .OrderBy(o => (long)o["CreateTime"]).Select(HistoryRecord).ToList();
             }
         }
 

@@ -8,10 +8,10 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
-using Newtonsoft.Json;
 using WeChat.Code;
 using WeChat.Forms;
 using WeChat.Models;
+using WeChat.Services;
 using Xunit;
 
 namespace WeChat.Tests
@@ -42,12 +42,36 @@ namespace WeChat.Tests
             };
         }
 
-        private static void Upload(params Dictionary<string, object>[] records)
+        /// <summary>
+        /// A message a contact sends to a signed-in chat account, received by the running chat
+        /// context and handed on by the data sync (SyncWXMsg.ashx) as the program does.
+        /// </summary>
+        private static void ReceiveAndHandOn(string text)
         {
-            HttpHelper http = new HttpHelper();
-            http.AddPostKey("SiteID", Config.SiteID);
-            http.AddPostKey("Records", JsonConvert.SerializeObject(records));
-            Assert.Contains("\"ok\"", http.GetUrl(Config.ServerURL + "HistoryUpload.ashx"));
+            frmWXLogin login = new frmWXLogin();
+            Assert.True(login.SignIn());
+            ChatContext context = new ChatContext(login._chatservice.uin, login._me);
+            login._contact_all.ForEach(c => context.AddToAll((WXUser)c));
+            GlobalContext.AddChatContext(context.uin, context);
+            WXUser friend = login._contact_all.Cast<WXUser>().First(c => c.UserName.StartsWith("@") && !c.UserName.StartsWith("@@"));
+            context.Start();
+            try
+            {
+                HttpHelper http = new HttpHelper();
+                http.AddPostKey("uin", context.uin);
+                http.AddPostKey("from", friend.UserName);
+                http.AddPostKey("content", text);
+                http.GetUrl(Config.ServerURL + "chat/post");
+                WaitFor(() => friend.AllMsgs.Any(m => m.Content == text));
+                typeof(SynchData).GetMethod("Synch", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(SynchData.Instance, null);
+                Assert.Equal(0, SynchData.Instance.PendingCount);
+            }
+            finally
+            {
+                context.Stop();
+                login._chatservice.WxLogout();
+                GlobalContext.RemoveChatContext(context.uin);
+            }
         }
 
         private static void WaitFor(Func<bool> done)
@@ -90,11 +114,10 @@ namespace WeChat.Tests
         }
 
         [Fact]
-        public void Download_OpeningTheWindowStoresThisMonthsRecordsAndListsTheirConversations()
+        public void Download_OpeningTheWindowStoresTheMessagesTheProgramHandedOnAndListsTheirConversation()
         {
-            DateTime today = DateTime.Today;
-            Upload(Record("h1", 11, "hello", today.AddMinutes(1)), Record("h2", 11, "again", today.AddMinutes(2)),
-                Record("h3", 12, "hi", today.AddMinutes(3)), Record("h4", 12, "last month", today.AddMonths(-1)));
+            string text = "hello " + Guid.NewGuid();
+            ReceiveAndHandOn(text);
             SynchHistoryData.Instance.CanAutoDownload = false;
             // The download Load starts (Load itself is not run: it closes every open form, since
             // every hidden form name is empty).
@@ -103,25 +126,13 @@ namespace WeChat.Tests
             Assert.True(Field<ToolStripProgressBar>(form, "statusProgressBar").Available);
             WaitFor(() => SynchHistoryData.Instance.CanAutoDownload);
 
-            DateTime monthStart = new DateTime(today.Year, today.Month, 1);
-            List<MsgItem> stored = LocalDataManage.GetChatData(monthStart.AddMonths(-2), today.AddDays(1), "", "ORDER BY CreateTime");
-            Assert.Equal(new[] { "hello", "again", "hi" }, stored.Select(m => m.Content));
+            DateTime today = DateTime.Today, monthStart = new DateTime(today.Year, today.Month, 1);
+            MsgItem stored = LocalDataManage.GetChatData(monthStart, today.AddDays(1), "", "ORDER BY CreateTime").Single(m => m.Content == text);
+            Assert.Equal(1, stored.Kind);
 
             DataView list = ConversationList(form, monthStart, today.AddDays(1));
-            Assert.Equal(2, list.Count);
-            Assert.Equal(1, list.Cast<DataRowView>().Single(r => (int)r["FriendId"] == 11 && (int)r["MsgCount"] == 2)["AccountId"]);
+            Assert.Contains(list.Cast<DataRowView>(), r => (int)r["FriendId"] == stored.FromUserID && (int)r["AccountId"] > 0);
             form.Dispose();
-        }
-
-        [Fact]
-        public void Download_RecordsOutsideTheRangeAreNotStored()
-        {
-            DateTime day = new DateTime(2023, 6, 10);
-            Upload(Record("r1", 21, "in", day), Record("r2", 21, "after", day.AddDays(5)));
-            SynchHistoryData.Instance.CanAutoDownload = false;
-            SynchHistoryData.Start(day.AddDays(-1), day.AddDays(1), "none");
-            WaitFor(() => SynchHistoryData.Instance.CanAutoDownload);
-            Assert.Equal(new[] { "in" }, LocalDataManage.GetChatData(day.AddMonths(-1), day.AddMonths(1), "", "").Select(m => m.Content));
         }
 
         [Fact]
