@@ -47,7 +47,7 @@ namespace WeChat.Controls
                 {
                     return;
                 }
-                if (context.snode.Name.StartsWith(GetStringResource(21892)))
+                if (context.snode.Text.StartsWith("默认"))
                 {
                     ItemContext item = new ItemContext();
                     item.Node = context;
@@ -57,8 +57,8 @@ namespace WeChat.Controls
                         return;
                     }
                     item.id = Convert.ToInt32(row["id"]);
-                    // Folder nodes (by their name prefix) are looked up in the ReplyType table, and
-                    // all others in Reply. In both tables the node Tag holds the row id.
+                    // Entries whose text starts with "默认" are looked up in the ReplyType table,
+                    // and all others in Reply. In both tables the node Tag holds the row id.
                     new Action(item.Remove).BeginInvoke(null, null);
                 }
                 else
@@ -201,7 +201,7 @@ namespace WeChat.Controls
             {
                 id = Convert.ToInt32(node.Tag);
                 row = null;
-                if (node.Name.StartsWith(GetStringResource(21892)))
+                if (node.Text.StartsWith("默认"))
                 {
                     row = replyData.ReplyType.FindByid(id);
                 }

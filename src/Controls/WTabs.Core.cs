@@ -355,12 +355,18 @@ namespace WeChat.Controls
             return content;
         }
 
-        private int NextId(DataTable table)
+        /// <summary>
+        /// 分组和回复共用一个编号序列, 点击节点按编号查找回复时不会找到同编号的分组
+        /// </summary>
+        private int NextId()
         {
             int id = 0;
-            foreach (DataRow r in table.Rows)
+            foreach (DataTable table in new DataTable[] { replyData.ReplyType, replyData.Reply })
             {
-                id = Math.Max(id, Convert.ToInt32(r[FastReplyData.Fldid]));
+                foreach (DataRow r in table.Rows)
+                {
+                    id = Math.Max(id, Convert.ToInt32(r[FastReplyData.Fldid]));
+                }
             }
             return id + 1;
         }
@@ -427,7 +433,7 @@ namespace WeChat.Controls
             {
                 WTabs owner = record.owner;
                 FastReplyData.replytypeRow row = owner.replyData.ReplyType.NewReplyTypeRow();
-                row[FastReplyData.Fldid] = owner.NextId(owner.replyData.ReplyType);
+                row[FastReplyData.Fldid] = owner.NextId();
                 row["Name"] = name;
                 row["PaperId"] = record.pid;
                 row["seq"] = record.seq;
@@ -463,7 +469,7 @@ namespace WeChat.Controls
             {
                 WTabs owner = record.owner;
                 FastReplyData.replyRow row = owner.replyData.Reply.NewReplyRow();
-                row[FastReplyData.Fldid] = owner.NextId(owner.replyData.Reply);
+                row[FastReplyData.Fldid] = owner.NextId();
                 row["TypeId"] = record.typeid;
                 row[FastReplyData.Fldname] = title;
                 row[FastReplyData.Fldcontent] = content;

@@ -102,30 +102,79 @@ namespace WeChat.Tests
             tabs.Dispose();
         }
 
+        private static void Apply(object state)
+        {
+            Action apply = (Action)Delegate.CreateDelegate(typeof(Action), state, state.GetType().GetMethod("Apply", BindingFlags.NonPublic | BindingFlags.Instance));
+            apply.BeginInvoke(null, null);
+        }
+
+        /// <summary>A folder and, for each title, a phrase in it, added as the edit dialogs add them.</summary>
+        private static TreeNode AddFolderWithPhrases(WTabs tabs, string folderName, params string[] titles)
+        {
+            TreeView tree = (TreeView)Field(tabs, "folderTree");
+            Apply(Nested("FolderNodeState", "record", Nested("FolderRecord", "owner", tabs), "name", folderName));
+            WaitFor(() => tree.Nodes.Count == 1);
+            TreeNode folder = tree.Nodes[0];
+            for (int i = 0; i < titles.Length; i++)
+            {
+                object record = Nested("ReplyRecord", "owner", tabs, "seq", i, "typeid", Convert.ToInt32(folder.Tag), "pnode", folder);
+                Apply(Nested("ReplyEditState", "record", record, "title", titles[i], "content", "text " + titles[i], "contenttype", "1"));
+                int count = i + 1;
+                WaitFor(() => folder.Nodes.Count == count);
+            }
+            return folder;
+        }
+
         [Fact]
         public void MoveUpUploadsTheNewOrder()
         {
             WTabs tabs = NewTabs();
             TreeView tree = (TreeView)Field(tabs, "folderTree");
-            FastReplyData data = (FastReplyData)Field(tabs, "replyData");
-            int first = new Random().Next(100000, 900000);
-            foreach (int id in new[] { first, first + 1 })
-            {
-                FastReplyData.replytypeRow row = data.ReplyType.NewReplyTypeRow();
-                row["id"] = id;
-                row["Name"] = "folder " + id;
-                row["PaperId"] = "0";
-                row["seq"] = id - first;
-                data.ReplyType.Rows.Add(row);
-                PostFastWord(tabs, new JObject(new JProperty("table", "ReplyType"), new JProperty("op", "add"), new JProperty("id", id), new JProperty("seq", id - first)));
-                tree.Nodes.Add(new TreeNode("folder " + id) { Tag = id.ToString() });
-            }
-            data.AcceptChanges();
-            tree.SelectedNode = tree.Nodes[1];
+            string first = "退货 " + Guid.NewGuid().ToString("N"), second = "运费 " + Guid.NewGuid().ToString("N");
+            TreeNode folder = AddFolderWithPhrases(tabs, "售后问题", first, second);
+            tree.SelectedNode = folder.Nodes[1];
             Call(tabs, "OnRemoveClick", tabs, EventArgs.Empty);
-            Assert.Equal(first + 1, Convert.ToInt32(tree.Nodes[0].Tag));
-            Func<int, int> keptSeq = id => (int)TestServer.Instance.QuickReplies()["category"].First(c => (int)c["id"] == id)["seq"];
-            WaitFor(() => keptSeq(first + 1) == 0 && keptSeq(first) == 1);
+            Assert.Equal(second, folder.Nodes[0].Text);
+            Func<string, int> keptSeq = title => (int)TestServer.Instance.QuickReplies()["phrase"].First(p => (string)p["Title"] == title)["seq"];
+            WaitFor(() => keptSeq(second) == 0 && keptSeq(first) == 1);
+            tabs.Dispose();
+        }
+
+        [Fact]
+        public void DeletingAPhraseDropsItOnTheBackEndAndKeepsItsFolder()
+        {
+            WTabs tabs = NewTabs();
+            TreeView tree = (TreeView)Field(tabs, "folderTree");
+            string name = "售后问题 " + Guid.NewGuid().ToString("N"), title = "退货 " + Guid.NewGuid().ToString("N");
+            TreeNode folder = AddFolderWithPhrases(tabs, name, title);
+            tree.SelectedNode = folder.Nodes[0];
+            TestServer.Answer = "YesClick";
+            try
+            {
+                Call(tabs, "OnAddItemClick", tabs, EventArgs.Empty);
+                WaitFor(() => folder.Nodes.Count == 0);
+            }
+            finally
+            {
+                TestServer.Answer = null;
+            }
+            JObject kept = TestServer.Instance.QuickReplies();
+            Assert.DoesNotContain(kept["phrase"], p => (string)p["Title"] == title);
+            Assert.Contains(kept["category"], c => (string)c["Name"] == name);
+            Assert.Same(folder, tree.Nodes[0]);
+            tabs.Dispose();
+        }
+
+        [Fact]
+        public void ClickOnFolderSendsNothing()
+        {
+            WTabs tabs = NewTabs();
+            TreeNode folder = AddFolderWithPhrases(tabs, "售后问题", "退货");
+            string sent = null;
+            tabs.FastReplay += (cmd, content) => sent = content;
+            Call(tabs, "HandleFolderNodeClick", tabs, new TreeNodeMouseClickEventArgs(folder, MouseButtons.Left, 1, 0, 0));
+            Application.DoEvents();
+            Assert.Null(sent);
             tabs.Dispose();
         }
 

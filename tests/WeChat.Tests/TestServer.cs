@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using WeChat.Code;
@@ -35,6 +36,12 @@ namespace WeChat.Tests
         }
 
         /// <summary>
+        /// The button handler of Mono's message box that answers the boxes ("YesClick"); null
+        /// closes them.
+        /// </summary>
+        public static string Answer;
+
+        /// <summary>
         /// The main window's quick-reply load ends in a message box (its status header is a hidden
         /// name): message boxes are closed so that none blocks a test.
         /// </summary>
@@ -49,7 +56,9 @@ namespace WeChat.Tests
                     {
                         if (f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)
                         {
-                            f.BeginInvoke((Action)f.Close);
+                            Form box = f;
+                            MethodInfo click = Answer == null ? null : box.GetType().GetMethod(Answer, BindingFlags.NonPublic | BindingFlags.Instance);
+                            box.BeginInvoke(click == null ? (Action)box.Close : () => click.Invoke(box, new object[] { box, EventArgs.Empty }));
                         }
                     }
                 }
