@@ -7,7 +7,7 @@ using NPOI.SS.UserModel;
 namespace WeChat.Code
 {
     /// <summary>
-    /// Excel (.xls) 读写
+    /// Excel (.xls, 读时也可 .xlsx) 读写
     /// </summary>
     public static class NPOIHelper
     {
@@ -18,7 +18,7 @@ namespace WeChat.Code
         {
             using (FileStream stream = File.OpenRead(path))
             {
-                IWorkbook book = new HSSFWorkbook(stream);
+                IWorkbook book = WorkbookFactory.Create(stream);
                 ISheet sheet = (string.IsNullOrEmpty(sheetName) ? null : book.GetSheet(sheetName)) ?? book.GetSheetAt(0);
                 DataTable table = new DataTable(sheet.SheetName);
                 IRow header = sheet.GetRow(sheet.FirstRowNum);

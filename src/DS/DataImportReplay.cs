@@ -20,7 +20,7 @@ namespace WeChat.DS
             this.salesorder.Columns.Add("Quantity", typeof(int));
             this.salesorder.PrimaryKey = new DataColumn[] { type };
             this.salesorderitems = new DataTable("salesorderitems");
-            this.salesorderitems.Columns.Add("Type", typeof(int));
+            this.salesorderitems.Columns.Add("Type", typeof(int)).DefaultValue = 0;
             this.salesorderitems.Columns.Add("WHType", typeof(int));
             this.salesorderitems.Columns.Add("numb", typeof(string));
             this.salesorderitems.Columns.Add("ItemCode", typeof(string));
