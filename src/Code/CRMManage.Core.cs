@@ -352,13 +352,31 @@ namespace WeChat.Code
         }
 
         /// <summary>
+        /// The customer record of a chat contact: the first one not deleted that the contact's
+        /// account (owneruin) holds under the contact's nickname (null when it has none).
+        /// </summary>
+        public static BasicInfoItem GetBasicInfoItem(string owneruin, string nickname)
+        {
+            return ReadFirst<BasicInfoItem>("SELECT * FROM t_basicinfo WHERE owneruin=@owneruin AND nickname=@nickname AND delflag=0 ORDER BY id LIMIT 1", cmd =>
+            {
+                cmd.Parameters.Add("@owneruin", DbType.String).Value = owneruin;
+                cmd.Parameters.Add("@nickname", DbType.String).Value = nickname;
+            }, "读取本地客户资料时错误：");
+        }
+
+        /// <summary>
         /// The first record of the table that belongs to the customer and is not deleted; the
         /// table name is always one of the fixed names above.
         /// </summary>
         private static T ReadChild<T>(string table, int pid, string error) where T : class, new()
         {
+            return ReadFirst<T>("SELECT * FROM " + table + " WHERE pid=@pid AND delflag=0 ORDER BY id LIMIT 1", cmd => cmd.Parameters.Add("@pid", DbType.Int32).Value = pid, error);
+        }
+
+        private static T ReadFirst<T>(string sql, Action<SQLiteCommand> bind, string error) where T : class, new()
+        {
             T item = null;
-            Read("SELECT * FROM " + table + " WHERE pid=@pid AND delflag=0 ORDER BY id LIMIT 1", cmd => cmd.Parameters.Add("@pid", DbType.Int32).Value = pid, reader =>
+            Read(sql, bind, reader =>
             {
                 DataTable data = new DataTable();
                 for (int i = 0; i < reader.FieldCount; i++)

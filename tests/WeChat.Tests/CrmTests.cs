@@ -159,6 +159,32 @@ namespace WeChat.Tests
         }
 
         [Fact]
+        public void ChatTab_ShowsTheLocalCustomerRecordOfTheOpenChatsContact()
+        {
+            BasicInfoItem customer = Customer(6, "老客户张三");
+            customer.owneruin = "1001";
+            customer.nickname = "张三";
+            customer.mobile = "13800000006";
+            CRMManage.UpdateLocalBasicInfo(new List<BasicInfoItem> { Customer(5, "other"), customer });
+            CRMManage.UpdateLocalConsume(new List<ConsumeItem> { new ConsumeItem { id = 8, pid = 6, standard = "gold", ticks = 1 } });
+            WTabs tabs = new WTabs { Dock = DockStyle.Fill };
+            Form host = new Form();
+            host.Controls.Add(tabs);
+            host.Show();
+            tabs.GetType().GetMethod("OnThirdTabClick", Private).Invoke(tabs, new object[] { tabs, EventArgs.Empty });
+            WXUser contact = new WXUser { Owner = "1001", NickName = "张三", RemarkName = "老客户张三" };
+            tabs.FriendUser = contact;
+            Application.DoEvents();
+
+            CRMMainTabInfo panel = Field<CRMMainTabInfo>(tabs, "crmMainTabInfo");
+            Assert.Equal("老客户张三", Field<TextBox>(panel, "customerIdTextBox").Text);
+            Assert.Equal("13800000006", Field<TextBox>(panel, "totalDisputeTextBox").Text);
+            Assert.Equal(6, contact.basicinfo.id);
+            Assert.Equal("gold", contact.consume.standard);
+            host.Dispose();
+        }
+
+        [Fact]
         public void AddClient_WithoutRemarkNameIsRefused()
         {
             frmAddClient add = new frmAddClient();

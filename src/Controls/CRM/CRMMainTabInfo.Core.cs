@@ -36,6 +36,18 @@ namespace WeChat.Controls.CRM
             set
             {
                 customerItem = value;
+                // The records stay on the contact; the first time they are read from the local
+                // customer tables.
+                if (value != null && value.basicinfo == null)
+                {
+                    value.basicinfo = CRMManage.GetBasicInfoItem(value.Owner, value.NickName);
+                    if (value.basicinfo != null)
+                    {
+                        value.consume = CRMManage.GetConsumeItem(value.basicinfo.id);
+                        value.friendCircle = CRMManage.GetFriendCircleItem(value.basicinfo.id);
+                        value.demand = CRMManage.GetDemandItem(value.basicinfo.id);
+                    }
+                }
                 basicInfoItem = value == null ? null : (value.basicinfo ?? new BasicInfoItem());
                 consumeItem = value == null ? null : value.consume;
                 friendCircleItem = value == null ? null : value.friendCircle;
