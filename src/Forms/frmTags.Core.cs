@@ -1,12 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using WeChat.Code;
+using WeChat.Models;
 
 namespace WeChat.Forms
 {
     /// <summary>
     /// 分组管理: the controls, the load of the tag tree off the window's thread and the toolbar.
-    /// The actions "new group", "transfer" and "delete group" have no body in the sources.
+    /// "New group", "transfer" and "delete group" send the change to the tag handler, store the
+    /// groups and tags it answers with and load the tree again.
     /// </summary>
     public partial class frmTags : System.Windows.Forms.Form
     {
@@ -23,6 +28,7 @@ namespace WeChat.Forms
         private System.Windows.Forms.ImageList N4MA1Nkyaj;
 
         private WeChat.DS.TagsData _TagsData;
+        private ContextMenuStrip groupMenu;
 
         public frmTags()
         {
@@ -64,6 +70,12 @@ namespace WeChat.Forms
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
+            frmReplayFolderEdit frm = new frmReplayFolderEdit();
+            frm.type = 2;
+            if (frm.ShowDialog(this) == DialogResult.OK)
+            {
+                SendTagChange("action", "AddTagsGroup", "name", frm.name);
+            }
         }
 
         private void toolStripButton2_Click(object sender, EventArgs e)
@@ -71,8 +83,26 @@ namespace WeChat.Forms
             StartLoad();
         }
 
+        /// <summary>
+        /// 转移: the selected tag goes to the group chosen from the menu of the other groups.
+        /// </summary>
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
+            TreeNode node = this.ku1N0viL4p.SelectedNode;
+            if (node == null || node.Parent == null)
+            {
+                return;
+            }
+            groupMenu = new ContextMenuStrip();
+            foreach (TreeNode group in this.ku1N0viL4p.Nodes)
+            {
+                if (group != node.Parent)
+                {
+                    string groupid = group.Tag.ToString();
+                    groupMenu.Items.Add(group.Text, null, (s, a) => SendTagChange("action", "MoveTags", "id", node.Tag.ToString(), "groupid", groupid));
+                }
+            }
+            groupMenu.Show(this.geQNhiIyrG, this.dN1Nzrunsy.Bounds.Left, this.dN1Nzrunsy.Bounds.Bottom);
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e)
@@ -80,8 +110,20 @@ namespace WeChat.Forms
             StartLoad();
         }
 
+        /// <summary>
+        /// 删除分组: the selected group and its tags, after a confirmation (No is the default).
+        /// </summary>
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
+            TreeNode node = this.ku1N0viL4p.SelectedNode;
+            if (node == null || node.Parent != null)
+            {
+                return;
+            }
+            if (MessageBox.Show(this, "是否确认删除选中的分组及其标签？", "操作确认", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+            {
+                SendTagChange("action", "DelTagsGroup", "id", node.Tag.ToString());
+            }
         }
 
         private void toolStripButton7_Click(object sender, EventArgs e)
@@ -89,8 +131,53 @@ namespace WeChat.Forms
             this.Close();
         }
 
+        /// <summary>
+        /// "Transfer" needs a tag and "delete group" a group.
+        /// </summary>
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            this.dN1Nzrunsy.Enabled = e.Node != null && e.Node.Parent != null;
+            this.vNuAj7xDZS.Enabled = e.Node != null && e.Node.Parent == null;
+        }
+
+        /// <summary>
+        /// Posts one change (key, value pairs) to the tag handler off the window's thread, stores the
+        /// groups and tags it answers with and loads the tree again.
+        /// </summary>
+        private void SendTagChange(params string[] keysAndValues)
+        {
+            BeginBusy();
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    HttpHelper http = new HttpHelper();
+                    http.PostMode = 2;
+                    http.HandleCookies = false;
+                    http.Timeout = 60;
+                    http.AddPostKey("siteid", Config.SiteID);
+                    http.AddPostKey("opid", PublicClass.OperatorID);
+                    http.AddPostKey("sessionid", PublicClass.SessionID);
+                    for (int i = 0; i < keysAndValues.Length; i += 2)
+                    {
+                        http.AddPostKey(keysAndValues[i], keysAndValues[i + 1]);
+                    }
+                    string text = http.GetUrl(string.Format("{0}hndlTagsManageData.ashx", Config.ServerURL));
+                    if (!http.Error && http.WebResponse != null && !string.IsNullOrEmpty(http.WebResponse.Headers["result"]))
+                    {
+                        JObject changed = JObject.Parse(text);
+                        CRMManage.UpdateLocalTagsGroup(changed["groups"].ToObject<List<TagsGroupItem>>());
+                        CRMManage.UpdateLocalTag(changed["tags"].ToObject<List<TagItem>>());
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogHelper.Log("修改标签分组时错误：" + ex.ToString());
+                }
+                LoadTags();
+            });
+            thread.IsBackground = true;
+            thread.Start();
         }
     }
 }

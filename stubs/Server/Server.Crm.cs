@@ -2,8 +2,8 @@
 // Family: CRM. hndlTagsManageData.ashx hands out a site's tags and tag groups page by page, those changed
 // after the client's tick first. The tags are the ones in tags.json in the data folder (a list of
 // {SiteID, GroupID, GroupName, ID, Name}) plus those added through AddTag / AddTagsGroup; each gets the
-// next tick when it is added. The customer records go to a hidden (empty) path with hidden keys: nothing
-// here understands them.
+// next tick when it is added. The tag window adds groups, moves tags and deletes groups through the same
+// handler. The customer records go to a hidden (empty) path with hidden keys: nothing here understands them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -94,6 +94,56 @@ namespace WeChat.StandIn
             }
         }
 
+        // The tag window's changes: AddTagsGroup (name) adds a group under the site's next group id, MoveTags
+        // (id, groupid) puts a tag into another group of the site, DelTagsGroup (id) marks a group and its tags
+        // deleted. The changed rows get the next ticks and are answered as {groups, tags}.
+        private object ChangeTags(StandInRequest r)
+        {
+            StandInAnswer answer = new StandInAnswer();
+            string site = r.Form["siteid"] ?? string.Empty;
+            int id, groupId;
+            int.TryParse(r.Form["id"], out id);
+            int.TryParse(r.Form["groupid"], out groupId);
+            List<StandInTag> groups = new List<StandInTag>();
+            List<StandInTag> tags = new List<StandInTag>();
+            lock (sync)
+            {
+                LoadTags();
+                List<StandInTag> siteGroups, siteTagList;
+                siteTagGroups.TryGetValue(site, out siteGroups);
+                siteTags.TryGetValue(site, out siteTagList);
+                siteGroups = siteGroups ?? new List<StandInTag>();
+                siteTagList = siteTagList ?? new List<StandInTag>();
+                switch (r.Form["action"])
+                {
+                    case "AddTagsGroup":
+                        int next = 1;
+                        siteGroups.ForEach(g => next = Math.Max(next, g.id + 1));
+                        groups.Add(new StandInTag { id = next, name = r.Form["name"] });
+                        Put(siteTagGroups, site, groups[0]);
+                        break;
+                    case "MoveTags":
+                        if (siteGroups.Exists(g => g.id == groupId && g.delflag == 0))
+                        {
+                            tags.AddRange(siteTagList.FindAll(t => t.id == id));
+                            tags.ForEach(t => t.groupid = groupId);
+                        }
+                        break;
+                    default:
+                        groups.AddRange(siteGroups.FindAll(g => g.id == id));
+                        tags.AddRange(siteTagList.FindAll(t => t.groupid == id));
+                        groups.ForEach(g => g.delflag = 1);
+                        tags.ForEach(t => t.delflag = 1);
+                        break;
+                }
+                groups.ForEach(g => g.ticks = ++crmTicks);
+                tags.ForEach(t => t.ticks = ++crmTicks);
+            }
+            answer.Headers["result"] = groups.Count + tags.Count > 0 ? "ok" : "nothing changed";
+            answer.Body = new { groups, tags };
+            return answer;
+        }
+
         // hndlTagsManageData.ashx: siteid, opid, sessionid, ms (the client's last tick), PageIndex (the page
         // size), action GetTags / GetTagsGroup. The status goes in the "result" header.
         private object TagsManageData(StandInRequest r)
@@ -108,6 +158,10 @@ namespace WeChat.StandIn
                 case "GetTagsGroup":
                     sites = siteTagGroups;
                     break;
+                case "AddTagsGroup":
+                case "MoveTags":
+                case "DelTagsGroup":
+                    return ChangeTags(r);
                 default:
                     answer.Headers["result"] = "unknown action";
                     answer.Body = new object[0];

@@ -198,6 +198,68 @@ namespace WeChat.Tests
         }
 
         [Fact]
+        public void TagsWindow_AddsAGroupMovesATagIntoItAndDeletesAGroupOnTheBackEnd()
+        {
+            string site = Config.SiteID;
+            Config.SiteID = "8020";
+            TestServer.Instance.AddTagsGroup("8020", 1, "VIP");
+            TestServer.Instance.AddTagsGroup("8020", 2, "Lead");
+            TestServer.Instance.AddTag("8020", 11, "gold", 1);
+            CRMManage.UpdateLocalTagsGroup(new List<TagsGroupItem> { new TagsGroupItem { id = 1, name = "VIP" }, new TagsGroupItem { id = 2, name = "Lead" } });
+            CRMManage.UpdateLocalTag(new List<TagItem> { new TagItem { id = 11, name = "gold", groupid = 1 } });
+            frmTags tags = new frmTags();
+            TreeView tree = Field<TreeView>(tags, "ku1N0viL4p");
+            Timer answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is frmReplayFolderEdit)
+                    {
+                        answer.Stop();
+                        Field<TextBox>(f, "txtName").Text = "Lost";
+                        Field<Button>(f, "btnOK").PerformClick();
+                        return;
+                    }
+                }
+            };
+            try
+            {
+                tags.Show();
+                Assert.True(WaitFor(() => tree.Nodes.Count == 2));
+
+                answer.Start();
+                tags.GetType().GetMethod("toolStripButton1_Click", Private).Invoke(tags, new object[] { tags, EventArgs.Empty });
+                Assert.True(WaitFor(() => tree.Nodes.Count == 3));
+                Assert.Equal("Lost", tree.Nodes[2].Text);
+                Assert.Equal(3, tree.Nodes[2].Tag);
+
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                tags.GetType().GetMethod("toolStripButton3_Click", Private).Invoke(tags, new object[] { tags, EventArgs.Empty });
+                ContextMenuStrip menu = Field<ContextMenuStrip>(tags, "groupMenu");
+                Assert.Equal(new[] { "Lead", "Lost" }, new[] { menu.Items[0].Text, menu.Items[1].Text });
+                menu.Items[1].PerformClick();
+                Assert.True(WaitFor(() => tree.Nodes.Count == 3 && tree.Nodes[2].Nodes.Count == 1));
+                Assert.Equal("gold", tree.Nodes[2].Nodes[0].Text);
+                Assert.Empty(tree.Nodes[0].Nodes);
+
+                tree.SelectedNode = tree.Nodes[2];
+                TestServer.Answer = "YesClick";
+                tags.GetType().GetMethod("toolStripButton5_Click", Private).Invoke(tags, new object[] { tags, EventArgs.Empty });
+                Assert.True(WaitFor(() => tree.Nodes.Count == 2));
+                Assert.Equal(new[] { "VIP", "Lead" }, new[] { tree.Nodes[0].Text, tree.Nodes[1].Text });
+                Assert.Empty(CRMManage.GetTags());
+            }
+            finally
+            {
+                TestServer.Answer = null;
+                Config.SiteID = site;
+                answer.Dispose();
+                tags.Dispose();
+            }
+        }
+
+        [Fact]
         public void TagsWindow_ShowsEachGroupWithItsTags()
         {
             CRMManage.UpdateLocalTagsGroup(new List<TagsGroupItem> { new TagsGroupItem { id = 1, name = "VIP" }, new TagsGroupItem { id = 2, name = "Lead" } });
