@@ -96,7 +96,8 @@ namespace WeChat.Controls
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            if (e.Button != MouseButtons.Left)
+            // A right click selects the item too, so that its menu acts on this item.
+            if (e.Button != MouseButtons.Left && e.Button != MouseButtons.Right)
                 return;
             this.IsSelected = true;
             if (OnSelected != null)
@@ -116,7 +117,7 @@ namespace WeChat.Controls
             }
 
             // An account is dimmed while offline; the "all chats" item has no account and shows
-            // Text instead of a nickname.
+            // Text instead of the alias or nickname.
             bool dimmed = me != null && !isOnline;
             int iconSize = 36;
             Rectangle iconRect = new Rectangle(8, (this.Height - iconSize) / 2, iconSize, iconSize);
@@ -135,7 +136,7 @@ namespace WeChat.Controls
                 }
             }
 
-            string name = me == null ? this.Text : me.NickName;
+            string name = me == null ? this.Text : me.ShowName;
             Rectangle textRect = new Rectangle(iconRect.Right + 8, 0, Math.Max(0, this.Width - iconRect.Right - 12), this.Height);
             TextRenderer.DrawText(g, name, this.Font, textRect, dimmed ? SystemColors.GrayText : this.ForeColor,
                 TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);

@@ -117,7 +117,9 @@ namespace WeChat.Forms
                         trayIcon.ShowBalloonTip(2000, "", Text, ToolTipIcon.None);
                     }
                 }
-                else {                    
+                else {
+                    // Under Mono, Application.Exit closes this form again: it must not come back here.
+                    FormClosing -= OnMainFormClosing;
                     Application.Exit();
                     JitHelper.ReleaseMem();//Jit优化
                 }

@@ -102,9 +102,9 @@ namespace WeChat.Forms
             menuItemSetAlias = NewItemMenuEntry(GetCurrentChatId(), OnSetCnameClick);
             menuItemMute = NewItemMenuEntry(GetOnlineUsers(), OnDeleteItemClick);
             menuItemOpenFolder = NewItemMenuEntry(GetChatHistory(), OnOpenItemClick);
-            menuItemDelete = NewItemMenuEntry(GetContactList(), OnResetViewClick);
+            menuItemDelete = NewItemMenuEntry(GetContactList(), OnClearHistoryClick);
             menuItemPin = NewItemMenuEntry(GetGroupList(), OnClearHistoryClick);
-            menuItemShowAll = NewItemMenuEntry(GetDefaultValue(), OnTrayButtonClick);
+            menuItemShowAll = NewItemMenuEntry(GetDefaultValue(), OnResetViewClick);
             AddDropDownOpeningHandler(itemMenu, new CancelEventHandler(OnContextMenuOpening));
 
             // The "all chats" item heads the account list.
@@ -112,6 +112,9 @@ namespace WeChat.Forms
             SetControlName(all, GetLocalizedString(8378));
             SetControlText(all, GetDefaultValue());
             SetControlWidth(all, GetPanelWidth(GetLeftPanel(splitMain)));
+            // The panel has no width until it is laid out, and under Mono its size then changes
+            // without a Resize: the items take its width at each layout.
+            splitMain.Panel1.Layout += (sender, e) => OnSplitterPanelResized(sender, e);
             AddItemSelectedHandler(all, new EventHandler(OnAccountItemSelected));
             AddChildControl(GetChildControls(ItemPanel), all);
             SetItemOnline(all, true);
@@ -361,7 +364,8 @@ namespace WeChat.Forms
             WXUser from = context == null ? null : context.GetContactInAll(msg.FromUserName) as WXUser;
             string title = (from == null ? msg.FromUserName : from.ShowName) + ": " + msg.Content;
             ProcessIncoming(uin);
-            BeginInvoke(new Action(() => ShowNotification(title)));
+            // The sender moves to the top of the recent chats that are shown.
+            BeginInvoke(new Action(() => { AddUserToList(from); ShowNotification(title); }));
         }
 
         /// <summary>
@@ -456,6 +460,7 @@ namespace WeChat.Forms
                     DialogResult dr = MessageBox.Show(this, ReadStoredSettingSeven(), ReadStoredSettingThree(), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
                     if (dr != DialogResult.Yes) return;
                     SetItemOnline(selectedItem, false);
+                    EndAccountSession(selectedItem);
                 }
                 ClearChatViews();
                 ItemPanel.Controls.Remove(selectedItem);
@@ -475,13 +480,26 @@ namespace WeChat.Forms
                 DialogResult dr = MessageBox.Show(this, ReadStoredSettingSeven(), ReadStoredSettingThree(), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
                 if (dr != DialogResult.Yes) return;
                 SetItemOnline(selectedItem, false);
+                EndAccountSession(selectedItem);
                 ClearChatViews();
             }
             catch (Exception ex) { LogMessage(ConcatStrings(GetLocalizedString(62702), ex.ToString())); }
         }
 
+        /// <summary>
+        /// The account of item is signed out on the thread pool, as at logout.
+        /// </summary>
+        private void EndAccountSession(WItem item)
+        {
+            ItemApply apply = new ItemApply();
+            apply.Owner2 = this;
+            apply.Item = item;
+            new Action(apply.aay).BeginInvoke(null, null);
+        }
+
         private void ClearChatViews()
         {
+            SetListChatContext(chatList, null);
             SetChatMeUser(chatPanel, null);
             SetChatFriendUser(chatPanel, null);
             SetTabsFriendUser(d9xlxk8RTL, null);
@@ -587,11 +605,24 @@ namespace WeChat.Forms
             public WItem Item;
 
             /// <summary>
-            /// Runs on the thread pool when the operator logs out: the account's chat session ends.
+            /// Runs on the thread pool when the operator logs out or the account is removed: the
+            /// account's sync stops, its session leaves GlobalContext and its chat service logs out.
             /// </summary>
             internal void aay()
             {
-                Item.ME = null;
+                string uin = GetControlName(Item);
+                ChatContext context = GlobalContext.GetChatContext(uin);
+                if (context != null)
+                {
+                    context.Stop();
+                }
+                GlobalContext.RemoveChatContext(uin);
+                ChatService service = ChatService.GetChatService(uin);
+                if (service != null)
+                {
+                    service.WxLogout();
+                }
+                ChatService.RemoveChatService(uin);
             }
         }
 

@@ -1,10 +1,17 @@
 using System;
+using System.Collections.Specialized;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using WeChat.Code;
+using WeChat.Controls;
 using WeChat.Forms;
+using WeChat.Models;
+using WeChat.Services;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace WeChat.Tests
 {
@@ -97,6 +104,174 @@ namespace WeChat.Tests
             Assert.Null(getSelected.Invoke(main, null));
             main.SysShutDown = true;
             main.Dispose();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Call(frmMain main, string name, params object[] args)
+        {
+            typeof(frmMain).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, args);
+        }
+
+        private static WItem[] Items(frmMain main)
+        {
+            return Field<Control>(main, "ItemPanel").Controls.OfType<WItem>().ToArray();
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 1000 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>
+        /// The signed-in main window, shown, with the chat accounts that the add-account button's
+        /// sign-in brings (the stand-in hands out its two accounts in turn).
+        /// </summary>
+        private static frmMain MainWindowWithAccounts(int count, out WItem[] accounts)
+        {
+            string error;
+            frmMain main = SignedInMainWindow("admin", out error);
+            main.Show();
+            Application.DoEvents();
+            accounts = new WItem[count];
+            for (int i = 0; i < count; i++)
+            {
+                WItem[] before = Items(main);
+                main.ShowLogin(false);
+                accounts[i] = Items(main).Except(before).Single();
+            }
+            return main;
+        }
+
+        private static void Close(frmMain main)
+        {
+            TestServer.Confirm = false;
+            GlobalContext.Clear();
+            main.SysShutDown = true;
+            main.Dispose();
+        }
+
+        /// <summary>
+        /// Clicks the account item as the mouse does.
+        /// </summary>
+        private static void Click(WItem item, MouseButtons button)
+        {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { new MouseEventArgs(button, 1, 5, 5, 0) });
+        }
+
+        [Fact]
+        public void ReceivedMessage_PutsTheSenderOnTopOfTheShownRecentChats()
+        {
+            WItem[] accounts;
+            frmMain main = MainWindowWithAccounts(1, out accounts);
+            try
+            {
+                Click(accounts[0], MouseButtons.Left);
+                WList list = Field<WList>(main, "chatList");
+                WaitFor(() => Field<ListBox>(list, "contactGrid").Items.Count > 0);
+                ListBox recent = Field<ListBox>(list, "directory");
+                WXUser friend = list.ChatContext.Contact_All.Cast<WXUser>().First(c => c.UserName.StartsWith("@") && !c.UserName.StartsWith("@@") && (recent.Items.Count == 0 || recent.Items[0] != c));
+                using (WebClient web = new WebClient())
+                {
+                    web.UploadValues(TestServer.Instance.BaseUrl + "chat/post", new NameValueCollection { { "uin", accounts[0].Name }, { "from", friend.UserName }, { "content", "在吗" } });
+                }
+                WaitFor(() => recent.Items.Count > 0 && recent.Items[0] == friend);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void RightClickedAccount_IsTheOneTheMenuRemoves()
+        {
+            WItem[] accounts;
+            frmMain main = MainWindowWithAccounts(2, out accounts);
+            try
+            {
+                Click(accounts[0], MouseButtons.Left);
+                Click(accounts[1], MouseButtons.Right);
+                Assert.False(accounts[0].IsSelected);
+                TestServer.Confirm = true;
+                Field<ToolStripMenuItem>(main, "menuItemShowAll").PerformClick();
+                Assert.DoesNotContain(accounts[1], Items(main));
+                Assert.Contains(accounts[0], Items(main));
+                Assert.True(accounts[0].IsOnline);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void RemovedAccount_IsSignedOut()
+        {
+            WItem[] accounts;
+            frmMain main = MainWindowWithAccounts(1, out accounts);
+            try
+            {
+                string uin = accounts[0].Name;
+                ChatContext context = GlobalContext.GetChatContext(uin);
+                ChatService service = ChatService.GetChatService(uin);
+                Click(accounts[0], MouseButtons.Left);
+                TestServer.Confirm = true;
+                Field<ToolStripMenuItem>(main, "menuItemShowAll").PerformClick();
+                Assert.Empty(Items(main).Where(i => i.Name == uin));
+                Assert.Null(Field<WList>(main, "chatList").ChatContext);
+                WaitFor(() => GlobalContext.GetChatContext(uin) == null && ChatService.GetChatService(uin) == null && !context.IsRunning);
+                Assert.Equal(ChatStatus.offline, context.Status);
+                Assert.Null(service.WxSync()["AddMsgList"]);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void Logout_SignsTheChatAccountsOut()
+        {
+            WItem[] accounts;
+            frmMain main = MainWindowWithAccounts(1, out accounts);
+            try
+            {
+                ChatContext context = GlobalContext.GetChatContext(accounts[0].Name);
+                TestServer.Confirm = true;
+                Call(main, "LogoutAccount");
+                Assert.False(accounts[0].IsOnline);
+                WaitFor(() => GlobalContext.GetChatContext(accounts[0].Name) == null && !context.IsRunning);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void AllChatsItem_TakesThePanelWidth()
+        {
+            string error;
+            frmMain main = SignedInMainWindow("admin", out error);
+            try
+            {
+                main.Show();
+                Application.DoEvents();
+                Assert.Equal(Field<SplitContainer>(main, "splitMain").Panel1.Width, Items(main).Single().Width);
+            }
+            finally
+            {
+                Close(main);
+            }
         }
     }
 }

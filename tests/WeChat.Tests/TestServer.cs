@@ -35,6 +35,12 @@ namespace WeChat.Tests
         }
 
         /// <summary>
+        /// While set, a message box is answered with its accept button (OK, Yes) instead of being
+        /// closed.
+        /// </summary>
+        public static volatile bool Confirm;
+
+        /// <summary>
         /// The main window's quick-reply load ends in a message box (its status header is a hidden
         /// name): message boxes are closed so that none blocks a test.
         /// </summary>
@@ -49,7 +55,7 @@ namespace WeChat.Tests
                     {
                         if (f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)
                         {
-                            f.BeginInvoke((Action)f.Close);
+                            f.BeginInvoke(Confirm && f.AcceptButton != null ? (Action)f.AcceptButton.PerformClick : f.Close);
                         }
                     }
                 }
