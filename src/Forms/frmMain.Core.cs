@@ -103,7 +103,7 @@ namespace WeChat.Forms
             menuItemMute = NewItemMenuEntry(GetOnlineUsers(), OnDeleteItemClick);
             menuItemOpenFolder = NewItemMenuEntry(GetChatHistory(), OnOpenItemClick);
             menuItemDelete = NewItemMenuEntry(GetContactList(), OnClearHistoryClick);
-            menuItemPin = NewItemMenuEntry(GetGroupList(), OnClearHistoryClick);
+            menuItemPin = NewItemMenuEntry(GetGroupList(), OnSelectionChanged);
             menuItemShowAll = NewItemMenuEntry(GetDefaultValue(), OnResetViewClick);
             AddDropDownOpeningHandler(itemMenu, new CancelEventHandler(OnContextMenuOpening));
 
@@ -486,6 +486,14 @@ namespace WeChat.Forms
             catch (Exception ex) { LogMessage(ConcatStrings(GetLocalizedString(62702), ex.ToString())); }
         }
 
+        private void OnSelectionChanged(object sender, EventArgs e)
+        {
+            WItem selectItem = GetSelectedItem();
+            // Any selection opens the login dialog without relogin, so it is shown once.
+            if (selectItem == null) return;
+            ShowLogin(false);
+        }
+
         /// <summary>
         /// The account of item is signed out on the thread pool, as at logout.
         /// </summary>
@@ -495,6 +503,14 @@ namespace WeChat.Forms
             apply.Owner2 = this;
             apply.Item = item;
             new Action(apply.aay).BeginInvoke(null, null);
+        }
+
+        /// <summary>
+        /// The chat accounts whose items are offline.
+        /// </summary>
+        internal List<WItem> GetOfflineItems()
+        {
+            return ItemPanel.Controls.OfType<WItem>().Where(item => !IsItemOnline(item)).ToList();
         }
 
         private void ClearChatViews()

@@ -273,5 +273,35 @@ namespace WeChat.Tests
                 Close(main);
             }
         }
+
+        [Fact]
+        public void RecoverLogin_SignsTheTickedOfflineAccountBackIn()
+        {
+            WItem[] accounts;
+            frmMain main = MainWindowWithAccounts(2, out accounts);
+            try
+            {
+                // The account signed out through its menu stays in the list, offline; the next
+                // sign-in of the stand-in is its turn again.
+                Click(accounts[0], MouseButtons.Right);
+                TestServer.Confirm = true;
+                Field<ToolStripMenuItem>(main, "menuItemDelete").PerformClick();
+                Assert.False(accounts[0].IsOnline);
+                WaitFor(() => GlobalContext.GetChatContext(accounts[0].Name) == null);
+                Field<ToolStripButton>(main, "toolButtonMore").PerformClick();
+                frmRecoverLogin recover = Application.OpenForms.OfType<frmRecoverLogin>().Single();
+                CheckedListBox list = Field<CheckedListBox>(recover, "accountList");
+                Assert.Equal(new object[] { accounts[0] }, list.Items.Cast<object>());
+                list.SetItemChecked(0, true);
+                Field<Button>(recover, "btnLogin").PerformClick();
+                Assert.True(accounts[0].IsOnline);
+                Assert.Equal(accounts, Items(main).Skip(1));
+                Assert.NotNull(GlobalContext.GetChatContext(accounts[0].Name));
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
     }
 }
