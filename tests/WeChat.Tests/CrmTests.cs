@@ -244,7 +244,7 @@ namespace WeChat.Tests
                 Assert.Empty(tree.Nodes[0].Nodes);
 
                 tree.SelectedNode = tree.Nodes[2];
-                TestServer.Answer = "YesClick";
+                TestServer.Confirm = true;
                 tags.GetType().GetMethod("toolStripButton5_Click", Private).Invoke(tags, new object[] { tags, EventArgs.Empty });
                 Assert.True(WaitFor(() => tree.Nodes.Count == 2));
                 Assert.Equal(new[] { "VIP", "Lead" }, new[] { tree.Nodes[0].Text, tree.Nodes[1].Text });
@@ -252,7 +252,7 @@ namespace WeChat.Tests
             }
             finally
             {
-                TestServer.Answer = null;
+                TestServer.Confirm = false;
                 Config.SiteID = site;
                 answer.Dispose();
                 tags.Dispose();

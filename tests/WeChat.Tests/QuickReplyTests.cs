@@ -148,7 +148,7 @@ namespace WeChat.Tests
             string name = "售后问题 " + Guid.NewGuid().ToString("N"), title = "退货 " + Guid.NewGuid().ToString("N");
             TreeNode folder = AddFolderWithPhrases(tabs, name, title);
             tree.SelectedNode = folder.Nodes[0];
-            TestServer.Answer = "YesClick";
+            TestServer.Confirm = true;
             try
             {
                 Call(tabs, "OnAddItemClick", tabs, EventArgs.Empty);
@@ -156,7 +156,7 @@ namespace WeChat.Tests
             }
             finally
             {
-                TestServer.Answer = null;
+                TestServer.Confirm = false;
             }
             JObject kept = TestServer.Instance.QuickReplies();
             Assert.DoesNotContain(kept["phrase"], p => (string)p["Title"] == title);

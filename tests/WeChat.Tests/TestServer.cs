@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using WeChat.Code;
@@ -36,10 +35,10 @@ namespace WeChat.Tests
         }
 
         /// <summary>
-        /// The button handler of Mono's message box that answers the boxes ("YesClick"); null
-        /// closes them.
+        /// While set, a message box is answered with its accept button (OK, Yes) instead of being
+        /// closed.
         /// </summary>
-        public static string Answer;
+        public static volatile bool Confirm;
 
         /// <summary>
         /// The main window's quick-reply load ends in a message box (its status header is a hidden
@@ -56,9 +55,7 @@ namespace WeChat.Tests
                     {
                         if (f.GetType().Name == "MessageBoxForm" && f.IsHandleCreated)
                         {
-                            Form box = f;
-                            MethodInfo click = Answer == null ? null : box.GetType().GetMethod(Answer, BindingFlags.NonPublic | BindingFlags.Instance);
-                            box.BeginInvoke(click == null ? (Action)box.Close : () => click.Invoke(box, new object[] { box, EventArgs.Empty }));
+                            f.BeginInvoke(Confirm && f.AcceptButton != null ? (Action)f.AcceptButton.PerformClick : f.Close);
                         }
                     }
                 }
