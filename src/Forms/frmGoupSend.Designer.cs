@@ -108,6 +108,7 @@ namespace WeChat.Forms
             this.msgGrid.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.GridCellFormatting);
             this.msgGrid.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.OnDataError);
             this.checkColumn.Name = "checkColumn";
+            this.checkColumn.ReadOnly = true;
             this.checkColumn.Width = 30;
             this.msgIdColumn.DataPropertyName = "MsgID";
             this.msgIdColumn.Name = "msgIdColumn";

@@ -201,27 +201,59 @@ namespace WeChat.Tests
             }
         }
 
+        /// <summary>
+        /// Answers the next message box with Yes (before the test server's closer dismisses it).
+        /// </summary>
+        private static System.Windows.Forms.Timer AnswerYes()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                if (box == null)
+                    return;
+                timer.Stop();
+                box.DialogResult = DialogResult.Yes;
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
-        public void GroupAddFriend_SendsTheRequestWithTheTemplateFilledIn()
+        public void GroupAddFriend_ListsTheGroupAndSendsTheTickedMemberARequest()
         {
             ChatContext context = SignedInContext();
-            GroupAddFriend control = new GroupAddFriend();
+            Form host = new Form();
+            GroupAddFriend control = new GroupAddFriend { Dock = DockStyle.Fill };
             try
             {
-                control.CreateControl();
+                host.Controls.Add(control);
+                host.Show();
+                string stranger = "@" + Guid.NewGuid().ToString("N");
+                WXUser room = new WXUser { UserName = "@@" + Guid.NewGuid().ToString("N"), NickName = "群一", Owner = context.uin };
+                foreach (string name in new[] { context.me.UserName, stranger }.Concat(context.GetFriendList().Take(2).Select(f => f.UserName)))
+                    room.GroupMembers.Add(name, new WXUser { UserName = name, NickName = name == stranger ? "王五" : "", GroupUserInfoLoaded = true });
+                context.AddToAll(room);
                 control.ChatContext = context;
-                string stranger = "@e5b4a7f6c8d9e0312211009988776655";
-                WeChat.Code.Config.GroupAddFriendInterval = 1;
-                typeof(GroupAddFriend).GetField("friendsToAdd", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, new System.Collections.Generic.Dictionary<string, string> { { stranger, "王五" } });
-                typeof(GroupAddFriend).GetField("Y9TYXf8gpas", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(control, new[] { "你好" + WeChat.Tools.设置向导.客户昵称 });
+                Field<ComboBox>(control, "OwnerComboBox").SelectedValue = room.UserName;
+                // A filter ticked and unticked loads the list twice more.
+                Field<CheckBox>(control, "filterFriends").Checked = true;
+                Field<CheckBox>(control, "filterFriends").Checked = false;
 
-                typeof(GroupAddFriend).GetMethod("SendInvitations", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, null);
+                ListView list = Field<ListView>(control, "friendList");
+                Assert.Equal(4, list.VirtualListSize);
+                Field<TextBox>(control, "templateTextBox").Text = "你好" + WeChat.Tools.设置向导.客户昵称;
+                Field<NumericUpDown>(control, "intervalNumeric").Value = 1;
+                Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i]).Single(i => ((WXUser)i.Tag).UserName == stranger).Checked = true;
+                using (AnswerYes())
+                    Click(control, "OnStartClick");
 
+                WaitFor(() => TestServer.Instance.FriendRequestsTo(stranger).Any(), 10000);
                 Assert.Contains(TestServer.Instance.FriendRequestsTo(stranger), q => q.Content == "你好王五" && q.From == context.me.UserName);
             }
             finally
             {
-                control.Dispose();
+                host.Dispose();
                 context.Stop();
                 GlobalContext.RemoveChatContext(context.uin);
             }

@@ -56,9 +56,12 @@ namespace WeChat.Controls.Group
                         groups.Add(new KeyValuePair<string, string>(room.UserName, room.ShowName));
                     }
                 }
+                // 绑定数据源时不触发选择事件, 列表只加载一次
+                OwnerComboBox.SelectedIndexChanged -= OnGroupComboChanged;
                 OwnerComboBox.DisplayMember = "Value";
                 OwnerComboBox.ValueMember = "Key";
                 OwnerComboBox.DataSource = groups;
+                OwnerComboBox.SelectedIndexChanged += OnGroupComboChanged;
                 LoadGroupMembers();
             }
         }

@@ -238,21 +238,28 @@ namespace WeChat.Controls.Group
         /// </summary>
         private void SetListItems(List<ListViewItem> b, bool c)
         {
-            // A null list leaves friendList empty and its mode unchanged.
-            friendList.Items.Clear();
+            // A null list leaves friendList empty and its mode unchanged. A virtual list is emptied
+            // by its size, since Items.Clear throws in virtual mode.
+            if (friendList.VirtualMode)
+                friendList.VirtualListSize = 0;
+            else
+                friendList.Items.Clear();
             if (b == null) return;
             // With c true the list goes into virtual mode. Its rows then come from
             // OnRetrieveVirtualItem, which reads loadedItems rather than b, so b must be that same
             // list or the row count and the rows would not match.
             if (c)
             {
+                // The row source is attached before the size and mode are set: Mono asks for rows
+                // as soon as either changes.
+                friendList.RetrieveVirtualItem -= OnRetrieveVirtualItem;
+                this.friendList.RetrieveVirtualItem += this.OnRetrieveVirtualItem;
                 friendList.View = System.Windows.Forms.View.Details;
                 friendList.VirtualListSize = b.Count;
                 friendList.OwnerDraw = true;
                 friendList.VirtualMode = true;
 
                 // 虚拟模式
-                friendList.RetrieveVirtualItem -= OnRetrieveVirtualItem;
                 // DrawItem, MouseClick and RetrieveVirtualItem are removed before being added, so
                 // repeated loads attach each of them only once.
                 friendList.ColumnClick -= AkHYXqPv702;
@@ -262,7 +269,6 @@ namespace WeChat.Controls.Group
                 friendList.MouseClick += OnListMouseClick;
                 friendList.MouseDoubleClick -= OnListDoubleClick;
                 friendList.MouseDoubleClick += OnListDoubleClick;
-                this.friendList.RetrieveVirtualItem += this.OnRetrieveVirtualItem;
                 friendList.DrawColumnHeader += OnDrawColumnHeader;
             }
             else
