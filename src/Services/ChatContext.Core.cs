@@ -303,6 +303,11 @@ namespace WeChat.Services
                 ChatService service = ChatService.GetChatService(uin);
                 if (service != null && service.WxVerifyUser(recommend.UserName, recommend.Ticket))
                 {
+                    // 新好友: 收到其第一条消息时以自动回复内容应答 (WXUser.ReceiveMsg)
+                    WXUser friend = new WXUser { Owner = uin, UserName = recommend.UserName, NickName = recommend.NickName, Province = recommend.Province, City = recommend.City, Signature = recommend.Signature, Alias = recommend.Alias, Sex = recommend.Sex.ToString() };
+                    friend.IsNewFriend = true;
+                    friend.AutoReplyMsgQueue.Enqueue(Config.AutoReplyContent);
+                    AddToAll(friend);
                     AddToBatchGetContacts(recommend.UserName);
                 }
             });

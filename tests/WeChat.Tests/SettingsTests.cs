@@ -65,6 +65,7 @@ namespace WeChat.Tests
             using (frmSettings settings = new frmSettings())
             {
                 settings.Show();
+                Field<TabControl>(settings, "tabSettings").SelectedIndex = 1;
                 AutoReply page = Field<AutoReply>(settings, "autoReply");
                 WithDialog<frmAddAutoReply>(() => Call(page, "OnAddReplyClicked", null, EventArgs.Empty), d =>
                 {
@@ -73,7 +74,66 @@ namespace WeChat.Tests
                     Field<Button>(d, "btnOK").PerformClick();
                 });
                 Field<CheckBox>(page, "enableAutoReplyCheckBox").Checked = true;
+                settings.Close();
+            }
+        }
+
+        [Fact]
+        public void AutoReplyPage_ButtonsMoveDeleteAndClearAndTheReplyContentAnswersANewFriend()
+        {
+            string content = "欢迎新朋友 " + Guid.NewGuid();
+            using (frmSettings settings = new frmSettings())
+            {
+                settings.Show();
+                Field<TabControl>(settings, "tabSettings").SelectedIndex = 1;
+                AutoReply page = Field<AutoReply>(settings, "autoReply");
+                ListView rules = Field<ListView>(page, "replyListView");
+                rules.Items.Clear();
+                rules.Items.Add(new ListViewItem(new[] { "一", "5" }));
+                rules.Items.Add(new ListViewItem(new[] { "二", "5" }));
+                rules.Items[1].Selected = true;
+                Call(page, "OnAutoReplyButtonClicked", null, EventArgs.Empty);
+                Assert.Equal(new[] { "二", "一" }, rules.Items.Cast<ListViewItem>().Select(i => i.Text));
+                rules.SelectedItems.Clear();
+                rules.Items[1].Selected = true;
                 Call(page, "OnActionButtonClicked", null, EventArgs.Empty);
+                TextBox reply = Field<TextBox>(page, "autoReplyTextBox");
+                reply.Text = "旧内容";
+                Call(page, "OnEditReplyClicked", null, EventArgs.Empty);
+                Assert.Equal(string.Empty, reply.Text);
+                reply.Text = content;
+                Field<CheckBox>(page, "enableAutoReplyCheckBox").Checked = true;
+                settings.Close();
+            }
+            Assert.Equal(new[] { "二" }, JArray.Parse(Config.AutoReplyRules).Select(r => (string)r["ReplyTxt"]));
+            Assert.Equal(content, Config.AutoReplyContent);
+
+            frmWXLogin a = SignIn();
+            ChatContext context = new ChatContext(a._chatservice.uin, a._me);
+            GlobalContext.AddChatContext(context.uin, context);
+            try
+            {
+                string stranger = "@" + Guid.NewGuid().ToString("N");
+                WXMsg request = new WXMsg { Type = 37, RecommendInfo = new RecommendMsg { UserName = stranger, NickName = "王五", Ticket = "t1" } };
+                Call(context, "GetIndividualCardThread", request);
+                WXUser friend = null;
+                for (int i = 0; i < 50 && friend == null; i++)
+                {
+                    Thread.Sleep(100);
+                    friend = context.GetContactInAll(stranger) as WXUser;
+                }
+                Assert.NotNull(friend);
+                friend.ReceiveMsg(new WXMsg { MsgId = Guid.NewGuid().ToString("N"), FromUserName = stranger, ToUserName = a._me.UserName, Type = 1, Content = "你好", CreateTime = DateTime.Now });
+                for (int i = 0; i < 100 && !TestServer.Instance.SentMessagesTo(stranger).Any(m => m.Content == content); i++)
+                    Thread.Sleep(100);
+                Assert.Contains(TestServer.Instance.SentMessagesTo(stranger), m => m.Content == content && m.From == a._me.UserName);
+            }
+            finally
+            {
+                a._chatservice.WxLogout();
+                GlobalContext.RemoveChatContext(context.uin);
+                Config.AutoReply = false;
+                Config.AutoMsgEnable = false;
             }
         }
 

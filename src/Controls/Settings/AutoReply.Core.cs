@@ -1,8 +1,9 @@
 /*
  * The auto-reply page's fields, constructor and the handlers InitializeLayout hooks that the
- * other pieces lack. Load reads the page from Config; the action button saves it back. The reply
- * rules are kept as JSON in Config.AutoReplyRules, and their texts are the messages that
- * WXUser.ReceiveMsg sends through Config.AutoMsgList while the auto reply is on.
+ * other pieces lack. Load reads the page from Config; closing the settings window saves it back.
+ * The reply rules are kept as JSON in Config.AutoReplyRules, and their texts are the messages that
+ * WXUser.ReceiveMsg sends through Config.AutoMsgList while the auto reply is on; the reply content
+ * answers a new friend (ChatContext accepting a friend request).
  */
 namespace WeChat.Controls.Settings
 {
@@ -67,13 +68,23 @@ namespace WeChat.Controls.Settings
                 listViewItem.SubItems.Add((string)rule["TimeSpan"]);
                 this.replyListView.Items.Add(listViewItem);
             }
-            SetControlEnabled(this.actionButton, false);
+            this.ParentForm.FormClosing += (s, a) => this.SavePage();
+        }
+
+        /// <summary>
+        /// 删除: removes the selected rule.
+        /// </summary>
+        private void OnActionButtonClicked(object sender, EventArgs e)
+        {
+            if (GetSelectedCount(GetSelectedItems(this.replyListView)) == 0)
+                return;
+            RemoveListItem(GetSelectedItemAt(GetSelectedItems(this.replyListView), 0));
         }
 
         /// <summary>
         /// 保存: writes the page to Config.
         /// </summary>
-        private void OnActionButtonClicked(object sender, EventArgs e)
+        private void SavePage()
         {
             JArray rules = new JArray();
             string[] texts = new string[GetItemCount(GetListItems(this.replyListView))];
@@ -96,7 +107,6 @@ namespace WeChat.Controls.Settings
             Config.AutoMsgEnable = Config.AutoReply;
             Config.AutoMsgList = texts;
             Config.SaveConfig();
-            SetControlEnabled(this.actionButton, false);
         }
 
         private void OnAutoReplyTextChanged(object sender, EventArgs e)
@@ -161,29 +171,29 @@ namespace WeChat.Controls.Settings
         }
 
         /// <summary>
-        /// 表情: inserts the face picked under the button at the caret of the panel's text box.
+        /// 向上移动: moves the selected rule one row up.
         /// </summary>
         private void OnAutoReplyButtonClicked(object sender, EventArgs e)
         {
-            this.PickFace(this.autoReplyButton, this.autoReplyTextBox);
+            this.MoveSelectedRuleUp();
         }
 
         private void OnTimedReplyButtonClicked(object sender, EventArgs e)
         {
-            this.PickFace(this.timedReplyButton, this.timedReplyTextBox);
+            this.MoveSelectedRuleUp();
         }
 
-        private void PickFace(Button button, TextBox textBox)
+        private void MoveSelectedRuleUp()
         {
-            frmFace face = new frmFace();
-            AddSelectFaceHandler(face, new SelctChatFaceHandler(text =>
-            {
-                int start = GetSelectionStart(textBox);
-                SetControlText(textBox, InsertText(GetControlText(textBox), start, text));
-                SetSelectionStart(textBox, start + GetTextLength(text));
-                FocusControl(textBox);
-            }));
-            ShowDialogAt(face, button, 0, GetControlHeight(button));
+            if (GetSelectedCount(GetSelectedItems(this.replyListView)) == 0)
+                return;
+            ListViewItem listViewItem = (ListViewItem)GetSelectedItemAt(GetSelectedItems(this.replyListView), 0);
+            int index = listViewItem.Index;
+            if (index == 0)
+                return;
+            RemoveListItem(listViewItem);
+            this.replyListView.Items.Insert(index - 1, listViewItem);
+            SetControlEnabled(this.actionButton, true);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 /*
  * Handles the dialogs of an auto-reply settings panel. Both link labels share one path that picks
  * a file, refuses it if it exceeds PublicClass.pic_size_max, and otherwise hands ApplyImageFile to
- * BeginInvokeAction. The add, remove and edit handlers each enable actionButton after a change.
+ * BeginInvokeAction. The add, image and clear handlers each enable actionButton after a change.
  */
 namespace WeChat.Controls.Settings
 {
@@ -65,30 +65,21 @@ namespace WeChat.Controls.Settings
             SetControlEnabled(this.actionButton, true);
         }
 
+        /// <summary>
+        /// 选择图片: picks an image file as the reply content.
+        /// </summary>
         private void OnReplySelectionChanged(object sender, EventArgs e)
         {
-            if (GetSelectedCount(GetSelectedItems(this.replyListView)) == 0)
-                return;
-            // Only the first selected item is taken, even when several are selected, and it is
-            // removed at once.
-            ListViewItem listViewItem = (ListViewItem)GetSelectedItemAt(GetSelectedItems(this.replyListView), 0);
-            RemoveListItem(listViewItem);
-            SetControlEnabled(this.actionButton, true);
+            SetRadioChecked(this.autoImageRadio, true);
+            this.ProcessLinkClick(this.autoHistoryLink);
         }
 
+        /// <summary>
+        /// 清空: empties the reply content.
+        /// </summary>
         private void OnEditReplyClicked(object sender, EventArgs e)
         {
-            frmCustomReply customReply = new frmCustomReply
-            {
-                CustomReplyContent = this.customReplyText
-            };
-            if (ShowFormDialog(customReply) != DialogResult.OK)
-                return;
-            // A comparison result of 0 means the text is unchanged, so confirming without edits
-            // leaves the button untouched.
-            if (CompareStrings(this.customReplyText, customReply.CustomReplyContent) == 0)
-                return;
-            this.customReplyText = customReply.CustomReplyContent;
+            SetControlText(this.autoReplyTextBox, string.Empty);
             SetControlEnabled(this.actionButton, true);
         }
 
