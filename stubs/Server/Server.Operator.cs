@@ -39,6 +39,7 @@ namespace WeChat.StandIn
             Route("Settings/SaveOperator", SaveOperator);
             Route("Settings/SetPassword", SetOperatorPassword);
             Route("Settings/DeleteOperator", DeleteOperator);
+            Route("Settings/UpdateOperator", UpdateOperator);
             // The client's session check and its logout post to a hidden (empty) path with hidden (empty)
             // keys, so they reach the root: nothing here understands them.
             Route("", r => new { state = "unknown request" });
@@ -229,6 +230,35 @@ namespace WeChat.StandIn
             {
                 int removed = me == null ? 0 : operators.RemoveAll(o => o.SiteID == me.SiteID && o.OperatorID == r.Form["Target"] && o != me);
                 return removed == 0 ? (object)new { state = "error", msg = "no such account" } : new { state = "ok" };
+            }
+        }
+
+        // Settings/UpdateOperator: SessionID, Data (a JSON object with OperatorID and the fields to change
+        // under the names QueryOperator lists: DepartmentID, Limit, Name, Contact).
+        private object UpdateOperator(StandInRequest r)
+        {
+            StandInOperator me = SessionOperator(r.Form["SessionID"]);
+            Newtonsoft.Json.Linq.JObject data;
+            try
+            {
+                data = Newtonsoft.Json.Linq.JObject.Parse(r.Form["Data"] ?? string.Empty);
+            }
+            catch (JsonException)
+            {
+                return new { state = "error", msg = "bad data" };
+            }
+            lock (sync)
+            {
+                StandInOperator op = me == null ? null : operators.Find(o => o.SiteID == me.SiteID && o.OperatorID == (string)data["OperatorID"]);
+                if (op == null)
+                {
+                    return new { state = "error", msg = "no such account" };
+                }
+                op.DepartmentID = (int?)data["DepartmentID"] ?? op.DepartmentID;
+                op.Limit = (string)data["Limit"] ?? op.Limit;
+                op.Name = (string)data["Name"] ?? op.Name;
+                op.Contact = (string)data["Contact"] ?? op.Contact;
+                return new { state = "ok" };
             }
         }
     }

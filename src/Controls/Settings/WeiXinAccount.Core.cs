@@ -74,8 +74,15 @@ namespace WeChat.Controls.Settings
 
         private void LoadAccounts()
         {
-            RunSetupSequence();
-            this.Invoke(new Action(() => RefreshAccountList(this, EventArgs.Empty)));
+            try
+            {
+                RunSetupSequence();
+                this.Invoke(new Action(() => RefreshAccountList(this, EventArgs.Empty)));
+            }
+            catch (Exception ex)
+            {
+                LogHelper.Log("微信账户：" + ex.Message);
+            }
         }
 
         /// <summary>
