@@ -107,6 +107,8 @@ namespace WeChat.Tests
             }
             Assert.Equal(new[] { "二" }, JArray.Parse(Config.AutoReplyRules).Select(r => (string)r["ReplyTxt"]));
             Assert.Equal(content, Config.AutoReplyContent);
+            // The rules' daily messages are refilled once a day (WXUser.AutoMsgDate): kept off here.
+            Config.AutoMsgEnable = false;
 
             frmWXLogin a = SignIn();
             ChatContext context = new ChatContext(a._chatservice.uin, a._me);
