@@ -432,15 +432,24 @@ namespace WeChat.Controls
             LoadBrowserHtml(browser, q0WYGitHtoc, BoxInt(65840));
         }
 
+        /// <summary>
+        /// 自动回复: the robot reply of the account whose chat is open (the mode its item shows)
+        /// </summary>
         private void OnRecallMenuItemClick(object sender, EventArgs e)
         {
-            if (chatUser != null)
-                chatUser.RobotMode = !chatUser.RobotMode;
+            if (loginUser != null)
+                loginUser.RobotMode = !loginUser.RobotMode;
         }
 
+        /// <summary>
+        /// 清空历史记录: the open contact's kept messages and the page
+        /// </summary>
         private void OnSelectAllMenuItemClick(object sender, EventArgs e)
         {
-            inputBox.Clear();
+            if (chatUser != null)
+                lock (chatUser.AllMsgs)
+                    chatUser.AllMsgs.Clear();
+            OnDeleteMenuItemClick(sender, e);
         }
 
         private void OnProfilePictureClick(object sender, EventArgs e)

@@ -75,7 +75,8 @@ namespace WeChat.Controls
         /// </summary>
         public bool RobotMode
         {
-            get { return robotMode; }
+            // The chat pane's 自动回复 switches the user's mode too.
+            get { return me != null ? me.RobotMode : robotMode; }
             set
             {
                 robotMode = value;

@@ -116,19 +116,39 @@ namespace WeChat.Controls
         }
 
         /// <summary>
-        /// 将联系人移到最上面
+        /// 将联系人移到最上面: below the top entry, which ApplyUserUpdate takes for the open chat
         /// </summary>
         public void CheckTop(WXUser user)
         {
             int index = this.directory.Items.IndexOf(user);
-            if (index == 0)
-                return;
-            bool selected = index > 0 && this.directory.SelectedIndex == index;
-            if (index > 0)
+            int top = index == 0 || this.directory.Items.Count == 0 ? 0 : 1;
+            if (index != top)
+                MoveRecent(user, top);
+        }
+
+        private void MoveRecent(object user, int to)
+        {
+            int index = this.directory.Items.IndexOf(user);
+            bool selected = index >= 0 && this.directory.SelectedIndex == index;
+            if (index >= 0)
                 this.directory.Items.RemoveAt(index);
-            this.directory.Items.Insert(0, user);
+            this.directory.Items.Insert(to, user);
             if (selected)
-                this.directory.SelectedIndex = 0;
+                this.directory.SelectedIndex = to;
+        }
+
+        /// <summary>
+        /// 最近聊天重新载入: the account's recent chats as they are now (a queued reload may be older
+        /// than a chat opened since); the top entry (the open chat) stays on top
+        /// </summary>
+        private void FillRecent()
+        {
+            if (this.chatContext == null)
+                return;
+            object open = this.directory.Items.Count > 0 ? this.directory.Items[0] : null;
+            FillList(this.directory, this.chatContext.GetLatestContacts());
+            if (this.directory.Items.IndexOf(open) > 0)
+                MoveRecent(open, 0);
         }
 
         private ListBox NewList()
@@ -305,7 +325,7 @@ namespace WeChat.Controls
             internal void Apply()
             {
                 FillList(owner.contactGrid, contactFormat);
-                FillList(owner.directory, latest);
+                owner.FillRecent();
             }
         }
 
@@ -316,7 +336,7 @@ namespace WeChat.Controls
 
             internal void Apply()
             {
-                FillList(owner.directory, latest);
+                owner.FillRecent();
             }
         }
 

@@ -3,7 +3,8 @@
 // stand-in that confirms by itself: each QR code is bound to the next account in turn, the first check answers
 // "scanned" and the next one "confirmed". Sessions, messages, remarks and rooms are kept in memory from the requests:
 // a sent message is stored and shows up in the addressee's next sync (when the addressee is one of the accounts),
-// a revoke removes it, and chat/post lets a try post a message from a contact to an account.
+// a revoke removes it, and chat/post lets a try post a message from a contact to an account, or a
+// friend request (type 37) from a new user, whom chat/verifyuser's accept then makes a contact.
 // The chat records the client hands on (SyncWXMsg.ashx) are kept as well; they are the site's chat history.
 using System;
 using System.Collections.Generic;
@@ -55,6 +56,8 @@ namespace WeChat.StandIn
         public int Type;
         public string MediaId = "";
         public long CreateTime;
+        /// <summary>The new user asking to be a friend (a type 37 friend request), or null.</summary>
+        public StandInContact Requester;
     }
 
     public partial class StandInServer
@@ -423,7 +426,7 @@ namespace WeChat.StandIn
                 MediaId = m.MediaId,
                 Url = "",
                 CreateTime = m.CreateTime,
-                RecommendInfo = new { UserName = "", NickName = "", QQNum = 0, Province = "", City = "", Content = "", Signature = "", Alias = "", Scene = 0, VerifyFlag = 0, AttrStatus = 0, Sex = 0, Ticket = "", OpCode = 0 },
+                RecommendInfo = new { UserName = m.Requester == null ? "" : m.Requester.UserName, NickName = m.Requester == null ? "" : m.Requester.NickName, QQNum = 0, Province = "", City = "", Content = m.Requester == null ? "" : m.Content, Signature = "", Alias = "", Scene = 0, VerifyFlag = 0, AttrStatus = 0, Sex = 0, Ticket = m.Requester == null ? "" : m.MsgId, OpCode = m.Requester == null ? 0 : 2 },
             };
         }
 
@@ -615,7 +618,8 @@ namespace WeChat.StandIn
             }
         }
 
-        // chat/verifyuser: Opcode 3 accepts a friend request (the user becomes a contact),
+        // chat/verifyuser: Opcode 3 accepts a friend request (the user becomes a contact, a requester
+        // of chat/post with the nickname it gave),
         // Opcode 2 sends one (kept as a contact of the asked account when it is one of the accounts).
         private object ChatVerifyUser(StandInRequest r)
         {
@@ -637,7 +641,8 @@ namespace WeChat.StandIn
                 if (opcode == 3 && !session.Account.Contacts.Any(c => c.UserName == userName))
                 {
                     StandInChatAccount other = AccountByUserName(userName);
-                    session.Account.Contacts.Add(new StandInContact { UserName = userName, NickName = other == null ? "" : other.NickName });
+                    StandInContact requester;
+                    session.Account.Contacts.Add(friendRequesters.TryGetValue(userName, out requester) ? requester : new StandInContact { UserName = userName, NickName = other == null ? "" : other.NickName });
                 }
                 return Ret(0);
             }
@@ -698,22 +703,32 @@ namespace WeChat.StandIn
             return FindChatSession(r, ParseBody(r)) == null ? Ret(1101, "not signed in") : Ret(0);
         }
 
-        // chat/post (form, for tries): uin = the account, from = one of its contacts, content, type (default 1).
+        // The new users who asked to be a friend (chat/post type 37), by user name.
+        private readonly Dictionary<string, StandInContact> friendRequesters = new Dictionary<string, StandInContact>();
+
+        // chat/post (form, for tries): uin = the account, from = one of its contacts, content, type (default 1);
+        // for a friend request (type 37) from and nickname name the new user, who is not a contact yet.
         private object ChatPost(StandInRequest r)
         {
             lock (chatSync)
             {
-                StandInChatAccount account = chatAccounts.FirstOrDefault(a => a.Uin == r.Form["uin"] || a.UserName == r.Form["uin"]);
-                if (account == null || !account.Contacts.Any(c => c.UserName == r.Form["from"]))
-                {
-                    return new { msg = "unknown account or contact" };
-                }
                 int type;
                 if (!int.TryParse(r.Form["type"], out type))
                 {
                     type = 1;
                 }
-                StandInChatMessage m = Deliver(account.Uin, r.Form["from"], account.UserName, r.Form["content"], type, null, null);
+                StandInChatAccount account = chatAccounts.FirstOrDefault(a => a.Uin == r.Form["uin"] || a.UserName == r.Form["uin"]);
+                if (account == null || string.IsNullOrEmpty(r.Form["from"]) || type != 37 && !account.Contacts.Any(c => c.UserName == r.Form["from"]))
+                {
+                    return new { msg = "unknown account or contact" };
+                }
+                StandInContact requester = type == 37 ? new StandInContact { UserName = r.Form["from"], NickName = r.Form["nickname"] ?? "" } : null;
+                StandInChatMessage m = Deliver(account.Uin, requester == null ? r.Form["from"] : "fmessage", account.UserName, r.Form["content"], type, null, null);
+                if (requester != null)
+                {
+                    m.Requester = requester;
+                    friendRequesters[requester.UserName] = requester;
+                }
                 return new { msg = "success", MsgID = m.MsgId };
             }
         }

@@ -2,9 +2,11 @@
 // messages the stand-in chat server stored for one addressee (read by the group-send tries), the
 // rooms an account created, the member entries of the room replies (createroom, updateroom), and
 // the friend requests sent (verifyuser, Opcode 2), as the group tools' add-friend run reaches it, and
-// the saved group messages the group-message list pages through (ajax/ajaxHandler.aspx).
+// the saved group messages the group-message list pages through (ajax/ajaxHandler.aspx), and the bad
+// fans a signed-in operator reports (HTTPPostHandle.ashx, action=putmixbadfan), kept per site.
 using System.Collections.Generic;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 
 namespace WeChat.StandIn
 {
@@ -32,9 +34,54 @@ namespace WeChat.StandIn
 
         private readonly List<Dictionary<string, object>> groupMsgs = new List<Dictionary<string, object>>();
 
+        private readonly Dictionary<string, List<JObject>> badFans = new Dictionary<string, List<JObject>>();
+
         private void RegisterGroupSendRoutes()
         {
             Route("ajax/ajaxHandler.aspx", GroupSendAjax);
+            Route("HTTPPostHandle.ashx", PostHandle);
+        }
+
+        // HTTPPostHandle.ashx?action=putmixbadfan: siteid, operatorid, session, baditem (JSON), postdata.
+        private object PostHandle(StandInRequest r)
+        {
+            if (r.Form["action"] != "putmixbadfan")
+            {
+                return new { msg = "unknown action" };
+            }
+            if (SessionOperator(r.Form["session"]) == null)
+            {
+                return new { msg = "unknown session" };
+            }
+            JObject item;
+            try
+            {
+                item = JObject.Parse(r.Form["baditem"] ?? string.Empty);
+            }
+            catch (Newtonsoft.Json.JsonException)
+            {
+                return new { msg = "bad item" };
+            }
+            lock (badFans)
+            {
+                string site = r.Form["siteid"] ?? string.Empty;
+                if (!badFans.ContainsKey(site))
+                {
+                    badFans[site] = new List<JObject>();
+                }
+                badFans[site].Add(item);
+            }
+            return new { msg = "success" };
+        }
+
+        /// <summary>The bad fans reported for one site, oldest first.</summary>
+        public List<JObject> BadFansOf(string siteId)
+        {
+            lock (badFans)
+            {
+                List<JObject> items;
+                return badFans.TryGetValue(siteId, out items) ? new List<JObject>(items) : new List<JObject>();
+            }
         }
 
         /// <summary>Stores a saved group message (MsgID, Owner, Receiver, MsgType, Msg, ...) for the list.</summary>

@@ -70,6 +70,24 @@ namespace WeChat.Tests
         }
 
         [Fact]
+        public void ClearHistoryEntry_DropsTheContactsMessagesAndThePage()
+        {
+            frmWXLogin a = SignIn(), b = SignIn();
+            WXUser friend;
+            using (WChat chat = OpenChat(a, b, out friend))
+            {
+                string text = "你好 " + Guid.NewGuid();
+                chat.SendTextToUser(text);
+                Assert.NotEmpty(friend.AllMsgs);
+                typeof(WChat).GetMethod("OnSelectAllMenuItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chat, new object[] { null, EventArgs.Empty });
+                Assert.Empty(friend.AllMsgs);
+                // Switching to the contact again rebuilds the page from its kept messages.
+                chat.FriendUser = friend;
+                Assert.DoesNotContain(text, Browser(chat).Html);
+            }
+        }
+
+        [Fact]
         public void SendButton_WithBlankInput_SendsNothing()
         {
             frmWXLogin a = SignIn(), b = SignIn();

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Threading;
 using Newtonsoft.Json.Linq;
+using WeChat.Code;
 using WeChat.Forms;
 using WeChat.Models;
 using WeChat.Services;
@@ -133,6 +134,46 @@ namespace WeChat.Tests
                 context.Stop();
                 a._chatservice.WxLogout();
                 GlobalContext.RemoveChatContext(context.uin);
+            }
+        }
+
+        [Fact]
+        public void NotAFriendNotice_ReportsTheSenderAsABadFan()
+        {
+            TestServer.Instance.ToString();
+            if (string.IsNullOrEmpty(PublicClass.SessionID))
+                PublicClass.SessionID = Guid.NewGuid().ToString("N");
+            // The report carries the operator's id as a number.
+            Assert.Null(frmLogin.SignIn("1000", "1001", "1001"));
+            Config.BadFansEnable = true;
+            Config.BadFansRemark = "BAD_";
+            frmWXLogin a = SignIn();
+            ChatContext context = new ChatContext(a._chatservice.uin, a._me);
+            a._contact_all.ForEach(c => context.AddToAll((WXUser)c));
+            GlobalContext.AddChatContext(context.uin, context);
+            WXUser friend = a._contact_all.Cast<WXUser>().First(c => c.UserName.StartsWith("@") && !c.UserName.StartsWith("@@"));
+            int before = TestServer.Instance.BadFansOf("1000").Count;
+            context.Start();
+            try
+            {
+                using (WebClient web = new WebClient())
+                {
+                    web.UploadValues(TestServer.Instance.BaseUrl + "chat/post", new NameValueCollection { { "uin", context.uin }, { "from", friend.UserName }, { "content", "你还不是他（她）朋友。" }, { "type", "10000" } });
+                }
+                for (int i = 0; i < 100 && TestServer.Instance.BadFansOf("1000").Count == before; i++)
+                    Thread.Sleep(200);
+                JObject item = TestServer.Instance.BadFansOf("1000").Skip(before).Single();
+                Assert.Equal(friend.NickName, (string)item["UserName"]);
+                Assert.Equal(1001, (int)item["OperatorID"]);
+                Assert.Equal(context.uin, (string)item["FromClient"]);
+            }
+            finally
+            {
+                context.Stop();
+                a._chatservice.WxLogout();
+                GlobalContext.RemoveChatContext(context.uin);
+                Config.BadFansEnable = false;
+                Assert.Null(frmLogin.SignIn("1000", "admin", "admin"));
             }
         }
 

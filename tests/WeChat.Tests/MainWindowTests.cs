@@ -15,6 +15,8 @@ using Timer = System.Windows.Forms.Timer;
 
 namespace WeChat.Tests
 {
+    // The stand-in hands its chat accounts out in turn: tests that sign accounts in run one after another.
+    [Collection("ChatService")]
     public class MainWindowTests
     {
         /// <summary>
@@ -151,23 +153,78 @@ namespace WeChat.Tests
             typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { new MouseEventArgs(button, 1, 5, 5, 0) });
         }
 
-        [Fact]
-        public void ReceivedMessage_PutsTheSenderOnTopOfTheShownRecentChats()
+        private static void Invoke(object owner, string name)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        private static void Post(string uin, string from, string content)
+        {
+            using (WebClient web = new WebClient())
+            {
+                web.UploadValues(TestServer.Instance.BaseUrl + "chat/post", new NameValueCollection { { "uin", uin }, { "from", from }, { "content", content } });
+            }
+        }
+
+        /// <summary>
+        /// The main window with one chat account selected and the chat with one of its friends
+        /// opened from the contacts tab (a double-click); the other friends are given too.
+        /// </summary>
+        private static frmMain MainWindowWithOpenChat(out WItem account, out WList list, out WXUser[] friends)
         {
             WItem[] accounts;
             frmMain main = MainWindowWithAccounts(1, out accounts);
+            account = accounts[0];
+            Click(account, MouseButtons.Left);
+            WList shown = list = Field<WList>(main, "chatList");
+            WaitFor(() => Field<ListBox>(shown, "contactGrid").Items.Count > 0);
+            friends = list.ChatContext.Contact_All.Cast<WXUser>().Where(c => c.UserName.StartsWith("@") && !c.UserName.StartsWith("@@")).ToArray();
+            Field<ListBox>(list, "contactGrid").SelectedItem = friends[0];
+            Invoke(list, "OnContactSelected");
+            Assert.Same(friends[0], Field<WChat>(main, "chatPanel").FriendUser);
+            return main;
+        }
+
+        [Fact]
+        public void ReceivedMessage_PutsTheSenderUnderTheOpenChatAndAClickOpensIt()
+        {
+            WItem account;
+            WList list;
+            WXUser[] friends;
+            frmMain main = MainWindowWithOpenChat(out account, out list, out friends);
             try
             {
-                Click(accounts[0], MouseButtons.Left);
-                WList list = Field<WList>(main, "chatList");
-                WaitFor(() => Field<ListBox>(list, "contactGrid").Items.Count > 0);
                 ListBox recent = Field<ListBox>(list, "directory");
-                WXUser friend = list.ChatContext.Contact_All.Cast<WXUser>().First(c => c.UserName.StartsWith("@") && !c.UserName.StartsWith("@@") && (recent.Items.Count == 0 || recent.Items[0] != c));
-                using (WebClient web = new WebClient())
-                {
-                    web.UploadValues(TestServer.Instance.BaseUrl + "chat/post", new NameValueCollection { { "uin", accounts[0].Name }, { "from", friend.UserName }, { "content", "在吗" } });
-                }
-                WaitFor(() => recent.Items.Count > 0 && recent.Items[0] == friend);
+                Post(account.Name, friends[1].UserName, "在吗");
+                WaitFor(() => recent.Items.Count > 1 && recent.Items[1] == friends[1]);
+                Assert.Same(friends[0], recent.Items[0]);
+                recent.SelectedIndex = 1;
+                Invoke(list, "OnDirectoryClick");
+                Assert.Same(friends[1], Field<WChat>(main, "chatPanel").FriendUser);
+                Assert.Same(friends[1], recent.Items[0]);
+            }
+            finally
+            {
+                Close(main);
+            }
+        }
+
+        [Fact]
+        public void ChatPaneRobotEntry_SwitchesTheAccountsRobotReply()
+        {
+            WItem account;
+            WList list;
+            WXUser[] friends;
+            frmMain main = MainWindowWithOpenChat(out account, out list, out friends);
+            try
+            {
+                Invoke(Field<WChat>(main, "chatPanel"), "OnRecallMenuItemClick");
+                Assert.True(account.RobotMode);
+                Post(account.Name, friends[0].UserName, "the price, please");
+                WaitFor(() => friends[0].RobotReceived);
+                Invoke(Field<WChat>(main, "chatPanel"), "OnRecallMenuItemClick");
+                Assert.False(account.RobotMode);
+                Assert.False(list.ChatContext.me.RobotMode);
             }
             finally
             {

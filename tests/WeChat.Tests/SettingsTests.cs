@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Specialized;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -57,6 +60,14 @@ namespace WeChat.Tests
             return login;
         }
 
+        private static void Post(NameValueCollection form)
+        {
+            using (WebClient web = new WebClient())
+            {
+                Assert.Equal("success", (string)JObject.Parse(Encoding.UTF8.GetString(web.UploadValues(TestServer.Instance.BaseUrl + "chat/post", form)))["msg"]);
+            }
+        }
+
         /// <summary>
         /// Adds a rule on the settings window's auto-reply page, turns the reply on and saves.
         /// </summary>
@@ -79,7 +90,7 @@ namespace WeChat.Tests
         }
 
         [Fact]
-        public void AutoReplyPage_ButtonsMoveDeleteAndClearAndTheReplyContentAnswersANewFriend()
+        public void AutoReplyPage_ButtonsMoveDeleteAndClearAndTheReplyContentAnswersAnAcceptedFriendRequest()
         {
             string content = "欢迎新朋友 " + Guid.NewGuid();
             using (frmSettings settings = new frmSettings())
@@ -110,30 +121,37 @@ namespace WeChat.Tests
             // The rules' daily messages are refilled once a day (WXUser.AutoMsgDate): kept off here.
             Config.AutoMsgEnable = false;
 
+            // A friend request through the chat server is accepted automatically; the new friend's
+            // next message is answered with the reply content.
+            Config.AutoAccept = true;
             frmWXLogin a = SignIn();
             ChatContext context = new ChatContext(a._chatservice.uin, a._me);
+            a._contact_all.ForEach(c => context.AddToAll((WXUser)c));
             GlobalContext.AddChatContext(context.uin, context);
+            context.Start();
             try
             {
                 string stranger = "@" + Guid.NewGuid().ToString("N");
-                WXMsg request = new WXMsg { Type = 37, RecommendInfo = new RecommendMsg { UserName = stranger, NickName = "王五", Ticket = "t1" } };
-                Call(context, "GetIndividualCardThread", request);
+                Post(new NameValueCollection { { "uin", context.uin }, { "from", stranger }, { "nickname", "王五" }, { "content", "我是王五" }, { "type", "37" } });
                 WXUser friend = null;
-                for (int i = 0; i < 50 && friend == null; i++)
+                for (int i = 0; i < 100 && friend == null; i++)
                 {
-                    Thread.Sleep(100);
+                    Thread.Sleep(200);
                     friend = context.GetContactInAll(stranger) as WXUser;
                 }
                 Assert.NotNull(friend);
-                friend.ReceiveMsg(new WXMsg { MsgId = Guid.NewGuid().ToString("N"), FromUserName = stranger, ToUserName = a._me.UserName, Type = 1, Content = "你好", CreateTime = DateTime.Now });
+                Assert.Equal("王五", friend.NickName);
+                Post(new NameValueCollection { { "uin", context.uin }, { "from", stranger }, { "content", "你好" } });
                 for (int i = 0; i < 100 && !TestServer.Instance.SentMessagesTo(stranger).Any(m => m.Content == content); i++)
-                    Thread.Sleep(100);
+                    Thread.Sleep(200);
                 Assert.Contains(TestServer.Instance.SentMessagesTo(stranger), m => m.Content == content && m.From == a._me.UserName);
             }
             finally
             {
+                context.Stop();
                 a._chatservice.WxLogout();
                 GlobalContext.RemoveChatContext(context.uin);
+                Config.AutoAccept = false;
                 Config.AutoReply = false;
                 Config.AutoMsgEnable = false;
             }

@@ -314,7 +314,9 @@ namespace WeChat.Controls.Group
         {
             //绘制
             e.DrawDefault = true;
-            if (!e.Item.Checked)
+            // Windows draws no tick box for an unticked virtual row until its state is set; Mono
+            // draws it by itself, and there every toggle asks for another draw, without end.
+            if (!e.Item.Checked && Type.GetType("Mono.Runtime") == null)
             {
                 e.Item.Checked = true;
                 e.Item.Checked = false;
