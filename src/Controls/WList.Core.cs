@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using WeChat.Code;
@@ -53,6 +54,11 @@ namespace WeChat.Controls
         private BeginChatEventHandler beginChatHandler;
 
         /// <summary>
+        /// 最后从这里打开的聊天: ApplyUserUpdate takes the top entry for it
+        /// </summary>
+        private WXUser opened;
+
+        /// <summary>
         /// 开始聊天
         /// </summary>
         public event BeginChatEventHandler BeginChat
@@ -74,6 +80,7 @@ namespace WeChat.Controls
             this.contactMenu.Opening += new CancelEventHandler(this.OnContactMenuOpening);
 
             this.contactGrid = NewList();
+            this.contactGrid.DoubleClick += (s, e) => FreeTop(this.contactGrid.SelectedItem as WXUser);
             this.contactGrid.DoubleClick += new EventHandler(this.OnContactSelected);
             this.directory = NewList();
             this.directory.Click += new EventHandler(this.OnDirectoryClick);
@@ -85,6 +92,7 @@ namespace WeChat.Controls
             this.contentPanel.Controls.Add(this.directory);
             this.contentPanel.Controls.Add(this.contactGrid);
             this.OnContactTabClick(this, EventArgs.Empty);
+            this.BeginChat += (me, friend) => this.opened = friend;
         }
 
         /// <summary>
@@ -101,6 +109,7 @@ namespace WeChat.Controls
                     chatContext.NewChat -= new WXSyncUpdateEventHandler(this.OnNewChat);
                 }
                 chatContext = value;
+                opened = null;
                 this.searchBox.Text = string.Empty;
                 if (chatContext == null)
                 {
@@ -116,14 +125,29 @@ namespace WeChat.Controls
         }
 
         /// <summary>
-        /// 将联系人移到最上面: below the top entry, which ApplyUserUpdate takes for the open chat
+        /// 将联系人移到最上面: below the chat opened from here, which stays the top entry
         /// </summary>
         public void CheckTop(WXUser user)
         {
-            int index = this.directory.Items.IndexOf(user);
-            int top = index == 0 || this.directory.Items.Count == 0 ? 0 : 1;
-            if (index != top)
+            int top = this.directory.Items.Count > 0 && this.directory.Items[0] != user && IsOpened(this.directory.Items[0]) ? 1 : 0;
+            if (this.directory.Items.IndexOf(user) != top)
                 MoveRecent(user, top);
+        }
+
+        private bool IsOpened(object user)
+        {
+            return opened != null && user is WXUser && ((WXUser)user).UserName == opened.UserName;
+        }
+
+        /// <summary>
+        /// ApplyUserUpdate opens no chat for the top entry, taken for the open chat: a top entry that
+        /// is only the latest chat leaves the top first, so that the chat opens
+        /// </summary>
+        private void FreeTop(WXUser user)
+        {
+            WXUser first = this.directory.Items.Count > 0 ? this.directory.Items[0] as WXUser : null;
+            if (user != null && first != null && first.UserName == user.UserName && !IsOpened(first))
+                this.directory.Items.RemoveAt(0);
         }
 
         private void MoveRecent(object user, int to)
@@ -139,14 +163,14 @@ namespace WeChat.Controls
 
         /// <summary>
         /// 最近聊天重新载入: the account's recent chats as they are now (a queued reload may be older
-        /// than a chat opened since); the top entry (the open chat) stays on top
+        /// than a chat opened since); the chat opened from here stays on top
         /// </summary>
         private void FillRecent()
         {
             if (this.chatContext == null)
                 return;
-            object open = this.directory.Items.Count > 0 ? this.directory.Items[0] : null;
             FillList(this.directory, this.chatContext.GetLatestContacts());
+            object open = this.directory.Items.Cast<object>().FirstOrDefault(IsOpened);
             if (this.directory.Items.IndexOf(open) > 0)
                 MoveRecent(open, 0);
         }
@@ -201,7 +225,9 @@ namespace WeChat.Controls
 
         private void OnDirectoryClick(object sender, EventArgs e)
         {
-            RefreshUser(this.directory.SelectedItem as WXUser);
+            WXUser user = this.directory.SelectedItem as WXUser;
+            FreeTop(user);
+            RefreshUser(user);
         }
 
         private void OnSearchListDoubleClick(object sender, EventArgs e)

@@ -167,10 +167,9 @@ namespace WeChat.Tests
         }
 
         /// <summary>
-        /// The main window with one chat account selected and the chat with one of its friends
-        /// opened from the contacts tab (a double-click); the other friends are given too.
+        /// The main window with one chat account selected and its contacts loaded; its friends are given.
         /// </summary>
-        private static frmMain MainWindowWithOpenChat(out WItem account, out WList list, out WXUser[] friends)
+        private static frmMain MainWindowWithContacts(out WItem account, out WList list, out WXUser[] friends)
         {
             WItem[] accounts;
             frmMain main = MainWindowWithAccounts(1, out accounts);
@@ -179,6 +178,15 @@ namespace WeChat.Tests
             WList shown = list = Field<WList>(main, "chatList");
             WaitFor(() => Field<ListBox>(shown, "contactGrid").Items.Count > 0);
             friends = list.ChatContext.Contact_All.Cast<WXUser>().Where(c => c.UserName.StartsWith("@") && !c.UserName.StartsWith("@@")).ToArray();
+            return main;
+        }
+
+        /// <summary>
+        /// The same, with the chat with the first friend opened from the contacts tab (a double-click).
+        /// </summary>
+        private static frmMain MainWindowWithOpenChat(out WItem account, out WList list, out WXUser[] friends)
+        {
+            frmMain main = MainWindowWithContacts(out account, out list, out friends);
             Field<ListBox>(list, "contactGrid").SelectedItem = friends[0];
             Invoke(list, "OnContactSelected");
             Assert.Same(friends[0], Field<WChat>(main, "chatPanel").FriendUser);
@@ -186,21 +194,27 @@ namespace WeChat.Tests
         }
 
         [Fact]
-        public void ReceivedMessage_PutsTheSenderUnderTheOpenChatAndAClickOpensIt()
+        public void ReceivedMessage_PutsTheSenderOnTopOrUnderTheOpenChatAndAClickOpensIt()
         {
             WItem account;
             WList list;
             WXUser[] friends;
-            frmMain main = MainWindowWithOpenChat(out account, out list, out friends);
+            frmMain main = MainWindowWithContacts(out account, out list, out friends);
             try
             {
                 ListBox recent = Field<ListBox>(list, "directory");
+                WChat pane = Field<WChat>(main, "chatPanel");
+                Post(account.Name, friends[0].UserName, "在吗");
+                WaitFor(() => recent.Items.Count > 0 && recent.Items[0] == friends[0]);
+                recent.SelectedIndex = 0;
+                Invoke(list, "OnDirectoryClick");
+                Assert.Same(friends[0], pane.FriendUser);
                 Post(account.Name, friends[1].UserName, "在吗");
                 WaitFor(() => recent.Items.Count > 1 && recent.Items[1] == friends[1]);
                 Assert.Same(friends[0], recent.Items[0]);
                 recent.SelectedIndex = 1;
                 Invoke(list, "OnDirectoryClick");
-                Assert.Same(friends[1], Field<WChat>(main, "chatPanel").FriendUser);
+                Assert.Same(friends[1], pane.FriendUser);
                 Assert.Same(friends[1], recent.Items[0]);
             }
             finally

@@ -161,6 +161,8 @@ namespace WeChat.Tests
         public void AutoReplyRule_IsSavedAndAnswersAContactButNotAGroup()
         {
             string reply = "自动回复 " + Guid.NewGuid();
+            // A rule left by another test or run would go out first, one rule a message.
+            Config.AutoReplyRules = "[]";
             SaveRule(reply);
             Assert.True(Config.AutoReply);
             Assert.Contains(reply, Config.AutoMsgList);
