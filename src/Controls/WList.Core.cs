@@ -232,7 +232,9 @@ namespace WeChat.Controls
 
         private void OnSearchListDoubleClick(object sender, EventArgs e)
         {
-            RequestUserUpdate(this.searchList.SelectedItem as WXUser);
+            WXUser user = this.searchList.SelectedItem as WXUser;
+            FreeTop(user);
+            RequestUserUpdate(user);
         }
 
         private void OnChatListSync(string uin)
