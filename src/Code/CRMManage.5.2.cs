@@ -46,9 +46,8 @@ namespace WeChat.Code
                                 {
                                     model = new ConsumeItem();
                                     // The model is assigned before any field is set. If a
-                                    // conversion below throws, the catch logs it and this object
-                                    // is still returned, with only the fields read before the
-                                    // failure filled in.
+                                    // conversion below throws, the catch logs it and resets the
+                                    // model, so this partly filled object is never returned.
                                     SetConsumeId(model, Convert.ToInt32(ReadColumnValue(rd, "Id")));
                                     SetConsumePid(model, Convert.ToInt32(ReadColumnValue(rd, "pid")));
                                     SetConsumeUid(model, ReadCheckedString(ReadColumnValue(rd, "uid")));
@@ -86,9 +85,10 @@ namespace WeChat.Code
             }
             catch (Exception ex)
             {
-                // The exception is logged with the method name and not rethrown. A null result
-                // therefore means either no matching row or an error raised before a row was read.
+                // The exception is logged with the method name and the model reset. A null result
+                // therefore means either no matching row or an error.
                 WriteLog("GetConsumeItem:" + ex.ToString());
+                model = null;
             }
             finally
             {
@@ -131,8 +131,8 @@ namespace WeChat.Code
                                 if (rd.Read())
                                 {
                                     model = new FriendCircleItem();
-                                    // As in GetConsumeItem, a conversion failure here returns the
-                                    // object with only the fields read before it.
+                                    // As in GetConsumeItem, a conversion failure here is logged
+                                    // and the model reset, so the partly filled object is not returned.
                                     SetFriendCircleId(model, Convert.ToInt32(ReadColumnValue(rd, "Id")));
                                     SetFriendCirclePid(model, Convert.ToInt32(ReadColumnValue(rd, "pid")));
                                     SetFriendCircleUid(model, ReadCheckedString(ReadColumnValue(rd, "uid")));
@@ -157,8 +157,9 @@ namespace WeChat.Code
             }
             catch (Exception ex)
             {
-                // Not rethrown, so null covers both a missing row and an early error.
+                // The model is reset, so null covers both a missing row and an error.
                 WriteLog("GetFriendCircleItem:" + ex.ToString());
+                model = null;
             }
             finally
             {
@@ -199,8 +200,8 @@ namespace WeChat.Code
                                 if (rd.Read())
                                 {
                                     model = new DemandItem();
-                                    // As in GetConsumeItem, a conversion failure here returns the
-                                    // object with only the fields read before it.
+                                    // As in GetConsumeItem, a conversion failure here is logged
+                                    // and the model reset, so the partly filled object is not returned.
                                     SetDemandId(model, Convert.ToInt32(ReadColumnValue(rd, "Id")));
                                     SetDemandParentId(model, Convert.ToInt32(ReadColumnValue(rd, "pid")));
                                     SetDemandUid(model, ReadCheckedString(ReadColumnValue(rd, "uid")));
@@ -224,8 +225,9 @@ namespace WeChat.Code
             }
             catch (Exception ex)
             {
-                // Not rethrown, so null covers both a missing row and an early error.
+                // The model is reset, so null covers both a missing row and an error.
                 WriteLog("GetDemandItem:" + ex.ToString());
+                model = null;
             }
             finally
             {
