@@ -24,8 +24,8 @@ namespace WeChat.Code
         /// <returns></returns>
         public static ConsumeItem GetConsumeItem(int pid)
         {
-            // Stays null unless a row is read, so null covers three cases: no path, no row, or an
-            // error caught before the row was read.
+            // Stays null unless a row is read and mapped, so null covers three cases: no path, no
+            // row, or an error caught during the lookup.
             ConsumeItem m = null;
             string path = GetDataSource(true);
             // A null path returns before BeginDbAccess, so EndDbAccess is not called on this route
@@ -60,8 +60,8 @@ namespace WeChat.Code
                                 if (reader.Read())
                                 {
                                     // m is assigned before its fields are filled, so if a
-                                    // conversion below throws, the catch logs it and the method
-                                    // returns this object with only the fields read so far.
+                                    // conversion below throws, the catch logs it and resets m,
+                                    // and the method returns null.
                                     m = new ConsumeItem();
                                     m.Id = Convert.ToInt32(reader["id"]);
                                     m.Pid = Convert.ToInt32(reader["pid"]);
@@ -105,6 +105,7 @@ namespace WeChat.Code
                 // Every exception is logged with its full text under a CRM prefix and then
                 // swallowed, so callers see the same result for a failure as for a missing row.
                 LogHelper.WriteError("CRM：" + ex.ToString());
+                m = null;
             }
             finally { EndDbAccess(); }
             return m;
@@ -117,7 +118,7 @@ namespace WeChat.Code
         public static FriendCircleItem GetFriendCircleItem(int pid)
         {
             // Follows the same steps as GetConsumeItem: null on a missing path, on no row, or on
-            // an error caught before mapping.
+            // an error caught during the lookup.
             FriendCircleItem m = null;
             string path = GetDataSource(true);
             if (path == null)
@@ -172,6 +173,7 @@ namespace WeChat.Code
             catch (Exception ex)
             {
                 LogHelper.WriteError("CRM：" + ex.ToString());
+                m = null;
             }
             finally { EndDbAccess(); }
             return m;
@@ -233,8 +235,9 @@ namespace WeChat.Code
             catch (Exception ex)
             {
                 // As in the other lookups, the error is logged and swallowed; a DemandItem created
-                // before the failure is still returned with the fields it had reached.
+                // before the failure is discarded and null is returned.
                 LogHelper.WriteError("CRM：" + ex.ToString());
+                m = null;
             }
             finally { EndDbAccess(); }
             // Returns null when no row was mapped, otherwise the filled DemandItem.
