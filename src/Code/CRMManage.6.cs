@@ -107,26 +107,31 @@ namespace WeChat.Code
                                 cmd.Parameters.Add("NickName", DbType.String).Value = ReadString(ht[BasicInfoKeyValue.Name]);
                             }
 
-                            // RealName also writes NamePath and NameFormat from the same table
-                            // even when those keys are absent. A Hashtable returns null for a
-                            // missing key, and Convert.ToInt32(null) gives 0, so a call with only
-                            // RealName stores 0 in NameFormat.
+                            // RealName also writes NamePath and NameFormat from the same table,
+                            // each only when its own key is present, so a call with only RealName
+                            // keeps the stored NamePath and NameFormat.
                             if (ht.ContainsKey(BasicInfoKeyValue.RealName))
                             {
                                 sql = sql + "RealName = @RealName,";
 
                                 cmd.Parameters.Add("RealName", DbType.String).Value = ReadString(ht[BasicInfoKeyValue.RealName]);
 
-                                sql = sql + "NamePath = @NamePath,";
+                                if (ht.ContainsKey(BasicInfoKeyValue.NamePath))
+                                {
+                                    sql = sql + "NamePath = @NamePath,";
 
-                                cmd.Parameters.Add("NamePath", DbType.String).Value = ReadString(ht[BasicInfoKeyValue.NamePath]);
+                                    cmd.Parameters.Add("NamePath", DbType.String).Value = ReadString(ht[BasicInfoKeyValue.NamePath]);
+                                }
 
-                                sql = sql + "NameFormat = @NameFormat,";
+                                if (ht.ContainsKey(BasicInfoKeyValue.NameFormat))
+                                {
+                                    sql = sql + "NameFormat = @NameFormat,";
 
-                                // Convert.ToInt32 throws on a value that is not a number, such as
-                                // the string "abc", which sends control to the catch block and
-                                // makes the whole update return false.
-                                cmd.Parameters.Add("NameFormat", DbType.Int32).Value = Convert.ToInt32(ht[BasicInfoKeyValue.NameFormat]);
+                                    // Convert.ToInt32 throws on a value that is not a number, such as
+                                    // the string "abc", which sends control to the catch block and
+                                    // makes the whole update return false.
+                                    cmd.Parameters.Add("NameFormat", DbType.Int32).Value = Convert.ToInt32(ht[BasicInfoKeyValue.NameFormat]);
+                                }
                             }
 
                             if (ht.ContainsKey(BasicInfoKeyValue.PersonalProfile))
