@@ -101,8 +101,8 @@ namespace WeChat.Code
                             }
                             if (ht.ContainsKey("id"))
                             {
-                                strSql = strSql + " id = @id,";
-                                cmdCustomer.Parameters.Add("@id", DbType.Int32).Value = Convert.ToInt32(ht["id"]);
+                                strSql = strSql + " id = @new_id,";
+                                cmdCustomer.Parameters.Add("@new_id", DbType.Int32).Value = Convert.ToInt32(ht["id"]);
                             }
 
                             // Drops the comma left by the last SET clause. For example, a table
