@@ -12,7 +12,7 @@ using System.Data.SQLite;
 
 namespace WeChat.Code
 {
-    public class CRMManage
+    public partial class CRMManage
     {
         /// <summary>
         /// Returns true only after the update has executed and been committed. A statement that
@@ -146,7 +146,7 @@ namespace WeChat.Code
                             }
                             if (flag9)
                             {
-                                command.Parameters.AddWithValue("@Lng", Convert.ToDateTime(ht["Lng"].ToString()));
+                                command.Parameters.AddWithValue("@Lng", ht["Lng"].ToString());
                             }
                             if (flag10)
                             {
