@@ -104,7 +104,7 @@ namespace WeChat.Code
                             cmd.CommandText = sql;
                             // The affected row count is not checked, so an id with no matching row
                             // still yields true.
-                            cmd.ExecuteNonQuery();
+                            if (cmd.Parameters.Count > 1) cmd.ExecuteNonQuery();
                         }
                         // If anything throws before this point, disposing the uncommitted
                         // transaction rolls it back.
@@ -189,7 +189,7 @@ namespace WeChat.Code
                             cmd.Parameters.Add("?ID", DbType.Int32).Value = id;
                             cmd.CommandText = sql;
 
-                            cmd.ExecuteNonQuery();
+                            if (cmd.Parameters.Count > 1) cmd.ExecuteNonQuery();
                         }
                         tran.Commit();
                         exingt = true;

@@ -157,8 +157,8 @@ namespace WeChat.Code
 
                             // Example: with only title and modifier present the text is "update
                             // demanditem set  title=@title, modifier=@modifier," and trimming
-                            // leaves a valid list. If no known key matched, nothing follows "set",
-                            // so execution fails, the error is logged and false is returned.
+                            // leaves a valid list. If no known key matched, only the id is bound,
+                            // so the statement is skipped and true is returned.
                             if (sql.EndsWith(","))
                             {
                                 sql = sql.TrimEnd(',');
@@ -172,7 +172,7 @@ namespace WeChat.Code
                             cmd.CommandText = sql;
                             // The affected-row count is not checked, so an id that matches no row
                             // still commits and returns true.
-                            cmd.ExecuteNonQuery();
+                            if (cmd.Parameters.Count > 1) cmd.ExecuteNonQuery();
                             tran.Commit();
                             b = true;
                         }
@@ -267,10 +267,10 @@ namespace WeChat.Code
                             cmd.Parameters.Add("@id", DbType.Int32).Value = id;
 
                             cmd.CommandText = sql;
-                            cmd.ExecuteNonQuery();
+                            if (cmd.Parameters.Count > 1) cmd.ExecuteNonQuery();
                             tran.Commit();
-                            // b is set only after Commit returns, so true means the statement ran
-                            // and was committed.
+                            // b is set only after Commit returns, so true means the statement ran,
+                            // or had no known key to run, and was committed.
                             b = true;
                         }
                     }
