@@ -52,12 +52,6 @@ namespace WeChat.Code
                 {
                     connection.Open();
 
-                    using (SQLiteCommand cmd = new SQLiteCommand(connection))
-                    {
-                        cmd.CommandText = "BEGIN IMMEDIATE";
-                        cmd.ExecuteScalar();
-                    }
-
                     // Every insert and update in the batch belongs to this transaction. If
                     // anything throws before Commit, disposing the uncommitted transaction rolls
                     // it back. For example, with ids 3 and 9, a failure on 9 also undoes the
