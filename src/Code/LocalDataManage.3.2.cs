@@ -13,8 +13,8 @@ namespace WeChat.Code
     {
         /// <summary>
         /// Returns the first row whose nickname matches, or whose alias matches when an alias is
-        /// given. Returns null when the data file path is null, when nothing matches, or when the
-        /// lookup throws before a row is read.
+        /// given, among the rows of that owner. Returns null when the data file path is null, when
+        /// nothing matches, or when the lookup throws.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static UserItem GetUserItemByNickName(string nickname, string alias, string owner)
@@ -46,6 +46,7 @@ namespace WeChat.Code
                                     select += " ( NICKNAME = @NICKNAME OR ALIAS = @ALIAS ) ";
                                 else
                                     select += " NICKNAME = @NICKNAME ";
+                                select += " AND OWNER = @OWNER ";
 
 
                                 cmd.CommandText = select;
@@ -65,8 +66,8 @@ namespace WeChat.Code
                                         usri = new UserItem();
 
                                         // Convert.ToInt32 and Convert.ToInt64 throw on NULL
-                                        // columns. That exception lands in the catch below and is
-                                        // only logged.
+                                        // columns. That exception lands in the catch below, which
+                                        // logs it and returns null.
                                         usri.id = Convert.ToInt32(reader["USER_ID"]);
                                         // NULL text columns come back as empty strings through
                                         // ToString, not as null.
@@ -110,6 +111,7 @@ namespace WeChat.Code
                 {
                     // Every failure is swallowed here, so callers see only the returned value and
                     // must check it for null.
+                    usri = null;
                     WriteLog("GetUserDataFromDB: " + ex.ToString());
                 }
                 finally
@@ -147,16 +149,17 @@ namespace WeChat.Code
                         {
                             using (var cmd = new SQLiteCommand(connection))
                             {
-                                string select = "SELECT * FROM X_COMMON WHERE ";
+                                string select = "SELECT * FROM X_COMMON WHERE OWNER = @OWNER ";
 
                                 // A seq of zero or less adds no SEQ_ID condition.
                                 if (seq > 0)
-                                    select += "( SEQ_ID = @SEQ_ID ) ";
+                                    select += " AND ( SEQ_ID = @SEQ_ID ) ";
 
                                 // The name condition is added only when a nickname or an alias is
                                 // given. An alias widens it to match either column.
                                 if (!string.IsNullOrEmpty(nickname) || !string.IsNullOrEmpty(alias))
                                 {
+                                    select += " AND ";
                                     if (!string.IsNullOrEmpty(alias))
                                         select += " ( NICKNAME = @NICKNAME OR ALIAS = @ALIAS ) ";
                                     else
@@ -223,6 +226,7 @@ namespace WeChat.Code
                 {
                     // Failures are only logged, so a null return can mean either no match or an
                     // error.
+                    usri = null;
                     WriteLog("GetUserDataFromDB: " + ex.ToString());
                 }
                 finally
