@@ -18,7 +18,7 @@ namespace WeChat.Code
     {
         /// <summary>
         /// Returns the profile whose row matches id. A null result covers no database path, no
-        /// matching row, and a failure logged before the row was read, and the caller cannot tell
+        /// matching row, and any logged failure, and the caller cannot tell
         /// these cases apart.
         /// </summary>
         public static WeChat.Models.UserItem GetUserItemByID(int id)
@@ -65,7 +65,7 @@ namespace WeChat.Code
                                     {
                                         // The item is created before its fields are set. If a
                                         // conversion below throws, the catch logs it and the
-                                        // method returns this partly filled item rather than null.
+                                        // method returns null rather than this partly filled item.
                                         userItem = new UserItem();
                                         // Each column is fetched by a name from a resource and
                                         // converted with AsInt, AsString or AsLong to match its
@@ -116,8 +116,9 @@ namespace WeChat.Code
                 catch (System.Exception ex)
                 {
                     // The log line is a resource prefix joined to the full exception text. After
-                    // it, control falls through to return whatever userItem holds at that point.
+                    // it, userItem is cleared so that no partly filled item is returned.
                     WriteLog(ConcatTwoStrings(GetStringResource(268142), ex.ToString()));
+                    userItem = null;
                 }
                 finally
                 {
@@ -126,8 +127,7 @@ namespace WeChat.Code
                     ExitReadLock2(databaseLock);
                 }
             }
-            // Null unless a row was read. The item may be partly filled if a field conversion
-            // failed.
+            // Null unless a row was read and every field conversion succeeded.
             return userItem;
         }
 
@@ -171,9 +171,8 @@ namespace WeChat.Code
                                     // stays null.
                                     if (ReadRecord(sQLiteDataReader))
                                     {
-                                        // Created before the fields are filled, so a conversion
-                                        // failure below leaves a partly filled item that is still
-                                        // returned.
+                                        // Created before the fields are filled. A conversion
+                                        // failure below is logged and the method returns null.
                                         userItem = new UserItem();
                                         // Uses the same column names and conversions as
                                         // GetUserItemByID. Keep both mappings identical so that
@@ -221,6 +220,7 @@ namespace WeChat.Code
                     // Uses its own log prefix, so failures of this lookup can be told apart in the
                     // log from failures of the id lookup.
                     WriteLog(ConcatTwoStrings(GetStringResource(267702), ex.ToString()));
+                    userItem = null;
                 }
                 finally
                 {
@@ -228,8 +228,7 @@ namespace WeChat.Code
                     ExitReadLock2(databaseLock);
                 }
             }
-            // Null when there was no path or no row, or when the failure came before the row was
-            // read.
+            // Null when there was no path or no row, or when a failure was logged.
             return userItem;
         }
     }

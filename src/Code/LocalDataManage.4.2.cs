@@ -90,6 +90,7 @@ namespace WeChat.Code
                 // The full exception text is logged and the error is not rethrown, so callers must
                 // treat a null result as "not found or not readable".
                 WriteLog("方法GetUserItemByID，" + ex.ToString());
+                userItem = null;
             }
             finally
             {
@@ -174,6 +175,7 @@ namespace WeChat.Code
                 // The full exception text is logged and the error is not rethrown. A null result
                 // covers both "no such uin" and a failed read.
                 WriteLog("方法GetUserItemByUin，" + ex.ToString());
+                userItem = null;
             }
             finally
             {
