@@ -199,7 +199,7 @@ namespace WeChat.Code
                                         {
                                             createTime = 0L;
                                             content = joined = string.Empty;
-                                            category = subCategory = 0;
+                                            category = subCategory = extra = 0;
                                             readline++;
                                             if (beginline > 0)
                                             {
