@@ -211,11 +211,11 @@ namespace WeChat.Code
                                         long createTicks = Convert.ToInt64(xs[5]);
                                         int userId = Convert.ToInt32(xs[11]);
                                         int sessionId = Convert.ToInt32(xs[12]);
+                                        extraFlag = 0;
                                         if (xs.Length > 13)
                                         {
-                                            // extraFlag is declared outside the loop, so a line
-                                            // with exactly 13 fields keeps the value from the most
-                                            // recent longer line, or 0 if none came before.
+                                            // extraFlag is reset for every line, so a line with
+                                            // exactly 13 fields stores 0.
                                             extraFlag = Convert.ToInt32(xs[13]);
                                         }
 
