@@ -97,10 +97,9 @@ namespace WeChat.Code
         {
             WeChat.DS.DataCount dataCount = new WeChat.DS.DataCount();
             System.String dbFile = (System.String)GetFileOrCreate(true);
-            // The comparison uses the raw arguments before they are normalized. So begin at 15:00
-            // and end at 09:00 on the same day counts as begin > end, and the method returns an
-            // empty dataset instead of one day of rows.
-            if (dbFile == null || IsGreaterThan(begin, end))
+            // The comparison uses only the calendar dates of the arguments. So begin at 15:00
+            // and end at 09:00 on the same day still yields one day of rows.
+            if (dbFile == null || IsGreaterThan(begin.Date, end.Date))
             {
                 return dataCount;
             }
@@ -237,9 +236,8 @@ namespace WeChat.Code
         {
             WeChat.DS.DataCount dataCount = new WeChat.DS.DataCount();
             System.String dbFile = (System.String)GetFileOrCreate(true);
-            // As in GetDataCount, the raw begin and end are compared before being widened to whole
-            // days.
-            if (dbFile == null || IsGreaterThan(begin, end))
+            // As in GetDataCount, only the calendar dates of begin and end are compared.
+            if (dbFile == null || IsGreaterThan(begin.Date, end.Date))
             {
                 return dataCount;
             }

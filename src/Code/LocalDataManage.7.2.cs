@@ -84,9 +84,9 @@ namespace WeChat.Code
         {
             DataCount count = new DataCount();
             string sQLiteDb = OpenDataFile(true);
-            // The check compares full timestamps before they are cut to whole days. A begin later
-            // in the same day than end therefore returns an empty DataCount.
-            if (sQLiteDb != null && begin <= end)
+            // The check compares only the calendar dates, as the range is cut to whole days. A
+            // begin later in the same day than end therefore still counts that day.
+            if (sQLiteDb != null && begin.Date <= end.Date)
             {
                 try
                 {
@@ -212,7 +212,7 @@ namespace WeChat.Code
         {
             DataCount count = new DataCount();
             string sQLiteDb = OpenDataFile(true);
-            if (sQLiteDb != null && begin <= end)
+            if (sQLiteDb != null && begin.Date <= end.Date)
             {
                 try
                 {

@@ -27,7 +27,7 @@ namespace WeChat.Code
             // GetFileOrCreate returns an object. The as-cast gives null unless it is a string, and
             // the early return then yields an empty DataCount.
             var dbpath = GetFileOrCreate(true) as string;
-            if (dbpath == null || begin > end)
+            if (dbpath == null || begin.Date > end.Date)
                 return res;
             try
             {

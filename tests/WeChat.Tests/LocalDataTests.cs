@@ -132,6 +132,8 @@ namespace WeChat.Tests
             Assert.Equal(1, count("2024-03-05", "站外接收"));
             Assert.Equal(1, count("2024-03-04", "全部发送"));
             Assert.Equal(0, count("2024-03-04", "站外接收"));
+            // A range within one day whose start is later than its end still counts that day.
+            Assert.NotEmpty(LocalDataManage.GetDataCount(Day.AddHours(15), Day.AddHours(9)).CountList.Select("Date='2024-03-05'"));
         }
     }
 }
