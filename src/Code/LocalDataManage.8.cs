@@ -73,7 +73,7 @@ namespace WeChat.Code
                         // Rows come newest first, and the name falls back to Link.Identify when no
                         // HumenImportant row matches, so each name keeps the AddType and IDs of
                         // its most recent Link row because later duplicates are skipped.
-                        string sql = @"SELECT ifnull(H.Name, L.Identify) AS Name,L.ModifyTime,L.AddType,H.ProtagonistExternalID FROM [Link] AS L LEFT JOIN HumenImportant AS H 
+                        string sql = @"SELECT ifnull(H.Name, L.Identify) AS Name,L.ModifyTime,L.AddType,H.ExternalID,H.ProtagonistExternalID FROM [Link] AS L LEFT JOIN HumenImportant AS H 
                           ON L.Identify = H.Identify WHERE L.ModifyTime>=@begin AND L.ModifyTime<=@end ORDER BY L.ModifyTime DESC";
 
                         sqlcmd.CommandText = sql;
@@ -242,7 +242,7 @@ namespace WeChat.Code
                         pend.Value = end;
 
                         string sql = "";
-                        sql = @"SELECT A.Name,A.UnReadNum,A.ReadNum,A.ReceivedNum,B.HumenExternalID FROM (SELECT ifnull(H.Name,L.Identify) AS Name,L.UnReadNum,L.ReadNum,
+                        sql = @"SELECT A.Name,A.UnReadNum,A.ReadNum,A.ReceivedNum,A.FriendCount,@begin AS Dates,B.HumenExternalID FROM (SELECT ifnull(H.Name,L.Identify) AS Name,L.UnReadNum,L.ReadNum,count(L.Identify) AS FriendCount,
                         L.ReceivedNum,IFNULL(H.ProtagonistExternalID,H.ExternalID) AS HumenExternalID  FROM [Link] AS L LEFT JOIN HumenImportant AS H 
                         ON L.Identify = H.Identify WHERE L.Sign > 0 AND L.ModifyTime <= @end GROUP BY Name,HumenExternalID)  AS A ";
                         // The account filter is added to the text only when uid is positive; even
