@@ -13,6 +13,7 @@ namespace WeChat.Controls.CRM
             {
                 this.SetClientTags((string)form.Tags);
             }
+            form.Dispose();
         }
     }
 }
