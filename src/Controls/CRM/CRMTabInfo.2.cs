@@ -12,12 +12,14 @@ namespace WeChat.Controls.CRM
     {
         private void HandleManageTagsClick(object sender, EventArgs e)
         {
-            WeChat.Forms.frmSetClientTags frm = new WeChat.Forms.frmSetClientTags();
-            frm.LoadTag(getClientTags());
-            // Cancelling or closing the dialog any other way leaves the stored tags unchanged.
-            if (frm.ShowDialog(this) == DialogResult.OK)
+            using (WeChat.Forms.frmSetClientTags frm = new WeChat.Forms.frmSetClientTags())
             {
-                this.setClientTags((string)frm.getTagInfo());
+                frm.LoadTag(getClientTags());
+                // Cancelling or closing the dialog any other way leaves the stored tags unchanged.
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.setClientTags((string)frm.getTagInfo());
+                }
             }
         }
 
