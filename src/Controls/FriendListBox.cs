@@ -77,6 +77,13 @@ namespace FriendList
             this.Invalidate();
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// 重绘外观
         /// </summary>
@@ -114,7 +121,7 @@ namespace FriendList
                     #region 绘制鼠标停留状态
                     if (isMouseMove)
                     {
-                        e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(20, 37, 37, 37)), rect);
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(20, 37, 37, 37))) e.Graphics.FillRectangle(brush, rect);
                     }
                     #endregion
 
@@ -128,7 +135,7 @@ namespace FriendList
                     #endregion
 
                     //坐标线
-                    e.Graphics.DrawLine(new Pen(Color.FromArgb(50, Color.Black)), new Point(rect.X, rect.Y + 50), new Point(rect.X + this.Width, rect.Y + 50));
+                    using (Pen pen = new Pen(Color.FromArgb(50, Color.Black))) e.Graphics.DrawLine(pen, new Point(rect.X, rect.Y + 50), new Point(rect.X + this.Width, rect.Y + 50));
 
                     #region 　绘制头像
                     // Offsets fit the 50-pixel contact row. The check image is 20 pixels square at
@@ -157,14 +164,14 @@ namespace FriendList
 
                     if (this.MouseMoveIndex == i)
                     {
-                        e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(20, 37, 37, 37)), rect);
+                        using (SolidBrush brush = new SolidBrush(Color.FromArgb(20, 37, 37, 37))) e.Graphics.FillRectangle(brush, rect);
                     }
 
                     using (Font font = new Font(Resources.Fontmicrosoftyaheiui, 10.0f))
                     {
                         // The arrow image depends on Collapsed. It is 9 pixels square at y+6,
                         // which centres it in the 20-pixel header row.
-                        e.Graphics.DrawImage(listGroup.Collapsed ? Resources.down : Resources.right, new Rectangle(rect.X + 7, rect.Y + 6, 9, 9));
+                        e.Graphics.DrawImage(listGroup.Collapsed ? Resources.right : Resources.down, new Rectangle(rect.X + 7, rect.Y + 6, 9, 9));
                         e.Graphics.DrawString(listGroup.ToString(), font, Brushes.Black, new PointF(rect.X + 20, rect.Y + 1));
                     }
                 }
