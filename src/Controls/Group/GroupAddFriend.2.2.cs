@@ -21,7 +21,7 @@ namespace WeChat.Controls.Group
                     string text = string.Empty;
                     // Every entry must be a JSON object carrying each field read below; a missing
                     // field makes ToString throw on null.
-                    foreach (JToken jtoken in jresult["BaseResponse"])
+                    foreach (JToken jtoken in jresult["ContactList"])
                     {
                         JObject jobject = (JObject)jtoken;
                         text = jobject["UserName"].ToString();
@@ -77,6 +77,7 @@ namespace WeChat.Controls.Group
                                     continue;
                                 }
 
+                                Context.sex = "";
                                 if (dictionary.ContainsKey(wxuser2.UserName))
                                 {
                                     // Each row needs at least nine sub-items. Column 4 is left as
