@@ -242,6 +242,8 @@ namespace WeChat.Controls.Group
                         {
                             rtxtLog.AppendText("  发送失败\r\n");
                         }));
+                        if (i == friendsToAdd.Count)
+                            this.BeginInvoke(new Action(RefreshStatusLabel));
                     }
                 }
                 // This runs whether the loop ran to its end or left through the break.
@@ -251,6 +253,13 @@ namespace WeChat.Controls.Group
             catch (Exception ex)
             {
                 Functions.Logger.Error("通讯录--批量群发加客户资料群->Xx  " + ex);
+                try
+                {
+                    this.BeginInvoke(new Action(EnableControls));
+                }
+                catch (InvalidOperationException)
+                {
+                }
             }
         }
 
