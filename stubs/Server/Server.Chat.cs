@@ -439,6 +439,7 @@ namespace WeChat.StandIn
                 NickName = c.NickName ?? "",
                 HeadImgUrl = "/chat/geticon?seq=" + (Math.Abs(c.UserName.GetHashCode()) % 100000 + 1) + "&username=" + c.UserName,
                 RemarkName = c.RemarkName ?? "",
+                DisplayName = "",
                 PYQuanPin = "",
                 RemarkPYQuanPin = "",
                 Sex = c.Sex ?? "0",

@@ -242,6 +242,13 @@ namespace WeChat.Tests
 
                 ListView list = Field<ListView>(control, "friendList");
                 Assert.Equal(4, list.VirtualListSize);
+                // Pulling the members' profiles loads a member not loaded yet and turns the pickers back on.
+                WXUser friend = room.GroupMembers[context.GetFriendList().First().UserName];
+                friend.GroupUserInfoLoaded = false;
+                Click(control, "OnPullClick");
+                WaitFor(() => friend.GroupUserInfoLoaded && Field<Control>(control, "aTlYAGlsyFq").Enabled, 10000);
+                Assert.True(friend.GroupUserInfoLoaded);
+                Assert.True(Field<Control>(control, "aTlYAGlsyFq").Enabled);
                 Field<TextBox>(control, "templateTextBox").Text = "你好" + WeChat.Tools.设置向导.客户昵称;
                 Field<NumericUpDown>(control, "intervalNumeric").Value = 1;
                 Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i]).Single(i => ((WXUser)i.Tag).UserName == stranger).Checked = true;

@@ -1,6 +1,6 @@
 /*
  * Applies a group-member reply to the cached member profiles and to the rows of the owner's
- * virtual friend list. RefreshMemberList reads the MemberList array in jresult and copies each
+ * virtual friend list. RefreshMemberList reads the ContactList array in jresult and copies each
  * entry's fields onto the matching WXUser from GetGroupMember. It then rewrites the columns of the
  * matching rows and drops rows whose gender fails the showman/showwoman filter. Host.sex carries
  * each row's gender text from the column update to the filter step. Afterwards the list size and
@@ -31,7 +31,7 @@ namespace WeChat.Controls.Group
                 {
                     Dictionary<string, WXUser> members = new Dictionary<string, WXUser>();
 
-                    var fds = jresult["MemberList"];
+                    var fds = jresult["ContactList"];
                     foreach (JObject fd in fds)
                     {
                         string username = string.Empty;
@@ -109,6 +109,10 @@ namespace WeChat.Controls.Group
                                 litem.SubItems[6].Text = members[user.UserName].Province;
                                 litem.SubItems[7].Text = members[user.UserName].City;
                                 litem.SubItems[8].Text = members[user.UserName].Signature;
+                            }
+                            else
+                            {
+                                Host.sex = string.Empty;
                             }
 
                             bool fi = string.IsNullOrEmpty(Host.sex);
