@@ -145,6 +145,7 @@ namespace WeChat.Controls.Group
                     isOK = TryCreateRoom(
                             string.Format("{0}#{1}", temproom, j),
                             targetList, ref mess);
+                    targetList = new List<string>();
                     // The suffix is advanced even when creation fails. The loop then stops, and
                     // the remaining members get no group.
                     j++;
