@@ -183,15 +183,15 @@ namespace WeChat.Controls.Settings
             // 
             // ruleHintLabel
             // 
-            this.ruleHintLabel.AutoSize = true;
+            this.ruleHintLabel.AutoSize = false;
             this.ruleHintLabel.Location = new System.Drawing.Point(229, 418);
             this.ruleHintLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.ruleHintLabel.Name = "ruleHintLabel";
             this.ruleHintLabel.Size = new System.Drawing.Size(120, 15);
             this.ruleHintLabel.TabIndex = 39;
             // Same caption as ruleExampleLabel: writing #Rule_Names# in the reply content makes
-            // the reply use what the rule contains. AutoSize widens this label from its stored 120
-            // pixels to fit the text.
+            // the reply use what the rule contains. AutoSize is off, so this label keeps its stored
+            // 120 pixels and stays clear of the hint label at x 435.
             this.ruleHintLabel.Text = "规则，比如可以用以下规则，在回复内容中写上#Rule_Names#，就会回复规则中写的内容";
             // 
             // idleReplyCheckBox
