@@ -22,13 +22,16 @@ namespace WeChat.Controls.Settings
 			}
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "Image files|*.jpg;*.jpeg;*.png;*.gif;*.bmp";
-			if (openFileDialog.ShowDialog() != DialogResult.OK)
+			DialogResult dialogResult = openFileDialog.ShowDialog();
+			string fileName = openFileDialog.FileName;
+			openFileDialog.Dispose();
+			if (dialogResult != DialogResult.OK)
 			{
 				return;
 			}
 			PictureState pictureState = new PictureState();
 			pictureState.avk = linkLabelState;
-			pictureState.fi = new FileInfo(openFileDialog.FileName);
+			pictureState.fi = new FileInfo(fileName);
 			// Files over the limit stop here, before file is set and before any background work
 			// starts.
 			if (pictureState.fi.Length > PublicClass.pic_size_max)
@@ -36,7 +39,7 @@ namespace WeChat.Controls.Settings
 				MessageBox.Show("The selected file is too large.", "Tip");
 				return;
 			}
-			pictureState.file = openFileDialog.FileName;
+			pictureState.file = fileName;
 			// Runs avl on a thread-pool thread, so the click handler returns at once and the work
 			// continues off the UI thread.
 			new Action(pictureState.avl).BeginInvoke(null, null);
@@ -71,6 +74,7 @@ namespace WeChat.Controls.Settings
 				this.replyListView.Items.Add(listViewItem);
 				this.actionButton.Enabled = true;
 			}
+			frmAddAutoReply.Dispose();
 		}
 
 		private void OnRemoveReplyClicked(object sender, EventArgs e)
@@ -91,6 +95,7 @@ namespace WeChat.Controls.Settings
 			frmCustomReply.CustomReplyContent = this.customReplyContent;
 			if (frmCustomReply.ShowDialog() != DialogResult.OK)
 			{
+				frmCustomReply.Dispose();
 				return;
 			}
 			// Only a changed text enables the action button; an unchanged one leaves it as it was.
@@ -99,6 +104,7 @@ namespace WeChat.Controls.Settings
 				this.customReplyContent = frmCustomReply.CustomReplyContent;
 				this.actionButton.Enabled = true;
 			}
+			frmCustomReply.Dispose();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -21,21 +21,23 @@ namespace WeChat.Controls.Settings
             LinkLabel linkLabel = sender as LinkLabel;
             if (linkLabel == null)
                 return;
-            OpenFileDialog dialog = new OpenFileDialog();
-            SetFileFilter(dialog, GetSharedValue());
-            if (ShowCommonDialog(dialog) != DialogResult.OK)
-                return;
-            FileInfo fileInfo = new FileInfo((string)GetFileName(dialog));
-            // The check is strictly greater, so a file exactly at the limit is accepted.
-            if (GetFileLength(fileInfo) > PublicClass.pic_size_max)
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                ShowMessage(GetStoredItems(), GetStoredName());
-                return;
+                SetFileFilter(dialog, GetSharedValue());
+                if (ShowCommonDialog(dialog) != DialogResult.OK)
+                    return;
+                FileInfo fileInfo = new FileInfo((string)GetFileName(dialog));
+                // The check is strictly greater, so a file exactly at the limit is accepted.
+                if (GetFileLength(fileInfo) > PublicClass.pic_size_max)
+                {
+                    ShowMessage(GetStoredItems(), GetStoredName());
+                    return;
+                }
+                string file = (string)GetFileName(dialog);
+                // The lambda captures linkLabel, fileInfo and file. It is passed to BeginInvokeAction
+                // rather than calling ApplyImageFile directly.
+                BeginInvokeAction(new Action(() => this.ApplyImageFile(linkLabel, fileInfo, file)), null, null);
             }
-            string file = (string)GetFileName(dialog);
-            // The lambda captures linkLabel, fileInfo and file. It is passed to BeginInvokeAction
-            // rather than calling ApplyImageFile directly.
-            BeginInvokeAction(new Action(() => this.ApplyImageFile(linkLabel, fileInfo, file)), null, null);
         }
 
         private void OnReplyLinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -54,15 +56,17 @@ namespace WeChat.Controls.Settings
             // ignored.
             if (GetItemCount(GetListItems(this.replyListView)) >= 15)
                 return;
-            frmAddAutoReply addAutoReply = new frmAddAutoReply();
-            if (ShowFormDialog(addAutoReply) != DialogResult.OK)
-                return;
-            ListViewItem listViewItem = new ListViewItem();
-            SetItemText(listViewItem, GetReplyText(addAutoReply));
-            // The second column stores the reply mode as its ToString text.
-            AddSubItem(GetSubItems(listViewItem), GetTimeSpan(addAutoReply).ToString());
-            AddListItem(GetListItems(this.replyListView), listViewItem);
-            SetControlEnabled(this.actionButton, true);
+            using (frmAddAutoReply addAutoReply = new frmAddAutoReply())
+            {
+                if (ShowFormDialog(addAutoReply) != DialogResult.OK)
+                    return;
+                ListViewItem listViewItem = new ListViewItem();
+                SetItemText(listViewItem, GetReplyText(addAutoReply));
+                // The second column stores the reply mode as its ToString text.
+                AddSubItem(GetSubItems(listViewItem), GetTimeSpan(addAutoReply).ToString());
+                AddListItem(GetListItems(this.replyListView), listViewItem);
+                SetControlEnabled(this.actionButton, true);
+            }
         }
 
         /// <summary>
