@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -26,11 +27,11 @@ namespace WeChat.Controls
                                 content = (string)GetItemByIndex(143754);
                                 content = content + GetItemByIndex(143802) + GetUserUin(this.SelfUser) + GetItemByIndex(65046) + GetMsgId(msg) + GetItemByIndex(65046) + UrlEncodeText(parts[0]) + GetItemByIndex(65046) + UrlEncodeText(GetMsgUrl(msg)) + GetItemByIndex(64536) + GlobalHelper.MsgImages[GetMsgId(msg)].ToString() + GetItemByIndex(12488);
                                 content += GetItemByIndex(143896);
-                                content = content + GetItemByIndex(143904) + parts[0] + GetItemByIndex(143940);
+                                content = content + GetItemByIndex(143904) + WebUtility.HtmlEncode(parts[0]) + GetItemByIndex(143940);
                             }else {
                                     content = (string)GetItemByIndex(143754);
                                     content = content + GetItemByIndex(64058) + GetMsgId(msg) + GetItemByIndex(64080) + GlobalHelper.map_base64 + GetItemByIndex(143952) + GetUserUin(this.SelfUser) + GetItemByIndex(65046) + GetMsgId(msg) + GetItemByIndex(65046) + UrlEncodeText(parts[0]) + GetItemByIndex(65046) + UrlEncodeText(GetMsgUrl(msg)) + GetItemByIndex(144040);
-                                    content = content + GetItemByIndex(143904) + parts[0] + GetItemByIndex(143940);
+                                    content = content + GetItemByIndex(143904) + WebUtility.HtmlEncode(parts[0]) + GetItemByIndex(143940);
                                     BeginInvokeAction(new Action(() =>
                                     {
                                         this.chatService.GetMsgImg(parts[0], GetMsgId(msg) + ".jpg", GlobalHelper.NowUserName.ToString(), this.SelfUser.UserName.ToString(), 0);
@@ -146,7 +147,7 @@ namespace WeChat.Controls
                         content = content + GetItemByIndex(115482) + GlobalHelper.wxfolder_base64 + GetItemByIndex(145108);
                         content += GetItemByIndex(74676);
                         content += GetItemByIndex(145158);
-                        content = content + GetItemByIndex(145198) + GetMsgFileName(msg) + GetItemByIndex(143940);
+                        content = content + GetItemByIndex(145198) + WebUtility.HtmlEncode(Convert.ToString(GetMsgFileName(msg))) + GetItemByIndex(143940);
                         content += GetItemByIndex(145236);
                         content = content + GetItemByIndex(145274) + CheckFileSize(CheckLongValue(GetMsgFileSize(msg))) + GetItemByIndex(115022);
                         content += GetItemByIndex(145328);
