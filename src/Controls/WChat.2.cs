@@ -268,7 +268,7 @@ namespace WeChat.Controls
 				}
 				else if (GetMsgType(result.Context.msg) == 49 && GetMsgAppMsgType(result.Context.msg) == 2000)
 				{
-					result.content = (string)ConcatStrings(GetMsgContent(result.Context.msg), GetHelperValueE());
+					result.content = (string)ConcatStrings(WebUtility.HtmlEncode(GetMsgContent(result.Context.msg)), GetHelperValueE());
 				}
 				else if (GetMsgType(result.Context.msg) == 49 && GetMsgAppMsgType(result.Context.msg) == 5)
 				{

@@ -199,7 +199,7 @@ namespace WeChat.Controls
                 }
                 else if (msg.MsgType == 49 && GetMsgAppMsgType(msg) == 2000)
                 {
-                    MsgStr = msg.Content + FetchProxyValueE();
+                    MsgStr = WebUtility.HtmlEncode(msg.Content) + FetchProxyValueE();
                 }
                 else if (msg.MsgType == 49 && GetMsgAppMsgType(msg) == 5)
                 {
@@ -208,7 +208,7 @@ namespace WeChat.Controls
                         MsgStr += "<a href=\"javascript:;\" onclick=\"openlink('" + GetUserUin(SelfUser) + "','" + msg.Msg_Id + "','" + UrlEncodeText(GetMsgFileName(msg)) + "','" + UrlEncodeText(GetMsgUrl(msg)) + "')\">";
                         MsgStr += "<span class=\"file_name\">" + WebUtility.HtmlEncode(Convert.ToString(GetMsgFileName(msg))) + "</span><br/>";
                         MsgStr += "<img onerror=\"onImgError(this)\" src=\"data:image/png;base64," + WeChat.Code.GlobalHelper.MsgImages[msg.Msg_Id].ToString() + "\" />";
-                        MsgStr += "<span class=\"nickname\">" + msg.Content + "</span>";
+                        MsgStr += "<span class=\"nickname\">" + WebUtility.HtmlEncode(msg.Content) + "</span>";
                         MsgStr += "</a>";
                     }
                     else

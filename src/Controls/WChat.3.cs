@@ -302,7 +302,7 @@ namespace WeChat.Controls
                     }
                     else if(GetMsgType(pop.Context.Message2) == 49 && GetMsgAppMsgType(pop.Context.Message2) == 2000)
                     {
-                        pop.content = (string)ConcatStrings(GetMsgContent(pop.Context.Message2), GetHelperValueE());
+                        pop.content = (string)ConcatStrings(WebUtility.HtmlEncode(GetMsgContent(pop.Context.Message2)), GetHelperValueE());
                     }
                     else if(GetMsgType(pop.Context.Message2) == 49 && GetMsgAppMsgType(pop.Context.Message2) == 5)
                     {

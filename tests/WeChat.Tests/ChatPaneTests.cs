@@ -124,6 +124,13 @@ namespace WeChat.Tests
                     }
                     Assert.True(received.WaitOne(20000));
                     Assert.Contains(text, Browser(chat).Html);
+                    // A transfer message's text is plain text, so the page shows its markup as text,
+                    // received or sent.
+                    foreach (int incoming in new[] { 1, 0 })
+                    {
+                        WXMsg transfer = new WXMsg { MsgType = 49, AppMsgType = 2000, Incoming = incoming, Content = "<b>x</b>", FromUserName = friend.UserName, ToUserName = a._me.UserName };
+                        Assert.Contains("&lt;b&gt;x&lt;/b&gt;", (string)typeof(WChat).GetMethod("BuildMsgHtml", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chat, new object[] { transfer }));
+                    }
                 }
                 finally
                 {
