@@ -169,7 +169,7 @@ namespace WeChat.Controls
                         }
                         else
                         {
-                            pop.content = (string)ConcatFourStrings(pop.content, BoxInt(145800), imgsrc, BoxInt(12488));
+                            pop.content = (string)ConcatFourStrings(pop.content, BoxInt(145800), WebUtility.HtmlEncode(imgsrc), BoxInt(12488));
                             pop.content = (string)ConcatStrings(pop.content, BoxInt(125886));
                         }
                     }
@@ -261,7 +261,7 @@ namespace WeChat.Controls
                         pop.content = (string)ConcatStrings(pop.content, BoxInt(145366));
                         pop.content = (string)ConcatStrings(pop.content, BoxInt(145412));
                         pop.content = (string)ConcatStrings(pop.content, BoxInt(145466));
-                        pop.content = (string)ConcatStrings(pop.content, GetXmlTitleContent(GetMsgContent(pop.Context.Message2), BoxInt(5854), BoxInt(145514)));
+                        pop.content = (string)ConcatStrings(pop.content, WebUtility.HtmlEncode((string)GetXmlTitleContent(GetMsgContent(pop.Context.Message2), BoxInt(5854), BoxInt(145514))));
                         pop.content = (string)ConcatStrings(pop.content, BoxInt(75132));
                         pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
                         pop.content = (string)ConcatStrings(pop.content, BoxInt(145548));
