@@ -73,7 +73,7 @@ namespace WeChat.Controls
             if (msg.FromUserName.StartsWith("@@") && currentUser.GroupMembers.Count > 0)
             {
                 memberName = string.Empty;
-                match = Regex.Match(msg.Content, "<[^>]+>", RegexOptions.IgnoreCase);
+                match = Regex.Match(msg.Content, "<([^>]+)>", RegexOptions.IgnoreCase);
                 if (match.Success)
                 {
                     memberName = match.Groups[1].Value;
