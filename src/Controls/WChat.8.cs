@@ -80,6 +80,11 @@ namespace WeChat.Controls
                 }
                 else if (StartsWithText(arrayRequest[0], GetItemByIndex(142752)))
                 {
+                    if (arrayRequest.Length < 5)
+                    {
+                        return;
+                    }
+
                     OpenUrlInBrowser(GetBrowserForm(), HtmlDecodeText(UrlDecodeText(arrayRequest[4])), UrlDecodeText(arrayRequest[3]));
                 }
                 else if (StartsWithText(arrayRequest[0], GetItemByIndex(142770)))
