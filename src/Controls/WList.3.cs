@@ -339,13 +339,14 @@ namespace WeChat.Controls
                         {
                             // Begin runs the fetch on a thread-pool thread; a failure logs and
                             // queues the member named async as a job.
+                            var user = SelectedItem;
                             Begin(new Action(() =>
                             {
                                 try
                                 {
-                                    SelectedItem.GetContactProfile();
-                                    ChatContext.Instance.AddUpdateContact(SelectedItem);
-                                    ShowUserInfo(SelectedItem);
+                                    user.GetContactProfile();
+                                    ChatContext.Instance.AddUpdateContact(user);
+                                    ShowUserInfo(user);
                                 }
                                 catch (Exception ex)
                                 {
@@ -382,16 +383,16 @@ namespace WeChat.Controls
                             // fetch.
                             if (SelectedItem.MemberList.IsNullAndEmpty())
                             {
-
+                                var room = SelectedItem;
                                 Begin(new Action(() =>
                                 {
                                     try
                                     {
                                         try
                                         {
-                                            SelectedItem.GetContactProfile();
+                                            room.GetContactProfile();
 
-                                            ChatContext.Instance.AddUpdateContact(SelectedItem);
+                                            ChatContext.Instance.AddUpdateContact(room);
                                         }
                                         catch (Exception ex)
                                         {
@@ -399,7 +400,7 @@ namespace WeChat.Controls
                                         }
                                         // The panel is shown even if the fetch failed, using
                                         // whatever data the contact already holds.
-                                        ShowUserInfo(SelectedItem);
+                                        ShowUserInfo(room);
                                     }
                                     finally
                                     {
@@ -499,8 +500,8 @@ namespace WeChat.Controls
         void ShowUserInfo(WXUser user)
         {
             // Invoke moves the work onto this control's UI thread, because callers may be on the
-            // thread pool; the delegate's parameter is never used.
-            Invoke(new WeChat.Services.ChatEventHandler<WXMsg>(async =>
+            // thread pool; the delegate takes no parameters.
+            Invoke(new Action(() =>
             {
                 var activity = ShowPanel(new frmFriendManage()) as frmFriendManage;
                 if (activity != null)
@@ -529,6 +530,10 @@ namespace WeChat.Controls
             var index = CheckData.Check_Int(item.Tag);
             var action = ChatMsgList.GetContactItemActions(index);
             var user = SelectedItem;
+            if (user == null)
+            {
+                return;
+            }
             var frm = ChatContext.Instance.GetOpenInfoPanel(user.UserName);
             if (frm != null)
             {
