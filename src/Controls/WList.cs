@@ -56,6 +56,7 @@ namespace WeChat.Controls
                 ApplyUserTag(contactGrid, user, c1);
                 InvalidateControl(contactGrid);
             }
+            form.Dispose();
         }
 
         /// <summary>
@@ -88,6 +89,7 @@ namespace WeChat.Controls
                 // The dialog result is ignored, and this control does not repaint the grid
                 // afterwards.
                 ShowDialogOwned(form, this);
+                form.Dispose();
                 return;
             }
             catch (Exception ex)
@@ -171,6 +173,7 @@ namespace WeChat.Controls
                     // update.aos runs.
                     BeginInvokeAction(new Action(update.aos), null, null);
                 }
+                form.Dispose();
             }
             catch (Exception ex)
             {
@@ -280,6 +283,7 @@ namespace WeChat.Controls
             var form = new Forms.frmViewInfo();
             SetFriendUser(form, user);
             ShowDialogOwned(form, this);
+            form.Dispose();
         }
         #endregion
     }
