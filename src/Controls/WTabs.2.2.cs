@@ -207,6 +207,7 @@ namespace WeChat.Controls
 						replayHandler(GetStringResource(61894), frm.imgPath);
 					}
 				}
+				frm.Dispose();
 			}
 			else
 			{
