@@ -12,8 +12,9 @@ namespace WeChat.Controls
         private void HandleFolderNodeClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             TreeNode selnode = e.Node;
-            // Nodes without a Tag carry no row id and are ignored.
-            if (selnode == null || selnode.Tag == null)
+            // Nodes without a Tag carry no row id and are ignored, and so are folder nodes, whose
+            // Tag holds their folder id as a string; a reply node's Tag is its int row id.
+            if (selnode == null || selnode.Tag == null || selnode.Tag is string)
             {
                 return;
             }

@@ -173,6 +173,9 @@ namespace WeChat.Tests
             string sent = null;
             tabs.FastReplay += (cmd, content) => sent = content;
             Call(tabs, "HandleFolderNodeClick", tabs, new TreeNodeMouseClickEventArgs(folder, MouseButtons.Left, 1, 0, 0));
+            // A folder whose id (from the back end) is also a phrase's id sends nothing either.
+            AddPhrase(tabs, 900, "greeting", "good morning");
+            Call(tabs, "HandleFolderNodeClick", tabs, new TreeNodeMouseClickEventArgs(new TreeNode("folder") { Tag = "900" }, MouseButtons.Left, 1, 0, 0));
             Application.DoEvents();
             Assert.Null(sent);
             tabs.Dispose();
