@@ -214,22 +214,24 @@ namespace WeChat.Controls
             // different from the one used by the download action.
             if (string.Compare(type, GetResourceString(8402)) == 0)
             {
-                WeChat.Forms.frmViewReplayImage frmV_Img = new WeChat.Forms.frmViewReplayImage();
-                frmV_Img.ImageName = (string)LoadReplayFile(content);
-                // Sending from the dialog is allowed only when both contactUser and ownUser are
-                // set.
-                SetCanSend(frmV_Img, this.contactUser != null && this.ownUser != null);
-                bool bIsShow = frmV_Img.ShowDialog() == System.Windows.Forms.DialogResult.OK;
-                if (!bIsShow)
+                using (WeChat.Forms.frmViewReplayImage frmV_Img = new WeChat.Forms.frmViewReplayImage())
                 {
-                    return;
-                }
-                // Both users are checked again because they could change while the modal dialog
-                // was open. An empty imgPath or a dialog closed without OK sends nothing.
-                bool b_Has = this.contactUser != null && this.ownUser != null && !string.IsNullOrEmpty(frmV_Img.imgPath);
-                if (b_Has && this.replayHandler != null)
-                {
-                    this.replayHandler(GetResourceString(62476), frmV_Img.imgPath);
+                    frmV_Img.ImageName = (string)LoadReplayFile(content);
+                    // Sending from the dialog is allowed only when both contactUser and ownUser are
+                    // set.
+                    SetCanSend(frmV_Img, this.contactUser != null && this.ownUser != null);
+                    bool bIsShow = frmV_Img.ShowDialog() == System.Windows.Forms.DialogResult.OK;
+                    if (!bIsShow)
+                    {
+                        return;
+                    }
+                    // Both users are checked again because they could change while the modal dialog
+                    // was open. An empty imgPath or a dialog closed without OK sends nothing.
+                    bool b_Has = this.contactUser != null && this.ownUser != null && !string.IsNullOrEmpty(frmV_Img.imgPath);
+                    if (b_Has && this.replayHandler != null)
+                    {
+                        this.replayHandler(GetResourceString(62476), frmV_Img.imgPath);
+                    }
                 }
             }
             else
