@@ -52,6 +52,7 @@ namespace WeChat.Controls
                         }
                     }
                 }
+                frm.Dispose();
                 return;
             }
 
@@ -261,6 +262,7 @@ namespace WeChat.Controls
                         fs.foldername = frm.name;
                         new Action(fs.Apply).BeginInvoke(null, null);
                     }
+                    frm.Dispose();
                     return;
                 }
 
@@ -291,6 +293,7 @@ namespace WeChat.Controls
                     save.replyconenttype = replyForm.replyconenttype;
                     new Action(save.Apply).BeginInvoke(null, null);
                 }
+                replyForm.Dispose();
             }
             catch (Exception ex)
             {

@@ -79,7 +79,7 @@ namespace WeChat.Controls
                     SetFolderPosition(replayfolderedit, 2);
                     // Passing this as the owner keeps the dialog modal to this control's window.
                     ret = replayfolderedit.ShowDialog(this) == DialogResult.OK;
-                    if (ret == false) return;
+                    if (ret == false) { replayfolderedit.Dispose(); return; }
 
                     folderdraft = new FolderDraft();
                     folderdraft.target = folder;
@@ -87,6 +87,7 @@ namespace WeChat.Controls
                     // the save uses the stored key.
                     folderdraft.id = CheckInt(folderdraft.target.row[GetResourceString(5968)]);
                     folderdraft.foldername = (string)GetFolderName(replayfolderedit);
+                    replayfolderedit.Dispose();
                     // Save runs on a thread-pool thread. Because EndInvoke is never called, an
                     // exception thrown inside Save doesn't reach the catch below. That catch only
                     // covers the work done up to this point on the UI thread.
@@ -114,7 +115,7 @@ namespace WeChat.Controls
                     SetReplayContent(frmreplayedit, content);
                     SetContentType(frmreplayedit, contenttype);
                     ret = frmreplayedit.ShowDialog(this) == DialogResult.OK;
-                    if (ret == false) return;
+                    if (ret == false) { frmreplayedit.Dispose(); return; }
 
                     // The draft keeps the target row and node context together with the edited
                     // values, so Save has everything it needs off the UI thread.
@@ -124,6 +125,7 @@ namespace WeChat.Controls
                     replydraft.replytitle = (string)GetReplayTitle(frmreplayedit);
                     replydraft.replycontent = (string)GetReplayContent(frmreplayedit);
                     replydraft.replyconenttype = (string)GetContentType(frmreplayedit);
+                    frmreplayedit.Dispose();
                     new Action(replydraft.Save).BeginInvoke(null, null);
                 }
             }
