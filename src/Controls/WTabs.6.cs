@@ -47,7 +47,7 @@ namespace WeChat.Controls
                 {
                     // Substring(1) drops NetControlURL's first character, e.g. "?a=1" becomes
                     // "a=1"; an empty value throws here.
-                    this.url = Config.ServerURL + "/subaccount/Index.aspx?sessionid=" + PublicClass.SessionID + "&" + Config.NetControlURL.Substring(1);
+                    this.url = Config.ServerURL + "/subaccount/Index.aspx?sessionid=" + (sessionId ?? PublicClass.SessionID) + "&" + Config.NetControlURL.Substring(1);
                     LoadBrowser();
                 }));
             }
