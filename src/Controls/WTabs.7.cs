@@ -567,7 +567,7 @@ namespace WeChat.Controls
         /// Dispose(bool) pattern. The control must not be used afterwards.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void DisposeContainer(object b, bool c) => ((System.Windows.Forms.ContainerControl)b).Dispose(c);
+        internal static void DisposeContainer(object b, bool c) => ((WTabs)b).Dispose(c);
         /// <summary>
         /// Passes the int to RuntimeTypeResolver.TypeHandleResolver. Give the resulting handle to
         /// ResolveType to get a Type.
