@@ -21,8 +21,8 @@ namespace WeChat.Controls
             /// </summary>
             internal void ImportAndUpload()
             {
-                // Any exception outside the inner kind-2 handler only reaches the trace output, so
-                // the user sees no message for it.
+                // Any exception outside the inner kind-2 handler is written to the trace output and
+                // shown to the user as an error message.
                 try
                 {
                     TabState state = new TabState();
@@ -243,6 +243,8 @@ namespace WeChat.Controls
                 catch (Exception ex)
                 {
                     System.Diagnostics.Trace.WriteLine("导入失败：" + ex.ToString());
+                    string message = "导入失败：" + ex.Message;
+                    Context.Owner.BeginInvoke(new Action(delegate { WPublic.ShowErrorMessage(message); }));
                 }
             }
         }
