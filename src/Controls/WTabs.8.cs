@@ -28,8 +28,8 @@ namespace WeChat.Controls
             internal void RunImport()
             {
 
-                // Any exception that escapes the inner steps is only logged below, so the user
-                // sees no message and Complete never runs.
+                // Any exception that escapes the inner steps is logged below and shown to the
+                // user in a message box; Complete does not run.
                 try
                 {
                     // state carries this job and the server reply, and it is handed to the UI
@@ -308,6 +308,11 @@ namespace WeChat.Controls
                 {
                     // The full exception text, with its stack trace, goes to the log.
                     WeChat.Code.Comm.AddLog("数据导入专用异常：" + ex.ToString());
+                    string msg = ex.Message;
+                    Source.Owner.BeginInvoke(new Action(() =>
+                    {
+                        MessageBox.Show("数据导入异常：" + msg);
+                    }));
                 }
 
             }
