@@ -52,15 +52,15 @@ namespace WeChat.Controls
                     return;
                 }
                 // The state header decides the outcome: empty gives a generic message, a value
-                // ending in "1" is success, and anything else is passed back as the error value.
-                // For example, "11102" ends in "2", so it goes to the dialog mapping.
+                // ending in "1" other than "11101" is success, and anything else is passed back as
+                // the error value. For example, "11102" ends in "2", so it goes to the dialog mapping.
                 string state = (string)GetHeaderValue(GetResponseHeaders(GetWebResponse(http)), GetStringResource(10482));
                 if (string.IsNullOrEmpty(state))
                 {
                     e.Result = new object[] { "-1", GetStringResource(37672) };
                     return;
                 }
-                if (state.EndsWith("1"))
+                if (state.EndsWith("1") && state != "11101")
                 {
                     e.Result = new object[] { "1", result };
                 }
