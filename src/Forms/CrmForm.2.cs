@@ -100,6 +100,7 @@ namespace WeChat.Forms
                 ShowWaiting();
                 BeginInvokeAction(new Action(state.Apply), null, null);
             }
+            frmAddClient.Dispose();
         }
 
         //  客户分类
@@ -159,9 +160,11 @@ namespace WeChat.Forms
             frmTags.Show(this);
         }
 
+        private bool settingSearchPlaceholder;
+
         private void OnSearchTextChanged(object sender, EventArgs e)
         {
-            if (searchBox.Text != "关键词搜索...") return;
+            if (settingSearchPlaceholder || searchBox.Text != "关键词搜索...") return;
             searchBox.ForeColor = Color.Black;
             searchBox.Text = "";
         }
@@ -171,7 +174,9 @@ namespace WeChat.Forms
             // Whitespace-only input counts as empty.
             if (searchBox.Text.Trim().Length == 0)
             {
+                settingSearchPlaceholder = true;
                 searchBox.Text = "关键词搜索...";
+                settingSearchPlaceholder = false;
                 searchBox.ForeColor = Color.Gray;
             }
         }

@@ -93,6 +93,7 @@ namespace WeChat.Forms
             // A cancelled dialog saves nothing and leaves the busy state untouched.
             if (DialogResult.OK != result)
             {
+                frm.Dispose();
                 return;
             }
             ClientDraft draft = new ClientDraft();
@@ -103,6 +104,7 @@ namespace WeChat.Forms
             draft.Consume = frm.Consume;
             draft.FriendCircle = frm.FriendCircle;
             draft.Demand = frm.Demand;
+            frm.Dispose();
             this.statusLabel.Text = "客户保存中...";
             BeginBusy();
             // BeginInvoke runs Save on a thread-pool thread, so BeginBusy must come first to mark
@@ -114,6 +116,7 @@ namespace WeChat.Forms
         {
             frmClientCategory frm = new frmClientCategory();
             var result = frm.ShowDialog(this);
+            frm.Dispose();
             if (DialogResult.OK != result)
             {
                 return;
