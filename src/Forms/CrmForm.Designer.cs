@@ -249,7 +249,7 @@ namespace WeChat.Forms
             dg1.Name = "dg1";
             dg1.ReadOnly = true;
             dg1.RowHeadersVisible = false;
-            dg1.RowTemplate.Height = 8;
+            dg1.RowTemplate.Height = new DataGridViewRow().Height;
             dg1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dg1.CellFormatting += dg1_CellFormatting;
             dg1.DataError += dg1_DataError;
