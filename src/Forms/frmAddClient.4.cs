@@ -17,13 +17,15 @@ namespace WeChat.Forms
         /// <param name="e"></param>
         private void OnEditTagsClicked(object sender, EventArgs e)
         {
-            frmSetClientTags frm = new frmSetClientTags();
-            frm.TagList = GetTagList();
+            using (frmSetClientTags frm = new frmSetClientTags())
+            {
+                frm.TagList = GetTagList();
 
-            // Cancelling the dialog leaves the current tags untouched; only OK replaces them.
-            if (frm.ShowDialog(this) != DialogResult.OK) return;
+                // Cancelling the dialog leaves the current tags untouched; only OK replaces them.
+                if (frm.ShowDialog(this) != DialogResult.OK) return;
 
-            SetClientTags(frm.TagList);
+                SetClientTags(frm.TagList);
+            }
         }
 
         /// <summary>

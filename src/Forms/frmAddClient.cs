@@ -132,15 +132,17 @@ namespace WeChat.Forms
         }
         private void OnSetTagsClicked(object b, EventArgs c)
         {
-            frmSetClientTags frmSetClientTags = new frmSetClientTags();
-            SetClientTagsSelection(frmSetClientTags, B1S69JHp4R());
-            // ShowDialog(this) blocks until the sub-dialog closes. YTS6GOYYne is called only on
-            // OK, so cancelling or closing the sub-dialog passes nothing back.
-            bool flag = frmSetClientTags.ShowDialog(this) == DialogResult.OK;
-            bool flag2 = flag;
-            if (flag2)
+            using (frmSetClientTags frmSetClientTags = new frmSetClientTags())
             {
-                YTS6GOYYne((string)GetSelectedTags(frmSetClientTags));
+                SetClientTagsSelection(frmSetClientTags, B1S69JHp4R());
+                // ShowDialog(this) blocks until the sub-dialog closes. YTS6GOYYne is called only on
+                // OK, so cancelling or closing the sub-dialog passes nothing back.
+                bool flag = frmSetClientTags.ShowDialog(this) == DialogResult.OK;
+                bool flag2 = flag;
+                if (flag2)
+                {
+                    YTS6GOYYne((string)GetSelectedTags(frmSetClientTags));
+                }
             }
         }
         /// <summary>
