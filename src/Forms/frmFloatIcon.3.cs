@@ -189,7 +189,7 @@ namespace WeChat.Forms
             {
                 this.previewPictureBox.ImageLocation = "";
             }
-            if (!this.isReadOnly)
+            if (this.isReadOnly)
             {
                 this.moveUpButton.Enabled = false;
                 this.removeButton.Enabled = false;

@@ -13,7 +13,7 @@ namespace WeChat.Forms
         private JObject configJson;
         private string rawItems = string.Empty;
         private Dictionary<string, string> entries = new Dictionary<string, string>();
-        private bool isReadOnly = true;
+        private bool isReadOnly;
 
         public frmFloatIcon()
         {
