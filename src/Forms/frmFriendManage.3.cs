@@ -141,6 +141,7 @@ namespace WeChat.Forms
                 friendList.MouseDoubleClick -= new MouseEventHandler(OnFriendListMouseDoubleClick);
                 friendList.MouseDoubleClick += new MouseEventHandler(OnFriendListMouseDoubleClick);
                 friendList.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(OnFriendListRetrieveVirtualItem);
+                friendList.DrawColumnHeader -= new DrawListViewColumnHeaderEventHandler(OnFriendListDrawColumnHeader);
                 friendList.DrawColumnHeader += new DrawListViewColumnHeaderEventHandler(OnFriendListDrawColumnHeader);
             }
             else

@@ -147,6 +147,7 @@ namespace WeChat.Forms
                 friendListView.MouseDoubleClick -= OnFriendListDoubleClick;
                 friendListView.MouseDoubleClick += OnFriendListDoubleClick;
                 friendListView.RetrieveVirtualItem += new RetrieveVirtualItemEventHandler(OnRetrieveVirtualItem);
+                friendListView.DrawColumnHeader -= OnDrawColumnHeader;
                 friendListView.DrawColumnHeader += OnDrawColumnHeader;
             }
             else

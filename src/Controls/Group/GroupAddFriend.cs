@@ -269,6 +269,7 @@ namespace WeChat.Controls.Group
                 friendList.MouseClick += OnListMouseClick;
                 friendList.MouseDoubleClick -= OnListDoubleClick;
                 friendList.MouseDoubleClick += OnListDoubleClick;
+                friendList.DrawColumnHeader -= OnDrawColumnHeader;
                 friendList.DrawColumnHeader += OnDrawColumnHeader;
             }
             else
