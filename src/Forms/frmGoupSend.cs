@@ -60,7 +60,7 @@ namespace WeChat.Forms
                         }
                         else
                         {
-                            JObject obj = JsonConvert.DeserializeObject(strResult) as JObject;
+                            JObject obj = JsonConvert.DeserializeObject(json) as JObject;
                             if (obj != null)
                             {
                                 // The table is created before the rows are read, so a response
