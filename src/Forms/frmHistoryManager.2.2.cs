@@ -101,7 +101,7 @@ namespace WeChat.Forms
 
                 BeginDownload();
 
-                for (int n = 0; n < Application.OpenForms.Count; n++)
+                for (int n = Application.OpenForms.Count - 1; n >= 0; n--)
                 {
                     if (Application.OpenForms[n].Name == (string)BoxInt32(62544))
                     {

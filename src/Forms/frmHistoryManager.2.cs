@@ -115,8 +115,9 @@ namespace WeChat.Forms
 				SetPagingConfig(pagingToolStrip, GetAppConfig());
 				SetRecordCountTip(pagingToolStrip, GetDefaultConfig());
 				StartDownload();
-				// The index is checked against the live open-forms collection on every pass.
-				for (int num2 = 0; num2 < GetCollectionCount(GetOpenForms()); num2++)
+				// The live open-forms collection is walked from the end, so closing a form does not
+				// shift the forms still to be checked.
+				for (int num2 = GetCollectionCount(GetOpenForms()) - 1; num2 >= 0; num2--)
 				{
 					if (AreStringsEqual(GetControlName(GetFormAt(GetOpenForms(), num2)), GetMessageText(63126)))
 					{
