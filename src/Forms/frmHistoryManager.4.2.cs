@@ -283,6 +283,7 @@ namespace WeChat.Forms
             try
             {
                 // The placeholder text never becomes the keyword filter.
+                TitleText = string.Empty;
                 if (string.Compare(SearchTextBox.Text, (string)GetSharedValueFive()) != 0 && IsSafeSql(SearchTextBox.Text.Trim()))
                 {
                     TitleText = SearchTextBox.Text.Trim();

@@ -18,6 +18,7 @@ namespace WeChat.Forms
         HistoryQuery2 query = new HistoryQuery2();
         query.Owner = this;
 
+        this.ExportPath = "";
         if (CompareStrings(GetControlText(this.filterTextBox), GetDefaultSetting()) != 0)
         {
           string keyword = (string)TrimText(GetControlText(this.filterTextBox));
@@ -162,18 +163,22 @@ namespace WeChat.Forms
       request.begintime = GetToolStripPickerValue(this.beginTimePicker);
       request.endtime = GetToolStripPickerValue(this.endTimePicker);
 
-      frmHistoryExportTimeSpan timeSpanForm = new frmHistoryExportTimeSpan();
-      if (ShowFormDialog(timeSpanForm, this) != DialogResult.OK)
-        return;
-      request.begin = GetExportBeginTime(timeSpanForm);
-      request.end = GetExportEndTime(timeSpanForm);
+      using (frmHistoryExportTimeSpan timeSpanForm = new frmHistoryExportTimeSpan())
+      {
+        if (ShowFormDialog(timeSpanForm, this) != DialogResult.OK)
+          return;
+        request.begin = GetExportBeginTime(timeSpanForm);
+        request.end = GetExportEndTime(timeSpanForm);
+      }
 
-      SaveFileDialog dialog = new SaveFileDialog();
-      SetFileFilter(dialog, GetStatusMessage());
-      SetFileName(dialog, ConcatFourStrings(GetDialogFilterText(), GetMessageText(438), GetNow().ToString((string)GetMessageText(30694)), GetMessageText(75686)));
-      if (ShowCommonDialog(dialog) != DialogResult.OK)
-        return;
-      request.savefilename = (string)GetFileName(dialog);
+      using (SaveFileDialog dialog = new SaveFileDialog())
+      {
+        SetFileFilter(dialog, GetStatusMessage());
+        SetFileName(dialog, ConcatFourStrings(GetDialogFilterText(), GetMessageText(438), GetNow().ToString((string)GetMessageText(30694)), GetMessageText(75686)));
+        if (ShowCommonDialog(dialog) != DialogResult.OK)
+          return;
+        request.savefilename = (string)GetFileName(dialog);
+      }
 
       SetToolStripItemText(this.statusLabel, GetDialogInitialDir());
       PrepareExport();
@@ -200,16 +205,20 @@ namespace WeChat.Forms
       request.begintime = GetToolStripPickerValue(this.beginTimePicker);
       request.endtime = GetToolStripPickerValue(this.endTimePicker);
 
-      frmHistoryExportTimeSpan timeSpanForm = new frmHistoryExportTimeSpan();
-      if (ShowFormDialog(timeSpanForm, this) != DialogResult.OK)
-        return;
-      request.begin = GetExportBeginTime(timeSpanForm);
-      request.end = GetExportEndTime(timeSpanForm);
+      using (frmHistoryExportTimeSpan timeSpanForm = new frmHistoryExportTimeSpan())
+      {
+        if (ShowFormDialog(timeSpanForm, this) != DialogResult.OK)
+          return;
+        request.begin = GetExportBeginTime(timeSpanForm);
+        request.end = GetExportEndTime(timeSpanForm);
+      }
 
-      FolderBrowserDialog dialog = new FolderBrowserDialog();
-      if (ShowCommonDialog(dialog) != DialogResult.OK)
-        return;
-      request.savepath = (string)GetSelectedFolderPath(dialog);
+      using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+      {
+        if (ShowCommonDialog(dialog) != DialogResult.OK)
+          return;
+        request.savepath = (string)GetSelectedFolderPath(dialog);
+      }
 
       SetToolStripItemText(this.statusLabel, GetDialogInitialDir());
       PrepareExport();

@@ -187,16 +187,18 @@ namespace WeChat.Forms
 
         private void OnExportClick(object sender, EventArgs e)
         {
-            frmHistoryExportTimeSpan timeSpanForm = new frmHistoryExportTimeSpan();
-            if (timeSpanForm.ShowDialog(this) != DialogResult.OK)
-                return;
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
-            if (dialog.ShowDialog(this) != DialogResult.OK)
-                return;
-            DateTime begin = timeSpanForm.ExportBegin;
-            DateTime end = timeSpanForm.ExportEnd;
-            string folder = dialog.SelectedPath;
-            new Action(() => ExportHistory(folder, begin, end)).BeginInvoke(null, null);
+            using (frmHistoryExportTimeSpan timeSpanForm = new frmHistoryExportTimeSpan())
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                if (timeSpanForm.ShowDialog(this) != DialogResult.OK)
+                    return;
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                DateTime begin = timeSpanForm.ExportBegin;
+                DateTime end = timeSpanForm.ExportEnd;
+                string folder = dialog.SelectedPath;
+                new Action(() => ExportHistory(folder, begin, end)).BeginInvoke(null, null);
+            }
         }
 
         /// <summary>
