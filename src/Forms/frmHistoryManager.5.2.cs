@@ -29,7 +29,7 @@ namespace WeChat.Forms
 		private void LoadHistoryData()
 		{
 			// Any failure is logged and swallowed. Fields assigned before the throw keep their new
-			// values, later ones keep the previous load's, and no refresh is posted.
+			// values, later ones keep the previous load's, and the refresh is still posted.
 			try
 			{
 				// A fresh map on each load, so entries from a previous load never survive.
@@ -46,6 +46,7 @@ namespace WeChat.Forms
 			catch (Exception ex)
 			{
 				LogHelper.Log("用户数据查询>>>:" + ex);
+				BeginInvokeDelegate(this, new Action(RefreshOwnerList));
 			}
 		}
 

@@ -31,13 +31,14 @@ namespace WeChat.Forms
                 // null, so readers must handle null.
                 ChatOperatorNames = string.IsNullOrEmpty(OperatorId) ? GlobalHelper.GetChatOperatorsByDepartmentid(DepartmentId) : null;
                 OwnerList = LocalDataManage.GetOwnerListByOperatorID(OperatorId);
-                // Reached only if every earlier step succeeds; on an exception nothing is
-                // refreshed and the error is just logged.
+                // Reached only if every earlier step succeeds; on an exception the error is
+                // logged and the refresh is queued from the catch block.
                 BeginInvoke(new Action(RefreshView));
             }
             catch (Exception ex)
             {
                 LogHelper.Log("查询聊天记录出错" + ex.ToString());
+                BeginInvoke(new Action(RefreshView));
             }
         }
 
