@@ -42,8 +42,8 @@ namespace WeChat.Forms
                     }
                     if (File.Exists(image_url))
                     {
-                        System.Drawing.Image image = System.Drawing.Image.FromFile(image_url);
                         string string_image = "";
+                        using (System.Drawing.Image image = System.Drawing.Image.FromFile(image_url))
                         using (MemoryStream memoryStream = new MemoryStream())
                         {
                             image.Save(memoryStream, ImageFormat.Jpeg);
@@ -93,7 +93,7 @@ namespace WeChat.Forms
                 {
                     if (GetAppMsgType(message) == 2000)
                     {
-                        contentHtml = (string)GetMsgContent(message);
+                        contentHtml = WebUtility.HtmlEncode((string)GetMsgContent(message));
                     }
                     else
                     {
