@@ -166,6 +166,7 @@ namespace WeChat.Forms
                         finally
                         {
                             if (memoryStream != null) frmHistoryManager.DisposeObject(memoryStream);
+                            if (image != null) image.Dispose();
                         }
                     }
                     else
@@ -212,7 +213,7 @@ namespace WeChat.Forms
                 {
                     if (frmHistoryManager.GetAppMsgType(msg) == 2000)
                     {
-                        tag = (string)frmHistoryManager.GetMsgContent(msg);
+                        tag = WebUtility.HtmlEncode((string)frmHistoryManager.GetMsgContent(msg));
                     }
                     else
                     {
