@@ -140,6 +140,7 @@ namespace WeChat.Controls
                         request.kind = m.kind;
                         new Action(request.ImportAndUpload).BeginInvoke(null, null);
                     }
+                    m.Dispose();
                 }
             }
             catch (Exception ex)

@@ -101,6 +101,7 @@ namespace WeChat.Forms {
                     pm.mode = fim.mode;
                     new Action(pm.yh).BeginInvoke(null, null);
                 }
+                fim.Dispose();
             } catch (Exception exc) {
                 LogError(string.Concat(LookupString(54668), exc.ToString()));
             }
