@@ -20,38 +20,40 @@ namespace WeChat.Forms
             else if (sourceTabs.SelectedIndex == 3)
                 draft.contenttype = docRadio.Checked ? "text" : pdfRadio.Checked ? "text" : otherRadio.Checked ? "mixed" : "text";
 
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            SetFileFilter(openFileDialog, GetDefaultValue());
-            if (draft.contenttype == "text")
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
+            {
                 SetFileFilter(openFileDialog, GetDefaultValue());
-            else if (draft.contenttype == "multimedia")
-                SetFileFilter(openFileDialog, GetSystemSetting());
-            else if (draft.contenttype == "mixed")
-                SetFileFilter(openFileDialog, GetPathSetting());
+                if (draft.contenttype == "text")
+                    SetFileFilter(openFileDialog, GetDefaultValue());
+                else if (draft.contenttype == "multimedia")
+                    SetFileFilter(openFileDialog, GetSystemSetting());
+                else if (draft.contenttype == "mixed")
+                    SetFileFilter(openFileDialog, GetPathSetting());
 
-            if (openFileDialog.ShowDialog() != DialogResult.OK)
-                return;
+                if (openFileDialog.ShowDialog() != DialogResult.OK)
+                    return;
 
-            ItemUpload upload = new ItemUpload();
-            upload.za = draft;
-            upload.fi = new FileInfo(openFileDialog.FileName);
-            if (upload.za.contenttype == "text" && upload.fi.Length > WeChat.Code.PublicClass.pic_size_max)
-            {
-                ShowMessageWithCaption(GetImageExtensions(), GetDocumentExtensions());
-                return;
+                ItemUpload upload = new ItemUpload();
+                upload.za = draft;
+                upload.fi = new FileInfo(openFileDialog.FileName);
+                if (upload.za.contenttype == "text" && upload.fi.Length > WeChat.Code.PublicClass.pic_size_max)
+                {
+                    ShowMessageWithCaption(GetImageExtensions(), GetDocumentExtensions());
+                    return;
+                }
+                if (upload.za.contenttype == "multimedia" && upload.fi.Length > GetVideoSizeMax())
+                {
+                    ShowMessageWithCaption(GetFileTypeList(), GetDocumentExtensions());
+                    return;
+                }
+                if (upload.za.contenttype == "mixed" && upload.fi.Length > GetDocSizeMax())
+                {
+                    ShowMessageWithCaption(GetMaxLengthLimit(), GetDocumentExtensions());
+                    return;
+                }
+                upload.file = openFileDialog.FileName;
+                new Action(upload.zb).BeginInvoke(null, null);
             }
-            if (upload.za.contenttype == "multimedia" && upload.fi.Length > GetVideoSizeMax())
-            {
-                ShowMessageWithCaption(GetFileTypeList(), GetDocumentExtensions());
-                return;
-            }
-            if (upload.za.contenttype == "mixed" && upload.fi.Length > GetDocSizeMax())
-            {
-                ShowMessageWithCaption(GetMaxLengthLimit(), GetDocumentExtensions());
-                return;
-            }
-            upload.file = openFileDialog.FileName;
-            new Action(upload.zb).BeginInvoke(null, null);
         }
 
         private void OnShowFaceClick(object sender, System.EventArgs e)
