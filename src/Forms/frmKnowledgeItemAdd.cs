@@ -32,7 +32,7 @@ namespace WeChat.Forms {
          } else if (GetSelectedTabIndex(typeTabs) == 3) {
             item.contenttype = IsRadioChecked(titleRadio) ? GetMessageById(8402) : (IsRadioChecked(urlRadio) ? GetMessageById(8402) : (IsRadioChecked(articleRadio) ? GetMessageById(19122) : GetMessageById(8402)));
          }
-         dlg = new OpenFileDialog();
+         using (dlg = new OpenFileDialog()) {
          // The default filter is applied first, then replaced when the type matches the 43516 or
          // 19122 lookup.
          SetFileFilter(dlg, GetDefaultContext());
@@ -64,6 +64,7 @@ namespace WeChat.Forms {
          // BeginInvokeAction.
          obj.file = GetSelectedFileName(dlg);
          BeginInvokeAction(new Action(obj.zf), null, null);
+         }
       }
       void OnFaceButtonClick(object b, System.EventArgs c) {
          ShowFaceLayer(b);
