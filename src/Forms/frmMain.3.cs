@@ -71,10 +71,11 @@ namespace WeChat.Forms
 			WItem item = null;
 			foreach (Control control in ContactPanel.Controls)
 			{
-				item = control as WItem;
+				WItem candidate = control as WItem;
 				// The loop stops at the first selected WItem.
-				if (item != null && IsItemSelected(item))
+				if (candidate != null && IsItemSelected(candidate))
 				{
+					item = candidate;
 					break;
 				}
 			}
