@@ -76,7 +76,7 @@ namespace WeChat.Forms
                 string str2 = Msg.GetLanguageValue("System.Label.About");
                 // Button2 (No) is the default, so pressing Enter cancels the exit; any answer
                 // other than Yes leaves everything running.
-                if (MessageBox.Show(this, str2, str, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                if (MessageBox.Show(this, str, str2, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 {
                     return;
                 }
@@ -107,10 +107,11 @@ namespace WeChat.Forms
                     Application.Exit();
                     return;
                 }
-                // When not logged in, the exit prompt is shown and the close is not cancelled
-                // here.
+                // When not logged in, the close is cancelled here and the exit prompt is
+                // shown.
                 if (!ApplicationBase.IsLogin)
                 {
+                    c.Cancel = true;
                     this.ExitApplication();
                     return;
                 }
@@ -182,11 +183,10 @@ namespace WeChat.Forms
 
         private void HistoryMenuItem_Click(object b, System.EventArgs c)
         {
-            // If any open form is named "frmSettings", it is brought forward and no
-            // frmHistoryManager is created.
+            // If a frmHistoryManager is open, it is brought forward and no new one is created.
             for (int num = 0; num < Application.OpenForms.Count; num++)
             {
-                if (Application.OpenForms[num].Name == "frmSettings")
+                if (Application.OpenForms[num] is frmHistoryManager)
                 {
                     Application.OpenForms[num].BringToFront();
                     Application.OpenForms[num].Show();
@@ -206,11 +206,11 @@ namespace WeChat.Forms
 
         private void ReportMenuItem_Click(object b, System.EventArgs c)
         {
-            // As in HistoryMenuItem_Click, an open form named "frmSettings" is brought forward
-            // instead of opening a report.
+            // As in HistoryMenuItem_Click, an open frmReport is brought forward instead of
+            // opening another report.
             for (int num = 0; num < Application.OpenForms.Count; num++)
             {
-                if (Application.OpenForms[num].Name == "frmSettings")
+                if (Application.OpenForms[num] is frmReport)
                 {
                     Application.OpenForms[num].BringToFront();
                     Application.OpenForms[num].Show();
@@ -275,11 +275,11 @@ namespace WeChat.Forms
 
         private void GroupSendMenuItem_Click(object b, System.EventArgs c)
         {
-            // As with the other menu handlers, an open "frmSettings" takes priority over creating
-            // a group-send window.
+            // As with the other menu handlers, an open frmGoupSend takes priority over creating
+            // another group-send window.
             for (int num = 0; num < Application.OpenForms.Count; num++)
             {
-                if (Application.OpenForms[num].Name == "frmSettings")
+                if (Application.OpenForms[num] is frmGoupSend)
                 {
                     Application.OpenForms[num].BringToFront();
                     Application.OpenForms[num].Show();
