@@ -159,7 +159,7 @@ namespace WeChat.Forms
                 CloseForm(ownedForms[i]);
             }
 
-            for (int index = 0; index < GetCollectionCount(GetOpenForms()); index++)
+            for (int index = GetCollectionCount(GetOpenForms()) - 1; index >= 0; index--)
             {
                 // A recover-login window is closed through ForceCloseRecoverLogin instead of
                 // CloseForm.
@@ -225,7 +225,7 @@ namespace WeChat.Forms
                 CloseForm(ownedForms[i]);
             }
 
-            for (int index = 0; index < GetCollectionCount(GetOpenForms()); index++)
+            for (int index = GetCollectionCount(GetOpenForms()) - 1; index >= 0; index--)
             {
                 // Forms for which IsTextDifferent finds no difference from resource 62426 are left
                 // open.
