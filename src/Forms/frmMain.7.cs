@@ -11,6 +11,8 @@ namespace WeChat.Forms
     public partial class frmMain : Form
     {
         #region 启用窗体
+        private bool globalHandlersAdded;
+
         /// <summary>
         /// 启动窗体之前所需初始值
         /// </summary>
@@ -24,8 +26,14 @@ namespace WeChat.Forms
                 AddSynchSuccessHandler(synchData, new OnSynchDataSuccessHandler(HandleSynchSuccess));
                 AddSynchErrorHandler(synchData, new OnSynchDataErrorHandler(HandleSynchError));
             }
-            AddDisplayNoticeHandler(new DisplayNoticeHandler(ShowNotice));
-            AddGlobalBeginChatHandler(new BeginChatHandler(OnBeginUserChatEvent));
+            // The global handlers are never removed, so they are attached only on the first call,
+            // not again after a sign-in that follows a teardown.
+            if (!globalHandlersAdded)
+            {
+                globalHandlersAdded = true;
+                AddDisplayNoticeHandler(new DisplayNoticeHandler(ShowNotice));
+                AddGlobalBeginChatHandler(new BeginChatHandler(OnBeginUserChatEvent));
+            }
             // Synch is stopped before it is started, so a repeat call restarts it.
             StopSynch(synchData);
             StartSynch(synchData, true);

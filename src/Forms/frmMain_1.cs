@@ -23,6 +23,8 @@ namespace WeChat.Forms
 {
     public partial class frmMain : Form
     {
+        private bool globalHandlersAdded;
+
         private void SetupMainForm()
         {
             // The sync object is created only once, so its success and error handlers are attached
@@ -34,8 +36,12 @@ namespace WeChat.Forms
                 AddSynchDataError(this.synchData, new OnSynchDataErrorHandler(this.OnSynchDataError));
             }
 
-            AddDisplayNoticeHandler(new DisplayNoticeHandler(this.ShowNotice));
-            AddGlobalBeginChat(new BeginChatHandler(this.OnBeginChat));
+            if (!this.globalHandlersAdded)
+            {
+                this.globalHandlersAdded = true;
+                AddDisplayNoticeHandler(new DisplayNoticeHandler(this.ShowNotice));
+                AddGlobalBeginChat(new BeginChatHandler(this.OnBeginChat));
+            }
 
             // Stopping before starting makes a repeat call restart the sync rather than leave an
             // earlier run going.

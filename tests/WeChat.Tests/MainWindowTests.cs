@@ -59,6 +59,10 @@ namespace WeChat.Tests
             main.Show();
             Application.DoEvents();
             Assert.True(main.Visible);
+            // A session started again (a sign-in after a teardown) adds no second notice handler.
+            Call(main, "InitializeSession");
+            Delegate notice = (Delegate)typeof(GlobalEvent).GetField("DisplayNotice", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.Single(notice.GetInvocationList(), d => d.Target == main);
             main.SysShutDown = true;
             main.Dispose();
         }
