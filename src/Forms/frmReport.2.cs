@@ -126,9 +126,9 @@ namespace WeChat.Forms
 					}
 					userargs.uid = frmrsu.accountid;
 					userargs.begin = dtpBegin.Value;
-					// The start snaps to the first of its month at midnight, so a start on the
-					// 15th at 10:20 becomes the 1st at 00:00:00.
-					userargs.begin = new DateTime(userargs.begin.Year, userargs.begin.Month, 1, 0, 0, 0, 0);
+					// The start snaps to midnight of its day, so a start on the
+					// 15th at 10:20 becomes the 15th at 00:00:00.
+					userargs.begin = new DateTime(userargs.begin.Year, userargs.begin.Month, userargs.begin.Day, 0, 0, 0, 0);
 					userargs.end = dtpEnd.Value;
 					// The end is pushed to the last second of its day, so an end at 08:00 becomes
 					// 23:59:59 on that day.
