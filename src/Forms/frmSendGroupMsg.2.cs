@@ -132,6 +132,7 @@ namespace WeChat.Forms
                 item.Tag = frm.mType;
                 this.groupListView.Items.Add(item);
             }
+            frm.Dispose();
         }
 
         private void OnRemoveMemberClick(object sender, EventArgs e)

@@ -140,6 +140,7 @@ namespace WeChat.Forms
                 item.Tag = (object)frm.MsgType;
                 msgListView.Items.Add(item);
             }
+            frm.Dispose();
         }
 
         private void OnRemoveMsgClick(object sender, EventArgs e)
