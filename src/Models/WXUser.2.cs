@@ -63,7 +63,7 @@ namespace WeChat.Models
                                     using (MemoryStream ms = new MemoryStream())
                                     {
                                         img.CompressPic(75).Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-                                        GlobalHelper.MsgImages.Add(url, "data:image/jpg;base64," + Convert.ToBase64String(ms.GetBuffer()));
+                                        GlobalHelper.MsgImages.Add(url, "data:image/jpg;base64," + Convert.ToBase64String(ms.ToArray()));
                                     }
                                 }
                             }
