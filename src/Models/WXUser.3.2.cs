@@ -84,7 +84,7 @@ namespace WeChat.Models
                                         // The preview is a JPEG scaled to 75 pixels wide and
                                         // cached as a data URI.
                                         ResizeImageToWidth(bitmap, 75).Save(stream, ImageFormat.Jpeg);
-                                        GlobalHelper.MsgImages.Add(base64, "data:image/jpeg;base64, " + Convert.ToBase64String(stream.GetBuffer()));
+                                        GlobalHelper.MsgImages.Add(base64, "data:image/jpeg;base64, " + Convert.ToBase64String(stream.GetBuffer(), 0, (int)stream.Length));
                                     }
                                 }
                             }
