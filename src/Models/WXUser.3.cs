@@ -77,7 +77,7 @@ namespace WeChat.Models
 					return;
 				}
 				//平台下的文件夹目录
-				string strPlateUserFolder = Path.Combine(Application.StartupPath, vChatContext.CurrentUser.NickName + @"\" + strWXmemberNick + @"\" + DateTime.Now.ToString("yyyy-MM-dd") + @"\");
+				string strPlateUserFolder = Path.Combine(Application.StartupPath, ToFileNamePart(vChatContext.CurrentUser.NickName) + @"\" + strWXmemberNick + @"\" + DateTime.Now.ToString("yyyy-MM-dd") + @"\");
 				if (!Directory.Exists(strPlateUserFolder))
 				{
 					Directory.CreateDirectory(strPlateUserFolder);
@@ -134,7 +134,7 @@ namespace WeChat.Models
 				{
 					return;
 				}
-				string strUserFolder = Path.Combine(Application.StartupPath, vChatContext.CurrentUser.NickName + @"\" + strWXmemberNick + @"\");
+				string strUserFolder = Path.Combine(Application.StartupPath, ToFileNamePart(vChatContext.CurrentUser.NickName) + @"\" + strWXmemberNick + @"\");
 				//保存文件名
 				string xlspath = Path.Combine(strUserFolder, DateTime.Now.ToString("yyyy-MM-dd") + (string)LookupString(30202));
 				string[] files = Directory.GetFiles(strUserFolder, (string)LookupString(30214), SearchOption.TopDirectoryOnly);
