@@ -60,6 +60,8 @@ namespace WeChat.Models
                 // The media folder is per account, chat and date, using the same format as the
                 // sheet name.
                 string dir = Path.Combine(PathUtils.WxDataPath, string.Concat(new string[] { context.me.NickName, sep, me, sep, DateTime.Now.ToString(GetResourceString(29498)), sep }));
+                if (!IsPathInsideFolder(PathUtils.WxDataPath, dir))
+                    return;
                 if (!Directory.Exists(dir))
                     Directory.CreateDirectory(dir);
 
@@ -77,8 +79,8 @@ namespace WeChat.Models
                         Directory.CreateDirectory(Path.Combine(dir, GetResourceString(29514)));
                     if (File.Exists(imgPath))
                         File.Delete(imgPath);
-                    Image image = (Image)GetMsgImage(service, msg.MSGID, false);
-                    image.Save(imgPath, ImageFormat.Jpeg);
+                    using (Image image = (Image)GetMsgImage(service, msg.MSGID, false))
+                        image.Save(imgPath, ImageFormat.Jpeg);
                     return;
                 }
 
