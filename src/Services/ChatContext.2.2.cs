@@ -81,10 +81,9 @@ namespace WeChat.Services
               }
             }
 
-            // This throttle runs only when a reply came back; a null reply loops straight into
-            // another check.
-            Thread.Sleep(1000);
           }
+          // This throttle runs on every pass, whether or not a reply came back.
+          Thread.Sleep(1000);
         }
         catch (ThreadAbortException)
         {
@@ -93,13 +92,14 @@ namespace WeChat.Services
         catch (Exception ex)
         {
           // Only these two failures make the next pass skip the server; any other exception
-          // retries with a real call at once.
+          // retries with a real call after a short pause.
           if (ex.Message.Contains("The request timed out") || ex.Message.IndexOf("服务器返回的数据不是", StringComparison.OrdinalIgnoreCase)>-1)
           {
             ex_count++;
           }
 
           LogHelper.Log("[ChatContext.DoSync]" + ex.ToString());
+          Thread.Sleep(1000);
         }
       }
     }

@@ -61,10 +61,10 @@ namespace WeChat.Services
                     {
                         return;
                     }
-                    // A null reply makes the loop poll again at once, without the one-second
-                    // pause.
+                    // A null reply makes the loop poll again after the one-second pause.
                     if (null == result)
                     {
+                        Thread.Sleep(1000);
                         continue;
                     }
                     // If the reply does not parse to a JObject, json is null and the index below
@@ -97,8 +97,8 @@ namespace WeChat.Services
                         }
 
                     }
-                    // The pause runs only after a pass that succeeds. Exceptions skip it, so a
-                    // failing call is tried again at once.
+                    // The pause runs after every pass; the catch below pauses too, so a failing
+                    // call is not tried again at once.
                     Thread.Sleep(1000);
                 }
                 catch (ThreadAbortException )
@@ -113,6 +113,7 @@ namespace WeChat.Services
                         error++;
                     }
                     LogHelper.Log(@"SyncCheck:" + e.ToString());
+                    Thread.Sleep(1000);
                 }
             }
         }
