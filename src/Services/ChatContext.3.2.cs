@@ -135,9 +135,9 @@ namespace WeChat.Services
                                 cc.Nickname = mb["NickName"].ToString();
                                 cc.DisplayName = mb["DisplayName"].ToString();
                                 cc.AttrStatus = (int)mb["AttrStatus"];
-                                if (!c.GroupMembers.ContainsKey(cc.Username))
+                                if (!((WXUser)cContact).GroupMembers.ContainsKey(cc.Username))
                                 {
-                                    c.GroupMembers.Add(cc.Username, cc);
+                                    ((WXUser)cContact).GroupMembers.Add(cc.Username, cc);
                                 }
                             }
                         }
