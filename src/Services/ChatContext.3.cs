@@ -362,7 +362,7 @@ namespace WeChat.Services
                                                 var match = Regex.Match(descWording, "KeyWord>", RegexOptions.IgnoreCase);
                                                 if (match.Success)
                                                 {
-                                                    title = match.Groups[1].Value;
+                                                    title = (string)ReadXmlTagValue(descWording, "KeyWord");
                                                     descWording = Regex.Replace(descWording, "KeyWord>", "", RegexOptions.IgnoreCase).Trim();
                                                     descWording = descWording.Replace("khmessage>", "");
                                                     xmlTitle = (string)ReadXmlTagValue(descWording, "title");
@@ -588,10 +588,10 @@ namespace WeChat.Services
                                                 user.ContactLastChatTimeStamp = DateTime.Now;
                                                 if (CheckNormalUser(user))
                                                 {
-                                                    // doReload takes AddToLatest's return value, so a
-                                                    // contact that is not added does not force a reload
-                                                    // by itself.
-                                                    doReload = AddToLatest(user);
+                                                    // doReload is set when AddToLatest adds the contact,
+                                                    // and an earlier true is kept, so a contact that is
+                                                    // not added does not force a reload by itself.
+                                                    doReload = AddToLatest(user) || doReload;
                                                 }
                                             }
                                         }
@@ -639,7 +639,7 @@ namespace WeChat.Services
                                                 {
                                                     if (CheckNormalUser(temp_user) && !IsConstantCharacter(temp_user))
                                                     {
-                                                        doReload = AddToLatest(temp_user);
+                                                        doReload = AddToLatest(temp_user) || doReload;
                                                     }
                                                 }
                                                 else
@@ -732,14 +732,14 @@ namespace WeChat.Services
                                             {
                                                 try
                                                 {
-                                                    var source = chatService.GetHeadImages(wxMessage.RecommendInfo.UserName);
+                                                    using (var source = chatService.GetHeadImages(wxMessage.RecommendInfo.UserName))
                                                     if (source != null)
                                                     {
                                                         var dataStreamToReturn = string.Empty;
                                                         using (var ms = new MemoryStream())
                                                         {
                                                             source.Save(ms, ImageFormat.Png);
-                                                            dataStreamToReturn = "data:image/png;base64," + Convert.ToBase64String(ms.GetBuffer());
+                                                            dataStreamToReturn = "data:image/png;base64," + Convert.ToBase64String(ms.ToArray());
                                                             if (!GlobalHelper.HeadImages.ContainsKey(wxMessage.RecommendInfo.UserName))
                                                             {
                                                                 GlobalHelper.HeadImages[wxMessage.RecommendInfo.UserName] = dataStreamToReturn;
