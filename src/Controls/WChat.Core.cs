@@ -811,11 +811,13 @@ namespace WeChat.Controls
                 if (IsNullOrEmptyString(BoxInt(2454)))
                     file = msgId + ".jpg";
                 if (chatService.GetMsgImg(msgId, file, GlobalHelper.NowUserName, loginUser.UserName, type))
-                    data = ToBase64Png(LoadImage(CombinePath(GetCacheImageDir(), file)));
+                    using (Image image = LoadImage(CombinePath(GetCacheImageDir(), file)))
+                        data = ToBase64Png(image);
             }
             else
             {
-                data = ToBase64Png(chatService.GetImage(msgId, true));
+                using (Image image = chatService.GetImage(msgId, true))
+                    data = ToBase64Png(image);
             }
             if (IsNullOrEmptyString(data))
                 return;

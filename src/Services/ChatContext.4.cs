@@ -167,9 +167,11 @@ namespace WeChat.Services
                 if (File.Exists(FileName)){
                     return;
                 }
-                Image img = svr.GetHeadImage(headName, false);
-                // Always written as PNG, whatever format GetHeadImage returned.
-                img.Save(FileName, ImageFormat.Png);
+                using (Image img = svr.GetHeadImage(headName, false))
+                {
+                    // Always written as PNG, whatever format GetHeadImage returned.
+                    img.Save(FileName, ImageFormat.Png);
+                }
                 string StaticUrl = ("uier\\" + PublicClass.OperatorID + @"\" + Config.FullSiteID + @"\Static").ToString();
                 if (!Directory.Exists(StaticUrl)){ Directory.CreateDirectory(StaticUrl); }
                 // Copies without overwrite, so the Static folder gets the same file name as the
