@@ -158,7 +158,7 @@ namespace WeChat.Services
                     var _cnt = this.Contact_All.Where((x) =>
                     {
                         WXUser _user = x as WXUser;
-                        return (_user.UserName.CompareTo(user.UserName) == 0);
+                        return (_user != null && _user.UserName.CompareTo(user.UserName) == 0);
                     }).Count();
                     if (_cnt == 0)
                     {
@@ -230,6 +230,7 @@ namespace WeChat.Services
                     System.Threading.Monitor.Enter(_lx221, ref flag1);
                     // Matches are removed from the recent list, then the full list, then the
                     // archive. Every match is removed in each one.
+                    lock (Contact_Latest)
                     for (int i = this.Contact_Latest.Count - 1; i >= 0; i--)
                     {
                         WXUser _user = Contact_Latest[i] as WXUser;
@@ -314,6 +315,7 @@ namespace WeChat.Services
             // checked in that order. Each contact is added at most once. IndexOf is case-sensitive
             // and culture-sensitive. An empty key matches every contact with any non-empty field,
             // because IndexOf("") returns 0.
+            lock (Contact_All)
             foreach (object _item in Contact_All)
             {
                 WXUser user = _item as WXUser;
@@ -402,7 +404,7 @@ namespace WeChat.Services
                     list = this.Contact_All.Where((x) =>
                     {
                         WXUser user = x as WXUser;
-                        return (user.UserName.CompareTo(username) == 0);
+                        return (user != null && user.UserName.CompareTo(username) == 0);
                     }).ToList();
                     if (list.Count > 0)
                     {
@@ -428,6 +430,7 @@ namespace WeChat.Services
         {
             // Because InsertToLatest puts users at the top, the first match found here is the most
             // recently inserted entry.
+            lock (Contact_Latest)
             foreach (object item in Contact_Latest)
             {
                 WXUser user = item as WXUser;
