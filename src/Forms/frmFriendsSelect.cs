@@ -37,6 +37,7 @@ namespace WeChat.Forms
             ChatContext context = GlobalContext.GetChatContext(Uin);
             if (context == null)
                 return;
+            lock (context.Contact_All)
             foreach (object item in context.Contact_All)
             {
                 WXUser user = item as WXUser;

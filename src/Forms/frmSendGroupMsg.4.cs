@@ -108,6 +108,7 @@ namespace WeChat.Forms
                             if (d.cc == null) return;
                             if (d.cc.Status == ChatStatus.online && d.cc.Contact_All != null && d.cc.Contact_All.Count > 0)
                             {
+                                lock (d.cc.Contact_All)
                                 foreach (object contact in d.cc.Contact_All)
                                 {
                                     WXUser user = contact as WXUser;

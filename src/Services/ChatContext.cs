@@ -155,18 +155,21 @@ namespace WeChat.Services
             {
                 lock (Contact_All)
                 {
-                    for (int i = Contact_Latest.Count - 1; i >= 0; i--)
+                    lock (Contact_Latest)
                     {
-                        var userInList = Contact_Latest[i] as WXUser;
-                        if (userInList == null)
+                        for (int i = Contact_Latest.Count - 1; i >= 0; i--)
                         {
-                            continue;
+                            var userInList = Contact_Latest[i] as WXUser;
+                            if (userInList == null)
+                            {
+                                continue;
+                            }
+                            if (string.Compare(userInList.UserName, user.UserName) != 0)
+                            {
+                                continue;
+                            }
+                            Contact_Latest.RemoveAt(i);
                         }
-                        if (string.Compare(userInList.UserName, user.UserName) != 0)
-                        {
-                            continue;
-                        }
-                        Contact_Latest.RemoveAt(i);
                     }
                     for (int j = Contact_All.Count - 1; j >= 0; j--)
                     {
@@ -219,20 +222,23 @@ namespace WeChat.Services
             // a non-empty field, because IndexOf of an empty string returns 0. For example, key
             // "li" matches Tags "client" but not "Li".
             List<object> searchList = new List<object>();
-            foreach (var item in Contact_All)
+            lock (Contact_All)
             {
-                WXUser user = item as WXUser;
-                if (user == null)
+                foreach (var item in Contact_All)
                 {
-                    continue;
+                    WXUser user = item as WXUser;
+                    if (user == null)
+                    {
+                        continue;
 
-                }
-                if ((!string.IsNullOrEmpty(user.ShowName) && CheckData.HtmlToText(user.ShowName).IndexOf(key) > -1)
-                    || (!string.IsNullOrEmpty(user.RemarkName) && user.RemarkName.IndexOf(key) > -1)
-                    || (!string.IsNullOrEmpty(user.Remark) && user.Remark.IndexOf(key) > -1)
-                    || (!string.IsNullOrEmpty(user.Tags) && user.Tags.IndexOf(key) > -1))
-                {
-                    searchList.Add(item);
+                    }
+                    if ((!string.IsNullOrEmpty(user.ShowName) && CheckData.HtmlToText(user.ShowName).IndexOf(key) > -1)
+                        || (!string.IsNullOrEmpty(user.RemarkName) && user.RemarkName.IndexOf(key) > -1)
+                        || (!string.IsNullOrEmpty(user.Remark) && user.Remark.IndexOf(key) > -1)
+                        || (!string.IsNullOrEmpty(user.Tags) && user.Tags.IndexOf(key) > -1))
+                    {
+                        searchList.Add(item);
+                    }
                 }
             }
             return searchList;
@@ -270,16 +276,19 @@ namespace WeChat.Services
         public object GetContactInLatest(string username)
         {
 
-            foreach (var item in Contact_Latest)
+            lock (Contact_Latest)
             {
-                var wxUser = item as WXUser;
-                if (wxUser == null)
+                foreach (var item in Contact_Latest)
                 {
-                    continue;
-                }
-                if (string.Compare(wxUser.UserName, username) == 0)
-                {
-                    return item;
+                    var wxUser = item as WXUser;
+                    if (wxUser == null)
+                    {
+                        continue;
+                    }
+                    if (string.Compare(wxUser.UserName, username) == 0)
+                    {
+                        return item;
+                    }
                 }
             }
             return null;
