@@ -264,7 +264,7 @@ namespace WeChat.Services
                 Cookie cookiePass = (Cookie)httpService.GetCookie("wxpass");
 
                 string param = string.Empty;
-                param = "pass_ticket=" + cookiePass.Value + "&skey=" + cookieLoad.Value + "&sid=" + this.deviceId + "&uin=" + GetTimestamp() + "&fun=revokemsg&httpsmsg=1&sysnotechange=6&SvrMsgId=" + svrmsgid + "&ToUserName=" + to + "&msg=0&ClientMsgId=" + msgid + "&f=json";
+                param = "pass_ticket=" + cookiePass.Value + "&skey=" + this.deviceId + "&sid=" + cookieLoad.Value + "&uin=" + cookiePass.Value + "&fun=revokemsg&httpsmsg=1&sysnotechange=6&SvrMsgId=" + svrmsgid + "&ToUserName=" + to + "&msg=0&ClientMsgId=" + msgid + "&f=json";
 
                 // Unlike the send methods, this post passes an extra true flag and sends the
                 // query-style parameter string above rather than a serialised JSON body.
@@ -318,7 +318,7 @@ namespace WeChat.Services
                     return false;
                 }
 
-                data = string.Format(data, cookieLoad.Value, cookiePass.Value, mediaId, from, to, 3, this.deviceId, msgid, msgid);
+                data = string.Format("{{\"BaseRequest\":{{\"DeviceID\":\"" + GetTimestamp() + "\",\"Sid\":\"{0}\",\"Skey\":\"{6}\",\"Uin\":\"{1}\"}},\"Msg\":{{\"ClientMsgId\":\"{7}\",\"Content\":\"\",\"FromUserName\":\"{3}\",\"LocalID\":\"{8}\",\"MediaId\":\"{2}\",\"ToUserName\":\"{4}\",\"Type\":{5}}},\"Scene\":0}}", cookieLoad.Value, cookiePass.Value, mediaId, from, to, 3, this.deviceId, msgid, msgid);
 
                 // The image endpoint carries no session value in its path, only the URL-encoded
                 // baseUrl as pass_ticket.
@@ -375,7 +375,7 @@ namespace WeChat.Services
                     return false;
                 }
 
-                data = string.Format(data, cookieLoad.Value, cookiePass.Value, mediaId, from, to, 47, this.deviceId, msgid, msgid);
+                data = string.Format("{{\"BaseRequest\":{{\"DeviceID\":\"" + GetTimestamp() + "\",\"Sid\":\"{0}\",\"Skey\":\"{6}\",\"Uin\":\"{1}\"}},\"Msg\":{{\"ClientMsgId\":\"{7}\",\"Content\":\"\",\"FromUserName\":\"{3}\",\"LocalID\":\"{8}\",\"MediaId\":\"{2}\",\"ToUserName\":\"{4}\",\"Type\":{5}}},\"Scene\":0}}", cookieLoad.Value, cookiePass.Value, mediaId, from, to, 47, this.deviceId, msgid, msgid);
 
                 // Posted to the emoticon endpoint, with baseUrl URL-encoded as pass_ticket.
                 string respostr = httpService.Post(GetSendEmoticonUrl() + "?pass_ticket=" + System.Web.HttpUtility.UrlEncode(this.baseUrl), data);
