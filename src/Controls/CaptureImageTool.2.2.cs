@@ -1,7 +1,6 @@
 using WeChat.Code;
 using ScreenCapture;
 using System;
-using KQ30tWSxCViPWRwI2H;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -162,7 +162,7 @@ namespace WeChat.Controls
             return ((Control)b).Focus();
         }
 
-        internal static void ApplyColorTarget(object b, KQ30tWSxCViPWRwI2H.DrawOperation c, Color d, object e)
+        internal static void ApplyColorTarget(object b, ScreenCapture.DrawOperation c, Color d, object e)
         {
             ((HistoryBuffer.EntryBuffer)b).Record(c, d, e);
         }

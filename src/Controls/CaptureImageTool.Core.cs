@@ -5,9 +5,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using FiAAyiTovr7Eaujc69;
 using HistoryBuffer;
-using KQ30tWSxCViPWRwI2H;
+using ScreenCapture;
 using WeChat.Forms;
 
 namespace WeChat.Controls

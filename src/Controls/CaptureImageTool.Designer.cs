@@ -1,6 +1,5 @@
 using System;
-using FiAAyiTovr7Eaujc69;
-using KQ30tWSxCViPWRwI2H;
+using ScreenCapture;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;

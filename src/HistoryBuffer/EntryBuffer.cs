@@ -2,12 +2,12 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 namespace HistoryBuffer {
 	class EntryBuffer : System.IDisposable {
-		private List<FiAAyiTovr7Eaujc69.HistoryEntry> entries;
+		private List<HistoryBuffer.HistoryEntry> entries;
 		private static readonly int MaxEntries;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public List<FiAAyiTovr7Eaujc69.HistoryEntry> Entries() {
+		public List<HistoryBuffer.HistoryEntry> Entries() {
 			if (entries == null) {
-				entries = new List<FiAAyiTovr7Eaujc69.HistoryEntry>(100);
+				entries = new List<HistoryBuffer.HistoryEntry>(100);
 			}
 			return entries;
 		}
@@ -16,8 +16,8 @@ namespace HistoryBuffer {
 			return GetCount(Entries());
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void Record(KQ30tWSxCViPWRwI2H.DrawOperation operation, System.Drawing.Color color, object tag) {
-			FiAAyiTovr7Eaujc69.HistoryEntry entry = new FiAAyiTovr7Eaujc69.HistoryEntry(operation, color, tag);
+		public void Record(ScreenCapture.DrawOperation operation, System.Drawing.Color color, object tag) {
+			HistoryBuffer.HistoryEntry entry = new HistoryBuffer.HistoryEntry(operation, color, tag);
 			// Checked before Add, so the list keeps at most MaxEntries (1000) entries, dropping
 			// the oldest, at index 0, for each new one.
 			if (GetCount(Entries()) >= MaxEntries) {
@@ -56,10 +56,10 @@ namespace HistoryBuffer {
 		/// Throws InvalidCastException for any other list type.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetCount(object list) => ((List<FiAAyiTovr7Eaujc69.HistoryEntry>)list).Count;
+		internal static int GetCount(object list) => ((List<HistoryBuffer.HistoryEntry>)list).Count;
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void RemoveAtIndex(object list, int index) => ((List<FiAAyiTovr7Eaujc69.HistoryEntry>)list).RemoveAt(index);
+		internal static void RemoveAtIndex(object list, int index) => ((List<HistoryBuffer.HistoryEntry>)list).RemoveAt(index);
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void ClearList(object list) => ((List<FiAAyiTovr7Eaujc69.HistoryEntry>)list).Clear();
+		internal static void ClearList(object list) => ((List<HistoryBuffer.HistoryEntry>)list).Clear();
 	}
 }

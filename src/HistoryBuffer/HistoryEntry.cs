@@ -1,7 +1,7 @@
 using System.Runtime.CompilerServices;
-using KQ30tWSxCViPWRwI2H;
+using ScreenCapture;
 using System.Drawing;
-namespace FiAAyiTovr7Eaujc69 {
+namespace HistoryBuffer {
 	/// <summary>
 	/// One undo step: the drawing operation, its colour and an optional tag, which may be null.
 	/// </summary>

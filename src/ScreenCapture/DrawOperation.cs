@@ -1,4 +1,4 @@
-namespace KQ30tWSxCViPWRwI2H
+namespace ScreenCapture
 {
     /// <summary>
     /// The kind of mark one undo step of the screenshot editor holds.
