@@ -34,7 +34,7 @@ namespace WeChat.Code
                 {
                     conn.Open();
 
-                    using (SQLiteTransaction transaction = (SQLiteTransaction)conn.BeginTransaction())
+                    using (SQLiteTransaction transaction = conn.BeginTransaction())
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn))
                         {
@@ -130,7 +130,7 @@ namespace WeChat.Code
                 {
                     conn.Open();
 
-                    using (SQLiteTransaction transaction = (SQLiteTransaction)conn.BeginTransaction())
+                    using (SQLiteTransaction transaction = conn.BeginTransaction())
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn))
                         {

@@ -40,7 +40,7 @@ namespace WeChat.Code
                 using (SQLiteConnection conn = new SQLiteConnection(strConn))
                 {
                     conn.Open();
-                    using (SQLiteTransaction sqlTran = (SQLiteTransaction)conn.BeginTransaction())
+                    using (SQLiteTransaction sqlTran = conn.BeginTransaction())
                     {
                         using (SQLiteCommand cmdCustomer = new SQLiteCommand(conn))
                         {

@@ -52,7 +52,7 @@ namespace WeChat.Code
             {
                 return string.Empty;
             }
-            return token != null ? (string)token.ToString() : value.ToString();
+            return token != null ? token.ToString() : value.ToString();
         }
     }
 }

@@ -25,15 +25,15 @@ namespace WeChat.Code
         public static MsgData SearchMsgDataByTime(int currPage, int pageSize, ref int recordCount, DateTime begintime, DateTime endtime, string sql, string order)
         {
             MsgData msgData = new MsgData();
-            string isDBfilePath = (string)OpenDataFile(true);
+            string isDBfilePath = OpenDataFile(true);
             if (isDBfilePath == null) return msgData;
             try
             {
                 dataLock.EnterReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection((string)GetSqliteConnectionString(isDBfilePath)))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(isDBfilePath)))
                 {
                     conn.Open();
-                    using (SQLiteTransaction trans = (SQLiteTransaction)conn.BeginTransaction())
+                    using (SQLiteTransaction trans = conn.BeginTransaction())
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn))
                         {
@@ -108,15 +108,15 @@ namespace WeChat.Code
         public static MsgData SearchMsgData1(int currPage, int pageSize, ref int recordCount, DateTime begintime, DateTime endtime, string sql, string order)
         {
             MsgData msgData = new MsgData();
-            string isDBfilePath = (string)OpenDataFile(true);
+            string isDBfilePath = OpenDataFile(true);
             if (isDBfilePath == null) return msgData;
             try
             {
                 dataLock.EnterReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection((string)GetSqliteConnectionString(isDBfilePath)))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(isDBfilePath)))
                 {
                     conn.Open();
-                    using (SQLiteTransaction trans = (SQLiteTransaction)conn.BeginTransaction())
+                    using (SQLiteTransaction trans = conn.BeginTransaction())
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn))
                         {
@@ -189,15 +189,15 @@ namespace WeChat.Code
         public static MsgData SearchMsgData(string sql, string order, DateTime begintime, DateTime endtime)
         {
             MsgData msgData = new MsgData();
-            string isDBfilePath = (string)OpenDataFile(true);
+            string isDBfilePath = OpenDataFile(true);
             if (isDBfilePath == null) return msgData;
             try
             {
                 dataLock.EnterReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection((string)GetSqliteConnectionString(isDBfilePath)))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(isDBfilePath)))
                 {
                     conn.Open();
-                    using (SQLiteTransaction trans = (SQLiteTransaction)conn.BeginTransaction())
+                    using (SQLiteTransaction trans = conn.BeginTransaction())
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(conn))
                         {

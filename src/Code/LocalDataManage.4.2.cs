@@ -26,7 +26,7 @@ namespace WeChat.Code
                 using (SQLiteConnection cnn = new SQLiteConnection(GetSqliteConnectionString(dataFile)))
                 {
                     cnn.Open();
-                    using (SQLiteTransaction tran = (SQLiteTransaction)cnn.BeginTransaction())
+                    using (SQLiteTransaction tran = cnn.BeginTransaction())
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(cnn))
                         {
@@ -35,7 +35,7 @@ namespace WeChat.Code
                             // The id is bound as a parameter, so the value is never spliced into
                             // the SQL text.
                             cmd.Parameters.Add(new SQLiteParameter("@id", System.Data.DbType.Int32) { Value = id });
-                            using (SQLiteDataReader reader = (SQLiteDataReader)cmd.ExecuteReader())
+                            using (SQLiteDataReader reader = cmd.ExecuteReader())
                             {
                                 // Only the first matching row is read, and any further rows are
                                 // ignored.
@@ -114,7 +114,7 @@ namespace WeChat.Code
                 using (SQLiteConnection cnn = new SQLiteConnection(GetSqliteConnectionString(dataFile)))
                 {
                     cnn.Open();
-                    using (SQLiteTransaction tran = (SQLiteTransaction)cnn.BeginTransaction())
+                    using (SQLiteTransaction tran = cnn.BeginTransaction())
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(cnn))
                         {
@@ -123,7 +123,7 @@ namespace WeChat.Code
                             string sql = "select * from user where uin=@uin";
                             cmd.CommandText = sql;
                             cmd.Parameters.Add(new SQLiteParameter("@uin", System.Data.DbType.String) { Value = uin });
-                            using (SQLiteDataReader reader = (SQLiteDataReader)cmd.ExecuteReader())
+                            using (SQLiteDataReader reader = cmd.ExecuteReader())
                             {
                                 // If several rows share a uin, only the first one returned is
                                 // used. The query gives no ORDER BY, so which row comes first is

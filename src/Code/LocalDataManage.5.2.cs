@@ -18,7 +18,7 @@ namespace WeChat.Code
             bool ret = false;
             // A null path means no data file is available. The method returns false without taking
             // the lock.
-            string sqlitepath = (string)OpenDataFile(true);
+            string sqlitepath = OpenDataFile(true);
             if (sqlitepath == null)
             {
                 return ret;
@@ -26,7 +26,7 @@ namespace WeChat.Code
             try
             {
                 dataLock.EnterWriteLock();
-                using (var con = new System.Data.SQLite.SQLiteConnection((string)GetSqliteConnectionString(sqlitepath)))
+                using (var con = new System.Data.SQLite.SQLiteConnection(GetSqliteConnectionString(sqlitepath)))
                 {
                     con.Open();
                     using (var cmd = new System.Data.SQLite.SQLiteCommand(con))
@@ -82,7 +82,7 @@ namespace WeChat.Code
         {
             bool ret = false;
             readline = 0;
-            string sqlitepath = (string)OpenDataFile(true);
+            string sqlitepath = OpenDataFile(true);
 
             if (sqlitepath == null)
             {
@@ -92,7 +92,7 @@ namespace WeChat.Code
             {
                 dataLock.EnterWriteLock();
 
-                using (var con = new System.Data.SQLite.SQLiteConnection((string)GetSqliteConnectionString(sqlitepath)))
+                using (var con = new System.Data.SQLite.SQLiteConnection(GetSqliteConnectionString(sqlitepath)))
                 {
                     con.Open();
 

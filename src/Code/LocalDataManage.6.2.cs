@@ -22,7 +22,7 @@ namespace WeChat.Code
         {
             // readline starts at 0 so that an early return reports no lines read.
             readline = 0;
-            string path = (string)OpenDataFile(true);
+            string path = OpenDataFile(true);
 
             // With no data file the method reports failure before the lock is taken, and readline
             // stays 0.
@@ -35,7 +35,7 @@ namespace WeChat.Code
             try
             {
                 AcquireWriteLock(dataLock);
-                using (SQLiteConnection conn = new SQLiteConnection((string)GetSqliteConnectionString(path)))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(path)))
                 {
                     conn.Open();
                     using (SQLiteCommand comm = new SQLiteCommand(conn))
@@ -48,7 +48,7 @@ namespace WeChat.Code
                     DataSession sess = new DataSession();
                     DataTable sessions = (DataTable)GetSessions(sess);
                     DataTable messages = (DataTable)GetMessages(sess);
-                    using (SQLiteTransaction tran = (SQLiteTransaction)conn.BeginTransaction())
+                    using (SQLiteTransaction tran = conn.BeginTransaction())
                     {
                         using (SQLiteCommand comm = new SQLiteCommand(conn))
                         {

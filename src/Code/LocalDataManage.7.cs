@@ -26,7 +26,7 @@ namespace WeChat.Code
             var res = new DataCount();
             // GetFileOrCreate returns an object. The as-cast gives null unless it is a string, and
             // the early return then yields an empty DataCount.
-            var dbpath = GetFileOrCreate(true) as string;
+            var dbpath = GetFileOrCreate(true);
             if (dbpath == null || begin.Date > end.Date)
                 return res;
             try
@@ -34,7 +34,7 @@ namespace WeChat.Code
                 // The read lock stays held for every query in the loop, so other readers can run
                 // at the same time. It is released in the finally block.
                 databaseLock.EnterReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(dbpath) as string))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(dbpath)))
                 {
                     conn.Open();
                     using (SQLiteCommand com = new SQLiteCommand(conn))
@@ -153,13 +153,13 @@ namespace WeChat.Code
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static AreaCount GetAreaCount(DateTime begin, DateTime end, string owner) {
             var res = new AreaCount();
-            var dbpath = GetFileOrCreate(true) as string;
+            var dbpath = GetFileOrCreate(true);
             if (dbpath == null || begin > end)
                 return res;
             try
             {
                 databaseLock.EnterReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(dbpath) as string))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(dbpath)))
                 {
                     conn.Open();
                     using (SQLiteCommand com = new SQLiteCommand(conn))
@@ -199,7 +199,7 @@ namespace WeChat.Code
                                 // FindCountRowByCategory looks for an existing row with this
                                 // location, and a new row is added only when none is found. A
                                 // repeated location therefore keeps the first CNT it received.
-                                var row = (DataRow)res.LocationSum.FindCountRowByCategory(value);
+                                var row = res.LocationSum.FindCountRowByCategory(value);
                                 if (row == null)
                                 {
                                     row = res.LocationSum.NewRow();
@@ -234,13 +234,13 @@ namespace WeChat.Code
         public static AreaCount GetAreaCount(string owner)
         {
             var res = new AreaCount();
-            var dbpath = GetFileOrCreate(true) as string;
+            var dbpath = GetFileOrCreate(true);
             if (dbpath == null)
                 return res;
             try
             {
                 databaseLock.EnterReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(dbpath) as string))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(dbpath)))
                 {
                     conn.Open();
                     using (SQLiteCommand com = new SQLiteCommand(conn))
@@ -272,7 +272,7 @@ namespace WeChat.Code
                                     sum = CheckData.Check_Int(dr["sum"]);
                                     // The lookup runs only for a non-empty location, before
                                     // deciding whether to add a row.
-                                    row = (DataRow)res.LocationSum.FindCountRowByCategory(value);
+                                    row = res.LocationSum.FindCountRowByCategory(value);
                                 }
                                 if (row == null)
                                 {

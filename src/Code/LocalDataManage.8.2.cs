@@ -15,7 +15,7 @@ namespace WeChat.Code
         {
             FriendCount friendCount = new FriendCount();
 
-            string dbpath = (string)OpenDataFile(true);
+            string dbpath = OpenDataFile(true);
             if (dbpath == null)
             {
                 return friendCount;
@@ -26,7 +26,7 @@ namespace WeChat.Code
                 // The read lock is held for every query below and released in finally, so a
                 // failure anywhere still releases it.
                 dataLock.EnterReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection((string)GetSqliteConnectionString(dbpath)))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(dbpath)))
                 {
                     conn.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(conn))
@@ -155,7 +155,7 @@ from MSG  where strTalker=@Talker and CreateTime>@b and CreateTime<@e group by s
         {
             DataFriendCount dataFriendCount = new DataFriendCount();
 
-            string dbpath = (string)OpenDataFile(true);
+            string dbpath = OpenDataFile(true);
             if (dbpath == null)
             {
                 return dataFriendCount;
@@ -165,7 +165,7 @@ from MSG  where strTalker=@Talker and CreateTime>@b and CreateTime<@e group by s
             try
             {
                 dataLock.EnterReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection((string)GetSqliteConnectionString(dbpath)))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(dbpath)))
                 {
                     conn.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(conn))

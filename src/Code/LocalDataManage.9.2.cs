@@ -26,7 +26,7 @@ namespace WeChat.Code
         public static DataOperatorLog GetOperatorLog(DateTime begin, DateTime end)
         {
             DataOperatorLog dt = new DataOperatorLog();
-            string strconn = (string)OpenDataFile(true);
+            string strconn = OpenDataFile(true);
             // Without a data file the caller gets an empty set.
             if (strconn == null)
             {
@@ -42,7 +42,7 @@ namespace WeChat.Code
                 // Only one thread at a time can hold the upgradeable lock, so these reads run one
                 // after another. Plain readers can still run alongside.
                 dataLock.EnterUpgradeableReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection((string)GetSqliteConnectionString(strconn)))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(strconn)))
                 {
                     conn.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(conn))
@@ -65,7 +65,7 @@ namespace WeChat.Code
                         string oss = "";
                         int root = 0;
                         DateTime time = DateTime.MinValue;
-                        using (SQLiteDataReader r = (SQLiteDataReader)cmd.ExecuteReader())
+                        using (SQLiteDataReader r = cmd.ExecuteReader())
                         {
                             while (r.Read())
                             {
@@ -155,7 +155,7 @@ namespace WeChat.Code
         public static DataWeiXinLog GetWeiXinLog(DateTime begin, DateTime end)
         {
             DataWeiXinLog dt = new DataWeiXinLog();
-            string strconn = (string)OpenDataFile(true);
+            string strconn = OpenDataFile(true);
             if (strconn == null)
             {
                 return dt;
@@ -167,7 +167,7 @@ namespace WeChat.Code
             try
             {
                 dataLock.EnterUpgradeableReadLock();
-                using (SQLiteConnection conn = new SQLiteConnection((string)GetSqliteConnectionString(strconn)))
+                using (SQLiteConnection conn = new SQLiteConnection(GetSqliteConnectionString(strconn)))
                 {
                     conn.Open();
                     using (SQLiteCommand cmd = new SQLiteCommand(conn))
@@ -189,7 +189,7 @@ namespace WeChat.Code
                         string ip = "";
                         int on = 0;
                         DateTime time = DateTime.MinValue;
-                        using (SQLiteDataReader r = (SQLiteDataReader)cmd.ExecuteReader())
+                        using (SQLiteDataReader r = cmd.ExecuteReader())
                         {
                             while (r.Read())
                             {
