@@ -12,7 +12,7 @@ namespace WeChat.Controls
 	{
 		static CaptureImageTool()
 		{
-			headingFont = new Font("宋体", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+			headingFont = new Font("宋体", 12f, FontStyle.Bold, GraphicsUnit.Point, 0);
 			DefaultText = "在此输入文本";
 		}
 
@@ -34,7 +34,7 @@ namespace WeChat.Controls
 			this.textInput.Bounds = rect;
 			this.textInput.Text = "";
 			this.textInput.ForeColor = GetCurrentColor();
-			this.textInput.Font = new Font(this.textInput.Font.FontFamily, (float)GetCurrentFontSize());
+			this.textInput.Font = new Font(this.textInput.Font.FontFamily, GetCurrentFontSize());
 			this.textInput.Visible = true;
 			this.textInput.Focus();
 		}

@@ -89,7 +89,7 @@ namespace WeChat.Controls
         private Color GetCurrentColor() => colorSelector.SelectedColor;
         private int GetCurrentFontSize() => colorSelector.FontSize;
         private DrawStyle GetCurrentDrawStyle() => drawTools.DrawStyle;
-        private Font GetTextFont() => new Font(textInput.Font.FontFamily, (float)GetCurrentFontSize());
+        private Font GetTextFont() => new Font(textInput.Font.FontFamily, GetCurrentFontSize());
         private bool HasSelection() => !GetSelectRectangle().IsEmpty;
 
         private void InitializeCapture()

@@ -29,56 +29,56 @@ namespace WeChat.Controls
 				string html;
 				if (GetMsgType(result.Context.msg) == 1)
 				{
-					result.content = (string)GetMsgContent(result.Context.msg);
+					result.content = GetMsgContent(result.Context.msg);
 					if (GetMsgSubMsgType(result.Context.msg) == 48)
 					{
 						SplitContext split = new SplitContext();
 						split.Result = result;
-						split.Parts = (string[])SplitString(split.Result.content, new string[] { (string)BoxInt(144624) }, StringSplitOptions.RemoveEmptyEntries);
+						split.Parts = SplitString(split.Result.content, new string[] { BoxInt(144624) }, StringSplitOptions.RemoveEmptyEntries);
 						if (split.Parts.Length > 1)
 						{
 							if (HashtableHasKey(GlobalHelper.MsgImages, GetMsgId(split.Result.Context.msg)))
 							{
-								split.Result.content = (string)BoxInt(144640);
-								split.Result.content = (string)ConcatStringArray(new string[]
+								split.Result.content = BoxInt(144640);
+								split.Result.content = ConcatStringArray(new string[]
 								{
 									split.Result.content,
-									(string)BoxInt(144688),
-									(string)GetUserUin(loginUser),
-									(string)BoxInt(65628),
-									(string)GetMsgId(split.Result.Context.msg),
-									(string)BoxInt(65628),
-									(string)UrlEncodeText(split.Parts[0]),
-									(string)BoxInt(65628),
-									(string)UrlEncodeText(GetMsgUrl(split.Result.Context.msg)),
-									(string)BoxInt(65118),
+									BoxInt(144688),
+									GetUserUin(loginUser),
+									BoxInt(65628),
+									GetMsgId(split.Result.Context.msg),
+									BoxInt(65628),
+									UrlEncodeText(split.Parts[0]),
+									BoxInt(65628),
+									UrlEncodeText(GetMsgUrl(split.Result.Context.msg)),
+									BoxInt(65118),
 									HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(split.Result.Context.msg)).ToString(),
-									(string)BoxInt(12488)
+									BoxInt(12488)
 								});
-								split.Result.content = (string)ConcatStrings(split.Result.content, BoxInt(144782));
-								split.Result.content = (string)ConcatFourStrings(split.Result.content, BoxInt(144790), WebUtility.HtmlEncode(split.Parts[0]), BoxInt(144826));
+								split.Result.content = ConcatStrings(split.Result.content, BoxInt(144782));
+								split.Result.content = ConcatFourStrings(split.Result.content, BoxInt(144790), WebUtility.HtmlEncode(split.Parts[0]), BoxInt(144826));
 							}
 							else
 							{
-								split.Result.content = (string)BoxInt(144640);
-								split.Result.content = (string)ConcatStringArray(new string[]
+								split.Result.content = BoxInt(144640);
+								split.Result.content = ConcatStringArray(new string[]
 								{
 									split.Result.content,
-									(string)BoxInt(64640),
-									(string)GetMsgId(split.Result.Context.msg),
-									(string)BoxInt(64662),
+									BoxInt(64640),
+									GetMsgId(split.Result.Context.msg),
+									BoxInt(64662),
 									GlobalHelper.map_base64,
-									(string)BoxInt(144838),
-									(string)GetUserUin(loginUser),
-									(string)BoxInt(65628),
-									(string)GetMsgId(split.Result.Context.msg),
-									(string)BoxInt(65628),
-									(string)UrlEncodeText(split.Parts[0]),
-									(string)BoxInt(65628),
-									(string)UrlEncodeText(GetMsgUrl(split.Result.Context.msg)),
-									(string)BoxInt(144926)
+									BoxInt(144838),
+									GetUserUin(loginUser),
+									BoxInt(65628),
+									GetMsgId(split.Result.Context.msg),
+									BoxInt(65628),
+									UrlEncodeText(split.Parts[0]),
+									BoxInt(65628),
+									UrlEncodeText(GetMsgUrl(split.Result.Context.msg)),
+									BoxInt(144926)
 								});
-								split.Result.content = (string)ConcatFourStrings(split.Result.content, BoxInt(144790), WebUtility.HtmlEncode(split.Parts[0]), BoxInt(144826));
+								split.Result.content = ConcatFourStrings(split.Result.content, BoxInt(144790), WebUtility.HtmlEncode(split.Parts[0]), BoxInt(144826));
 								BeginInvokeAction(new Action(split.LoadMapImage), null, null);
 							}
 						}
@@ -93,110 +93,110 @@ namespace WeChat.Controls
 				{
 					ImageContext image = new ImageContext();
 					image.Result = result;
-					image.imgfile = (string)ReplaceText(GetMsgContent(image.Result.Context.msg), BoxInt(5234), "");
-					image.picfile = (string)CombinePath(GetCacheImageDir(), image.imgfile);
+					image.imgfile = ReplaceText(GetMsgContent(image.Result.Context.msg), BoxInt(5234), "");
+					image.picfile = CombinePath(GetCacheImageDir(), image.imgfile);
 					if (!IsNullOrEmptyString(image.imgfile) && FileExists(image.picfile))
 					{
-						image.Result.content = (string)ConcatStringArray(new string[]
+						image.Result.content = ConcatStringArray(new string[]
 						{
 							image.Result.content,
-							(string)BoxInt(64640),
-							(string)GetMsgId(image.Result.Context.msg),
-							(string)BoxInt(64662),
+							BoxInt(64640),
+							GetMsgId(image.Result.Context.msg),
+							BoxInt(64662),
 							GlobalHelper.tmpimage_base64,
-							(string)BoxInt(12488)
+							BoxInt(12488)
 						});
-						image.Result.content = (string)ConcatStrings(image.Result.content, BoxInt(64812));
+						image.Result.content = ConcatStrings(image.Result.content, BoxInt(64812));
 						BeginInvokeAction(new Action(image.ShowLocalImage), null, null);
 					}
 					else if (HashtableHasKey(GlobalHelper.MsgImages, GetMsgId(image.Result.Context.msg)))
 					{
-						image.Result.content = (string)ConcatStringArray(new string[]
+						image.Result.content = ConcatStringArray(new string[]
 						{
 							image.Result.content,
-							(string)BoxInt(144942),
-							(string)GetUserUin(loginUser),
-							(string)BoxInt(65628),
-							(string)GetMsgId(image.Result.Context.msg),
-							(string)BoxInt(65628),
-							(string)GetUserName(chatUser),
-							(string)BoxInt(65118),
+							BoxInt(144942),
+							GetUserUin(loginUser),
+							BoxInt(65628),
+							GetMsgId(image.Result.Context.msg),
+							BoxInt(65628),
+							GetUserName(chatUser),
+							BoxInt(65118),
 							HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(image.Result.Context.msg)).ToString(),
-							(string)BoxInt(12488)
+							BoxInt(12488)
 						});
-						image.Result.content = (string)ConcatStrings(image.Result.content, BoxInt(64812));
+						image.Result.content = ConcatStrings(image.Result.content, BoxInt(64812));
 					}
 					else if (IsPicContent(GetMsgContent(image.Result.Context.msg)) && HashtableHasKey(GlobalHelper.MsgImages, ReplaceText(GetMsgContent(image.Result.Context.msg), BoxInt(5234), "")))
 					{
-						image.Result.content = (string)ConcatStringArray(new string[]
+						image.Result.content = ConcatStringArray(new string[]
 						{
 							image.Result.content,
-							(string)BoxInt(145058),
-							(string)GetUserUin(loginUser),
-							(string)BoxInt(65628),
-							(string)ReplaceText(GetMsgContent(image.Result.Context.msg), BoxInt(5234), ""),
-							(string)BoxInt(65628),
-							(string)GetUserName(chatUser),
-							(string)BoxInt(65118),
+							BoxInt(145058),
+							GetUserUin(loginUser),
+							BoxInt(65628),
+							ReplaceText(GetMsgContent(image.Result.Context.msg), BoxInt(5234), ""),
+							BoxInt(65628),
+							GetUserName(chatUser),
+							BoxInt(65118),
 							HashtableGetItem(GlobalHelper.MsgImages, ReplaceText(GetMsgContent(image.Result.Context.msg), BoxInt(5234), "")).ToString(),
-							(string)BoxInt(12488)
+							BoxInt(12488)
 						});
-						image.Result.content = (string)ConcatStrings(image.Result.content, BoxInt(64812));
+						image.Result.content = ConcatStrings(image.Result.content, BoxInt(64812));
 					}
 					else
 					{
-						image.Result.content = (string)ConcatStringArray(new string[]
+						image.Result.content = ConcatStringArray(new string[]
 						{
 							image.Result.content,
-							(string)BoxInt(64640),
-							(string)GetMsgId(image.Result.Context.msg),
-							(string)BoxInt(64662),
+							BoxInt(64640),
+							GetMsgId(image.Result.Context.msg),
+							BoxInt(64662),
 							GlobalHelper.tmpimage_base64,
-							(string)BoxInt(12488)
+							BoxInt(12488)
 						});
-						image.Result.content = (string)ConcatStrings(image.Result.content, BoxInt(64812));
+						image.Result.content = ConcatStrings(image.Result.content, BoxInt(64812));
 						BeginInvokeAction(new Action(image.Result.Context.DownloadImage), null, null);
 					}
 				}
 				else if (GetMsgType(result.Context.msg) == 42)
 				{
-					result.content = (string)ConcatStringArray(new string[]
+					result.content = ConcatStringArray(new string[]
 					{
-						(string)BoxInt(145168),
-						(string)GetUserUin(loginUser),
-						(string)BoxInt(65628),
-						(string)GetMsgId(result.Context.msg),
-						(string)BoxInt(74852)
+						BoxInt(145168),
+						GetUserUin(loginUser),
+						BoxInt(65628),
+						GetMsgId(result.Context.msg),
+						BoxInt(74852)
 					});
-					result.content = (string)ConcatStrings(result.content, BoxInt(145320));
-					result.content = (string)ConcatFourStrings(result.content, BoxInt(115862), GetHelperValueB(), BoxInt(115878));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
-					result.content = (string)ConcatStrings(result.content, BoxInt(145366));
-					result.content = (string)ConcatStrings(result.content, BoxInt(145412));
-					result.content = (string)ConcatStrings(result.content, BoxInt(145466));
-					result.content = (string)ConcatStrings(result.content, GetXmlTitleContent(GetMsgContent(result.Context.msg), BoxInt(5854), BoxInt(145514)));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75132));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
-					result.content = (string)ConcatStrings(result.content, BoxInt(145548));
-					result.content = (string)ConcatFourStrings(result.content, BoxInt(145588), HtmlToPlainText(GetRecommendNickName(GetMsgRecommendInfo(result.Context.msg))), BoxInt(145664));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(145320));
+					result.content = ConcatFourStrings(result.content, BoxInt(115862), GetHelperValueB(), BoxInt(115878));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(145366));
+					result.content = ConcatStrings(result.content, BoxInt(145412));
+					result.content = ConcatStrings(result.content, BoxInt(145466));
+					result.content = ConcatStrings(result.content, GetXmlTitleContent(GetMsgContent(result.Context.msg), BoxInt(5854), BoxInt(145514)));
+					result.content = ConcatStrings(result.content, BoxInt(75132));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(145548));
+					result.content = ConcatFourStrings(result.content, BoxInt(145588), HtmlToPlainText(GetRecommendNickName(GetMsgRecommendInfo(result.Context.msg))), BoxInt(145664));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
 				}
 				else if (GetMsgType(result.Context.msg) == 47)
 				{
-					string imgfile = (string)ReplaceText(GetMsgContent(result.Context.msg), BoxInt(5234), "");
-					string picfile = (string)CombinePath(GetCacheImageDir(), imgfile);
+					string imgfile = ReplaceText(GetMsgContent(result.Context.msg), BoxInt(5234), "");
+					string picfile = CombinePath(GetCacheImageDir(), imgfile);
 					if (!IsNullOrEmptyString(imgfile) && FileExists(picfile))
 					{
 						string base64File = (string)ToBase64Gif(picfile);
-						result.content = (string)ConcatFourStrings(result.content, BoxInt(145678), base64File, BoxInt(12488));
-						result.content = (string)ConcatStrings(result.content, BoxInt(125886));
+						result.content = ConcatFourStrings(result.content, BoxInt(145678), base64File, BoxInt(12488));
+						result.content = ConcatStrings(result.content, BoxInt(125886));
 					}
 					else if (HashtableHasKey(GlobalHelper.MsgImages, GetMsgId(result.Context.msg)))
 					{
-						result.content = (string)ConcatFourStrings(result.content, BoxInt(145678), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(result.Context.msg)).ToString(), BoxInt(12488));
-						result.content = (string)ConcatStrings(result.content, BoxInt(125886));
+						result.content = ConcatFourStrings(result.content, BoxInt(145678), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(result.Context.msg)).ToString(), BoxInt(12488));
+						result.content = ConcatStrings(result.content, BoxInt(125886));
 					}
 					else
 					{
@@ -218,80 +218,80 @@ namespace WeChat.Controls
 						}
 						else
 						{
-							result.content = (string)ConcatFourStrings(result.content, BoxInt(145800), tmpstr, BoxInt(12488));
-							result.content = (string)ConcatStrings(result.content, BoxInt(125886));
+							result.content = ConcatFourStrings(result.content, BoxInt(145800), tmpstr, BoxInt(12488));
+							result.content = ConcatStrings(result.content, BoxInt(125886));
 						}
 					}
 				}
 				else if (GetMsgType(result.Context.msg) == 34)
 				{
-					result.content = (string)ConcatStringArray(new string[]
+					result.content = ConcatStringArray(new string[]
 					{
-						(string)BoxInt(125438),
-						(string)GetUserUin(loginUser),
-						(string)BoxInt(65628),
-						(string)GetMsgId(result.Context.msg),
-						(string)BoxInt(65118),
+						BoxInt(125438),
+						GetUserUin(loginUser),
+						BoxInt(65628),
+						GetMsgId(result.Context.msg),
+						BoxInt(65118),
 						GlobalHelper.voice_self_base64,
-						(string)BoxInt(65142)
+						BoxInt(65142)
 					});
 				}
 				else if (GetMsgType(result.Context.msg) == 49 && GetMsgAppMsgType(result.Context.msg) == 6)
 				{
-					result.content = (string)BoxInt(145858);
-					result.content = (string)ConcatStrings(result.content, BoxInt(145902));
-					result.content = (string)ConcatStrings(result.content, BoxInt(145952));
-					result.content = (string)ConcatFourStrings(result.content, BoxInt(116338), GlobalHelper.wxfolder_base64, BoxInt(145994));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
-					result.content = (string)ConcatStrings(result.content, BoxInt(146044));
-					result.content = (string)ConcatFourStrings(result.content, BoxInt(146084), WebUtility.HtmlEncode((string)GetMsgFileName(result.Context.msg)), BoxInt(144826));
-					result.content = (string)ConcatStrings(result.content, BoxInt(146122));
-					result.content = (string)ConcatFourStrings(result.content, BoxInt(146160), CheckSize(CheckLong(GetMsgFileSize(result.Context.msg))), BoxInt(115878));
-					result.content = (string)ConcatStrings(result.content, BoxInt(146214));
-					result.content = (string)ConcatStringArray(new string[]
+					result.content = BoxInt(145858);
+					result.content = ConcatStrings(result.content, BoxInt(145902));
+					result.content = ConcatStrings(result.content, BoxInt(145952));
+					result.content = ConcatFourStrings(result.content, BoxInt(116338), GlobalHelper.wxfolder_base64, BoxInt(145994));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(146044));
+					result.content = ConcatFourStrings(result.content, BoxInt(146084), WebUtility.HtmlEncode((string)GetMsgFileName(result.Context.msg)), BoxInt(144826));
+					result.content = ConcatStrings(result.content, BoxInt(146122));
+					result.content = ConcatFourStrings(result.content, BoxInt(146160), CheckSize(CheckLong(GetMsgFileSize(result.Context.msg))), BoxInt(115878));
+					result.content = ConcatStrings(result.content, BoxInt(146214));
+					result.content = ConcatStringArray(new string[]
 					{
 						result.content,
-						(string)BoxInt(146270),
-						(string)GetFromUserName(result.Context.msg),
-						(string)BoxInt(65628),
+						BoxInt(146270),
+						GetFromUserName(result.Context.msg),
+						BoxInt(65628),
 						(string)GetMsgMediaId(result.Context.msg),
-						(string)BoxInt(65628),
-						(string)UrlEncodeText(GetMsgFileName(result.Context.msg)),
-						(string)BoxInt(146346),
+						BoxInt(65628),
+						UrlEncodeText(GetMsgFileName(result.Context.msg)),
+						BoxInt(146346),
 						(string)GetHelperValueD(),
-						(string)BoxInt(146450)
+						BoxInt(146450)
 					});
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
-					result.content = (string)ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
+					result.content = ConcatStrings(result.content, BoxInt(75258));
 				}
 				else if (GetMsgType(result.Context.msg) == 49 && GetMsgAppMsgType(result.Context.msg) == 2000)
 				{
-					result.content = (string)ConcatStrings(WebUtility.HtmlEncode(GetMsgContent(result.Context.msg)), GetHelperValueE());
+					result.content = ConcatStrings(WebUtility.HtmlEncode(GetMsgContent(result.Context.msg)), GetHelperValueE());
 				}
 				else if (GetMsgType(result.Context.msg) == 49 && GetMsgAppMsgType(result.Context.msg) == 5)
 				{
 					result.content = "";
 					if (HashtableHasKey(GlobalHelper.MsgImages, GetMsgId(result.Context.msg)))
 					{
-						result.content = (string)ConcatStringArray(new string[]
+						result.content = ConcatStringArray(new string[]
 						{
 							result.content,
-							(string)BoxInt(146462),
-							(string)GetUserUin(loginUser),
-							(string)BoxInt(65628),
-							(string)GetMsgId(result.Context.msg),
-							(string)BoxInt(65628),
-							(string)UrlEncodeText(GetMsgFileName(result.Context.msg)),
-							(string)BoxInt(65628),
-							(string)UrlEncodeText(GetMsgUrl(result.Context.msg)),
-							(string)BoxInt(146528)
+							BoxInt(146462),
+							GetUserUin(loginUser),
+							BoxInt(65628),
+							GetMsgId(result.Context.msg),
+							BoxInt(65628),
+							UrlEncodeText(GetMsgFileName(result.Context.msg)),
+							BoxInt(65628),
+							UrlEncodeText(GetMsgUrl(result.Context.msg)),
+							BoxInt(146528)
 						});
-						result.content = (string)ConcatFourStrings(result.content, BoxInt(146634), WebUtility.HtmlEncode((string)GetMsgFileName(result.Context.msg)), BoxInt(146674));
-						result.content = (string)ConcatFourStrings(result.content, BoxInt(146688), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(result.Context.msg)).ToString(), BoxInt(75132));
-						result.content = (string)ConcatFourStrings(result.content, BoxInt(144790), WebUtility.HtmlEncode((string)GetMsgContent(result.Context.msg)), BoxInt(144826));
-						result.content = (string)ConcatStrings(result.content, BoxInt(146450));
+						result.content = ConcatFourStrings(result.content, BoxInt(146634), WebUtility.HtmlEncode((string)GetMsgFileName(result.Context.msg)), BoxInt(146674));
+						result.content = ConcatFourStrings(result.content, BoxInt(146688), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(result.Context.msg)).ToString(), BoxInt(75132));
+						result.content = ConcatFourStrings(result.content, BoxInt(144790), WebUtility.HtmlEncode(GetMsgContent(result.Context.msg)), BoxInt(144826));
+						result.content = ConcatStrings(result.content, BoxInt(146450));
 					}
 					else
 					{
@@ -305,7 +305,7 @@ namespace WeChat.Controls
 					video.Result = result;
 					video.Result.content = "";
 					video.filelength = 0;
-					Match match = (Match)MatchRegex(GetMsgContent(video.Result.Context.msg), BoxInt(146740), RegexOptions.IgnoreCase);
+					Match match = MatchRegex(GetMsgContent(video.Result.Context.msg), BoxInt(146740), RegexOptions.IgnoreCase);
 					while (IsGroupSuccess(match))
 					{
 						video.filelength = CheckInt(GetCaptureValue(GetGroupByIndex(GetMatchGroups(match), 1)));
@@ -313,7 +313,7 @@ namespace WeChat.Controls
 					}
 					if (HashtableHasKey(GlobalHelper.MsgImages, GetMsgId(video.Result.Context.msg)))
 					{
-						video.Result.content = (string)ConcatObjects(new object[]
+						video.Result.content = ConcatObjects(new object[]
 						{
 							video.Result.content,
 							BoxInt(146786),
@@ -324,10 +324,10 @@ namespace WeChat.Controls
 							video.filelength,
 							BoxInt(146856)
 						});
-						video.Result.content = (string)ConcatFourStrings(video.Result.content, BoxInt(116338), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(video.Result.Context.msg)).ToString(), BoxInt(75132));
-						video.Result.content = (string)ConcatStrings(video.Result.content, BoxInt(146968));
-						video.Result.content = (string)ConcatFourStrings(video.Result.content, BoxInt(116338), GlobalHelper.videoplay_base64, BoxInt(147022));
-						video.Result.content = (string)ConcatStrings(video.Result.content, BoxInt(146450));
+						video.Result.content = ConcatFourStrings(video.Result.content, BoxInt(116338), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(video.Result.Context.msg)).ToString(), BoxInt(75132));
+						video.Result.content = ConcatStrings(video.Result.content, BoxInt(146968));
+						video.Result.content = ConcatFourStrings(video.Result.content, BoxInt(116338), GlobalHelper.videoplay_base64, BoxInt(147022));
+						video.Result.content = ConcatStrings(video.Result.content, BoxInt(146450));
 					}
 					else
 					{
@@ -341,7 +341,7 @@ namespace WeChat.Controls
 				}
 				else if (GetMsgType(result.Context.msg) == 10000 || GetMsgType(result.Context.msg) == 10002)
 				{
-					result.content = (string)RegexReplace(GetMsgContent(result.Context.msg), BoxInt(29794), "", RegexOptions.IgnoreCase);
+					result.content = RegexReplace(GetMsgContent(result.Context.msg), BoxInt(29794), "", RegexOptions.IgnoreCase);
 				}
 				else
 				{
@@ -350,46 +350,46 @@ namespace WeChat.Controls
 				html = "";
 				if (GetMsgType(result.Context.msg) == 10000 || GetMsgType(result.Context.msg) == 10002)
 				{
-					html = (string)ConcatFourStrings(html, BoxInt(65308), result.content, BoxInt(65452));
+					html = ConcatFourStrings(html, BoxInt(65308), result.content, BoxInt(65452));
 				}
 				else
 				{
-					string showName = (string)(IsNullOrEmptyString(GetCName(loginUser)) ? GetShowName(loginUser) : GetCName(loginUser));
-					html = (string)ConcatFourStrings(html, BoxInt(147064), GetMsgIsRobotReply(result.Context.msg) == 1 ? BoxInt(3626) : "", BoxInt(75132));
-					html = (string)ConcatStringArray(new string[]
+					string showName = (IsNullOrEmptyString(GetCName(loginUser)) ? GetShowName(loginUser) : GetCName(loginUser));
+					html = ConcatFourStrings(html, BoxInt(147064), GetMsgIsRobotReply(result.Context.msg) == 1 ? BoxInt(3626) : "", BoxInt(75132));
+					html = ConcatStringArray(new string[]
 					{
 						html,
-						(string)BoxInt(147140),
+						BoxInt(147140),
 						senderName,
-						(string)BoxInt(147220),
-						GetMsgCreateTime(result.Context.msg).ToString((string)BoxInt(147402)),
-						(string)BoxInt(65730),
+						BoxInt(147220),
+						GetMsgCreateTime(result.Context.msg).ToString(BoxInt(147402)),
+						BoxInt(65730),
 						showName,
-						(string)BoxInt(144826)
+						BoxInt(144826)
 					});
 					if (GetMsgType(result.Context.msg) == 1 && !(GetMsgStatus(result.Context.msg) == 1))
 					{
-						html = (string)ConcatStringArray(new string[]
+						html = ConcatStringArray(new string[]
 						{
 							html,
-							(string)BoxInt(147422),
-							(string)GetUserUin(loginUser),
-							(string)BoxInt(65628),
-							(string)GetMsgId(result.Context.msg),
-							(string)BoxInt(65628),
-							(string)GetToUserName(result.Context.msg),
-							(string)BoxInt(147490),
+							BoxInt(147422),
+							GetUserUin(loginUser),
+							BoxInt(65628),
+							GetMsgId(result.Context.msg),
+							BoxInt(65628),
+							GetToUserName(result.Context.msg),
+							BoxInt(147490),
 							GlobalHelper.sendfail_base64,
-							(string)BoxInt(147566),
-							(string)GetMsgId(result.Context.msg),
-							(string)BoxInt(826),
-							(string)(GetMsgStatus(result.Context.msg) == 5 ? BoxInt(147618) : BoxInt(147588)),
-							(string)BoxInt(147648),
+							BoxInt(147566),
+							GetMsgId(result.Context.msg),
+							BoxInt(826),
+							(GetMsgStatus(result.Context.msg) == 5 ? BoxInt(147618) : BoxInt(147588)),
+							BoxInt(147648),
 							(string)GetHelperValueH(),
-							(string)BoxInt(65142)
+							BoxInt(65142)
 						});
 					}
-					html = (string)ConcatObjects(new object[]
+					html = ConcatObjects(new object[]
 					{
 						html,
 						BoxInt(147670),

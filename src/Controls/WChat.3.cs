@@ -28,59 +28,59 @@ namespace WeChat.Controls
                 }
                 if(GetMsgType(pop.Context.Message2) == 1)
                 {
-                    pop.content = (string)GetMsgContent(pop.Context.Message2);
+                    pop.content = GetMsgContent(pop.Context.Message2);
                     if(GetMsgSubMsgType(pop.Context.Message2) == 48)
                     {
                         WChat.ImageState kn = new WChat.ImageState();
                         kn.Parent = pop;
-                        kn.Parts = (string[])SplitString(kn.Parent.content, new string[]
+                        kn.Parts = SplitString(kn.Parent.content, new string[]
                         {
-                            (string)BoxInt(144624)
+                            BoxInt(144624)
                         }, StringSplitOptions.RemoveEmptyEntries);
                         if(kn.Parts.Length > 1)
                         {
                             if(HashtableHasKey(GlobalHelper.MsgImages, GetMsgId(kn.Parent.Context.Message2)))
                             {
-                                kn.Parent.content = (string)BoxInt(144640);
-                                kn.Parent.content = (string)ConcatStringArray(new string[]
+                                kn.Parent.content = BoxInt(144640);
+                                kn.Parent.content = ConcatStringArray(new string[]
                                 {
                                     kn.Parent.content,
-                                    (string)BoxInt(144688),
-                                    (string)GetUserUin(this.loginUser),
-                                    (string)BoxInt(65628),
-                                    (string)GetMsgId(kn.Parent.Context.Message2),
-                                    (string)BoxInt(65628),
-                                    (string)UrlEncodeText(kn.Parts[0]),
-                                    (string)BoxInt(65628),
-                                    (string)UrlEncodeText(GetMsgUrl(kn.Parent.Context.Message2)),
-                                    (string)BoxInt(65118),
+                                    BoxInt(144688),
+                                    GetUserUin(this.loginUser),
+                                    BoxInt(65628),
+                                    GetMsgId(kn.Parent.Context.Message2),
+                                    BoxInt(65628),
+                                    UrlEncodeText(kn.Parts[0]),
+                                    BoxInt(65628),
+                                    UrlEncodeText(GetMsgUrl(kn.Parent.Context.Message2)),
+                                    BoxInt(65118),
                                     HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(kn.Parent.Context.Message2)).ToString(),
-                                    (string)BoxInt(12488)
+                                    BoxInt(12488)
                                 });
-                                kn.Parent.content = (string)ConcatStrings(kn.Parent.content, BoxInt(144782));
-                                kn.Parent.content = (string)ConcatFourStrings(kn.Parent.content, BoxInt(144790), WebUtility.HtmlEncode(kn.Parts[0]), BoxInt(144826));
+                                kn.Parent.content = ConcatStrings(kn.Parent.content, BoxInt(144782));
+                                kn.Parent.content = ConcatFourStrings(kn.Parent.content, BoxInt(144790), WebUtility.HtmlEncode(kn.Parts[0]), BoxInt(144826));
                             }
                             else
                             {
-                                kn.Parent.content = (string)BoxInt(144640);
-                                kn.Parent.content = (string)ConcatStringArray(new string[]
+                                kn.Parent.content = BoxInt(144640);
+                                kn.Parent.content = ConcatStringArray(new string[]
                                 {
                                     kn.Parent.content,
-                                    (string)BoxInt(64640),
-                                    (string)GetMsgId(kn.Parent.Context.Message2),
-                                    (string)BoxInt(64662),
+                                    BoxInt(64640),
+                                    GetMsgId(kn.Parent.Context.Message2),
+                                    BoxInt(64662),
                                     GlobalHelper.map_base64,
-                                    (string)BoxInt(144838),
-                                    (string)GetUserUin(this.loginUser),
-                                    (string)BoxInt(65628),
-                                    (string)GetMsgId(kn.Parent.Context.Message2),
-                                    (string)BoxInt(65628),
-                                    (string)UrlEncodeText(kn.Parts[0]),
-                                    (string)BoxInt(65628),
-                                    (string)UrlEncodeText(GetMsgUrl(kn.Parent.Context.Message2)),
-                                    (string)BoxInt(144926)
+                                    BoxInt(144838),
+                                    GetUserUin(this.loginUser),
+                                    BoxInt(65628),
+                                    GetMsgId(kn.Parent.Context.Message2),
+                                    BoxInt(65628),
+                                    UrlEncodeText(kn.Parts[0]),
+                                    BoxInt(65628),
+                                    UrlEncodeText(GetMsgUrl(kn.Parent.Context.Message2)),
+                                    BoxInt(144926)
                                 });
-                                kn.Parent.content = (string)ConcatFourStrings(kn.Parent.content, BoxInt(144790), WebUtility.HtmlEncode(kn.Parts[0]), BoxInt(144826));
+                                kn.Parent.content = ConcatFourStrings(kn.Parent.content, BoxInt(144790), WebUtility.HtmlEncode(kn.Parts[0]), BoxInt(144826));
                                 BeginInvokeAction(new Action(kn.DownloadImage), null, null);
                             }
                         }
@@ -97,50 +97,50 @@ namespace WeChat.Controls
                         WChat.FileState ko = new WChat.FileState();
                         ko.Parent = pop;
                         ko.filepath = (string)GetCacheImageDir();
-                        ko.filepath = (string)CombinePath(ko.filepath, ConcatStrings(GetMsgId(ko.Parent.Context.Message2), BoxInt(2454)));
+                        ko.filepath = CombinePath(ko.filepath, ConcatStrings(GetMsgId(ko.Parent.Context.Message2), BoxInt(2454)));
                         if(FileExists(ko.filepath))
                         {
-                            ko.Parent.content = (string)ConcatStringArray(new string[]
+                            ko.Parent.content = ConcatStringArray(new string[]
                             {
                                 ko.Parent.content,
-                                (string)BoxInt(64640),
-                                (string)GetMsgId(ko.Parent.Context.Message2),
-                                (string)BoxInt(64662),
+                                BoxInt(64640),
+                                GetMsgId(ko.Parent.Context.Message2),
+                                BoxInt(64662),
                                 GlobalHelper.tmpimage_base64,
-                                (string)BoxInt(12488)
+                                BoxInt(12488)
                             });
-                            ko.Parent.content = (string)ConcatStrings(ko.Parent.content, BoxInt(64812));
+                            ko.Parent.content = ConcatStrings(ko.Parent.content, BoxInt(64812));
                             BeginInvokeAction(new Action(ko.OpenFile), null, null);
                         }
                         else if(HashtableHasKey(GlobalHelper.MsgImages, GetMsgId(ko.Parent.Context.Message2)))
                         {
-                            ko.Parent.content = (string)ConcatStringArray(new string[]
+                            ko.Parent.content = ConcatStringArray(new string[]
                             {
                                 ko.Parent.content,
-                                (string)BoxInt(144942),
-                                (string)GetUserUin(this.loginUser),
-                                (string)BoxInt(65628),
-                                (string)GetMsgId(ko.Parent.Context.Message2),
-                                (string)BoxInt(65628),
-                                (string)GetUserName(this.chatUser),
-                                (string)BoxInt(65118),
+                                BoxInt(144942),
+                                GetUserUin(this.loginUser),
+                                BoxInt(65628),
+                                GetMsgId(ko.Parent.Context.Message2),
+                                BoxInt(65628),
+                                GetUserName(this.chatUser),
+                                BoxInt(65118),
                                 HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(ko.Parent.Context.Message2)).ToString(),
-                                (string)BoxInt(12488)
+                                BoxInt(12488)
                             });
-                            ko.Parent.content = (string)ConcatStrings(ko.Parent.content, BoxInt(64812));
+                            ko.Parent.content = ConcatStrings(ko.Parent.content, BoxInt(64812));
                         }
                         else
                         {
-                            ko.Parent.content = (string)ConcatStringArray(new string[]
+                            ko.Parent.content = ConcatStringArray(new string[]
                             {
                                 ko.Parent.content,
-                                (string)BoxInt(64640),
-                                (string)GetMsgId(ko.Parent.Context.Message2),
-                                (string)BoxInt(64662),
+                                BoxInt(64640),
+                                GetMsgId(ko.Parent.Context.Message2),
+                                BoxInt(64662),
                                 GlobalHelper.tmpimage_base64,
-                                (string)BoxInt(12488)
+                                BoxInt(12488)
                             });
-                            ko.Parent.content = (string)ConcatStrings(ko.Parent.content, BoxInt(64812));
+                            ko.Parent.content = ConcatStrings(ko.Parent.content, BoxInt(64812));
                             BeginInvokeAction(new Action(ko.DownloadFile), null, null);
                         }
                     }
@@ -151,7 +151,7 @@ namespace WeChat.Controls
                         {
                             try
                             {
-                                string content = (string)RegexReplace(GetMsgContent(pop.Context.Message2), BoxInt(9388), "", RegexOptions.IgnoreCase);
+                                string content = RegexReplace(GetMsgContent(pop.Context.Message2), BoxInt(9388), "", RegexOptions.IgnoreCase);
                                 while(!IsNullOrEmptyString(content))
                                 {
                                     imgsrc = (string)GetXmlTitleContent(content, BoxInt(42632), BoxInt(145734));
@@ -169,162 +169,162 @@ namespace WeChat.Controls
                         }
                         else
                         {
-                            pop.content = (string)ConcatFourStrings(pop.content, BoxInt(145800), WebUtility.HtmlEncode(imgsrc), BoxInt(12488));
-                            pop.content = (string)ConcatStrings(pop.content, BoxInt(125886));
+                            pop.content = ConcatFourStrings(pop.content, BoxInt(145800), WebUtility.HtmlEncode(imgsrc), BoxInt(12488));
+                            pop.content = ConcatStrings(pop.content, BoxInt(125886));
                         }
                     }
                     else if(GetMsgType(pop.Context.Message2) == 34)
                     {
-                        pop.content = (string)ConcatStringArray(new string[]
+                        pop.content = ConcatStringArray(new string[]
                         {
-                            (string)BoxInt(125438),
-                            (string)GetUserUin(this.loginUser),
-                            (string)BoxInt(65628),
-                            (string)GetMsgId(pop.Context.Message2),
-                            (string)BoxInt(65118),
+                            BoxInt(125438),
+                            GetUserUin(this.loginUser),
+                            BoxInt(65628),
+                            GetMsgId(pop.Context.Message2),
+                            BoxInt(65118),
                             GlobalHelper.voice_guest_base64,
-                            (string)BoxInt(65142)
+                            BoxInt(65142)
                         });
                     }
                     else if(GetMsgType(pop.Context.Message2) == 37)
                     {
-                        pop.content = (string)BoxInt(148044);
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145320));
-                        pop.content = (string)ConcatFourStrings(pop.content, BoxInt(115862), GetHelperValueI(), BoxInt(148084));
+                        pop.content = BoxInt(148044);
+                        pop.content = ConcatStrings(pop.content, BoxInt(145320));
+                        pop.content = ConcatFourStrings(pop.content, BoxInt(115862), GetHelperValueI(), BoxInt(148084));
                         if(!IsNullOrEmptyString(GetMsgOther(pop.Context.Message2)) && CompareStrings(GetMsgOther(pop.Context.Message2), BoxInt(8138)) == 0)
                         {
-                            pop.content = (string)ConcatFourStrings(pop.content, BoxInt(148156), GetHelperValueJ(), BoxInt(148212));
+                            pop.content = ConcatFourStrings(pop.content, BoxInt(148156), GetHelperValueJ(), BoxInt(148212));
                         }
                         else
                         {
-                            pop.content = (string)ConcatStringArray(new string[]
+                            pop.content = ConcatStringArray(new string[]
                             {
                                 pop.content,
-                                (string)BoxInt(148232),
+                                BoxInt(148232),
                                 (string)GetRecommendUserName(GetMsgRecommendInfo(pop.Context.Message2)),
-                                (string)BoxInt(65628),
+                                BoxInt(65628),
                                 (string)GetRecommendTicket(GetMsgRecommendInfo(pop.Context.Message2)),
-                                (string)BoxInt(65628),
-                                (string)GetMsgId(pop.Context.Message2),
-                                (string)BoxInt(148304),
+                                BoxInt(65628),
+                                GetMsgId(pop.Context.Message2),
+                                BoxInt(148304),
                                 (string)GetHelperValueK(),
-                                (string)BoxInt(148372)
+                                BoxInt(148372)
                             });
                         }
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(115878));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145366));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145412));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145466));
+                        pop.content = ConcatStrings(pop.content, BoxInt(115878));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145366));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145412));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145466));
                         string greet = (string)GetXmlTitleContent(HtmlDecodeText(ReplaceText(GetMsgContent(pop.Context.Message2), BoxInt(9466), "")), BoxInt(5854), BoxInt(145514));
                         if(IsNullOrEmptyString(greet))
                         {
                             if(HashtableContains(GlobalHelper.HeadImages, GetRecommendUserName(GetMsgRecommendInfo(pop.Context.Message2))))
                             {
-                                pop.content = (string)ConcatStrings(pop.content, HashtableGetItem(GlobalHelper.HeadImages, GetRecommendUserName(GetMsgRecommendInfo(pop.Context.Message2))).ToString());
+                                pop.content = ConcatStrings(pop.content, HashtableGetItem(GlobalHelper.HeadImages, GetRecommendUserName(GetMsgRecommendInfo(pop.Context.Message2))).ToString());
                             }
                         }
                         else
                         {
-                            pop.content = (string)ConcatStrings(pop.content, WebUtility.HtmlEncode(greet));
+                            pop.content = ConcatStrings(pop.content, WebUtility.HtmlEncode(greet));
                         }
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75132));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145548));
-                        pop.content = (string)ConcatFourStrings(pop.content, BoxInt(145588), HtmlToPlainText(GetRecommendNickName(GetMsgRecommendInfo(pop.Context.Message2))), BoxInt(145664));
-                        pop.content = (string)ConcatStringArray(new string[]
+                        pop.content = ConcatStrings(pop.content, BoxInt(75132));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145548));
+                        pop.content = ConcatFourStrings(pop.content, BoxInt(145588), HtmlToPlainText(GetRecommendNickName(GetMsgRecommendInfo(pop.Context.Message2))), BoxInt(145664));
+                        pop.content = ConcatStringArray(new string[]
                         {
                             pop.content,
-                            (string)BoxInt(148386),
+                            BoxInt(148386),
                             (string)HtmlToPlainText(GetRecommendNickName(GetMsgRecommendInfo(pop.Context.Message2))),
-                            (string)BoxInt(148482),
+                            BoxInt(148482),
                             (string)HtmlToPlainText(GetRecommendContent(GetMsgRecommendInfo(pop.Context.Message2))),
-                            (string)BoxInt(148552)
+                            BoxInt(148552)
                         });
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
                     }
                     else if(GetMsgType(pop.Context.Message2) == 42)
                     {
-                        pop.content = (string)ConcatStringArray(new string[]
+                        pop.content = ConcatStringArray(new string[]
                         {
-                            (string)BoxInt(145168),
-                            (string)GetUserUin(this.loginUser),
-                            (string)BoxInt(65628),
-                            (string)GetMsgId(pop.Context.Message2),
-                            (string)BoxInt(74852)
+                            BoxInt(145168),
+                            GetUserUin(this.loginUser),
+                            BoxInt(65628),
+                            GetMsgId(pop.Context.Message2),
+                            BoxInt(74852)
                         });
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145320));
-                        pop.content = (string)ConcatFourStrings(pop.content, BoxInt(115862), GetHelperValueB(), BoxInt(115878));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145366));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145412));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145466));
-                        pop.content = (string)ConcatStrings(pop.content, WebUtility.HtmlEncode((string)GetXmlTitleContent(GetMsgContent(pop.Context.Message2), BoxInt(5854), BoxInt(145514))));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75132));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145548));
-                        pop.content = (string)ConcatFourStrings(pop.content, BoxInt(145588), HtmlToPlainText(GetRecommendNickName(GetMsgRecommendInfo(pop.Context.Message2))), BoxInt(145664));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145320));
+                        pop.content = ConcatFourStrings(pop.content, BoxInt(115862), GetHelperValueB(), BoxInt(115878));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145366));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145412));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145466));
+                        pop.content = ConcatStrings(pop.content, WebUtility.HtmlEncode((string)GetXmlTitleContent(GetMsgContent(pop.Context.Message2), BoxInt(5854), BoxInt(145514))));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75132));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145548));
+                        pop.content = ConcatFourStrings(pop.content, BoxInt(145588), HtmlToPlainText(GetRecommendNickName(GetMsgRecommendInfo(pop.Context.Message2))), BoxInt(145664));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
                     }
                     else if(GetMsgType(pop.Context.Message2) == 49 && GetMsgAppMsgType(pop.Context.Message2) == 6)
                     {
-                        pop.content = (string)BoxInt(145858);
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145902));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(145952));
-                        pop.content = (string)ConcatFourStrings(pop.content, BoxInt(116338), GlobalHelper.wxfolder_base64, BoxInt(145994));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(146044));
-                        pop.content = (string)ConcatFourStrings(pop.content, BoxInt(146084), WebUtility.HtmlEncode((string)GetMsgFileName(pop.Context.Message2)), BoxInt(144826));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(146122));
-                        pop.content = (string)ConcatFourStrings(pop.content, BoxInt(146160), CheckSize(CheckLong(GetMsgFileSize(pop.Context.Message2))), BoxInt(115878));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(146214));
-                        pop.content = (string)ConcatStringArray(new string[]
+                        pop.content = BoxInt(145858);
+                        pop.content = ConcatStrings(pop.content, BoxInt(145902));
+                        pop.content = ConcatStrings(pop.content, BoxInt(145952));
+                        pop.content = ConcatFourStrings(pop.content, BoxInt(116338), GlobalHelper.wxfolder_base64, BoxInt(145994));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(146044));
+                        pop.content = ConcatFourStrings(pop.content, BoxInt(146084), WebUtility.HtmlEncode((string)GetMsgFileName(pop.Context.Message2)), BoxInt(144826));
+                        pop.content = ConcatStrings(pop.content, BoxInt(146122));
+                        pop.content = ConcatFourStrings(pop.content, BoxInt(146160), CheckSize(CheckLong(GetMsgFileSize(pop.Context.Message2))), BoxInt(115878));
+                        pop.content = ConcatStrings(pop.content, BoxInt(146214));
+                        pop.content = ConcatStringArray(new string[]
                         {
                             pop.content,
-                            (string)BoxInt(146270),
-                            (string)GetFromUserName(pop.Context.Message2),
-                            (string)BoxInt(65628),
+                            BoxInt(146270),
+                            GetFromUserName(pop.Context.Message2),
+                            BoxInt(65628),
                             (string)GetMsgMediaId(pop.Context.Message2),
-                            (string)BoxInt(65628),
-                            (string)UrlEncodeText(GetMsgFileName(pop.Context.Message2)),
-                            (string)BoxInt(146346),
+                            BoxInt(65628),
+                            UrlEncodeText(GetMsgFileName(pop.Context.Message2)),
+                            BoxInt(146346),
                             (string)GetHelperValueD(),
-                            (string)BoxInt(146450)
+                            BoxInt(146450)
                         });
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
-                        pop.content = (string)ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
+                        pop.content = ConcatStrings(pop.content, BoxInt(75258));
                     }
                     else if(GetMsgType(pop.Context.Message2) == 49 && GetMsgAppMsgType(pop.Context.Message2) == 2000)
                     {
-                        pop.content = (string)ConcatStrings(WebUtility.HtmlEncode(GetMsgContent(pop.Context.Message2)), GetHelperValueE());
+                        pop.content = ConcatStrings(WebUtility.HtmlEncode(GetMsgContent(pop.Context.Message2)), GetHelperValueE());
                     }
                     else if(GetMsgType(pop.Context.Message2) == 49 && GetMsgAppMsgType(pop.Context.Message2) == 5)
                     {
                         if(HashtableHasKey(GlobalHelper.MsgImages, GetMsgId(pop.Context.Message2)))
                         {
-                            pop.content = (string)ConcatStringArray(new string[]
+                            pop.content = ConcatStringArray(new string[]
                             {
                                 pop.content,
-                                (string)BoxInt(146462),
-                                (string)GetUserUin(this.loginUser),
-                                (string)BoxInt(65628),
-                                (string)GetMsgId(pop.Context.Message2),
-                                (string)BoxInt(65628),
-                                (string)UrlEncodeText(GetMsgFileName(pop.Context.Message2)),
-                                (string)BoxInt(65628),
-                                (string)UrlEncodeText(GetMsgUrl(pop.Context.Message2)),
-                                (string)BoxInt(146528)
+                                BoxInt(146462),
+                                GetUserUin(this.loginUser),
+                                BoxInt(65628),
+                                GetMsgId(pop.Context.Message2),
+                                BoxInt(65628),
+                                UrlEncodeText(GetMsgFileName(pop.Context.Message2)),
+                                BoxInt(65628),
+                                UrlEncodeText(GetMsgUrl(pop.Context.Message2)),
+                                BoxInt(146528)
                             });
-                            pop.content = (string)ConcatFourStrings(pop.content, BoxInt(146634), WebUtility.HtmlEncode((string)GetMsgFileName(pop.Context.Message2)), BoxInt(146674));
-                            pop.content = (string)ConcatFourStrings(pop.content, BoxInt(146688), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(pop.Context.Message2)).ToString(), BoxInt(75132));
-                            pop.content = (string)ConcatFourStrings(pop.content, BoxInt(144790), WebUtility.HtmlEncode((string)GetMsgContent(pop.Context.Message2)), BoxInt(144826));
-                            pop.content = (string)ConcatStrings(pop.content, BoxInt(146450));
+                            pop.content = ConcatFourStrings(pop.content, BoxInt(146634), WebUtility.HtmlEncode((string)GetMsgFileName(pop.Context.Message2)), BoxInt(146674));
+                            pop.content = ConcatFourStrings(pop.content, BoxInt(146688), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(pop.Context.Message2)).ToString(), BoxInt(75132));
+                            pop.content = ConcatFourStrings(pop.content, BoxInt(144790), WebUtility.HtmlEncode(GetMsgContent(pop.Context.Message2)), BoxInt(144826));
+                            pop.content = ConcatStrings(pop.content, BoxInt(146450));
                         }
                         else
                         {
@@ -339,7 +339,7 @@ namespace WeChat.Controls
                         kv.Parent = pop;
                         kv.Parent.content = "";
                         kv.filelength = 0;
-                        Match nm = (Match)MatchRegex(GetMsgContent(kv.Parent.Context.Message2), BoxInt(146740), RegexOptions.IgnoreCase);
+                        Match nm = MatchRegex(GetMsgContent(kv.Parent.Context.Message2), BoxInt(146740), RegexOptions.IgnoreCase);
                         while(IsGroupSuccess(nm))
                         {
                             kv.filelength = CheckInt(GetCaptureValue(GetGroupByIndex(GetMatchGroups(nm), 1)));
@@ -347,7 +347,7 @@ namespace WeChat.Controls
                         }
                         if(HashtableHasKey(GlobalHelper.MsgImages, GetMsgId(kv.Parent.Context.Message2)))
                         {
-                            kv.Parent.content = (string)ConcatObjects(new object[]
+                            kv.Parent.content = ConcatObjects(new object[]
                             {
                                 kv.Parent.content,
                                 BoxInt(146786),
@@ -358,10 +358,10 @@ namespace WeChat.Controls
                                 kv.filelength,
                                 BoxInt(146856)
                             });
-                            kv.Parent.content = (string)ConcatFourStrings(kv.Parent.content, BoxInt(116338), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(kv.Parent.Context.Message2)).ToString(), BoxInt(75132));
-                            kv.Parent.content = (string)ConcatStrings(kv.Parent.content, BoxInt(146968));
-                            kv.Parent.content = (string)ConcatFourStrings(kv.Parent.content, BoxInt(116338), GlobalHelper.videoplay_base64, BoxInt(147022));
-                            kv.Parent.content = (string)ConcatStrings(kv.Parent.content, BoxInt(146450));
+                            kv.Parent.content = ConcatFourStrings(kv.Parent.content, BoxInt(116338), HashtableGetItem(GlobalHelper.MsgImages, GetMsgId(kv.Parent.Context.Message2)).ToString(), BoxInt(75132));
+                            kv.Parent.content = ConcatStrings(kv.Parent.content, BoxInt(146968));
+                            kv.Parent.content = ConcatFourStrings(kv.Parent.content, BoxInt(116338), GlobalHelper.videoplay_base64, BoxInt(147022));
+                            kv.Parent.content = ConcatStrings(kv.Parent.content, BoxInt(146450));
                         }
                         else
                         {
@@ -376,14 +376,14 @@ namespace WeChat.Controls
                     }
                     else if(GetMsgType(pop.Context.Message2) == 10000 || GetMsgType(pop.Context.Message2) == 10002)
                     {
-                        pop.content = (string)RegexReplace(GetMsgContent(pop.Context.Message2), BoxInt(29794), "", RegexOptions.IgnoreCase);
+                        pop.content = RegexReplace(GetMsgContent(pop.Context.Message2), BoxInt(29794), "", RegexOptions.IgnoreCase);
                     }
                     else
                     {
                         pop.content = (string)GetHelperValueG();
                     }
                 }
-                pop.TempText = (string)ConcatStrings(pop.TempText, BuildMessageText(pop.Context.Message2, pop.content));
+                pop.TempText = ConcatStrings(pop.TempText, BuildMessageText(pop.Context.Message2, pop.content));
                 result = pop.TempText;
             }
             catch(Exception e2)

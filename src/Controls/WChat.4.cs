@@ -25,15 +25,15 @@ namespace WeChat.Controls
 
             result += BoxInt(148578);
             WXUser member = null;
-            if (msg.FromUserName.StartsWith((string)BoxInt(8098)) && chatUser.GroupMembers.Count > 0)
+            if (msg.FromUserName.StartsWith(BoxInt(8098)) && chatUser.GroupMembers.Count > 0)
             {
                 var from = "";
-                var match = Regex.Match(msg.Content, (string)BoxInt(9388), RegexOptions.IgnoreCase);
+                var match = Regex.Match(msg.Content, BoxInt(9388), RegexOptions.IgnoreCase);
                 if (match.Success)
                 {
                     from = match.Groups[1].Value;
-                    msgContent = Regex.Replace(msgContent, (string)BoxInt(9388), "", RegexOptions.IgnoreCase);
-                    msgContent = msgContent.Replace((string)BoxInt(29780), (string)BoxInt(29786));
+                    msgContent = Regex.Replace(msgContent, BoxInt(9388), "", RegexOptions.IgnoreCase);
+                    msgContent = msgContent.Replace(BoxInt(29780), BoxInt(29786));
                 }
                 if (!string.IsNullOrEmpty(from))
                     member = GetUserGroupMember(chatUser, from) as WXUser;
@@ -75,7 +75,7 @@ namespace WeChat.Controls
 
             result += BoxInt(148734);
             result += member == null ? chatUser.ShowName : member.ShowName;
-            result += BoxInt(65730) + msg.CreateTime.ToString((string)BoxInt(147402));
+            result += BoxInt(65730) + msg.CreateTime.ToString(BoxInt(147402));
             result += string.Concat(new object[]
             {
                 BoxInt(148838), msg.MsgId,
@@ -149,7 +149,7 @@ namespace WeChat.Controls
                 if (!Directory.Exists(dir))
                     Directory.CreateDirectory(dir);
 
-                string exe = Path.Combine(Application.StartupPath, (string)BoxInt(149052));
+                string exe = Path.Combine(Application.StartupPath, BoxInt(149052));
                 if (!File.Exists(exe))
                     return;
 

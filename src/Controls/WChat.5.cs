@@ -102,7 +102,7 @@ namespace WeChat.Controls
             // ContactNameLabel
             // 
             this.ContactNameLabel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.ContactNameLabel.Font = new System.Drawing.Font("Microsoft YaHei UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.ContactNameLabel.Font = new System.Drawing.Font("Microsoft YaHei UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((134)));
             this.ContactNameLabel.Location = new System.Drawing.Point(0, 0);
             this.ContactNameLabel.Name = "ContactNameLabel";
             this.ContactNameLabel.Size = new System.Drawing.Size(468, 35);
@@ -216,7 +216,7 @@ namespace WeChat.Controls
             // 
             // TimeLabel
             // 
-            this.TimeLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.TimeLabel.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.TimeLabel.Cursor = System.Windows.Forms.Cursors.Hand;
             this.TimeLabel.Enabled = false;
             this.TimeLabel.ForeColor = System.Drawing.SystemColors.InactiveCaptionText;
@@ -281,7 +281,7 @@ namespace WeChat.Controls
             // 
             // SendButton
             // 
-            this.SendButton.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.SendButton.Anchor = ((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.SendButton.Enabled = false;
             this.SendButton.Location = new System.Drawing.Point(393, 3);

@@ -19,7 +19,7 @@ namespace WeChat.Controls
                     return;
                 }
 
-                string[] parts = (string[])SplitString2(GetBrowserTitle(browser), new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] parts = SplitString2(GetBrowserTitle(browser), new char[] { ':' }, StringSplitOptions.RemoveEmptyEntries);
                 if (parts.Length < 4)
                 {
                     return;
@@ -93,7 +93,7 @@ namespace WeChat.Controls
                 {
                     if (chatUser != null)
                     {
-                        q0WYGitHtoc = (string)ReplaceText(q0WYGitHtoc, ConcatStrings(parts[2], BoxInt(143672)), ConcatStrings(parts[2], BoxInt(143704)));
+                        q0WYGitHtoc = ReplaceText(q0WYGitHtoc, ConcatStrings(parts[2], BoxInt(143672)), ConcatStrings(parts[2], BoxInt(143704)));
                         LoadBrowserHtml(browser, q0WYGitHtoc, BoxInt(65840));
                         ResendMsg(chatUser, parts[2]);
                     }
@@ -105,8 +105,8 @@ namespace WeChat.Controls
                     {
                         return;
                     }
-                    string text = (string)RegexReplace(GetMsgContent(msg), BoxInt(9388), "", RegexOptions.IgnoreCase);
-                    text = (string)ReplaceText(text, BoxInt(29780), BoxInt(29786));
+                    string text = RegexReplace(GetMsgContent(msg), BoxInt(9388), "", RegexOptions.IgnoreCase);
+                    text = ReplaceText(text, BoxInt(29780), BoxInt(29786));
                     SetClipboardData(text);
                 }
                 else if (StringStartsWith(parts[0], BoxInt(143756)))
@@ -195,7 +195,7 @@ namespace WeChat.Controls
                 }
 
                 frmFriendsSelect friendsSelect = new frmFriendsSelect();
-                friendsSelect.Uin = (string)GetUserUin(loginUser);
+                friendsSelect.Uin = GetUserUin(loginUser);
                 if (ShowFormDialog(friendsSelect, this) != DialogResult.OK)
                 {
                     return;

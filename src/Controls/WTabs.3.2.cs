@@ -64,7 +64,7 @@ namespace WeChat.Controls
                 {
                     return;
                 }
-                string caption = (string)GetAppDataB();
+                string caption = GetAppDataB();
                 string text = (string)LoadReplyRecords();
                 // Button2 (No) is the default, so pressing Enter does not send the file by
                 // accident.
@@ -84,7 +84,7 @@ namespace WeChat.Controls
                 {
                     return;
                 }
-                string caption = (string)GetAppDataB();
+                string caption = GetAppDataB();
                 string text = (string)LoadReplyRecords();
                 if (MessageBox.Show(this, text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                 {

@@ -80,7 +80,7 @@ namespace WeChat.Controls
             this.mainPanel.Controls.Add(this.treePanel);
             this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainPanel.Location = new System.Drawing.Point(0, 37);
-            this.mainPanel.Name = (string)GetStringResource(151068);
+            this.mainPanel.Name = GetStringResource(151068);
             this.mainPanel.Size = new System.Drawing.Size(1176, 729);
             this.mainPanel.TabIndex = 3;
             this.mainPanel.Paint += new System.Windows.Forms.PaintEventHandler(this.OnTreePaint);
@@ -88,7 +88,7 @@ namespace WeChat.Controls
             // placeholderPanel
             // 
             this.placeholderPanel.Location = new System.Drawing.Point(398, 425);
-            this.placeholderPanel.Name = (string)GetStringResource(153716);
+            this.placeholderPanel.Name = GetStringResource(153716);
             this.placeholderPanel.Size = new System.Drawing.Size(221, 218);
             this.placeholderPanel.TabIndex = 4;
             // 
@@ -96,7 +96,7 @@ namespace WeChat.Controls
             // 
             this.crmPanel.Controls.Add(this.crmMainTabInfo);
             this.crmPanel.Location = new System.Drawing.Point(707, 6);
-            this.crmPanel.Name = (string)GetStringResource(153744);
+            this.crmPanel.Name = GetStringResource(153744);
             this.crmPanel.Padding = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.crmPanel.Size = new System.Drawing.Size(370, 662);
             this.crmPanel.TabIndex = 3;
@@ -119,157 +119,157 @@ namespace WeChat.Controls
             this.detailPanel.Controls.Add(this.nameLabel);
             this.detailPanel.Controls.Add(this.avatarPictureBox);
             this.detailPanel.Location = new System.Drawing.Point(376, 6);
-            this.detailPanel.Name = (string)GetStringResource(103508);
+            this.detailPanel.Name = GetStringResource(103508);
             this.detailPanel.Size = new System.Drawing.Size(312, 385);
             this.detailPanel.TabIndex = 1;
             // 
             // infoTextBox6
             // 
-            this.infoTextBox6.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.infoTextBox6.Anchor = ((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.infoTextBox6.BackColor = System.Drawing.Color.White;
             this.infoTextBox6.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.infoTextBox6.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F);
+            this.infoTextBox6.Font = new System.Drawing.Font(GetStringResource(30556), 10F);
             this.infoTextBox6.Location = new System.Drawing.Point(86, 346);
-            this.infoTextBox6.Name = (string)GetStringResource(104074);
+            this.infoTextBox6.Name = GetStringResource(104074);
             this.infoTextBox6.ReadOnly = true;
             this.infoTextBox6.Size = new System.Drawing.Size(216, 18);
             this.infoTextBox6.TabIndex = 26;
-            this.infoTextBox6.Text = (string)GetStringResource(104098);
+            this.infoTextBox6.Text = GetStringResource(104098);
             // 
             // infoTextBox3
             // 
-            this.infoTextBox3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.infoTextBox3.Anchor = ((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.infoTextBox3.BackColor = System.Drawing.Color.White;
             this.infoTextBox3.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.infoTextBox3.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F);
+            this.infoTextBox3.Font = new System.Drawing.Font(GetStringResource(30556), 10F);
             this.infoTextBox3.Location = new System.Drawing.Point(86, 265);
-            this.infoTextBox3.Name = (string)GetStringResource(46760);
+            this.infoTextBox3.Name = GetStringResource(46760);
             this.infoTextBox3.ReadOnly = true;
             this.infoTextBox3.Size = new System.Drawing.Size(216, 18);
             this.infoTextBox3.TabIndex = 25;
-            this.infoTextBox3.Text = (string)GetStringResource(103590);
+            this.infoTextBox3.Text = GetStringResource(103590);
             // 
             // infoTextBox1
             // 
-            this.infoTextBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.infoTextBox1.Anchor = ((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.infoTextBox1.BackColor = System.Drawing.Color.White;
             this.infoTextBox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.infoTextBox1.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F);
+            this.infoTextBox1.Font = new System.Drawing.Font(GetStringResource(30556), 10F);
             this.infoTextBox1.Location = new System.Drawing.Point(86, 210);
-            this.infoTextBox1.Name = (string)GetStringResource(104106);
+            this.infoTextBox1.Name = GetStringResource(104106);
             this.infoTextBox1.ReadOnly = true;
             this.infoTextBox1.Size = new System.Drawing.Size(158, 18);
             this.infoTextBox1.TabIndex = 24;
-            this.infoTextBox1.Text = (string)GetStringResource(35220);
+            this.infoTextBox1.Text = GetStringResource(35220);
             // 
             // infoTextBox2
             // 
-            this.infoTextBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.infoTextBox2.Anchor = ((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.infoTextBox2.BackColor = System.Drawing.Color.White;
             this.infoTextBox2.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.infoTextBox2.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F);
+            this.infoTextBox2.Font = new System.Drawing.Font(GetStringResource(30556), 10F);
             this.infoTextBox2.Location = new System.Drawing.Point(86, 238);
-            this.infoTextBox2.Name = (string)GetStringResource(46652);
+            this.infoTextBox2.Name = GetStringResource(46652);
             this.infoTextBox2.ReadOnly = true;
             this.infoTextBox2.Size = new System.Drawing.Size(158, 18);
             this.infoTextBox2.TabIndex = 23;
-            this.infoTextBox2.Text = (string)GetStringResource(39112);
+            this.infoTextBox2.Text = GetStringResource(39112);
             // 
             // infoTextBox5
             // 
-            this.infoTextBox5.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.infoTextBox5.Anchor = ((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.infoTextBox5.BackColor = System.Drawing.Color.White;
             this.infoTextBox5.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.infoTextBox5.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F);
+            this.infoTextBox5.Font = new System.Drawing.Font(GetStringResource(30556), 10F);
             this.infoTextBox5.Location = new System.Drawing.Point(86, 319);
-            this.infoTextBox5.Name = (string)GetStringResource(41676);
+            this.infoTextBox5.Name = GetStringResource(41676);
             this.infoTextBox5.ReadOnly = true;
             this.infoTextBox5.Size = new System.Drawing.Size(216, 18);
             this.infoTextBox5.TabIndex = 22;
-            this.infoTextBox5.Text = (string)GetStringResource(40152);
+            this.infoTextBox5.Text = GetStringResource(40152);
             // 
             // infoTextBox4
             // 
-            this.infoTextBox4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.infoTextBox4.Anchor = ((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.infoTextBox4.BackColor = System.Drawing.Color.White;
             this.infoTextBox4.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.infoTextBox4.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F);
+            this.infoTextBox4.Font = new System.Drawing.Font(GetStringResource(30556), 10F);
             this.infoTextBox4.Location = new System.Drawing.Point(86, 292);
-            this.infoTextBox4.Name = (string)GetStringResource(104130);
+            this.infoTextBox4.Name = GetStringResource(104130);
             this.infoTextBox4.ReadOnly = true;
             this.infoTextBox4.Size = new System.Drawing.Size(216, 18);
             this.infoTextBox4.TabIndex = 21;
-            this.infoTextBox4.Text = (string)GetStringResource(75118);
+            this.infoTextBox4.Text = GetStringResource(75118);
             // 
             // infoLabel6
             // 
             this.infoLabel6.AutoSize = true;
-            this.infoLabel6.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.infoLabel6.Font = new System.Drawing.Font(GetStringResource(30556), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((134)));
             this.infoLabel6.ForeColor = GetLabelForeColor();
             this.infoLabel6.Location = new System.Drawing.Point(6, 345);
-            this.infoLabel6.Name = (string)GetStringResource(103920);
+            this.infoLabel6.Name = GetStringResource(103920);
             this.infoLabel6.Size = new System.Drawing.Size(68, 20);
             this.infoLabel6.TabIndex = 20;
-            this.infoLabel6.Text = (string)GetStringResource(78140);
+            this.infoLabel6.Text = GetStringResource(78140);
             // 
             // infoLabel5
             // 
             this.infoLabel5.AutoSize = true;
-            this.infoLabel5.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.infoLabel5.Font = new System.Drawing.Font(GetStringResource(30556), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((134)));
             this.infoLabel5.ForeColor = GetLabelForeColor();
             this.infoLabel5.Location = new System.Drawing.Point(6, 318);
-            this.infoLabel5.Name = (string)GetStringResource(103604);
+            this.infoLabel5.Name = GetStringResource(103604);
             this.infoLabel5.Size = new System.Drawing.Size(40, 20);
             this.infoLabel5.TabIndex = 19;
-            this.infoLabel5.Text = (string)GetStringResource(31428);
+            this.infoLabel5.Text = GetStringResource(31428);
             // 
             // infoLabel4
             // 
             this.infoLabel4.AutoSize = true;
-            this.infoLabel4.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.infoLabel4.Font = new System.Drawing.Font(GetStringResource(30556), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((134)));
             this.infoLabel4.ForeColor = GetLabelForeColor();
             this.infoLabel4.Location = new System.Drawing.Point(6, 291);
-            this.infoLabel4.Name = (string)GetStringResource(103946);
+            this.infoLabel4.Name = GetStringResource(103946);
             this.infoLabel4.Size = new System.Drawing.Size(68, 20);
             this.infoLabel4.TabIndex = 17;
-            this.infoLabel4.Text = (string)GetStringResource(103974);
+            this.infoLabel4.Text = GetStringResource(103974);
             // 
             // infoLabel3
             // 
             this.infoLabel3.AutoSize = true;
-            this.infoLabel3.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.infoLabel3.Font = new System.Drawing.Font(GetStringResource(30556), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((134)));
             this.infoLabel3.ForeColor = GetLabelForeColor();
             this.infoLabel3.Location = new System.Drawing.Point(6, 264);
-            this.infoLabel3.Name = (string)GetStringResource(103626);
+            this.infoLabel3.Name = GetStringResource(103626);
             this.infoLabel3.Size = new System.Drawing.Size(40, 20);
             this.infoLabel3.TabIndex = 16;
-            this.infoLabel3.Text = (string)GetStringResource(103644);
+            this.infoLabel3.Text = GetStringResource(103644);
             // 
             // infoLabel1
             // 
             this.infoLabel1.AutoSize = true;
-            this.infoLabel1.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F);
+            this.infoLabel1.Font = new System.Drawing.Font(GetStringResource(30556), 10F);
             this.infoLabel1.Location = new System.Drawing.Point(6, 210);
-            this.infoLabel1.Name = (string)GetStringResource(103988);
+            this.infoLabel1.Name = GetStringResource(103988);
             this.infoLabel1.Size = new System.Drawing.Size(40, 20);
             this.infoLabel1.TabIndex = 15;
-            this.infoLabel1.Text = (string)GetStringResource(104014);
+            this.infoLabel1.Text = GetStringResource(104014);
             // 
             // infoLabel2
             // 
             this.infoLabel2.AutoSize = true;
-            this.infoLabel2.Font = new System.Drawing.Font((string)GetStringResource(30556), 10F);
+            this.infoLabel2.Font = new System.Drawing.Font(GetStringResource(30556), 10F);
             this.infoLabel2.Location = new System.Drawing.Point(6, 237);
-            this.infoLabel2.Name = (string)GetStringResource(104024);
+            this.infoLabel2.Name = GetStringResource(104024);
             this.infoLabel2.Size = new System.Drawing.Size(54, 20);
             this.infoLabel2.TabIndex = 14;
-            this.infoLabel2.Text = (string)GetStringResource(32016);
+            this.infoLabel2.Text = GetStringResource(32016);
             // 
             // statusPictureBox
             // 
             this.statusPictureBox.Image = GetResourceImageTwo();
             this.statusPictureBox.Location = new System.Drawing.Point(83, 176);
-            this.statusPictureBox.Name = (string)GetStringResource(103654);
+            this.statusPictureBox.Name = GetStringResource(103654);
             this.statusPictureBox.Size = new System.Drawing.Size(20, 20);
             this.statusPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.statusPictureBox.TabIndex = 13;
@@ -278,18 +278,18 @@ namespace WeChat.Controls
             // nameLabel
             // 
             this.nameLabel.AutoSize = true;
-            this.nameLabel.Font = new System.Drawing.Font((string)GetStringResource(30556), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.nameLabel.Font = new System.Drawing.Font(GetStringResource(30556), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((134)));
             this.nameLabel.Location = new System.Drawing.Point(108, 175);
-            this.nameLabel.Name = (string)GetStringResource(104044);
+            this.nameLabel.Name = GetStringResource(104044);
             this.nameLabel.Size = new System.Drawing.Size(42, 21);
             this.nameLabel.TabIndex = 12;
-            this.nameLabel.Text = (string)GetStringResource(103704);
+            this.nameLabel.Text = GetStringResource(103704);
             // 
             // avatarPictureBox
             // 
             this.avatarPictureBox.Image = GetResourceImageOne();
             this.avatarPictureBox.Location = new System.Drawing.Point(83, 8);
-            this.avatarPictureBox.Name = (string)GetStringResource(103712);
+            this.avatarPictureBox.Name = GetStringResource(103712);
             this.avatarPictureBox.Size = new System.Drawing.Size(160, 160);
             this.avatarPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.avatarPictureBox.TabIndex = 7;
@@ -300,7 +300,7 @@ namespace WeChat.Controls
             this.treePanel.Controls.Add(this.folderTree);
             this.treePanel.Controls.Add(this.treeToolStrip);
             this.treePanel.Location = new System.Drawing.Point(19, 6);
-            this.treePanel.Name = (string)GetStringResource(153768);
+            this.treePanel.Name = GetStringResource(153768);
             this.treePanel.Size = new System.Drawing.Size(342, 385);
             this.treePanel.TabIndex = 0;
             // 
@@ -309,11 +309,11 @@ namespace WeChat.Controls
             this.folderTree.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.folderTree.ContextMenuStrip = this.treeContextMenu;
             this.folderTree.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.folderTree.Font = new System.Drawing.Font((string)GetStringResource(30556), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.folderTree.Font = new System.Drawing.Font(GetStringResource(30556), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((134)));
             this.folderTree.ImageIndex = 0;
             this.folderTree.ImageList = this.treeImageList;
             this.folderTree.Location = new System.Drawing.Point(0, 27);
-            this.folderTree.Name = (string)GetStringResource(153790);
+            this.folderTree.Name = GetStringResource(153790);
             this.folderTree.SelectedImageIndex = 0;
             this.folderTree.ShowNodeToolTips = true;
             this.folderTree.Size = new System.Drawing.Size(342, 358);
@@ -334,49 +334,49 @@ namespace WeChat.Controls
             this.openChatMenuItem,
             this.menuSeparator,
             this.deleteMenuItem});
-            this.treeContextMenu.Name = (string)GetStringResource(153814);
+            this.treeContextMenu.Name = GetStringResource(153814);
             this.treeContextMenu.Size = new System.Drawing.Size(137, 76);
             this.treeContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.HandleContextMenuOpening);
             // 
             // viewProfileMenuItem
             // 
-            this.viewProfileMenuItem.Name = (string)GetStringResource(153834);
+            this.viewProfileMenuItem.Name = GetStringResource(153834);
             this.viewProfileMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.viewProfileMenuItem.Text = (string)GetStringResource(153854);
+            this.viewProfileMenuItem.Text = GetStringResource(153854);
             this.viewProfileMenuItem.Click += new System.EventHandler(this.OpenReplayFile);
             // 
             // openChatMenuItem
             // 
-            this.openChatMenuItem.Name = (string)GetStringResource(153866);
+            this.openChatMenuItem.Name = GetStringResource(153866);
             this.openChatMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.openChatMenuItem.Text = (string)GetStringResource(153894);
+            this.openChatMenuItem.Text = GetStringResource(153894);
             this.openChatMenuItem.Click += new System.EventHandler(this.ShowReplayImage);
             // 
             // menuSeparator
             // 
-            this.menuSeparator.Name = (string)GetStringResource(63884);
+            this.menuSeparator.Name = GetStringResource(63884);
             this.menuSeparator.Size = new System.Drawing.Size(133, 6);
             // 
             // deleteMenuItem
             // 
-            this.deleteMenuItem.Name = (string)GetStringResource(149264);
+            this.deleteMenuItem.Name = GetStringResource(149264);
             this.deleteMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.deleteMenuItem.Text = (string)GetStringResource(153908);
+            this.deleteMenuItem.Text = GetStringResource(153908);
             this.deleteMenuItem.Click += new System.EventHandler(this.PreviewReplayFile);
             // 
             // treeImageList
             // 
-            this.treeImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject((string)GetStringResource(153920))));
+            this.treeImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(GetStringResource(153920))));
             // The tree's image stream is a missing resource: blank placeholders stand in for its seven images.
             while (this.treeImageList.Images.Count < 7) this.treeImageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.treeImageList.TransparentColor = System.Drawing.Color.Transparent;
-            this.treeImageList.Images.SetKeyName(0, (string)GetStringResource(57352));
-            this.treeImageList.Images.SetKeyName(1, (string)GetStringResource(153962));
-            this.treeImageList.Images.SetKeyName(2, (string)GetStringResource(153978));
-            this.treeImageList.Images.SetKeyName(3, (string)GetStringResource(55688));
-            this.treeImageList.Images.SetKeyName(4, (string)GetStringResource(154002));
-            this.treeImageList.Images.SetKeyName(5, (string)GetStringResource(154022));
-            this.treeImageList.Images.SetKeyName(6, (string)GetStringResource(154046));
+            this.treeImageList.Images.SetKeyName(0, GetStringResource(57352));
+            this.treeImageList.Images.SetKeyName(1, GetStringResource(153962));
+            this.treeImageList.Images.SetKeyName(2, GetStringResource(153978));
+            this.treeImageList.Images.SetKeyName(3, GetStringResource(55688));
+            this.treeImageList.Images.SetKeyName(4, GetStringResource(154002));
+            this.treeImageList.Images.SetKeyName(5, GetStringResource(154022));
+            this.treeImageList.Images.SetKeyName(6, GetStringResource(154046));
             // 
             // treeToolStrip
             // 
@@ -392,38 +392,38 @@ namespace WeChat.Controls
             this.searchBox,
             this.moreDropDownButton});
             this.treeToolStrip.Location = new System.Drawing.Point(0, 0);
-            this.treeToolStrip.Name = (string)GetStringResource(154064);
+            this.treeToolStrip.Name = GetStringResource(154064);
             this.treeToolStrip.Size = new System.Drawing.Size(342, 27);
             this.treeToolStrip.TabIndex = 0;
             // 
             // copyButton
             // 
             this.copyButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.copyButton.Image = ((System.Drawing.Image)(resources.GetObject((string)GetStringResource(154090))));
+            this.copyButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(154090))));
             this.copyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.copyButton.Name = (string)GetStringResource(154130);
+            this.copyButton.Name = GetStringResource(154130);
             this.copyButton.Size = new System.Drawing.Size(24, 24);
-            this.copyButton.Text = (string)GetStringResource(154158);
+            this.copyButton.Text = GetStringResource(154158);
             this.copyButton.Click += new System.EventHandler(this.AddReplyFolder);
             // 
             // sendButton
             // 
             this.sendButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.sendButton.Image = ((System.Drawing.Image)(resources.GetObject((string)GetStringResource(55342))));
+            this.sendButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55342))));
             this.sendButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.sendButton.Name = (string)GetStringResource(55370);
+            this.sendButton.Name = GetStringResource(55370);
             this.sendButton.Size = new System.Drawing.Size(24, 24);
-            this.sendButton.Text = (string)GetStringResource(154170);
+            this.sendButton.Text = GetStringResource(154170);
             this.sendButton.Click += new System.EventHandler(this.AddReplyItem);
             // 
             // replyButton
             // 
             this.replyButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.replyButton.Image = ((System.Drawing.Image)(resources.GetObject((string)GetStringResource(55400))));
+            this.replyButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55400))));
             this.replyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.replyButton.Name = (string)GetStringResource(55430);
+            this.replyButton.Name = GetStringResource(55430);
             this.replyButton.Size = new System.Drawing.Size(24, 24);
-            this.replyButton.Text = (string)GetStringResource(41010);
+            this.replyButton.Text = GetStringResource(41010);
             this.replyButton.Click += new System.EventHandler(this.EditReplyItem);
             // 
             // shareSplitButton
@@ -431,25 +431,25 @@ namespace WeChat.Controls
             this.shareSplitButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
             this.shareSplitButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.shareMenuItem});
-            this.shareSplitButton.Image = ((System.Drawing.Image)(resources.GetObject((string)GetStringResource(34728))));
+            this.shareSplitButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(34728))));
             this.shareSplitButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.shareSplitButton.Name = (string)GetStringResource(34756);
+            this.shareSplitButton.Name = GetStringResource(34756);
             this.shareSplitButton.Size = new System.Drawing.Size(36, 24);
-            this.shareSplitButton.Text = (string)GetStringResource(34772);
+            this.shareSplitButton.Text = GetStringResource(34772);
             this.shareSplitButton.ButtonClick += new System.EventHandler(this.OnAddItemClick);
             this.shareSplitButton.Click += new System.EventHandler(this.HandleLoad);
             // 
             // shareMenuItem
             // 
-            this.shareMenuItem.Name = (string)GetStringResource(154184);
+            this.shareMenuItem.Name = GetStringResource(154184);
             this.shareMenuItem.Size = new System.Drawing.Size(160, 22);
-            this.shareMenuItem.Text = (string)GetStringResource(154208);
+            this.shareMenuItem.Text = GetStringResource(154208);
             this.shareMenuItem.Click += new System.EventHandler(this.OnDeleteItemClick);
             // 
             // searchBox
             // 
             this.searchBox.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-            this.searchBox.Name = (string)GetStringResource(154226);
+            this.searchBox.Name = GetStringResource(154226);
             this.searchBox.Size = new System.Drawing.Size(90, 27);
             this.searchBox.Enter += new System.EventHandler(this.OnSearchBoxEnter);
             this.searchBox.Leave += new System.EventHandler(this.OnSearchBoxLeave);
@@ -461,24 +461,24 @@ namespace WeChat.Controls
             this.moreDropDownButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.importMenuItem,
             this.exportMenuItem});
-            this.moreDropDownButton.Image = ((System.Drawing.Image)(resources.GetObject((string)GetStringResource(154250))));
+            this.moreDropDownButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(154250))));
             this.moreDropDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.moreDropDownButton.Name = (string)GetStringResource(154314);
+            this.moreDropDownButton.Name = GetStringResource(154314);
             this.moreDropDownButton.Size = new System.Drawing.Size(33, 24);
-            this.moreDropDownButton.Text = (string)GetStringResource(154366);
+            this.moreDropDownButton.Text = GetStringResource(154366);
             // 
             // importMenuItem
             // 
-            this.importMenuItem.Name = (string)GetStringResource(55016);
+            this.importMenuItem.Name = GetStringResource(55016);
             this.importMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.importMenuItem.Text = (string)GetStringResource(154380);
+            this.importMenuItem.Text = GetStringResource(154380);
             this.importMenuItem.Click += new System.EventHandler(this.OnImportClick);
             // 
             // exportMenuItem
             // 
-            this.exportMenuItem.Name = (string)GetStringResource(55054);
+            this.exportMenuItem.Name = GetStringResource(55054);
             this.exportMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.exportMenuItem.Text = (string)GetStringResource(154394);
+            this.exportMenuItem.Text = GetStringResource(154394);
             this.exportMenuItem.Click += new System.EventHandler(this.OnExportClick);
             // 
             // headerPanel
@@ -490,7 +490,7 @@ namespace WeChat.Controls
             this.headerPanel.Controls.Add(this.firstTabButton);
             this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.headerPanel.Location = new System.Drawing.Point(0, 0);
-            this.headerPanel.Name = (string)GetStringResource(30136);
+            this.headerPanel.Name = GetStringResource(30136);
             this.headerPanel.Size = new System.Drawing.Size(1176, 37);
             this.headerPanel.TabIndex = 2;
             // 
@@ -499,7 +499,7 @@ namespace WeChat.Controls
             this.headerLineLabel.BackColor = GetHeaderLineColor();
             this.headerLineLabel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.headerLineLabel.Location = new System.Drawing.Point(0, 36);
-            this.headerLineLabel.Name = (string)GetStringResource(32094);
+            this.headerLineLabel.Name = GetStringResource(32094);
             this.headerLineLabel.Size = new System.Drawing.Size(1176, 1);
             this.headerLineLabel.TabIndex = 2;
             // 
@@ -512,21 +512,21 @@ namespace WeChat.Controls
             // exportButton
             // 
             this.exportButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.exportButton.Image = ((System.Drawing.Image)(resources.GetObject((string)GetStringResource(55448))));
+            this.exportButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55448))));
             this.exportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.exportButton.Name = (string)GetStringResource(55474);
+            this.exportButton.Name = GetStringResource(55474);
             this.exportButton.Size = new System.Drawing.Size(24, 24);
-            this.exportButton.Text = (string)GetStringResource(44272);
+            this.exportButton.Text = GetStringResource(44272);
             this.exportButton.Click += new System.EventHandler(this.OnRemoveClick);
             // 
             // previewButton
             // 
             this.previewButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.previewButton.Image = ((System.Drawing.Image)(resources.GetObject((string)GetStringResource(55488))));
+            this.previewButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55488))));
             this.previewButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.previewButton.Name = (string)GetStringResource(55518);
+            this.previewButton.Name = GetStringResource(55518);
             this.previewButton.Size = new System.Drawing.Size(24, 24);
-            this.previewButton.Text = (string)GetStringResource(44250);
+            this.previewButton.Text = GetStringResource(44250);
             this.previewButton.Click += new System.EventHandler(this.OnPreviewClick);
             // 
             // crmMainTabInfo
@@ -536,7 +536,7 @@ namespace WeChat.Controls
             this.crmMainTabInfo.Location = new System.Drawing.Point(0, 5);
             this.crmMainTabInfo.Margin = new System.Windows.Forms.Padding(4);
             SetCrmUser(this.crmMainTabInfo, null);
-            this.crmMainTabInfo.Name = (string)GetStringResource(40782);
+            this.crmMainTabInfo.Name = GetStringResource(40782);
             this.crmMainTabInfo.Size = new System.Drawing.Size(370, 657);
             this.crmMainTabInfo.TabIndex = 3;
             // 
@@ -545,11 +545,11 @@ namespace WeChat.Controls
             this.fourthTabButton.Cursor = GetTabButtonCursor();
             this.fourthTabButton.Location = new System.Drawing.Point(281, 4);
             this.fourthTabButton.Margin = new System.Windows.Forms.Padding(0);
-            this.fourthTabButton.Name = (string)GetStringResource(154408);
+            this.fourthTabButton.Name = GetStringResource(154408);
             this.fourthTabButton.Size = new System.Drawing.Size(80, 32);
             this.fourthTabButton.TabIndex = 4;
             SetTabSelected(this.fourthTabButton, false);
-            this.fourthTabButton.Text = (string)GetStringResource(154434);
+            this.fourthTabButton.Text = GetStringResource(154434);
             this.fourthTabButton.UseVisualStyleBackColor = false;
             this.fourthTabButton.Click += new System.EventHandler(this.OnFourthTabClick);
             // 
@@ -558,11 +558,11 @@ namespace WeChat.Controls
             this.thirdTabButton.Cursor = GetTabButtonCursor();
             this.thirdTabButton.Location = new System.Drawing.Point(192, 4);
             this.thirdTabButton.Margin = new System.Windows.Forms.Padding(0);
-            this.thirdTabButton.Name = (string)GetStringResource(154442);
+            this.thirdTabButton.Name = GetStringResource(154442);
             this.thirdTabButton.Size = new System.Drawing.Size(80, 32);
             this.thirdTabButton.TabIndex = 3;
             SetTabSelected(this.thirdTabButton, false);
-            this.thirdTabButton.Text = (string)GetStringResource(154456);
+            this.thirdTabButton.Text = GetStringResource(154456);
             this.thirdTabButton.UseVisualStyleBackColor = false;
             this.thirdTabButton.Click += new System.EventHandler(this.OnThirdTabClick);
             // 
@@ -571,11 +571,11 @@ namespace WeChat.Controls
             this.secondTabButton.Cursor = GetTabButtonCursor();
             this.secondTabButton.Location = new System.Drawing.Point(104, 4);
             this.secondTabButton.Margin = new System.Windows.Forms.Padding(0);
-            this.secondTabButton.Name = (string)GetStringResource(154468);
+            this.secondTabButton.Name = GetStringResource(154468);
             this.secondTabButton.Size = new System.Drawing.Size(80, 32);
             this.secondTabButton.TabIndex = 1;
             SetTabSelected(this.secondTabButton, false);
-            this.secondTabButton.Text = (string)GetStringResource(154434);
+            this.secondTabButton.Text = GetStringResource(154434);
             this.secondTabButton.UseVisualStyleBackColor = false;
             this.secondTabButton.Click += new System.EventHandler(this.OnSecondTabClick);
             // 
@@ -584,11 +584,11 @@ namespace WeChat.Controls
             this.firstTabButton.Cursor = GetTabButtonCursor();
             this.firstTabButton.Location = new System.Drawing.Point(6, 4);
             this.firstTabButton.Margin = new System.Windows.Forms.Padding(0);
-            this.firstTabButton.Name = (string)GetStringResource(154484);
+            this.firstTabButton.Name = GetStringResource(154484);
             this.firstTabButton.Size = new System.Drawing.Size(88, 32);
             this.firstTabButton.TabIndex = 0;
             SetTabSelected(this.firstTabButton, false);
-            this.firstTabButton.Text = (string)GetStringResource(154504);
+            this.firstTabButton.Text = GetStringResource(154504);
             this.firstTabButton.UseVisualStyleBackColor = false;
             this.firstTabButton.Click += new System.EventHandler(this.OnFirstTabClick);
             // 
@@ -599,7 +599,7 @@ namespace WeChat.Controls
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.mainPanel);
             this.Controls.Add(this.headerPanel);
-            this.Name = (string)GetStringResource(154514);
+            this.Name = GetStringResource(154514);
             this.Size = new System.Drawing.Size(1176, 766);
             this.Load += new System.EventHandler(this.OnWTabsLoad);
             this.mainPanel.ResumeLayout(false);

@@ -38,7 +38,7 @@ namespace WeChat.Controls
                 string url22 = httpHelper.WebResponse.Headers["SITEID"];
                 // BeginInvoke posts the load to the control's UI thread, so this method can run
                 // off that thread.
-                base.BeginInvoke((Action)(() => 
+                base.BeginInvoke((() => 
                 {
                     this.browser.Load(url22);
                 }));

@@ -99,8 +99,8 @@ namespace WeChat.Controls
                         // The names cross over here: dtDetail holds the header rows and dtMaster
                         // the line rows. The JSON below follows this, sending dtDetail as "Master"
                         // and dtMaster as "Detail".
-                        dtDetail = (DataTable)ds.salesorder;
-                        dtMaster = (DataTable)ds.salesorderitems;
+                        dtDetail = ds.salesorder;
+                        dtMaster = ds.salesorderitems;
                     }
                     else if (kind == 2)
                     {
@@ -148,8 +148,8 @@ namespace WeChat.Controls
 
                             }
 
-                            dtDetail = (DataTable)ds.salesorder;
-                            dtMaster = (DataTable)ds.salesorderitems;
+                            dtDetail = ds.salesorder;
+                            dtMaster = ds.salesorderitems;
                         }
                         catch
                         {

@@ -270,7 +270,7 @@ namespace WeChat.Controls
         {
             if (replayHandler != null)
             {
-                BeginInvoke((Action)(() => replayHandler(cmd, val)));
+                BeginInvoke((() => replayHandler(cmd, val)));
             }
         }
 
@@ -343,7 +343,7 @@ namespace WeChat.Controls
         private string SelectedContent()
         {
             string content = string.Empty;
-            Invoke((Action)(() =>
+            Invoke((() =>
             {
                 TreeNode node = folderTree.SelectedNode;
                 DataRow dr = node == null || node.Tag == null ? null : replyData.Reply.FindByid(Convert.ToInt32(node.Tag));

@@ -55,8 +55,8 @@ namespace WeChat.Controls.CRM
 
             // A creator of 0 means none is recorded, so the current operator, which LoadCrmLookups
             // puts first in the list, is preselected.
-            SetSelectedValue(serviceComboBox, (object)(GetBasicInfoCreator(basicInfoItem) == 0 ? ToCheckedInt(PublicClass.OperatorID) : GetBasicInfoCreator(basicInfoItem)));
-            SetSelectedValue(remarkComboBox, (object)GetBasicInfoCategory(basicInfoItem));
+            SetSelectedValue(serviceComboBox, (GetBasicInfoCreator(basicInfoItem) == 0 ? ToCheckedInt(PublicClass.OperatorID) : GetBasicInfoCreator(basicInfoItem)));
+            SetSelectedValue(remarkComboBox, GetBasicInfoCategory(basicInfoItem));
             SetControlText(levelNoteTextBox, GetBasicInfoRemark(basicInfoItem));
             LoadTags((string)GetBasicInfoTags(basicInfoItem));
 
@@ -142,7 +142,7 @@ namespace WeChat.Controls.CRM
             contactCountComboBox.Items.Add(GetUnselectedText());
             // The options are pipe-separated. Their order must match what AgeToInt returns,
             // because of the one-place shift in BindTabControls.
-            contactCountComboBox.Items.AddRange(((string)GetAgeOptions()).Split(new char[] { '|' }));
+            contactCountComboBox.Items.AddRange((GetAgeOptions()).Split(new char[] { '|' }));
             contactCountComboBox.SelectedIndex = 0;
 
             dateTimePicker1.Format = DateTimePickerFormat.Custom;
@@ -151,12 +151,12 @@ namespace WeChat.Controls.CRM
 
             comboBox11.Items.Clear();
             comboBox11.Items.Add(GetUnselectedText());
-            comboBox11.Items.AddRange(((string)GetEducationOptions()).Split(new char[] { '|' }));
+            comboBox11.Items.AddRange((GetEducationOptions()).Split(new char[] { '|' }));
             comboBox11.SelectedIndex = 0;
 
             verifyTimeComboBox.Items.Clear();
             verifyTimeComboBox.Items.Add(GetUnselectedText());
-            verifyTimeComboBox.Items.AddRange(((string)GetIncomeOptions()).Split(new char[] { '|' }));
+            verifyTimeComboBox.Items.AddRange((GetIncomeOptions()).Split(new char[] { '|' }));
             verifyTimeComboBox.SelectedIndex = 0;
 
             // Builds the creator list with the current operator first. Operators with the same ID
@@ -183,7 +183,7 @@ namespace WeChat.Controls.CRM
             ds = new List<KeyValuePair<int, string>>();
             // Key 0 is the "unselected" category, so a stored category of 0 selects it in
             // BindTabControls.
-            ds.Add(new KeyValuePair<int, string>(0, (string)GetUnselectedText()));
+            ds.Add(new KeyValuePair<int, string>(0, GetUnselectedText()));
 
             // The fetch can still return null, so the loop below is guarded and the list then
             // holds only the unselected entry.

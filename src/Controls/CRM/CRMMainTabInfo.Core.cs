@@ -129,11 +129,11 @@ namespace WeChat.Controls.CRM
             return string.IsNullOrEmpty(text) ? -1 : Array.IndexOf(options.Split(new char[] { '|' }), text);
         }
 
-        internal static int AgeToInt(object age) => OptionIndex((string)GetAgeOptions(), (string)age);
+        internal static int AgeToInt(object age) => OptionIndex(GetAgeOptions(), (string)age);
 
-        internal static int EducationToInt(object education) => OptionIndex((string)GetEducationOptions(), (string)education);
+        internal static int EducationToInt(object education) => OptionIndex(GetEducationOptions(), (string)education);
 
-        internal static int IncomeToInt(object income) => OptionIndex((string)GetIncomeOptions(), (string)income);
+        internal static int IncomeToInt(object income) => OptionIndex(GetIncomeOptions(), (string)income);
 
         internal static object FindOperator(int id)
         {

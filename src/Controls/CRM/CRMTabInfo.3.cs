@@ -56,7 +56,7 @@ namespace WeChat.Controls.CRM
 			List<KeyValuePair<string, string>> owners = new List<KeyValuePair<string, string>>();
 			// The "all" entry has an empty key, so choosing it gives an empty owner value. Because
 			// this entry is always present, index 0 exists even when no owners are loaded.
-			owners.Add(new KeyValuePair<string, string>("", (string)GetAllText()));
+			owners.Add(new KeyValuePair<string, string>("", GetAllText()));
 			// A null owner list leaves only the "all" entry.
 			if (GlobalHelper.WXOwnerList != null)
 			{
@@ -128,7 +128,7 @@ namespace WeChat.Controls.CRM
 
 			List<KeyValuePair<int, string>> categories = new List<KeyValuePair<int, string>>();
 			// Key 0 is paired with the "all" text and is always at index 0.
-			categories.Add(new KeyValuePair<int, string>(0, (string)GetAllText()));
+			categories.Add(new KeyValuePair<int, string>(0, GetAllText()));
 			if (GlobalHelper.Categorys != null)
 			{
 				foreach (KeyValuePair<int, DictionaryItem> category in GlobalHelper.Categorys)

@@ -41,7 +41,7 @@ namespace WeChat.Controls.Group
                         // Only members that GetGroupMember already returns are updated; other
                         // entries are skipped, so a reply made only of unknown members leaves
                         // members empty and the list untouched.
-                        WXUser friend = (WXUser)Host.aya.wxuser.GetGroupMember(username);
+                        WXUser friend = Host.aya.wxuser.GetGroupMember(username);
 
                         bool infoed = friend != null;
 

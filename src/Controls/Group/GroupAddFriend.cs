@@ -278,7 +278,7 @@ namespace WeChat.Controls.Group
                 friendList.BeginUpdate();
                 // Without virtual mode, all rows are added in one batch between BeginUpdate and
                 // EndUpdate instead of repainting once per row.
-                friendList.Items.AddRange((ListViewItem[])b.ToArray());
+                friendList.Items.AddRange(b.ToArray());
                 friendList.EndUpdate();
             }
         }
@@ -293,7 +293,7 @@ namespace WeChat.Controls.Group
         {
             //点击Item
             var listview = (ListView)sender;
-            ListViewItem liview = (ListViewItem)listview.GetItemAt(e.X, e.Y);
+            ListViewItem liview = listview.GetItemAt(e.X, e.Y);
             if (liview == null)
                 return;
             // Only clicks within 16 pixels of the row's left edge, where the check box sits,
@@ -330,7 +330,7 @@ namespace WeChat.Controls.Group
         {
             //点击Item
             var listview = (ListView)sender;
-            ListViewItem liview = (ListViewItem)listview.GetItemAt(e.X, e.Y);
+            ListViewItem liview = listview.GetItemAt(e.X, e.Y);
             if (liview == null)
                 return;
             // A double-click changes no tick; it only refreshes the counter and repaints the row.

@@ -49,7 +49,7 @@ namespace WeChat.Controls.Group
                     PrimaryItems = new List<ListViewItem>();
                     foreach (var contact in contacts)
                     {
-                        var user = contact as WXUser;
+                        var user = contact;
                         // The field values are cast straight to string, so they must come back as
                         // strings or nulls for the cast to succeed.
                         nickName = (string)GetNickName(user);
@@ -140,7 +140,7 @@ namespace WeChat.Controls.Group
                     string queryFriend = friendFilterBoxSecond.Text.Trim();
                     foreach (var contact in contacts)
                     {
-                        var user = contact as WXUser;
+                        var user = contact;
                         nickName = (string)GetNickName(user);
                         remarkName = (string)GetRemarkName(user);
                         object sexText;
@@ -210,7 +210,7 @@ namespace WeChat.Controls.Group
                     string queryFriend = friendFilterBoxThird.Text.Trim();
                     foreach (var contact in contacts)
                     {
-                        var user = contact as WXUser;
+                        var user = contact;
                         nickName = (string)GetNickName(user);
                         remarkName = (string)GetRemarkName(user);
                         object sexText;
@@ -273,7 +273,7 @@ namespace WeChat.Controls.Group
                 string queryGroup = groupFilterBox.Text.Trim();
                 foreach (var contact in contacts)
                 {
-                    var user = contact as WXUser;
+                    var user = contact;
                     // The filter test runs for every group, but it only does something when
                     // groupFilterBox holds non-blank text.
                     var flag = !String.IsNullOrEmpty(queryGroup);

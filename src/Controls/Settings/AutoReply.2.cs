@@ -224,7 +224,7 @@ namespace WeChat.Controls.Settings
             // 
             // autoReplyButton
             // 
-            this.autoReplyButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.autoReplyButton.Anchor = (((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             // Anchored Bottom and Right, so if the panel is resized the button keeps its distance
             // from the panel's lower-right corner.
             this.autoReplyButton.Location = new System.Drawing.Point(5, 120);
@@ -270,7 +270,7 @@ namespace WeChat.Controls.Settings
             // 
             // autoHistoryLink
             // 
-            this.autoHistoryLink.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.autoHistoryLink.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.autoHistoryLink.AutoSize = true;
             this.autoHistoryLink.Location = new System.Drawing.Point(469, 10);
             this.autoHistoryLink.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -298,7 +298,7 @@ namespace WeChat.Controls.Settings
             // 
             // timedReplyButton
             // 
-            this.timedReplyButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.timedReplyButton.Anchor = (((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.timedReplyButton.Location = new System.Drawing.Point(7, 118);
             this.timedReplyButton.Margin = new System.Windows.Forms.Padding(4);
             this.timedReplyButton.Name = "timedReplyButton";
@@ -340,7 +340,7 @@ namespace WeChat.Controls.Settings
             // 
             // timedHistoryLink
             // 
-            this.timedHistoryLink.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.timedHistoryLink.Anchor = (((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.timedHistoryLink.AutoSize = true;
             this.timedHistoryLink.Location = new System.Drawing.Point(471, 10);
             this.timedHistoryLink.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -423,7 +423,7 @@ namespace WeChat.Controls.Settings
             // 
             // editReplyButton
             // 
-            this.editReplyButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.editReplyButton.Anchor = (((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             // At x 460 it lines up with the right edge of the reply text box (5 + 555). Its Bottom
             // and Right anchor keeps it there if the panel resizes.
             this.editReplyButton.Location = new System.Drawing.Point(460, 120);

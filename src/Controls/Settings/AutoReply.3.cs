@@ -28,7 +28,7 @@ namespace WeChat.Controls.Settings
             /// </summary>
             internal static void SetControlEnabled (object b, bool c) => ((System.Windows.Forms.Control) b).Enabled = c;
             internal static object LookupByIndex (int b) {
-                return StringResources.StringTable.GetString ((int) b);
+                return StringResources.StringTable.GetString ( b);
             }
             internal static object ConcatStrings (object b, object c) {
                 // A null argument counts as empty, so null plus "x" gives "x".
@@ -44,7 +44,7 @@ namespace WeChat.Controls.Settings
             /// The delegate runs on a thread-pool thread, not the UI thread, so any control it
             /// touches must be reached through Control.Invoke or BeginInvoke.
             /// </summary>
-            internal static object BeginInvokeAction (object b, object c, object d) => ((System.Action) b).BeginInvoke ((System.AsyncCallback) c, (object) d);
+            internal static object BeginInvokeAction (object b, object c, object d) => ((System.Action) b).BeginInvoke ((System.AsyncCallback) c,  d);
             internal static void LogMessage (object b) {
                 WeChat.Code.LogHelper.Log ((string) b);
             }
