@@ -200,7 +200,7 @@ namespace WeChat.Forms
 
                         // Key 0 is always the first entry, ahead of every category, and index 0
                         // selects it below.
-                        KeyValuePair<int, string> o = new KeyValuePair<int, string>(0, (string)GetDictionaryProvider());
+                        KeyValuePair<int, string> o = new KeyValuePair<int, string>(0, GetDictionaryProvider());
                         m.Add(o);
 
                         if (WeChat.Code.GlobalHelper.Categorys != null)

@@ -181,7 +181,7 @@ namespace WeChat.Forms
         {
             // The box is cleared only when its text equals the hint exactly, so real input that
             // differs is never erased.
-            bool show = string.Compare(this.searchBox.Text, (string)GetCurrentView()) == 0;
+            bool show = string.Compare(this.searchBox.Text, GetCurrentView()) == 0;
             if (!show)
             {
                 return;
@@ -198,7 +198,7 @@ namespace WeChat.Forms
             {
                 return;
             }
-            this.searchBox.Text = (string)GetCurrentView();
+            this.searchBox.Text = GetCurrentView();
             this.searchBox.ForeColor = Color.Gray;
         }
 

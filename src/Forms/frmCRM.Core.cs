@@ -97,7 +97,7 @@ namespace WeChat.Forms
         /// </summary>
         private void OnFormLoad(object sender, EventArgs e)
         {
-            this.searchBox.Text = (string)GetCurrentView();
+            this.searchBox.Text = GetCurrentView();
             this.searchBox.ForeColor = System.Drawing.Color.Gray;
 
             worker = new BackgroundWorker();
@@ -138,7 +138,7 @@ namespace WeChat.Forms
         /// </summary>
         private void RefreshClients()
         {
-            this.keyword = string.Compare(this.searchBox.Text, (string)GetCurrentView()) == 0 ? string.Empty : this.searchBox.Text.Trim();
+            this.keyword = string.Compare(this.searchBox.Text, GetCurrentView()) == 0 ? string.Empty : this.searchBox.Text.Trim();
             this.statusFilter = Convert.ToString(this.filterComboBox.ComboBox.SelectedValue);
             SetCurrentPageIndex(this.toolStrip, 1);
             QueryBasicInfo();
@@ -146,7 +146,7 @@ namespace WeChat.Forms
 
         private void ResetFilters()
         {
-            this.searchBox.Text = (string)GetCurrentView();
+            this.searchBox.Text = GetCurrentView();
             this.searchBox.ForeColor = System.Drawing.Color.Gray;
             if (this.filterComboBox.Items.Count > 0)
                 this.filterComboBox.SelectedIndex = 0;
@@ -236,7 +236,7 @@ namespace WeChat.Forms
                     string result = HasHttpError(http) ? null : (string)GetNameValue(GetResponseHeaders(GetWebResponse(http)), LookupItem(10482));
                     if (IsEmptyString(result) || !EndsWithText(result, LookupItem(5846)))
                     {
-                        message = string.IsNullOrEmpty(result) ? (string)GetDataStore() : result;
+                        message = string.IsNullOrEmpty(result) ? GetDataStore() : result;
                     }
                     else
                     {
@@ -298,7 +298,7 @@ namespace WeChat.Forms
                     string result = HasHttpError(http) ? null : (string)GetNameValue(GetResponseHeaders(GetWebResponse(http)), LookupItem(10482));
                     if (IsEmptyString(result) || !EndsWithText(result, LookupItem(5846)))
                     {
-                        message = string.IsNullOrEmpty(result) ? (string)GetDataStore() : result;
+                        message = string.IsNullOrEmpty(result) ? GetDataStore() : result;
                     }
                     else
                     {

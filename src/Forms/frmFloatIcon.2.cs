@@ -222,7 +222,7 @@ namespace WeChat.Forms
         internal static decimal IntToDecimal(int b)
         {
           // Every int converts to decimal exactly.
-          return (decimal)b;
+          return b;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -203,8 +203,8 @@ namespace WeChat.Forms
                     while (enumerator.MoveNext())
                     {
                         WXUser user = enumerator.Current;
-                        str = (string)user.RemarkName;
-                        str2 = (string)user.NickName;
+                        str = user.RemarkName;
+                        str2 = user.NickName;
                         string sex = "";
                         // Sex 1 shows ♂ and 2 shows ♀. Any other value, such as 0, leaves the cell
                         // blank.
@@ -217,9 +217,9 @@ namespace WeChat.Forms
                             sex = "♀";
                         }
                         str3 = sex;
-                        str4 = (string)user.WeixinId;
-                        str5 = (string)user.UserName;
-                        str6 = (string)user.LabelListStr;
+                        str4 = user.WeixinId;
+                        str5 = user.UserName;
+                        str6 = user.LabelListStr;
                         // Tag keeps the WXUser, so a row can be mapped back to its user.
                         ListViewItem item = new ListViewItem();
                         item.Tag = user;

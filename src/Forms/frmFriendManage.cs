@@ -53,7 +53,7 @@ namespace WeChat.Forms
                 WXUser user = null;
                 for (int i = 0; i < lstUser.Count; i++)
                 {
-                    user = lstUser[i] as WXUser;
+                    user = lstUser[i];
                     // Example: with tag "g1" and "g1" present in groupedUserNames, a user in "g1"
                     // is kept and a user in "g2" is skipped. Under the ungrouped tag, a user with
                     // GroupID "" is kept.

@@ -55,9 +55,9 @@ namespace WeChat.Forms
 				}
 				// The message on screen is always sent, even when its box is unticked, and it is
 				// added only once so it never goes out twice.
-				if (!context.ids.Contains((long)GetMsgId(context.current)))
+				if (!context.ids.Contains(GetMsgId(context.current)))
 				{
-					context.ids.Add((long)GetMsgId(context.current));
+					context.ids.Add(GetMsgId(context.current));
 				}
 				string caption = (string)GetConfirmCaption();
 				string text = (string)GetSendConfirmText();

@@ -171,7 +171,7 @@ namespace WeChat.Forms
     /// The cast fails with InvalidCastException unless the target is a GroupMsgsData set.
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetMsgsData(object target) => (object)((global::WeChat.DS.GroupMsgsData)target).GroupMsgs;
+    internal static object GetMsgsData(object target) => ((global::WeChat.DS.GroupMsgsData)target).GroupMsgs;
 
     /// <summary>
     /// The new row has the table's columns and defaults but stays detached until AddRow or
@@ -179,7 +179,7 @@ namespace WeChat.Forms
     /// the row.
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object CreateMsgsDataRow(object target) => (object)((global::WeChat.DS.GroupMsgsData.MsgsDataDataTable)target).NewRow();
+    internal static object CreateMsgsDataRow(object target) => ((global::WeChat.DS.GroupMsgsData.MsgsDataDataTable)target).NewRow();
 
     /// <summary>
     /// Each getter reads one field of GroupMsgItem. A non-GroupMsgItem argument throws
@@ -268,7 +268,7 @@ namespace WeChat.Forms
     /// dispose them.
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetWaitCursor() => (object)global::System.Windows.Forms.Cursors.WaitCursor;
+    internal static object GetWaitCursor() => global::System.Windows.Forms.Cursors.WaitCursor;
 
     /// <summary>
     /// Cursor is ambient: child controls with no Cursor of their own show the one set on their
@@ -284,7 +284,7 @@ namespace WeChat.Forms
     internal static void SetItemText(object target, object text) => ((global::System.Windows.Forms.ToolStripItem)target).Text = (string)text;
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetDefaultCursor() => (object)global::System.Windows.Forms.Cursors.Default;
+    internal static object GetDefaultCursor() => global::System.Windows.Forms.Cursors.Default;
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void SetPostMode(object target, int value) => ((global::WeChat.Code.HttpHelper)target).PostMode = value;
@@ -306,17 +306,17 @@ namespace WeChat.Forms
     /// NullReferenceException.
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetWebResponse(object target) => (object)((global::WeChat.Code.HttpHelper)target).WebResponse;
+    internal static object GetWebResponse(object target) => ((global::WeChat.Code.HttpHelper)target).WebResponse;
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetResponseHeaders(object response) => (object)((global::System.Net.WebResponse)response).Headers;
+    internal static object GetResponseHeaders(object response) => ((global::System.Net.WebResponse)response).Headers;
 
     /// <summary>
     /// The lookup ignores case. A missing name returns null. A header sent twice comes back as one
     /// comma-joined string, so the values "a" and "b" read as "a,b".
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetNamedValue(object collection, object name) => (object)((global::System.Collections.Specialized.NameValueCollection)collection)[(string)name];
+    internal static object GetNamedValue(object collection, object name) => ((global::System.Collections.Specialized.NameValueCollection)collection)[(string)name];
 
     /// <summary>
     /// Returns true for both null and "". EndsWithText throws when its text is null, so that case
@@ -345,16 +345,16 @@ namespace WeChat.Forms
     /// does not find "code".
     /// </summary>
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetJsonValue(object json, object key) => (object)((global::Newtonsoft.Json.Linq.JObject)json)[(string)key];
+    internal static object GetJsonValue(object json, object key) => ((global::Newtonsoft.Json.Linq.JObject)json)[(string)key];
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static int ValidateInt(object value) => global::WeChat.Code.CheckData.Check_Int(value);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static global::System.DateTime ValidateDateTime(object value) => (global::System.DateTime)global::WeChat.Code.CheckData.Check_DateTime(value);
+    internal static global::System.DateTime ValidateDateTime(object value) => global::WeChat.Code.CheckData.Check_DateTime(value);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object ValidateString(object value) => (object)global::WeChat.Code.CheckData.Check_String(value);
+    internal static object ValidateString(object value) => global::WeChat.Code.CheckData.Check_String(value);
 
     /// <summary>
     /// The row must come from this table's own new-row call and must not be attached yet. If the
@@ -501,7 +501,7 @@ namespace WeChat.Forms
     internal static bool IsSendRunning(int id) => global::WeChat.Code.SendGroupMsgHelper.IsRun(id);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-    internal static object GetSendGroupMsgInstance() => (object)global::WeChat.Forms.frmSendGroupMsg.Instance;
+    internal static object GetSendGroupMsgInstance() => global::WeChat.Forms.frmSendGroupMsg.Instance;
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     internal static void InvokeSendGroupMsg(object form) => ((global::WeChat.Forms.frmSendGroupMsg)form).SendGroupMsg();

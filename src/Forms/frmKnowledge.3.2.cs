@@ -55,7 +55,7 @@ namespace WeChat.Forms {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnTreeBeforeSelect(object sender, TreeViewCancelEventArgs e) {
-            TreeNode node = ((TreeNode)(this.knowledgeTree.SelectedNode));
+            TreeNode node = ((this.knowledgeTree.SelectedNode));
             bool flag = (node != null);
             if (flag) {
                 node.ForeColor = Color.Black;
@@ -67,7 +67,7 @@ namespace WeChat.Forms {
         private void OnFormLoad(object sender, EventArgs e) {
             bool flag = IsEmptyString(this.searchBox.Text.Trim());
             if (flag) {
-                this.searchBox.Text = (string)GetLocalizedText();
+                this.searchBox.Text = GetLocalizedText();
                 this.searchBox.ForeColor = Color.Gray;
             }
         }
@@ -146,7 +146,7 @@ namespace WeChat.Forms {
                 if (hasnodes) {
                     this.knowledgeTree.SelectedNode = this.knowledgeTree.Nodes[0];
                 }
-                TreeNode node = ((TreeNode)(this.knowledgeTree.SelectedNode));
+                TreeNode node = ((this.knowledgeTree.SelectedNode));
                 this.reportText = "";
                 string text = this.searchBox.Text.Trim();
                 bool flag = !IsEmptyString(text) && CompareStrings(text, GetLocalizedText()) != 0 && CheckSqlString(text);

@@ -109,7 +109,7 @@ namespace WeChat.Forms
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static decimal ToDecimal(int value) => 
-            ((decimal) value);
+            ( value);
 
         /// <summary>
         /// Throws ArgumentOutOfRangeException if the value lies outside Minimum..Maximum, so

@@ -67,7 +67,7 @@ namespace WeChat.Forms
                         msg.FileName = fi.Name;
                         msg.FileSize = fi.Length.ToString();
 
-                        JObject obj = (JObject)srv.UploadMedia(path, msg.FromUserName, msg.ToUserName);
+                        JObject obj = srv.UploadMedia(path, msg.FromUserName, msg.ToUserName);
                         string hash = String.Empty;
                         // A reply without the media-id entry throws here, and the catch below logs it
                         // and returns false.
