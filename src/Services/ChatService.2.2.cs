@@ -74,31 +74,31 @@ namespace WeChat.Services
 				}
 				string data = string.Concat(new string[]
 				{
-					(string)ResolveByIndex(16876),
+					ResolveByIndex(16876),
 					cookie_sid.Value,
-					(string)ResolveByIndex(16924),
+					ResolveByIndex(16924),
 					cookie_uin.Value,
-					(string)ResolveByIndex(16944),
+					ResolveByIndex(16944),
 					deviceId,
-					(string)ResolveByIndex(16968),
+					ResolveByIndex(16968),
 					GetDeviceId(),
-					(string)ResolveByIndex(20912),
+					ResolveByIndex(20912),
 					(string)GetFileName(msg),
-					(string)ResolveByIndex(21080),
+					ResolveByIndex(21080),
 					(string)GetFileSize(msg),
-					(string)ResolveByIndex(21320),
+					ResolveByIndex(21320),
 					(string)GetMediaId(msg),
-					(string)ResolveByIndex(21366),
-					Path.GetExtension((string)GetFileName(msg)).Replace((string)ResolveByIndex(21410), ""),
-					(string)ResolveByIndex(21416),
+					ResolveByIndex(21366),
+					Path.GetExtension((string)GetFileName(msg)).Replace(ResolveByIndex(21410), ""),
+					ResolveByIndex(21416),
 					(string)GetFromUserName(msg),
 					"\",\"ToUserName\":\"",
 					(string)GetToUserName(msg),
-					(string)ResolveByIndex(21556),
+					ResolveByIndex(21556),
 					(string)GetMsgId(msg),
-					(string)ResolveByIndex(19916),
+					ResolveByIndex(19916),
 					(string)GetMsgId(msg),
-					(string)ResolveByIndex(21586)
+					ResolveByIndex(21586)
 				});
 
 				string url = string.Concat(GetSendMediaMsgUrl(), ResolveByIndex(20352), UrlEncodeText(baseUrl));
@@ -182,15 +182,15 @@ namespace WeChat.Services
 				string hash = ((string)GetMd5Hash(filename)).ToLower();
 				string request = string.Concat(new string[]
 				{
-					(string)ResolveByIndex(19312),
+					ResolveByIndex(19312),
 					GetDeviceId(),
-					(string)ResolveByIndex(21966),
+					ResolveByIndex(21966),
 					from,
 					"\",\"ToUserName\":\"",
 					to,
 					"\",\"FileMd5\":\"",
 					hash,
-					(string)ResolveByIndex(22254)
+					ResolveByIndex(22254)
 				});
 				// The file length fills two placeholders with "0" between them. For a 300000-byte
 				// file that is "300000", "0", "300000".
@@ -258,18 +258,18 @@ namespace WeChat.Services
 		{
 			string[] imageTypes = new string[]
 			{
-				(string)ResolveByIndex(22292),
-				(string)ResolveByIndex(22304),
-				(string)ResolveByIndex(22316),
-				(string)ResolveByIndex(2454)
+				ResolveByIndex(22292),
+				ResolveByIndex(22304),
+				ResolveByIndex(22316),
+				ResolveByIndex(2454)
 			};
 			// The match is exact and case-sensitive against FileInfo.Extension, which includes the
 			// leading dot. An extension that differs only in case gets the second media type.
 			if (Array.IndexOf<string>(imageTypes, extension) > -1)
 			{
-				return (string)ResolveByIndex(22330);
+				return ResolveByIndex(22330);
 			}
-			return (string)ResolveByIndex(22340);
+			return ResolveByIndex(22340);
 		}
 	}
 }
