@@ -157,9 +157,9 @@ namespace WeChat.Models
           autoReplyJob.automsg = GetQueueCount(this.AutoReplyMsgQueue) > 0 ? this.AutoReplyMsgQueue.Dequeue() : null;
           // The key is logged before the async send, so a message dequeued again later is skipped.
           // At most one queued reply goes out per incoming message.
-          if (!IsNullOrEmpty(autoReplyJob.automsg) && !IsAutoPushed(BuildPushKey((object) this.Seq, LookupString(29332), autoReplyJob.automsg)))
+          if (!IsNullOrEmpty(autoReplyJob.automsg) && !IsAutoPushed(BuildPushKey( this.Seq, LookupString(29332), autoReplyJob.automsg)))
           {
-            RecordAutoPushLog(BuildPushKey((object) this.Seq, LookupString(29332), autoReplyJob.automsg));
+            RecordAutoPushLog(BuildPushKey( this.Seq, LookupString(29332), autoReplyJob.automsg));
             RunAsynchronous(new Action(autoReplyJob.Send), null, null);
           }
         }
@@ -176,7 +176,7 @@ namespace WeChat.Models
               for (int index = 0; index < autoMsgs.Length; ++index)
               {
                 string autoMsg = autoMsgs[index];
-                if (!IsAutoPushed(BuildPushKey((object) this.Seq, LookupString(29332), autoMsg)))
+                if (!IsAutoPushed(BuildPushKey( this.Seq, LookupString(29332), autoMsg)))
                   this.AutoMsgQueue.Enqueue(autoMsg);
               }
             }
@@ -189,9 +189,9 @@ namespace WeChat.Models
             WXUser.AutoMsgJob autoMsgJob = new WXUser.AutoMsgJob();
             autoMsgJob.Session = state;
             autoMsgJob.automsg = GetQueueCount(this.AutoMsgQueue) > 0 ? this.AutoMsgQueue.Dequeue() : null;
-            if (!IsNullOrEmpty(autoMsgJob.automsg) && !IsAutoPushed(BuildPushKey((object) this.Seq, LookupString(29332), autoMsgJob.automsg)))
+            if (!IsNullOrEmpty(autoMsgJob.automsg) && !IsAutoPushed(BuildPushKey( this.Seq, LookupString(29332), autoMsgJob.automsg)))
             {
-              RecordAutoPushLog(BuildPushKey((object) this.Seq, LookupString(29332), autoMsgJob.automsg));
+              RecordAutoPushLog(BuildPushKey( this.Seq, LookupString(29332), autoMsgJob.automsg));
               RunAsynchronous(new Action(autoMsgJob.Send), null, null);
             }
           }

@@ -30,7 +30,7 @@ namespace WeChat.Models
 				{
 					try
 					{
-						this.Icon = Image.FromStream(new MemoryStream((byte[])DataIO.ReadCache(text)));
+						this.Icon = Image.FromStream(new MemoryStream(DataIO.ReadCache(text)));
 					}
 					catch (Exception ex)
 					{
@@ -46,15 +46,15 @@ namespace WeChat.Models
 					// "@@" ids are treated as groups here and when the default icon is chosen.
 					if (this.iconSource.StartsWith("@@"))
 					{
-						array = (byte[])chatService.GetGroupIcon(this.iconSource, this.Seq);
+						array = chatService.GetGroupIcon(this.iconSource, this.Seq);
 					}
 					else if (this.iconSource.StartsWith("mp."))
 					{
-						array = (byte[])chatService.GetMPIcon(this.iconSource, this.Seq);
+						array = chatService.GetMPIcon(this.iconSource, this.Seq);
 					}
 					else
 					{
-						array = (byte[])chatService.GetMPIcon(this.iconSource, this.Seq);
+						array = chatService.GetMPIcon(this.iconSource, this.Seq);
 					}
 					if (array != null)
 					{
