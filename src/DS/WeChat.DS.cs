@@ -141,7 +141,7 @@ namespace WeChat.DS {
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetResourceString(int b) {
-                return global::StringResources.StringTable.GetString(((int)(b)));
+                return global::StringResources.StringTable.GetString(((b)));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -196,7 +196,7 @@ namespace WeChat.DS {
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetTableCaseSensitive(object b, bool c) {
-                ((global::System.Data.DataTable)(b)).CaseSensitive = ((bool)(c));
+                ((global::System.Data.DataTable)(b)).CaseSensitive = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -256,7 +256,7 @@ namespace WeChat.DS {
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetTableMinimumCapacity(object b, int c) {
-                ((global::System.Data.DataTable)(b)).MinimumCapacity = ((int)(c));
+                ((global::System.Data.DataTable)(b)).MinimumCapacity = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -274,7 +274,7 @@ namespace WeChat.DS {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static object GetRowAt(object b, int c) {
                 // An index outside 0 to Count - 1 throws IndexOutOfRangeException.
-                return ((global::System.Data.DataRowCollection)(b))[((int)(c))];
+                return ((global::System.Data.DataRowCollection)(b))[((c))];
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -338,7 +338,7 @@ namespace WeChat.DS {
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static global::System.RuntimeTypeHandle GetTypeHandle(int token) {
-                return global::Metadata.TokenResolver.GetTypeHandle(((int)(token)));
+                return global::Metadata.TokenResolver.GetTypeHandle(((token)));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -363,27 +363,27 @@ namespace WeChat.DS {
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetColumnAutoIncrement(object b, bool c) {
-                ((global::System.Data.DataColumn)(b)).AutoIncrement = ((bool)(c));
+                ((global::System.Data.DataColumn)(b)).AutoIncrement = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetColumnAutoIncrementSeed(object b, long c) {
-                ((global::System.Data.DataColumn)(b)).AutoIncrementSeed = ((long)(c));
+                ((global::System.Data.DataColumn)(b)).AutoIncrementSeed = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetColumnAllowDBNull(object b, bool c) {
-                ((global::System.Data.DataColumn)(b)).AllowDBNull = ((bool)(c));
+                ((global::System.Data.DataColumn)(b)).AllowDBNull = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetColumnUnique(object b, bool c) {
-                ((global::System.Data.DataColumn)(b)).Unique = ((bool)(c));
+                ((global::System.Data.DataColumn)(b)).Unique = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetColumnDefaultValue(object b, object c) {
-                ((global::System.Data.DataColumn)(b)).DefaultValue = ((object)(c));
+                ((global::System.Data.DataColumn)(b)).DefaultValue = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -454,17 +454,17 @@ namespace WeChat.DS {
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetParticleMinOccurs(object b, decimal c) {
-                ((global::System.Xml.Schema.XmlSchemaParticle)(b)).MinOccurs = ((decimal)(c));
+                ((global::System.Xml.Schema.XmlSchemaParticle)(b)).MinOccurs = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetParticleMaxOccurs(object b, decimal c) {
-                ((global::System.Xml.Schema.XmlSchemaParticle)(b)).MaxOccurs = ((decimal)(c));
+                ((global::System.Xml.Schema.XmlSchemaParticle)(b)).MaxOccurs = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetAnyProcessContents(object b, global::System.Xml.Schema.XmlSchemaContentProcessing c) {
-                ((global::System.Xml.Schema.XmlSchemaAny)(b)).ProcessContents = ((global::System.Xml.Schema.XmlSchemaContentProcessing)(c));
+                ((global::System.Xml.Schema.XmlSchemaAny)(b)).ProcessContents = ((c));
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -538,7 +538,7 @@ namespace WeChat.DS {
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static void SetStreamLength(object b, long c) {
-                ((global::System.IO.Stream)(b)).SetLength(((long)(c)));
+                ((global::System.IO.Stream)(b)).SetLength(((c)));
             }
             
             #pragma warning restore 1591
