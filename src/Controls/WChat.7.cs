@@ -457,7 +457,7 @@ namespace WeChat.Controls
 
         internal static object GetResourceImage()
         {
-            return WeChat.Properties.Resources.T40NkyXcu7();
+            return WeChat.Properties.Resources.GetDefaultAvatar();
         }
 
         internal static char GetKeyPressChar(KeyPressEventArgs e)

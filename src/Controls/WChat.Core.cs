@@ -33,7 +33,7 @@ namespace WeChat.Controls
         /// <summary>
         /// 当前页面的HTML
         /// </summary>
-        private string q0WYGitHtoc = string.Empty;
+        private string pageHtml = string.Empty;
 
         /// <summary>
         /// 发送者头像
@@ -271,8 +271,8 @@ namespace WeChat.Controls
                 foreach (WXMsg msg in msgs)
                     html += BuildMsgHtml(msg);
             }
-            q0WYGitHtoc = html;
-            LoadBrowserHtml(browser, q0WYGitHtoc, BoxInt(65840));
+            pageHtml = html;
+            LoadBrowserHtml(browser, pageHtml, BoxInt(65840));
         }
 
         private string BuildMsgHtml(WXMsg msg)
@@ -285,8 +285,8 @@ namespace WeChat.Controls
         /// </summary>
         private void AppendMessage(WXMsg msg)
         {
-            q0WYGitHtoc = ConcatStrings(q0WYGitHtoc, BuildMsgHtml(msg));
-            LoadBrowserHtml(browser, q0WYGitHtoc, BoxInt(65840));
+            pageHtml = ConcatStrings(pageHtml, BuildMsgHtml(msg));
+            LoadBrowserHtml(browser, pageHtml, BoxInt(65840));
             if (MsgDealFinished != null)
                 MsgDealFinished(chatUser);
         }
@@ -428,8 +428,8 @@ namespace WeChat.Controls
         /// </summary>
         private void OnDeleteMenuItemClick(object sender, EventArgs e)
         {
-            q0WYGitHtoc = string.Empty;
-            LoadBrowserHtml(browser, q0WYGitHtoc, BoxInt(65840));
+            pageHtml = string.Empty;
+            LoadBrowserHtml(browser, pageHtml, BoxInt(65840));
         }
 
         /// <summary>

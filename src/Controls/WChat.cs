@@ -93,8 +93,8 @@ namespace WeChat.Controls
                 {
                     if (chatUser != null)
                     {
-                        q0WYGitHtoc = ReplaceText(q0WYGitHtoc, ConcatStrings(parts[2], BoxInt(143672)), ConcatStrings(parts[2], BoxInt(143704)));
-                        LoadBrowserHtml(browser, q0WYGitHtoc, BoxInt(65840));
+                        pageHtml = ReplaceText(pageHtml, ConcatStrings(parts[2], BoxInt(143672)), ConcatStrings(parts[2], BoxInt(143704)));
+                        LoadBrowserHtml(browser, pageHtml, BoxInt(65840));
                         ResendMsg(chatUser, parts[2]);
                     }
                 }

@@ -283,13 +283,13 @@ namespace WeChat.Controls
         private void OnChatTabClick(object sender, EventArgs e)
         {
             dirty = true;
-            EfyYbo84ly9();
+            ShowRecentChats();
         }
 
         /// <summary>
         /// 显示最近聊天
         /// </summary>
-        private void EfyYbo84ly9()
+        private void ShowRecentChats()
         {
             SetTabSelected(this.chatTabButton, true);
             SetTabSelected(this.contactTabButton, false);
@@ -302,7 +302,7 @@ namespace WeChat.Controls
         /// <summary>
         /// 最近聊天按最后消息时间排: 插在第一个更早的联系人之前
         /// </summary>
-        private int HQ8Ybe40jbw(WXUser user)
+        private int FindRecentInsertIndex(WXUser user)
         {
             int i = 0;
             while (i < this.directory.Items.Count)

@@ -202,10 +202,10 @@ namespace WeChat.Controls
                 if (user == null) return;
                 if (chatContext == null) return;
                 // Once set, dirty makes every menu handler read the directory list instead of the
-                // contact grid. EfyYbo84ly9 runs after the flag is set and before the directory is
+                // contact grid. ShowRecentChats runs after the flag is set and before the directory is
                 // read.
                 dirty = true;
-                EfyYbo84ly9();
+                ShowRecentChats();
                 if (GetItemCount(GetListItems(directory)) > 0)
                 {
                     var first = GetListItemAt(GetListItems(directory), 0) as WXUser;
@@ -217,7 +217,7 @@ namespace WeChat.Controls
                         return;
                     }
                 }
-                // The time is stamped before AddToLatestChats runs and before HQ8Ybe40jbw picks
+                // The time is stamped before AddToLatestChats runs and before FindRecentInsertIndex picks
                 // the insert position.
                 SetLastMsgTime(user, GetNow());
                 AddToLatestChats(chatContext, user);
@@ -227,7 +227,7 @@ namespace WeChat.Controls
                 {
                     RemoveListItem(GetListItems(directory), user);
                 }
-                int i = HQ8Ybe40jbw(user);
+                int i = FindRecentInsertIndex(user);
                 InsertListItem(GetListItems(directory), i, user);
                 // The insert index is also selected, so the directory highlight follows the moved
                 // contact.

@@ -31,8 +31,8 @@ namespace WeChat.Forms
         private void LoadTags2()
         {
             this.BeginBusy();
-            this.ku1N0viL4p.Nodes.Clear();
-            this.ku1N0viL4p.BeginUpdate() ;
+            this.tagTree.Nodes.Clear();
+            this.tagTree.BeginUpdate() ;
 
             foreach (WeChat.DS.TagsData.tbgroupsRow dr in this._TagsData.tbgroups.Rows)
             {
@@ -66,16 +66,16 @@ namespace WeChat.Forms
                     tnode.Nodes.Add(tnodechild);
                 }
 
-                this.ku1N0viL4p.Nodes.Add(tnode);
+                this.tagTree.Nodes.Add(tnode);
             }
-            this.ku1N0viL4p.EndUpdate() ;
+            this.tagTree.EndUpdate() ;
 
             // With no groups nothing is selected. Otherwise the first group is selected and every
             // group is expanded.
-            if (this.ku1N0viL4p.Nodes.Count > 0)
+            if (this.tagTree.Nodes.Count > 0)
             {
-                this.ku1N0viL4p.SelectedNode = this.ku1N0viL4p.Nodes[0];
-                this.ku1N0viL4p.ExpandAll();
+                this.tagTree.SelectedNode = this.tagTree.Nodes[0];
+                this.tagTree.ExpandAll();
             }
 
             this.EndBusy();
@@ -102,119 +102,119 @@ namespace WeChat.Forms
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WeChat.Forms.frmTags));
-			this.hI4NoArkjo = new System.ComponentModel.Container();
-			this.geQNhiIyrG = new System.Windows.Forms.ToolStrip();
-			this.VRjNOc6kRG = new System.Windows.Forms.ToolStripButton();
-			this.pTwNNCHKAD = new System.Windows.Forms.ToolStripButton();
-			this.q54NAeSjHD = new System.Windows.Forms.ToolStripButton();
-			this.dN1Nzrunsy = new System.Windows.Forms.ToolStripButton();
-			this.vNuAj7xDZS = new System.Windows.Forms.ToolStripButton();
-			this.KPBAcBPFbT = new System.Windows.Forms.ToolStripButton();
-			this.f2uAvs3qGI = new System.Windows.Forms.ToolStripButton();
-			this.ku1N0viL4p = new System.Windows.Forms.TreeView();
-			this.N4MA1Nkyaj = new System.Windows.Forms.ImageList(this.hI4NoArkjo);
-			this.geQNhiIyrG.SuspendLayout();
+			this.components = new System.ComponentModel.Container();
+			this.groupToolStrip = new System.Windows.Forms.ToolStrip();
+			this.newGroupButton = new System.Windows.Forms.ToolStripButton();
+			this.refreshGroupsButton = new System.Windows.Forms.ToolStripButton();
+			this.refreshSelectedButton = new System.Windows.Forms.ToolStripButton();
+			this.moveTagButton = new System.Windows.Forms.ToolStripButton();
+			this.deleteGroupButton = new System.Windows.Forms.ToolStripButton();
+			this.showTagsButton = new System.Windows.Forms.ToolStripButton();
+			this.closeButton = new System.Windows.Forms.ToolStripButton();
+			this.tagTree = new System.Windows.Forms.TreeView();
+			this.tagImageList = new System.Windows.Forms.ImageList(this.components);
+			this.groupToolStrip.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// toolStrip1
 			// 
-			this.geQNhiIyrG.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-																						this.VRjNOc6kRG,
-																						this.pTwNNCHKAD,
-																						this.q54NAeSjHD,
-																						this.dN1Nzrunsy,
-																						this.vNuAj7xDZS,
-																						this.KPBAcBPFbT,
-																						this.f2uAvs3qGI});
-			this.geQNhiIyrG.Location = new System.Drawing.Point(0, 0);
-			this.geQNhiIyrG.Name = "toolStrip1";
-			this.geQNhiIyrG.Size = new System.Drawing.Size(384, 25);
-			this.geQNhiIyrG.TabIndex = 0;
-			this.geQNhiIyrG.Text = "toolStrip1";
+			this.groupToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+																						this.newGroupButton,
+																						this.refreshGroupsButton,
+																						this.refreshSelectedButton,
+																						this.moveTagButton,
+																						this.deleteGroupButton,
+																						this.showTagsButton,
+																						this.closeButton});
+			this.groupToolStrip.Location = new System.Drawing.Point(0, 0);
+			this.groupToolStrip.Name = "toolStrip1";
+			this.groupToolStrip.Size = new System.Drawing.Size(384, 25);
+			this.groupToolStrip.TabIndex = 0;
+			this.groupToolStrip.Text = "toolStrip1";
 			// 
 			// toolStripButton1
 			// 
-			this.VRjNOc6kRG.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-			this.VRjNOc6kRG.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.VRjNOc6kRG.Name = "toolStripButton1";
-			this.VRjNOc6kRG.Size = new System.Drawing.Size(64, 22);
-			this.VRjNOc6kRG.Text = "新建分组";
-			this.VRjNOc6kRG.Click += new System.EventHandler(this.toolStripButton1_Click);
+			this.newGroupButton.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
+			this.newGroupButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.newGroupButton.Name = "toolStripButton1";
+			this.newGroupButton.Size = new System.Drawing.Size(64, 22);
+			this.newGroupButton.Text = "新建分组";
+			this.newGroupButton.Click += new System.EventHandler(this.toolStripButton1_Click);
 			// 
 			// toolStripButton2
 			// 
-			this.pTwNNCHKAD.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton2.Image")));
-			this.pTwNNCHKAD.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.pTwNNCHKAD.Name = "toolStripButton2";
-			this.pTwNNCHKAD.Size = new System.Drawing.Size(76, 22);
-			this.pTwNNCHKAD.Text = "刷新分组";
-			this.pTwNNCHKAD.Click += new System.EventHandler(this.toolStripButton2_Click);
+			this.refreshGroupsButton.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton2.Image")));
+			this.refreshGroupsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.refreshGroupsButton.Name = "toolStripButton2";
+			this.refreshGroupsButton.Size = new System.Drawing.Size(76, 22);
+			this.refreshGroupsButton.Text = "刷新分组";
+			this.refreshGroupsButton.Click += new System.EventHandler(this.toolStripButton2_Click);
 			// 
 			// toolStripButton3
 			// 
-			this.dN1Nzrunsy.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton3.Image")));
-			this.dN1Nzrunsy.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.dN1Nzrunsy.Name = "toolStripButton3";
-			this.dN1Nzrunsy.Size = new System.Drawing.Size(76, 22);
-			this.dN1Nzrunsy.Text = "转移";
-			this.dN1Nzrunsy.Click += new System.EventHandler(this.toolStripButton3_Click);
+			this.moveTagButton.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton3.Image")));
+			this.moveTagButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.moveTagButton.Name = "toolStripButton3";
+			this.moveTagButton.Size = new System.Drawing.Size(76, 22);
+			this.moveTagButton.Text = "转移";
+			this.moveTagButton.Click += new System.EventHandler(this.toolStripButton3_Click);
 			// 
 			// toolStripButton4
 			// 
-			this.q54NAeSjHD.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton4.Image")));
-			this.q54NAeSjHD.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.q54NAeSjHD.Name = "toolStripButton4";
-			this.q54NAeSjHD.Size = new System.Drawing.Size(64, 22);
-			this.q54NAeSjHD.Text = "刷新选定";
-			this.q54NAeSjHD.Click += new System.EventHandler(this.toolStripButton4_Click);
+			this.refreshSelectedButton.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton4.Image")));
+			this.refreshSelectedButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.refreshSelectedButton.Name = "toolStripButton4";
+			this.refreshSelectedButton.Size = new System.Drawing.Size(64, 22);
+			this.refreshSelectedButton.Text = "刷新选定";
+			this.refreshSelectedButton.Click += new System.EventHandler(this.toolStripButton4_Click);
 			// 
 			// toolStripButton5
 			// 
-			this.vNuAj7xDZS.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton5.Image")));
-			this.vNuAj7xDZS.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.vNuAj7xDZS.Name = "toolStripButton5";
-			this.vNuAj7xDZS.Size = new System.Drawing.Size(64, 22);
-			this.vNuAj7xDZS.Text = "删除分组";
-			this.vNuAj7xDZS.Click += new System.EventHandler(this.toolStripButton5_Click);
+			this.deleteGroupButton.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton5.Image")));
+			this.deleteGroupButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.deleteGroupButton.Name = "toolStripButton5";
+			this.deleteGroupButton.Size = new System.Drawing.Size(64, 22);
+			this.deleteGroupButton.Text = "删除分组";
+			this.deleteGroupButton.Click += new System.EventHandler(this.toolStripButton5_Click);
 			// 
 			// toolStripButton6
 			// 
-			this.KPBAcBPFbT.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton6.Image")));
-			this.KPBAcBPFbT.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.KPBAcBPFbT.Name = "toolStripButton6";
-			this.KPBAcBPFbT.Size = new System.Drawing.Size(76, 21);
-			this.KPBAcBPFbT.Text = "显示标签";
+			this.showTagsButton.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton6.Image")));
+			this.showTagsButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.showTagsButton.Name = "toolStripButton6";
+			this.showTagsButton.Size = new System.Drawing.Size(76, 21);
+			this.showTagsButton.Text = "显示标签";
 			// 
 			// toolStripButton7
 			// 
-			this.f2uAvs3qGI.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
-			this.f2uAvs3qGI.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton7.Image")));
-			this.f2uAvs3qGI.ImageTransparentColor = System.Drawing.Color.Magenta;
-			this.f2uAvs3qGI.Name = "toolStripButton7";
-			this.f2uAvs3qGI.Size = new System.Drawing.Size(52, 21);
-			this.f2uAvs3qGI.Text = "关闭";
-			this.f2uAvs3qGI.Click += new System.EventHandler(this.toolStripButton7_Click);
+			this.closeButton.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
+			this.closeButton.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton7.Image")));
+			this.closeButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+			this.closeButton.Name = "toolStripButton7";
+			this.closeButton.Size = new System.Drawing.Size(52, 21);
+			this.closeButton.Text = "关闭";
+			this.closeButton.Click += new System.EventHandler(this.toolStripButton7_Click);
 			// 
-			// ku1N0viL4p
+			// tagTree
 			// 
-			this.ku1N0viL4p.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.ku1N0viL4p.FullRowSelect = true;
-			this.ku1N0viL4p.HideSelection = false;
-			this.ku1N0viL4p.ImageIndex = 0;
-			this.ku1N0viL4p.ImageList = this.N4MA1Nkyaj;
-			this.ku1N0viL4p.Location = new System.Drawing.Point(0, 25);
-			this.ku1N0viL4p.Name = "ku1N0viL4p";
-			this.ku1N0viL4p.SelectedImageIndex = 0;
-			this.ku1N0viL4p.Size = new System.Drawing.Size(384, 346);
-			this.ku1N0viL4p.TabIndex = 1;
-			this.ku1N0viL4p.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
+			this.tagTree.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tagTree.FullRowSelect = true;
+			this.tagTree.HideSelection = false;
+			this.tagTree.ImageIndex = 0;
+			this.tagTree.ImageList = this.tagImageList;
+			this.tagTree.Location = new System.Drawing.Point(0, 25);
+			this.tagTree.Name = "tagTree";
+			this.tagTree.SelectedImageIndex = 0;
+			this.tagTree.Size = new System.Drawing.Size(384, 346);
+			this.tagTree.TabIndex = 1;
+			this.tagTree.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView1_AfterSelect);
 			// 
 			// imageList1
 			// 
-			this.N4MA1Nkyaj.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
-			this.N4MA1Nkyaj.TransparentColor = System.Drawing.Color.Transparent;
-			this.N4MA1Nkyaj.Images.SetKeyName(0, "");
-			this.N4MA1Nkyaj.Images.SetKeyName(1, "");
+			this.tagImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+			this.tagImageList.TransparentColor = System.Drawing.Color.Transparent;
+			this.tagImageList.Images.SetKeyName(0, "");
+			this.tagImageList.Images.SetKeyName(1, "");
 			// 
 			// frmTags
 			// 
@@ -222,8 +222,8 @@ namespace WeChat.Forms
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.SystemColors.Window;
 			this.ClientSize = new System.Drawing.Size(384, 371);
-			this.Controls.Add(this.ku1N0viL4p);
-			this.Controls.Add(this.geQNhiIyrG);
+			this.Controls.Add(this.tagTree);
+			this.Controls.Add(this.groupToolStrip);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
@@ -233,8 +233,8 @@ namespace WeChat.Forms
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "分组管理";
 			this.Load += new System.EventHandler(this.frmTags_Load);
-			this.geQNhiIyrG.ResumeLayout(false);
-			this.geQNhiIyrG.PerformLayout();
+			this.groupToolStrip.ResumeLayout(false);
+			this.groupToolStrip.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

@@ -121,7 +121,7 @@ namespace WeChat.Forms
 		}
 		internal static object GetDefaultIconResource()
 		{
-			return WeChat.Properties.Resources.vCfYY1ks91();
+			return WeChat.Properties.Resources.GetToggleDetailImage();
 		}
 		/// <summary>
 		/// Throws InvalidCastException if the object passed is not an Image.

@@ -26,7 +26,7 @@ namespace WeChat.Forms
                 this.widthNumeric.Value = Convert.ToInt32(this.configJson[GetString(42474)]);
                 this.formatCombo.SelectedIndex = Convert.ToInt32(this.configJson[GetString(42452)]);
                 this.heightNumeric.Value = Convert.ToInt32(this.configJson[GetString(42508)]);
-                this.RAAG3x9HmZ.Checked = Convert.ToInt32(this.configJson[GetString(42542)]) == 1;
+                this.radioOn.Checked = Convert.ToInt32(this.configJson[GetString(42542)]) == 1;
                 this.radioOff.Checked = Convert.ToInt32(this.configJson[GetString(42542)]) == 0;
                 this.speedComboBox.SelectedIndex = Convert.ToInt32(this.configJson[GetString(42564)]);
                 this.radioRight.Checked = Convert.ToInt32(this.configJson[GetString(42588)]) == 0;
@@ -61,7 +61,7 @@ namespace WeChat.Forms
                     }
                 }
                 this.targetComboBox.SelectedIndex = selectedIndex;
-                this.HQunvW3BI4.Checked = Convert.ToInt32(this.configJson[GetString(42762)]) != 2;
+                this.radioTargetList.Checked = Convert.ToInt32(this.configJson[GetString(42762)]) != 2;
                 this.radioSelected.Checked = Convert.ToInt32(this.configJson[GetString(42762)]) == 2;
                 // The custom text box and notice label show only when the stored mode is 2. The
                 // target chooser shows otherwise.
@@ -69,8 +69,8 @@ namespace WeChat.Forms
                 this.customTextBox.Visible = customVisible;
                 this.noticeLabel.Visible = customVisible;
                 this.customTextBox.Text = Convert.ToString((string)this.configJson[GetString(42796)]);
-                bool targetVisible = this.HQunvW3BI4.Checked;
-                this.GiOGNAB82V.Visible = targetVisible;
+                bool targetVisible = this.radioTargetList.Checked;
+                this.targetListLabel.Visible = targetVisible;
                 this.targetComboBox.Visible = targetVisible;
                 this.statusLabel.Visible = targetVisible;
                 // Both pairs of controls share one position, so whichever pair is visible appears

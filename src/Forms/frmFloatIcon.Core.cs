@@ -57,7 +57,7 @@ namespace WeChat.Forms
             bool customVisible = radioSelected.Checked;
             customTextBox.Visible = customVisible;
             noticeLabel.Visible = customVisible;
-            GiOGNAB82V.Visible = !customVisible;
+            targetListLabel.Visible = !customVisible;
             targetComboBox.Visible = !customVisible;
             statusLabel.Visible = !customVisible;
         }

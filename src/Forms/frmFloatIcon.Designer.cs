@@ -32,7 +32,7 @@ namespace WeChat.Forms
             this.widthNumeric = new System.Windows.Forms.NumericUpDown();
             this.heightNumeric = new System.Windows.Forms.NumericUpDown();
             this.groupScroll = new System.Windows.Forms.GroupBox();
-            this.RAAG3x9HmZ = new System.Windows.Forms.RadioButton();
+            this.radioOn = new System.Windows.Forms.RadioButton();
             this.radioOff = new System.Windows.Forms.RadioButton();
             this.speedComboBox = new System.Windows.Forms.ComboBox();
             this.groupSide = new System.Windows.Forms.GroupBox();
@@ -44,9 +44,9 @@ namespace WeChat.Forms
             this.autoStartCheck = new System.Windows.Forms.CheckBox();
             this.codeTextBox = new System.Windows.Forms.TextBox();
             this.groupTarget = new System.Windows.Forms.GroupBox();
-            this.HQunvW3BI4 = new System.Windows.Forms.RadioButton();
+            this.radioTargetList = new System.Windows.Forms.RadioButton();
             this.radioSelected = new System.Windows.Forms.RadioButton();
-            this.GiOGNAB82V = new System.Windows.Forms.Label();
+            this.targetListLabel = new System.Windows.Forms.Label();
             this.targetComboBox = new System.Windows.Forms.ComboBox();
             this.statusLabel = new System.Windows.Forms.Label();
             this.noticeLabel = new System.Windows.Forms.Label();
@@ -182,11 +182,11 @@ namespace WeChat.Forms
             this.groupScroll.Name = "groupScroll";
             this.groupScroll.Size = new System.Drawing.Size(180, 50);
             // 
-            // RAAG3x9HmZ
+            // radioOn
             // 
-            this.RAAG3x9HmZ.Location = new System.Drawing.Point(10, 20);
-            this.RAAG3x9HmZ.Name = "RAAG3x9HmZ";
-            this.RAAG3x9HmZ.Size = new System.Drawing.Size(80, 20);
+            this.radioOn.Location = new System.Drawing.Point(10, 20);
+            this.radioOn.Name = "radioOn";
+            this.radioOn.Size = new System.Drawing.Size(80, 20);
             // 
             // radioOff
             // 
@@ -257,12 +257,12 @@ namespace WeChat.Forms
             this.groupTarget.Name = "groupTarget";
             this.groupTarget.Size = new System.Drawing.Size(180, 50);
             // 
-            // HQunvW3BI4
+            // radioTargetList
             // 
-            this.HQunvW3BI4.Location = new System.Drawing.Point(10, 20);
-            this.HQunvW3BI4.Name = "HQunvW3BI4";
-            this.HQunvW3BI4.Size = new System.Drawing.Size(80, 20);
-            this.HQunvW3BI4.CheckedChanged += new System.EventHandler(this.targetRadio_CheckedChanged);
+            this.radioTargetList.Location = new System.Drawing.Point(10, 20);
+            this.radioTargetList.Name = "radioTargetList";
+            this.radioTargetList.Size = new System.Drawing.Size(80, 20);
+            this.radioTargetList.CheckedChanged += new System.EventHandler(this.targetRadio_CheckedChanged);
             // 
             // radioSelected
             // 
@@ -271,11 +271,11 @@ namespace WeChat.Forms
             this.radioSelected.Size = new System.Drawing.Size(80, 20);
             this.radioSelected.CheckedChanged += new System.EventHandler(this.targetRadio_CheckedChanged);
             // 
-            // GiOGNAB82V
+            // targetListLabel
             // 
-            this.GiOGNAB82V.Location = new System.Drawing.Point(200, 530);
-            this.GiOGNAB82V.Name = "GiOGNAB82V";
-            this.GiOGNAB82V.Size = new System.Drawing.Size(60, 20);
+            this.targetListLabel.Location = new System.Drawing.Point(200, 530);
+            this.targetListLabel.Name = "targetListLabel";
+            this.targetListLabel.Size = new System.Drawing.Size(60, 20);
             // 
             // targetComboBox
             // 
@@ -325,9 +325,9 @@ namespace WeChat.Forms
             this.Controls.Add(this.noticeLabel);
             this.Controls.Add(this.statusLabel);
             this.Controls.Add(this.targetComboBox);
-            this.Controls.Add(this.GiOGNAB82V);
+            this.Controls.Add(this.targetListLabel);
             this.groupTarget.Controls.Add(this.radioSelected);
-            this.groupTarget.Controls.Add(this.HQunvW3BI4);
+            this.groupTarget.Controls.Add(this.radioTargetList);
             this.Controls.Add(this.groupTarget);
             this.Controls.Add(this.codeTextBox);
             this.Controls.Add(this.autoStartCheck);
@@ -339,7 +339,7 @@ namespace WeChat.Forms
             this.Controls.Add(this.groupSide);
             this.Controls.Add(this.speedComboBox);
             this.groupScroll.Controls.Add(this.radioOff);
-            this.groupScroll.Controls.Add(this.RAAG3x9HmZ);
+            this.groupScroll.Controls.Add(this.radioOn);
             this.Controls.Add(this.groupScroll);
             this.Controls.Add(this.heightNumeric);
             this.Controls.Add(this.widthNumeric);
@@ -383,7 +383,7 @@ namespace WeChat.Forms
         private System.Windows.Forms.NumericUpDown widthNumeric;
         private System.Windows.Forms.NumericUpDown heightNumeric;
         private System.Windows.Forms.GroupBox groupScroll;
-        private System.Windows.Forms.RadioButton RAAG3x9HmZ;
+        private System.Windows.Forms.RadioButton radioOn;
         private System.Windows.Forms.RadioButton radioOff;
         private System.Windows.Forms.ComboBox speedComboBox;
         private System.Windows.Forms.GroupBox groupSide;
@@ -395,9 +395,9 @@ namespace WeChat.Forms
         private System.Windows.Forms.CheckBox autoStartCheck;
         private System.Windows.Forms.TextBox codeTextBox;
         private System.Windows.Forms.GroupBox groupTarget;
-        private System.Windows.Forms.RadioButton HQunvW3BI4;
+        private System.Windows.Forms.RadioButton radioTargetList;
         private System.Windows.Forms.RadioButton radioSelected;
-        private System.Windows.Forms.Label GiOGNAB82V;
+        private System.Windows.Forms.Label targetListLabel;
         private System.Windows.Forms.ComboBox targetComboBox;
         private System.Windows.Forms.Label statusLabel;
         private System.Windows.Forms.Label noticeLabel;

@@ -31,7 +31,7 @@ namespace WeChat.Forms
                 helper.AddPostKey("OperatorID", PublicClass.OperatorID);
                 helper.AddPostKey("sessionid", PublicClass.SessionID);
                 // The flag is sent as "1" or "0".
-                helper.AddPostKey("ischeck", this.eUnbamEYjE ? "1" : "0");
+                helper.AddPostKey("ischeck", this.reviewedOnly ? "1" : "0");
                 helper.AddPostKey("pageIndex", pageIndex.ToString());
                 helper.AddPostKey("pageSize", pageSize.ToString());
                 helper.AddPostKey("remark", remark);
@@ -107,8 +107,8 @@ namespace WeChat.Forms
             // re-enables it.
             this.sendButton.Enabled = false;
             this.statusLabel.Text = (string)GetAccountState();
-            object[] parms = new object[] { this.otobDUt01S.CurrentPageIndex, this.otobDUt01S.PageSize, "", 0, 0 };
-            VbXeouNULt();
+            object[] parms = new object[] { this.pagingToolStrip.CurrentPageIndex, this.pagingToolStrip.PageSize, "", 0, 0 };
+            ShowLoadingCursor();
             // Delegate.BeginInvoke runs LoadUserList on a thread-pool thread, so this method
             // returns before the page is loaded, and exceptions thrown there are not caught by the
             // caller's try block.
@@ -152,8 +152,8 @@ namespace WeChat.Forms
         private void OnFormLoad(object sender, EventArgs e)
         {
             // Start from the first page with a record count of zero before the first fetch.
-            this.otobDUt01S.CurrentPageIndex = 1;
-            this.otobDUt01S.RecordCount = 0;
+            this.pagingToolStrip.CurrentPageIndex = 1;
+            this.pagingToolStrip.RecordCount = 0;
             this.InitializePage();
         }
 

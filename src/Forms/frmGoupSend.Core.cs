@@ -16,7 +16,7 @@ namespace WeChat.Forms
         /// <summary>
         /// 只列出已审核的群发消息 (sent as "ischeck")
         /// </summary>
-        private bool eUnbamEYjE;
+        private bool reviewedOnly;
 
         public frmGoupSend()
         {
@@ -43,7 +43,7 @@ namespace WeChat.Forms
         /// <summary>
         /// 加载中: busy cursor until the page arrives
         /// </summary>
-        private void VbXeouNULt()
+        private void ShowLoadingCursor()
         {
             Cursor = Cursors.WaitCursor;
         }
@@ -70,7 +70,7 @@ namespace WeChat.Forms
                 if (data != null)
                 {
                     groupMsgsData.GroupMsgs.Merge(data.GroupMsgs);
-                    otobDUt01S.RecordCount = total;
+                    pagingToolStrip.RecordCount = total;
                 }
                 Cursor = Cursors.Default;
                 statusLabel.Text = string.Empty;

@@ -31,7 +31,7 @@ namespace WeChat.Forms
             this.msgColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.createTimeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.sendResultColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.otobDUt01S = new WeChat.Controls.MyToolStrip();
+            this.pagingToolStrip = new WeChat.Controls.MyToolStrip();
             this.groupMsgView = new WeChat.Controls.GroupMsg();
             this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.groupMsgsData = new WeChat.DS.GroupMsgsData();
@@ -79,7 +79,7 @@ namespace WeChat.Forms
             this.splitContainer.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
             this.splitContainer.Name = "splitContainer";
             this.splitContainer.Panel1.Controls.Add(this.msgGrid);
-            this.splitContainer.Panel1.Controls.Add(this.otobDUt01S);
+            this.splitContainer.Panel1.Controls.Add(this.pagingToolStrip);
             this.splitContainer.Panel2.Controls.Add(this.groupMsgView);
             this.splitContainer.Size = new System.Drawing.Size(900, 500);
             this.splitContainer.SplitterDistance = 600;
@@ -129,11 +129,11 @@ namespace WeChat.Forms
             this.sendResultColumn.ReadOnly = true;
             this.sendResultColumn.Width = 200;
             // 
-            // otobDUt01S
+            // pagingToolStrip
             // 
-            this.otobDUt01S.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.otobDUt01S.Name = "otobDUt01S";
-            this.otobDUt01S.PageChanging += new WeChat.Controls.PageChangingEventHandler(this.OnPageChanging);
+            this.pagingToolStrip.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pagingToolStrip.Name = "pagingToolStrip";
+            this.pagingToolStrip.PageChanging += new WeChat.Controls.PageChangingEventHandler(this.OnPageChanging);
             // 
             // groupMsgView
             // 
@@ -180,7 +180,7 @@ namespace WeChat.Forms
         private System.Windows.Forms.DataGridViewTextBoxColumn msgColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn createTimeColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn sendResultColumn;
-        private WeChat.Controls.MyToolStrip otobDUt01S;
+        private WeChat.Controls.MyToolStrip pagingToolStrip;
         private WeChat.Controls.GroupMsg groupMsgView;
         private System.Windows.Forms.BindingSource bindingSource;
         private WeChat.DS.GroupMsgsData groupMsgsData;

@@ -108,11 +108,11 @@ namespace WeChat.Forms
                 ClearAllChatItems(allChatList);
                 SetChatMeUser(chatPanel, null);
                 SetChatFriendUser(chatPanel, null);
-                SetTabsFriendUser(d9xlxk8RTL, null);
-                SetTabsMeUser(d9xlxk8RTL, null);
+                SetTabsFriendUser(chatTabs, null);
+                SetTabsMeUser(chatTabs, null);
                 SetHistoryMsgMeUser(historyMessages, null);
                 SetHistoryMsgFriendUser(historyMessages, null);
-                ClearTabsFastReply(d9xlxk8RTL);
+                ClearTabsFastReply(chatTabs);
             }
             catch (Exception e) {
                 LogMessage(ConcatStrings(GetLocalizedString(61766), e.ToString()));

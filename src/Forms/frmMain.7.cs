@@ -248,12 +248,12 @@ namespace WeChat.Forms
                 ShowHistoryMessages(historyMessages);
                 return;
             }
-            BringControlToFront(d9xlxk8RTL);
+            BringControlToFront(chatTabs);
         }
 
         void ResetTabs(object sender)
         {
-            BringControlToFront(d9xlxk8RTL);
+            BringControlToFront(chatTabs);
             // Clearing the flag keeps the next DisposeViews from showing history again.
             SetHistoryMsgOpen(chatPanel, false);
         }

@@ -65,7 +65,7 @@ namespace WeChat.Forms
         private SynchData synchData;
         private SystemHotkey systemHotkey;
         private WChat chatPanel;
-        private WTabs d9xlxk8RTL;
+        private WTabs chatTabs;
         private HistoryMsg historyMessages;
 
         /// <summary>
@@ -136,20 +136,20 @@ namespace WeChat.Forms
             AddViewHistoryMsgHandler(chatPanel, new ViewHistoryMsgEventHandler(DisposeViews));
             AddMsgSentAfterHandler(chatPanel, new MsgSentAfterEventHandler(AddUserToList));
 
-            d9xlxk8RTL = new WTabs();
-            SetControlDock(d9xlxk8RTL, DockStyle.Fill);
-            SetControlBackColor(d9xlxk8RTL, GetWhiteColor());
-            SetControlMargin(d9xlxk8RTL, new Padding(0));
-            SetControlTabIndex(d9xlxk8RTL, 0);
-            AddChildControl(GetChildControls(GetRightPanel(splitDetail)), d9xlxk8RTL);
-            AddFastReplayHandler(d9xlxk8RTL, new FastReplayEventHandler(UpdateChatView));
-            InvokeLoadFastReply(d9xlxk8RTL);
+            chatTabs = new WTabs();
+            SetControlDock(chatTabs, DockStyle.Fill);
+            SetControlBackColor(chatTabs, GetWhiteColor());
+            SetControlMargin(chatTabs, new Padding(0));
+            SetControlTabIndex(chatTabs, 0);
+            AddChildControl(GetChildControls(GetRightPanel(splitDetail)), chatTabs);
+            AddFastReplayHandler(chatTabs, new FastReplayEventHandler(UpdateChatView));
+            InvokeLoadFastReply(chatTabs);
 
             historyMessages = new HistoryMsg();
             SetControlDock(historyMessages, DockStyle.Fill);
             AddChildControl(GetChildControls(GetRightPanel(splitDetail)), historyMessages);
             AddHistoryMsgClosedHandler(historyMessages, new HistoryMsgClosedEventHandler(ResetTabs));
-            BringControlToFront(d9xlxk8RTL);
+            BringControlToFront(chatTabs);
         }
 
         protected override void Dispose(bool disposing)
@@ -240,12 +240,12 @@ namespace WeChat.Forms
                 {
                     me = FindItemByUin(friend.Owner).ME;
                 }
-                BringControlToFront(d9xlxk8RTL);
+                BringControlToFront(chatTabs);
                 SetHistoryMsgOpen(chatPanel, false);
                 SetChatMeUser(chatPanel, me);
                 SetChatFriendUser(chatPanel, friend);
-                SetTabsMeUser(d9xlxk8RTL, me);
-                SetTabsFriendUser(d9xlxk8RTL, friend);
+                SetTabsMeUser(chatTabs, me);
+                SetTabsFriendUser(chatTabs, friend);
                 SetHistoryMsgMeUser(historyMessages, me);
                 SetHistoryMsgFriendUser(historyMessages, friend);
             }
@@ -518,8 +518,8 @@ namespace WeChat.Forms
             SetListChatContext(chatList, null);
             SetChatMeUser(chatPanel, null);
             SetChatFriendUser(chatPanel, null);
-            SetTabsFriendUser(d9xlxk8RTL, null);
-            SetTabsMeUser(d9xlxk8RTL, null);
+            SetTabsFriendUser(chatTabs, null);
+            SetTabsMeUser(chatTabs, null);
             SetHistoryMsgMeUser(historyMessages, null);
             SetHistoryMsgFriendUser(historyMessages, null);
         }

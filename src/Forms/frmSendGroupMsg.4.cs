@@ -80,8 +80,8 @@ namespace WeChat.Forms
                 }
                 d.senddata.Interval = intervalUpDown.Value.ToString();
                 // Both settings come from the same checkbox, so they are always set together.
-                d.senddata.PublicAcount = d810iepinV.Checked ? 1 : 0;
-                d.senddata.LimitOfflineUser = d810iepinV.Checked;
+                d.senddata.PublicAcount = limitOfflineCheckBox.Checked ? 1 : 0;
+                d.senddata.LimitOfflineUser = limitOfflineCheckBox.Checked;
                 d.receiver = string.Empty;
                 var items = friendPanel.Controls.GetEnumerator();
                 try

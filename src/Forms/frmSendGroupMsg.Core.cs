@@ -25,10 +25,10 @@ namespace WeChat.Forms
         public frmSendGroupMsg()
         {
             InitializeComponent();
-            d810iepinV = closeAfterSendCheckBox;
+            limitOfflineCheckBox = closeAfterSendCheckBox;
         }
 
-        private CheckBox d810iepinV;
+        private CheckBox limitOfflineCheckBox;
 
         public static frmSendGroupMsg Instance
         {

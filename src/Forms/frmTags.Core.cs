@@ -15,17 +15,17 @@ namespace WeChat.Forms
     /// </summary>
     public partial class frmTags : System.Windows.Forms.Form
     {
-        private System.ComponentModel.IContainer hI4NoArkjo;
-        private System.Windows.Forms.ToolStrip geQNhiIyrG;
-        private System.Windows.Forms.ToolStripButton VRjNOc6kRG;
-        private System.Windows.Forms.ToolStripButton pTwNNCHKAD;
-        private System.Windows.Forms.ToolStripButton q54NAeSjHD;
-        private System.Windows.Forms.ToolStripButton dN1Nzrunsy;
-        private System.Windows.Forms.ToolStripButton vNuAj7xDZS;
-        private System.Windows.Forms.ToolStripButton KPBAcBPFbT;
-        private System.Windows.Forms.ToolStripButton f2uAvs3qGI;
-        private System.Windows.Forms.TreeView ku1N0viL4p;
-        private System.Windows.Forms.ImageList N4MA1Nkyaj;
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.ToolStrip groupToolStrip;
+        private System.Windows.Forms.ToolStripButton newGroupButton;
+        private System.Windows.Forms.ToolStripButton refreshGroupsButton;
+        private System.Windows.Forms.ToolStripButton refreshSelectedButton;
+        private System.Windows.Forms.ToolStripButton moveTagButton;
+        private System.Windows.Forms.ToolStripButton deleteGroupButton;
+        private System.Windows.Forms.ToolStripButton showTagsButton;
+        private System.Windows.Forms.ToolStripButton closeButton;
+        private System.Windows.Forms.TreeView tagTree;
+        private System.Windows.Forms.ImageList tagImageList;
 
         private WeChat.DS.TagsData _TagsData;
         private ContextMenuStrip groupMenu;
@@ -37,9 +37,9 @@ namespace WeChat.Forms
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && hI4NoArkjo != null)
+            if (disposing && components != null)
             {
-                hI4NoArkjo.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -59,13 +59,13 @@ namespace WeChat.Forms
         private void BeginBusy()
         {
             SetControlCursor(this, GetWaitCursor());
-            SetControlEnabled(this.geQNhiIyrG, false);
+            SetControlEnabled(this.groupToolStrip, false);
         }
 
         private void EndBusy()
         {
             SetControlCursor(this, Cursors.Default);
-            SetControlEnabled(this.geQNhiIyrG, true);
+            SetControlEnabled(this.groupToolStrip, true);
         }
 
         private void toolStripButton1_Click(object sender, EventArgs e)
@@ -88,13 +88,13 @@ namespace WeChat.Forms
         /// </summary>
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            TreeNode node = this.ku1N0viL4p.SelectedNode;
+            TreeNode node = this.tagTree.SelectedNode;
             if (node == null || node.Parent == null)
             {
                 return;
             }
             groupMenu = new ContextMenuStrip();
-            foreach (TreeNode group in this.ku1N0viL4p.Nodes)
+            foreach (TreeNode group in this.tagTree.Nodes)
             {
                 if (group != node.Parent)
                 {
@@ -102,7 +102,7 @@ namespace WeChat.Forms
                     groupMenu.Items.Add(group.Text, null, (s, a) => SendTagChange("action", "MoveTags", "id", node.Tag.ToString(), "groupid", groupid));
                 }
             }
-            groupMenu.Show(this.geQNhiIyrG, this.dN1Nzrunsy.Bounds.Left, this.dN1Nzrunsy.Bounds.Bottom);
+            groupMenu.Show(this.groupToolStrip, this.moveTagButton.Bounds.Left, this.moveTagButton.Bounds.Bottom);
         }
 
         private void toolStripButton4_Click(object sender, EventArgs e)
@@ -115,7 +115,7 @@ namespace WeChat.Forms
         /// </summary>
         private void toolStripButton5_Click(object sender, EventArgs e)
         {
-            TreeNode node = this.ku1N0viL4p.SelectedNode;
+            TreeNode node = this.tagTree.SelectedNode;
             if (node == null || node.Parent != null)
             {
                 return;
@@ -136,8 +136,8 @@ namespace WeChat.Forms
         /// </summary>
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            this.dN1Nzrunsy.Enabled = e.Node != null && e.Node.Parent != null;
-            this.vNuAj7xDZS.Enabled = e.Node != null && e.Node.Parent == null;
+            this.moveTagButton.Enabled = e.Node != null && e.Node.Parent != null;
+            this.deleteGroupButton.Enabled = e.Node != null && e.Node.Parent == null;
         }
 
         /// <summary>

@@ -131,9 +131,9 @@ namespace WeChat.Models
 
                 // The cached data is rebuilt when this file does not exist yet. It is then seeded
                 // from the first existing sheet by sort key, so earlier rows carry over.
-                if (amudI3KYMH == null || !File.Exists(file))
+                if (groupMonitorData == null || !File.Exists(file))
                 {
-                    amudI3KYMH = new DataGroupMonitor();
+                    groupMonitorData = new DataGroupMonitor();
                     DataTable table = null;
                     if (File.Exists(file))
                         table = (DataTable)ReadExcelToDataTable(file, GetResourceString(29646));
@@ -154,11 +154,11 @@ namespace WeChat.Models
                                 : col == GetResourceString(29670) ? GetResourceString(29700)
                                 : col == GetResourceString(29678) ? GetResourceString(29686) : "";
                         }
-                        ((DataTable)GetMonitorData(amudI3KYMH)).Merge(table);
+                        ((DataTable)GetMonitorData(groupMonitorData)).Merge(table);
                     }
                 }
 
-                DataTable data = (DataTable)GetMonitorData(amudI3KYMH);
+                DataTable data = (DataTable)GetMonitorData(groupMonitorData);
                 string text = inTime ? value.ToString() : GetResourceString(29720) + value.ToString();
                 DataRow nr = (DataRow)FindMonitorByName(data, speaker);
                 if (firstFile)

@@ -139,8 +139,8 @@ namespace WeChat.Models
         public DateTime AutoMsgDate = DateTime.MinValue;
 
         private readonly object syncLock = new object();
-        private readonly Queue<WXMsg> M76AKNN4kP = new Queue<WXMsg>();
-        private DataGroupMonitor amudI3KYMH;
+        private readonly Queue<WXMsg> pendingMsgQueue = new Queue<WXMsg>();
+        private DataGroupMonitor groupMonitorData;
         private Image fallbackIcon;
         private bool iconLoading;
 

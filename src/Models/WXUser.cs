@@ -1,7 +1,7 @@
 /*
  * Looks up group members of this contact by account key, exact nickname or nickname substring,
  * adds members only when the contact is a group, and copies its profile fields into a new
- * SyncWXUser for syncing. Pending messages sit in M76AKNN4kP, which the enqueue, count and dequeue
+ * SyncWXUser for syncing. Pending messages sit in pendingMsgQueue, which the enqueue, count and dequeue
  * helpers touch only while holding syncLock, so callers on different threads see consistent
  * contents.
  */
@@ -161,8 +161,8 @@ namespace WeChat.Models
             try
             {
                 // A message already pending is not queued again.
-                if (!M76AKNN4kP.Contains(msg))
-                    M76AKNN4kP.Enqueue(msg);
+                if (!pendingMsgQueue.Contains(msg))
+                    pendingMsgQueue.Enqueue(msg);
             }
             finally
             {
@@ -176,7 +176,7 @@ namespace WeChat.Models
             Monitor.Enter(syncLock);
             try
             {
-                return M76AKNN4kP.Count;
+                return pendingMsgQueue.Count;
             }
             finally
             {
@@ -189,8 +189,8 @@ namespace WeChat.Models
             try
             {
                 // When nothing is pending, null is returned instead of calling Dequeue.
-                if (M76AKNN4kP.Count > 0)
-                    return M76AKNN4kP.Dequeue();
+                if (pendingMsgQueue.Count > 0)
+                    return pendingMsgQueue.Dequeue();
                 else
                     return null;
             }

@@ -103,7 +103,7 @@ namespace WeChat.Properties
         /// <summary>
         /// 默认头像
         /// </summary>
-        internal static Image T40NkyXcu7()
+        internal static Image GetDefaultAvatar()
         {
             return Blank(40, 40);
         }
@@ -123,7 +123,7 @@ namespace WeChat.Properties
             return Blank(16, 16);
         }
 
-        internal static Image vCfYY1ks91()
+        internal static Image GetToggleDetailImage()
         {
             return Blank(16, 16);
         }

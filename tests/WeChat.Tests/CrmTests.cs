@@ -208,7 +208,7 @@ namespace WeChat.Tests
             CRMManage.UpdateLocalTagsGroup(new List<TagsGroupItem> { new TagsGroupItem { id = 1, name = "VIP" }, new TagsGroupItem { id = 2, name = "Lead" } });
             CRMManage.UpdateLocalTag(new List<TagItem> { new TagItem { id = 11, name = "gold", groupid = 1 } });
             frmTags tags = new frmTags();
-            TreeView tree = Field<TreeView>(tags, "ku1N0viL4p");
+            TreeView tree = Field<TreeView>(tags, "tagTree");
             Timer answer = new Timer { Interval = 50 };
             answer.Tick += (s, e) =>
             {
@@ -265,7 +265,7 @@ namespace WeChat.Tests
             CRMManage.UpdateLocalTagsGroup(new List<TagsGroupItem> { new TagsGroupItem { id = 1, name = "VIP" }, new TagsGroupItem { id = 2, name = "Lead" } });
             CRMManage.UpdateLocalTag(new List<TagItem> { new TagItem { id = 11, name = "gold", groupid = 1 }, new TagItem { id = 21, name = "hot", groupid = 2 }, new TagItem { id = 12, name = "silver", groupid = 1 } });
             frmTags tags = new frmTags();
-            TreeView tree = Field<TreeView>(tags, "ku1N0viL4p");
+            TreeView tree = Field<TreeView>(tags, "tagTree");
             tags.Show();
             Assert.True(WaitFor(() => tree.Nodes.Count == 2));
             Assert.Equal("VIP", tree.Nodes[0].Text);

@@ -246,9 +246,9 @@ namespace WeChat.Tests
                 WXUser friend = room.GroupMembers[context.GetFriendList().First().UserName];
                 friend.GroupUserInfoLoaded = false;
                 Click(control, "OnPullClick");
-                WaitFor(() => friend.GroupUserInfoLoaded && Field<Control>(control, "aTlYAGlsyFq").Enabled, 10000);
+                WaitFor(() => friend.GroupUserInfoLoaded && Field<Control>(control, "pullMembersButton").Enabled, 10000);
                 Assert.True(friend.GroupUserInfoLoaded);
-                Assert.True(Field<Control>(control, "aTlYAGlsyFq").Enabled);
+                Assert.True(Field<Control>(control, "pullMembersButton").Enabled);
                 Field<TextBox>(control, "templateTextBox").Text = "你好" + WeChat.Tools.设置向导.客户昵称;
                 Field<NumericUpDown>(control, "intervalNumeric").Value = 1;
                 Enumerable.Range(0, list.VirtualListSize).Select(i => list.Items[i]).Single(i => ((WXUser)i.Tag).UserName == stranger).Checked = true;
@@ -278,7 +278,7 @@ namespace WeChat.Tests
                 WaitFor(() => table.FindByid(9001) != null, 10000);
 
                 Assert.Equal("已保存的消息", table.FindByid(9001)["Msg"]);
-                Assert.True(Field<WeChat.Controls.MyToolStrip>(form, "otobDUt01S").RecordCount >= 1);
+                Assert.True(Field<WeChat.Controls.MyToolStrip>(form, "pagingToolStrip").RecordCount >= 1);
             }
             finally
             {

@@ -68,10 +68,10 @@ namespace WeChat.Controls.Group
                 var calltextstr = templateTextBox.Text.Trim();
                 // Templates are separated by '|', and empty pieces are dropped, so "a||b" yields
                 // two templates; the worker thread reads this array later.
-                Y9TYXf8gpas = calltextstr.Split(new char[]{'|'}, StringSplitOptions.RemoveEmptyEntries);
+                greetingTemplates = calltextstr.Split(new char[]{'|'}, StringSplitOptions.RemoveEmptyEntries);
                 // The pickers stay disabled while sending and are re-enabled by OnStopClick or by
                 // SetControlsEnabled when the worker finishes.
-                aTlYAGlsyFq.Enabled = GroupComboBox.Enabled = OwnerComboBox.Enabled = false;
+                pullMembersButton.Enabled = GroupComboBox.Enabled = OwnerComboBox.Enabled = false;
                 // The interval must be saved before the thread starts, because SendInvitations
                 // reads it back through GetGroupAddFriendInterval rather than from the numeric
                 // control.
@@ -105,7 +105,7 @@ namespace WeChat.Controls.Group
                 }
                 // The controls are unlocked before the abort, so they come back even when no
                 // worker was ever started.
-                aTlYAGlsyFq.Enabled = GroupComboBox.Enabled = OwnerComboBox.Enabled = true;
+                pullMembersButton.Enabled = GroupComboBox.Enabled = OwnerComboBox.Enabled = true;
                 stopButton.Enabled = false;
                 if (worker != null) worker.Abort();
             }
@@ -172,16 +172,16 @@ namespace WeChat.Controls.Group
                     // With no templates, calltext keeps its initial empty string. With one
                     // template, every member gets it. Otherwise Next(0, Length) picks an index
                     // below Length; for three templates that is 0, 1 or 2.
-                    if (Y9TYXf8gpas.Length > 0)
+                    if (greetingTemplates.Length > 0)
                     {
-                        if (Y9TYXf8gpas.Length == 1)
+                        if (greetingTemplates.Length == 1)
                         {
-                            calltext = Y9TYXf8gpas[0];
+                            calltext = greetingTemplates[0];
                         }
                         else
                         {
-                            var found = ran.Next(0, Y9TYXf8gpas.Length);
-                            calltext = Y9TYXf8gpas[found];
+                            var found = ran.Next(0, greetingTemplates.Length);
+                            calltext = greetingTemplates[found];
                         }
                     }
 

@@ -161,7 +161,7 @@ namespace WeChat.Controls.Group
 
                 // This runs on both the reply and the no-reply paths, so the controls are turned
                 // back on in either case.
-                owner.aTlYAGlsyFq.Enabled = true;
+                owner.pullMembersButton.Enabled = true;
                 owner.GroupComboBox.Enabled = true;
                 owner.OwnerComboBox.Enabled = true;
             }

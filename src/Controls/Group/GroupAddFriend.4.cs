@@ -32,7 +32,7 @@ namespace WeChat.Controls.Group
         {
             SetControlEnabled(OwnerComboBox, true);
             SetControlEnabled(GroupComboBox, true);
-            SetControlEnabled(aTlYAGlsyFq, true);
+            SetControlEnabled(pullMembersButton, true);
         }
 
         internal static void ResetSharedState()

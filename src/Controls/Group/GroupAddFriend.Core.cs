@@ -26,7 +26,7 @@ namespace WeChat.Controls.Group
         /// <summary>
         /// 招呼语模板 (以 '|' 分隔, 每人随机取一条)
         /// </summary>
-        private string[] Y9TYXf8gpas = new string[0];
+        private string[] greetingTemplates = new string[0];
 
         private System.Threading.Thread worker;
 
@@ -77,7 +77,7 @@ namespace WeChat.Controls.Group
         /// <summary>
         /// 按列排序
         /// </summary>
-        private void AkHYXqPv702(object sender, ColumnClickEventArgs e)
+        private void OnListColumnClick(object sender, ColumnClickEventArgs e)
         {
             if (loadedItems == null) return;
             SetSortOrder(columnSorter, GetSortOrder(columnSorter) == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending);
@@ -106,9 +106,9 @@ namespace WeChat.Controls.Group
             search.Host.aya.wxuser = room;
             search.Host.aya.ayc = new FriendSearchContext.PullOptions();
             search.Host.aya.ayc.ayf = this;
-            search.Host.aya.ayc.showman = hdEYAT1HYFR.Checked;
+            search.Host.aya.ayc.showman = showManCheck.Checked;
             search.Host.aya.ayc.showwoman = showWomanCheck.Checked;
-            aTlYAGlsyFq.Enabled = false;
+            pullMembersButton.Enabled = false;
             new Action(() =>
             {
                 search.jresult = svc.GetGroupContact(names);

@@ -9,14 +9,14 @@ namespace WeChat.Controls.Group
             this.topPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.OwnerComboBox = new System.Windows.Forms.ComboBox();
             this.GroupComboBox = new System.Windows.Forms.ComboBox();
-            this.aTlYAGlsyFq = new System.Windows.Forms.Button();
-            this.hdEYAT1HYFR = new System.Windows.Forms.CheckBox();
+            this.pullMembersButton = new System.Windows.Forms.Button();
+            this.showManCheck = new System.Windows.Forms.CheckBox();
             this.showWomanCheck = new System.Windows.Forms.CheckBox();
             this.filterFriends = new System.Windows.Forms.CheckBox();
             this.filterNamed = new System.Windows.Forms.CheckBox();
             this.filterMarked = new System.Windows.Forms.CheckBox();
             this.filterAvatar = new System.Windows.Forms.CheckBox();
-            this.K0XYAblr0dx = new System.Windows.Forms.Label();
+            this.selectionCountLabel = new System.Windows.Forms.Label();
             this.friendList = new System.Windows.Forms.ListView();
             this.bottomPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.templateTextBox = new System.Windows.Forms.TextBox();
@@ -33,8 +33,8 @@ namespace WeChat.Controls.Group
             this.topPanel.AutoSize = true;
             this.topPanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.topPanel.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.OwnerComboBox, this.GroupComboBox, this.aTlYAGlsyFq, this.hdEYAT1HYFR, this.showWomanCheck,
-            this.filterFriends, this.filterNamed, this.filterMarked, this.filterAvatar, this.K0XYAblr0dx});
+            this.OwnerComboBox, this.GroupComboBox, this.pullMembersButton, this.showManCheck, this.showWomanCheck,
+            this.filterFriends, this.filterNamed, this.filterMarked, this.filterAvatar, this.selectionCountLabel});
             this.OwnerComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.OwnerComboBox.Name = "OwnerComboBox";
             this.OwnerComboBox.Width = 200;
@@ -43,12 +43,12 @@ namespace WeChat.Controls.Group
             this.GroupComboBox.Name = "GroupComboBox";
             this.GroupComboBox.Width = 100;
             this.GroupComboBox.SelectedIndexChanged += new System.EventHandler(this.OnModeChanged);
-            this.aTlYAGlsyFq.Name = "aTlYAGlsyFq";
-            this.aTlYAGlsyFq.Size = new System.Drawing.Size(60, 23);
-            this.aTlYAGlsyFq.Click += new System.EventHandler(this.OnPullClick);
-            this.hdEYAT1HYFR.AutoSize = true;
-            this.hdEYAT1HYFR.Name = "hdEYAT1HYFR";
-            this.hdEYAT1HYFR.CheckedChanged += new System.EventHandler(this.OnSelectionChanged);
+            this.pullMembersButton.Name = "pullMembersButton";
+            this.pullMembersButton.Size = new System.Drawing.Size(60, 23);
+            this.pullMembersButton.Click += new System.EventHandler(this.OnPullClick);
+            this.showManCheck.AutoSize = true;
+            this.showManCheck.Name = "showManCheck";
+            this.showManCheck.CheckedChanged += new System.EventHandler(this.OnSelectionChanged);
             this.showWomanCheck.AutoSize = true;
             this.showWomanCheck.Name = "showWomanCheck";
             this.showWomanCheck.CheckedChanged += new System.EventHandler(this.OnSelectionChanged);
@@ -64,8 +64,8 @@ namespace WeChat.Controls.Group
             this.filterAvatar.AutoSize = true;
             this.filterAvatar.Name = "filterAvatar";
             this.filterAvatar.CheckedChanged += new System.EventHandler(this.OnSelectionChanged);
-            this.K0XYAblr0dx.AutoSize = true;
-            this.K0XYAblr0dx.Name = "K0XYAblr0dx";
+            this.selectionCountLabel.AutoSize = true;
+            this.selectionCountLabel.Name = "selectionCountLabel";
             // 
             // friendList: tick, 昵称, 备注, 群昵称, 好友, 性别, 省份, 城市, 签名, 打招呼
             // 
@@ -127,14 +127,14 @@ namespace WeChat.Controls.Group
         private System.Windows.Forms.FlowLayoutPanel topPanel;
         private System.Windows.Forms.ComboBox OwnerComboBox;
         private System.Windows.Forms.ComboBox GroupComboBox;
-        private System.Windows.Forms.Button aTlYAGlsyFq;
-        private System.Windows.Forms.CheckBox hdEYAT1HYFR;
+        private System.Windows.Forms.Button pullMembersButton;
+        private System.Windows.Forms.CheckBox showManCheck;
         private System.Windows.Forms.CheckBox showWomanCheck;
         private System.Windows.Forms.CheckBox filterFriends;
         private System.Windows.Forms.CheckBox filterNamed;
         private System.Windows.Forms.CheckBox filterMarked;
         private System.Windows.Forms.CheckBox filterAvatar;
-        private System.Windows.Forms.Label K0XYAblr0dx;
+        private System.Windows.Forms.Label selectionCountLabel;
         private System.Windows.Forms.ListView friendList;
         private System.Windows.Forms.FlowLayoutPanel bottomPanel;
         private System.Windows.Forms.TextBox templateTextBox;

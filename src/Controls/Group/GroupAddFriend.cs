@@ -45,7 +45,7 @@ namespace WeChat.Controls.Group
                     // (showMan/showWoman) and call state (onlyCall/onlyNonCall). In each pair,
                     // ticking one keeps only matching rows, and ticking both or neither keeps
                     // every row.
-                    bool showMan = hdEYAT1HYFR.Checked;
+                    bool showMan = showManCheck.Checked;
                     bool showWoman = showWomanCheck.Checked;
                     bool onlyFriends = filterFriends.Checked;
                     bool onlyNonFriends = filterNamed.Checked;
@@ -210,16 +210,16 @@ namespace WeChat.Controls.Group
                         if (unloadeds.Count > 0)
                         {
                             // When some members lack loaded data, OwnerComboBox, GroupComboBox and
-                            // aTlYAGlsyFq are disabled and the label shows how many were not
+                            // pullMembersButton are disabled and the label shows how many were not
                             // pulled. Nothing in this method enables them again.
-                            var btn = aTlYAGlsyFq;
+                            var btn = pullMembersButton;
                             var cbo = GroupComboBox;
                             OwnerComboBox.Enabled = false;
                             cbo.Enabled = false;
                             btn.Enabled = false;
                             BeginInvokeAction(new Action(() =>
                             {
-                                Invoke(new Action(() => SetControlText(K0XYAblr0dx, "请拉取更多群成员,共" + unloadeds.Count + "人未拉取")));
+                                Invoke(new Action(() => SetControlText(selectionCountLabel, "请拉取更多群成员,共" + unloadeds.Count + "人未拉取")));
                             }), null, null);
                         }
                     }
@@ -262,7 +262,7 @@ namespace WeChat.Controls.Group
                 // 虚拟模式
                 // DrawItem, MouseClick and RetrieveVirtualItem are removed before being added, so
                 // repeated loads attach each of them only once.
-                friendList.ColumnClick -= AkHYXqPv702;
+                friendList.ColumnClick -= OnListColumnClick;
                 friendList.DrawItem -= OnDrawItem;
                 friendList.DrawItem += OnDrawItem;
                 friendList.MouseClick -= OnListMouseClick;
@@ -376,12 +376,12 @@ namespace WeChat.Controls.Group
                         if (item == null || !item.Checked) continue;
                         selectcount++;
                     }
-                    K0XYAblr0dx.Text = selectcount + "人/共" + count;
+                    selectionCountLabel.Text = selectcount + "人/共" + count;
                 }
                 else
                 {
                     //更新选择数
-                    K0XYAblr0dx.Text = "";
+                    selectionCountLabel.Text = "";
                 }
             }
             catch (Exception ex)

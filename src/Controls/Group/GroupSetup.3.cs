@@ -99,12 +99,12 @@ namespace WeChat.Controls.Group
                 string msg = CultureInfo.SystemMsg("LBL0010");
                 DialogResult dr = new Msgbox(this, msg, tag, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2).ShowDialog();
                 if (dr != DialogResult.Yes) return;
-                // These controls stay locked until OnStopClick re-enables them. j3eYkGrarVQ is
+                // These controls stay locked until OnStopClick re-enables them. BatchStopButton is
                 // enabled only while the worker runs.
                 groupTypeBox.Enabled = false;
                 MainTabControl.Enabled = false;
                 actionButton.Enabled = false;
-                j3eYkGrarVQ.Enabled = true;
+                BatchStopButton.Enabled = true;
 
                 // A background thread, so it ends with the process. OnStopClick stops it through
                 // Abort.
@@ -204,7 +204,7 @@ namespace WeChat.Controls.Group
                 groupTypeBox.Enabled = true;
                 MainTabControl.Enabled = true;
                 actionButton.Enabled = true;
-                j3eYkGrarVQ.Enabled = false;
+                BatchStopButton.Enabled = false;
             }
             catch (Exception ex)
             {

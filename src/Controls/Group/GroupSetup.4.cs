@@ -311,11 +311,11 @@ namespace WeChat.Controls.Group
 
         protected override void Dispose(bool disposing)
         {
-            // Disposes JicYsiain7D only on the explicit disposing path and only if it is set. Base
+            // Disposes components only on the explicit disposing path and only if it is set. Base
             // disposal then always runs.
-            if (disposing && JicYsiain7D != null)
+            if (disposing && components != null)
             {
-                JicYsiain7D.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -13,7 +13,7 @@ namespace WeChat.Controls.Group
     /// </summary>
     public partial class GroupSetup : UserControl
     {
-        private System.ComponentModel.IContainer JicYsiain7D = null;
+        private System.ComponentModel.IContainer components = null;
 
         private ChatContext chatContext;
 
@@ -39,7 +39,7 @@ namespace WeChat.Controls.Group
             chatContext = context;
         }
 
-        private Button j3eYkGrarVQ
+        private Button BatchStopButton
         {
             get { return stopButton; }
         }
@@ -180,7 +180,7 @@ namespace WeChat.Controls.Group
                 ayx.groupTypeBox.Enabled = true;
                 ayx.MainTabControl.Enabled = true;
                 ayx.actionButton.Enabled = true;
-                ayx.j3eYkGrarVQ.Enabled = false;
+                ayx.BatchStopButton.Enabled = false;
                 ShowMessage(ayx, err, GetCachedItem());
             }
         }

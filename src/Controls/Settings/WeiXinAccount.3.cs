@@ -53,7 +53,7 @@ namespace WeChat.Controls.Settings
             this.EmailBox.Text = Email;
             this.CategoryBox.Text = Category;
             this.StatusBox.Text = Status;
-            this.ScocDyy2o9E.Text = Phone;
+            this.PhoneNumberBox.Text = Phone;
             ActionPanel.BringToFront();
         }
 
@@ -138,7 +138,7 @@ namespace WeChat.Controls.Settings
             {
                 AccountList.Items[0].Selected = true;
                 AccountList.Focus();
-                yAucSXpqnm1();
+                ShowSelectedAccount();
             }
         }
 
@@ -209,7 +209,7 @@ namespace WeChat.Controls.Settings
             context.jObject.Add((string)GetResourceText(166056), IdBox.Text.Trim());
             context.jObject.Add((string)GetResourceText(166122), MobileBox.Text.Trim());
             context.jObject.Add((string)GetResourceText(40136), CityBox.Text.Trim());
-            context.jObject.Add((string)GetResourceText(166080), CokcDfrYpAE.Text.Trim());
+            context.jObject.Add((string)GetResourceText(166080), GroupEditBox.Text.Trim());
             // Formatted with the resource format string under the current culture.
             context.jObject.Add((string)GetResourceText(166100), BirthdayPicker.Value.ToString((string)GetResourceText(30112)));
             context.jObject.Add((string)GetResourceText(5610), RoleCombo.SelectedValue.ToString());

@@ -49,7 +49,7 @@ namespace WeChat.Controls.Settings
         private TextBox EmailBox;
         private TextBox CategoryBox;
         private TextBox StatusBox;
-        private TextBox ScocDyy2o9E;
+        private TextBox PhoneNumberBox;
         private TextBox PhoneBox;
         private TextBox RemarkBox;
         private TextBox TitleBox;
@@ -57,7 +57,7 @@ namespace WeChat.Controls.Settings
         private TextBox IdBox;
         private TextBox MobileBox;
         private TextBox CityBox;
-        private TextBox CokcDfrYpAE;
+        private TextBox GroupEditBox;
         private DateTimePicker BirthdayPicker;
         private ComboBox RoleCombo;
         private Button saveButton;
@@ -88,7 +88,7 @@ namespace WeChat.Controls.Settings
         /// <summary>
         /// Shows the details of the row RefreshAccountList selected.
         /// </summary>
-        private void yAucSXpqnm1()
+        private void ShowSelectedAccount()
         {
             LoadAccountDetails(this, EventArgs.Empty);
         }
@@ -276,7 +276,7 @@ namespace WeChat.Controls.Settings
             this.EmailBox = AddBox(this.ActionPanel, "邮箱：", 3, 0);
             this.CategoryBox = AddBox(this.ActionPanel, "分类：", 3, 1);
             this.StatusBox = AddBox(this.ActionPanel, "状态：", 4, 0);
-            this.ScocDyy2o9E = AddBox(this.ActionPanel, "电话：", 4, 1);
+            this.PhoneNumberBox = AddBox(this.ActionPanel, "电话：", 4, 1);
             // 
             // ResultPanel: the account being edited
             // 
@@ -290,7 +290,7 @@ namespace WeChat.Controls.Settings
             this.IdBox = AddBox(this.ResultPanel, "标签：", 2, 0);
             this.MobileBox = AddBox(this.ResultPanel, "状态：", 2, 1);
             this.CityBox = AddBox(this.ResultPanel, "电话：", 3, 0);
-            this.CokcDfrYpAE = AddBox(this.ResultPanel, "分组：", 3, 1);
+            this.GroupEditBox = AddBox(this.ResultPanel, "分组：", 3, 1);
             this.BirthdayPicker.Location = new Point(96, 144);
             this.BirthdayPicker.Name = "BirthdayPicker";
             this.BirthdayPicker.Size = new Size(210, 25);
