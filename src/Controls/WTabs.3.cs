@@ -22,9 +22,9 @@ namespace WeChat.Controls
             if (node == null)
             {
                 this.loadButton.Enabled = true;
-                this.exportButton.Enabled = true;
-                this.copyButton.Enabled = false;
-                this.previewButton.Enabled = false;
+                this.moveUpButton.Enabled = true;
+                this.addFolderButton.Enabled = false;
+                this.moveDownButton.Enabled = false;
                 this.sendSplitButton.Enabled = false;
                 this.newButton.Enabled = false;
             }
@@ -32,10 +32,10 @@ namespace WeChat.Controls
             {
                 this.sendSplitButton.Enabled = true;
                 this.newButton.Enabled = true;
-                this.exportButton.Enabled = true;
+                this.moveUpButton.Enabled = true;
                 this.loadButton.Enabled = true;
-                this.previewButton.Enabled = node.PrevNode != null;
-                this.copyButton.Enabled = node.NextNode != null;
+                this.moveDownButton.Enabled = node.PrevNode != null;
+                this.addFolderButton.Enabled = node.NextNode != null;
             }
         }
 
@@ -94,7 +94,7 @@ namespace WeChat.Controls
         private void OnContextMenuOpening(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // All three items start disabled, so every early return leaves them off.
-            this.deleteMenuItem.Enabled = false;
+            this.copyPathMenuItem.Enabled = false;
             this.chatMenuItem.Enabled = false;
             this.profileMenuItem.Enabled = false;
             System.Windows.Forms.TreeNode selectNode = this.folderTree.SelectedNode;
@@ -107,7 +107,7 @@ namespace WeChat.Controls
             }
             this.profileMenuItem.Enabled = false;
             this.chatMenuItem.Enabled = false;
-            this.deleteMenuItem.Enabled = true;
+            this.copyPathMenuItem.Enabled = true;
             // The Tag holds the reply id. A null Tag converts to 0 rather than throwing.
             int id = System.Convert.ToInt32(selectNode.Tag);
             System.Data.DataRow dr = (System.Data.DataRow)FindReplyById(GetReply(this.fastReplyData), id);
@@ -122,7 +122,7 @@ namespace WeChat.Controls
                 || string.Compare(type, GetResourceString(43516)) == 0
                 || string.Compare(type, GetResourceString(19122)) == 0)
             {
-                this.deleteMenuItem.Enabled = false;
+                this.copyPathMenuItem.Enabled = false;
             }
             // Profile needs only a FriendUser. Chat also requires the type to be neither the
             // second nor the third file type, so the first file type still allows chat.

@@ -48,20 +48,20 @@ namespace WeChat.Controls
         private System.Windows.Forms.TextBox infoTextBox5;
         private System.Windows.Forms.TextBox infoTextBox6;
         private System.Windows.Forms.ToolStrip treeToolStrip;
-        private System.Windows.Forms.ToolStripButton copyButton;
-        private System.Windows.Forms.ToolStripButton exportButton;
-        private System.Windows.Forms.ToolStripButton previewButton;
-        private System.Windows.Forms.ToolStripButton replyButton;
-        private System.Windows.Forms.ToolStripButton sendButton;
+        private System.Windows.Forms.ToolStripButton addFolderButton;
+        private System.Windows.Forms.ToolStripButton moveUpButton;
+        private System.Windows.Forms.ToolStripButton moveDownButton;
+        private System.Windows.Forms.ToolStripButton editButton;
+        private System.Windows.Forms.ToolStripButton addReplyButton;
         private System.Windows.Forms.ToolStripDropDownButton moreDropDownButton;
-        private System.Windows.Forms.ToolStripMenuItem deleteMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyPathMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exportMenuItem;
         private System.Windows.Forms.ToolStripMenuItem importMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem openChatMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem shareMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem viewProfileMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem viewImageMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem clearAllMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openFileMenuItem;
         private System.Windows.Forms.ToolStripSeparator menuSeparator;
-        private System.Windows.Forms.ToolStripSplitButton shareSplitButton;
+        private System.Windows.Forms.ToolStripSplitButton deleteSplitButton;
         private System.Windows.Forms.ToolStripTextBox searchBox;
         private System.Windows.Forms.TreeView folderTree;
         private WeChat.Controls.CRM.CRMMainTabInfo crmMainTabInfo;
@@ -181,7 +181,7 @@ namespace WeChat.Controls
         /// <summary>
         /// 下移
         /// </summary>
-        private void OnPreviewClick(object sender, EventArgs e)
+        private void OnMoveDownClick(object sender, EventArgs e)
         {
             try
             {

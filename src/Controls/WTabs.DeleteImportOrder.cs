@@ -15,7 +15,7 @@ namespace WeChat.Controls
         {
         }
 
-        private void OnAddItemClick(object sender, EventArgs e)
+        private void OnDeleteItemClick(object sender, EventArgs e)
         {
             string fle = null, flt = null;
             MessageBoxButtons mb;
@@ -80,7 +80,7 @@ namespace WeChat.Controls
             }
         }
 
-        private void OnDeleteItemClick(object sender, EventArgs e)
+        private void OnClearAllClick(object sender, EventArgs e)
         {
             DialogResult result;
             string caption = null, msg = null;
@@ -297,7 +297,7 @@ namespace WeChat.Controls
             return clone;
         }
 
-        private void OnRemoveClick(object sender, EventArgs e)
+        private void OnMoveUpClick(object sender, EventArgs e)
         {
             try
             {

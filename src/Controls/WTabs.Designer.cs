@@ -36,17 +36,17 @@ namespace WeChat.Controls
             this.treePanel = new System.Windows.Forms.Panel();
             this.folderTree = new System.Windows.Forms.TreeView();
             this.treeContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.viewProfileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.openChatMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openFileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator = new System.Windows.Forms.ToolStripSeparator();
-            this.deleteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyPathMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.treeImageList = new System.Windows.Forms.ImageList(this.components);
             this.treeToolStrip = new System.Windows.Forms.ToolStrip();
-            this.copyButton = new System.Windows.Forms.ToolStripButton();
-            this.sendButton = new System.Windows.Forms.ToolStripButton();
-            this.replyButton = new System.Windows.Forms.ToolStripButton();
-            this.shareSplitButton = new System.Windows.Forms.ToolStripSplitButton();
-            this.shareMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addFolderButton = new System.Windows.Forms.ToolStripButton();
+            this.addReplyButton = new System.Windows.Forms.ToolStripButton();
+            this.editButton = new System.Windows.Forms.ToolStripButton();
+            this.deleteSplitButton = new System.Windows.Forms.ToolStripSplitButton();
+            this.clearAllMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.searchBox = new System.Windows.Forms.ToolStripTextBox();
             this.moreDropDownButton = new System.Windows.Forms.ToolStripDropDownButton();
             this.importMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -54,8 +54,8 @@ namespace WeChat.Controls
             this.headerPanel = new System.Windows.Forms.Panel();
             this.headerLineLabel = new System.Windows.Forms.Label();
             this.requestWorker = new System.ComponentModel.BackgroundWorker();
-            this.exportButton = new System.Windows.Forms.ToolStripButton();
-            this.previewButton = new System.Windows.Forms.ToolStripButton();
+            this.moveUpButton = new System.Windows.Forms.ToolStripButton();
+            this.moveDownButton = new System.Windows.Forms.ToolStripButton();
             this.crmMainTabInfo = new WeChat.Controls.CRM.CRMMainTabInfo();
             this.fourthTabButton = new WeChat.Controls.WTabButton();
             this.thirdTabButton = new WeChat.Controls.WTabButton();
@@ -330,39 +330,39 @@ namespace WeChat.Controls
             // 
             this.treeContextMenu.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.treeContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.viewProfileMenuItem,
-            this.openChatMenuItem,
+            this.openFileMenuItem,
+            this.viewImageMenuItem,
             this.menuSeparator,
-            this.deleteMenuItem});
+            this.copyPathMenuItem});
             this.treeContextMenu.Name = GetStringResource(153814);
             this.treeContextMenu.Size = new System.Drawing.Size(137, 76);
             this.treeContextMenu.Opening += new System.ComponentModel.CancelEventHandler(this.HandleContextMenuOpening);
             // 
-            // viewProfileMenuItem
+            // openFileMenuItem
             // 
-            this.viewProfileMenuItem.Name = GetStringResource(153834);
-            this.viewProfileMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.viewProfileMenuItem.Text = GetStringResource(153854);
-            this.viewProfileMenuItem.Click += new System.EventHandler(this.OpenReplayFile);
+            this.openFileMenuItem.Name = GetStringResource(153834);
+            this.openFileMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.openFileMenuItem.Text = GetStringResource(153854);
+            this.openFileMenuItem.Click += new System.EventHandler(this.OpenReplayFile);
             // 
-            // openChatMenuItem
+            // viewImageMenuItem
             // 
-            this.openChatMenuItem.Name = GetStringResource(153866);
-            this.openChatMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.openChatMenuItem.Text = GetStringResource(153894);
-            this.openChatMenuItem.Click += new System.EventHandler(this.ShowReplayImage);
+            this.viewImageMenuItem.Name = GetStringResource(153866);
+            this.viewImageMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.viewImageMenuItem.Text = GetStringResource(153894);
+            this.viewImageMenuItem.Click += new System.EventHandler(this.ShowReplayImage);
             // 
             // menuSeparator
             // 
             this.menuSeparator.Name = GetStringResource(63884);
             this.menuSeparator.Size = new System.Drawing.Size(133, 6);
             // 
-            // deleteMenuItem
+            // copyPathMenuItem
             // 
-            this.deleteMenuItem.Name = GetStringResource(149264);
-            this.deleteMenuItem.Size = new System.Drawing.Size(136, 22);
-            this.deleteMenuItem.Text = GetStringResource(153908);
-            this.deleteMenuItem.Click += new System.EventHandler(this.PreviewReplayFile);
+            this.copyPathMenuItem.Name = GetStringResource(149264);
+            this.copyPathMenuItem.Size = new System.Drawing.Size(136, 22);
+            this.copyPathMenuItem.Text = GetStringResource(153908);
+            this.copyPathMenuItem.Click += new System.EventHandler(this.CopyReplayFilePath);
             // 
             // treeImageList
             // 
@@ -383,12 +383,12 @@ namespace WeChat.Controls
             this.treeToolStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.treeToolStrip.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.treeToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.copyButton,
-            this.sendButton,
-            this.replyButton,
-            this.exportButton,
-            this.previewButton,
-            this.shareSplitButton,
+            this.addFolderButton,
+            this.addReplyButton,
+            this.editButton,
+            this.moveUpButton,
+            this.moveDownButton,
+            this.deleteSplitButton,
             this.searchBox,
             this.moreDropDownButton});
             this.treeToolStrip.Location = new System.Drawing.Point(0, 0);
@@ -396,55 +396,55 @@ namespace WeChat.Controls
             this.treeToolStrip.Size = new System.Drawing.Size(342, 27);
             this.treeToolStrip.TabIndex = 0;
             // 
-            // copyButton
+            // addFolderButton
             // 
-            this.copyButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.copyButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(154090))));
-            this.copyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.copyButton.Name = GetStringResource(154130);
-            this.copyButton.Size = new System.Drawing.Size(24, 24);
-            this.copyButton.Text = GetStringResource(154158);
-            this.copyButton.Click += new System.EventHandler(this.AddReplyFolder);
+            this.addFolderButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.addFolderButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(154090))));
+            this.addFolderButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.addFolderButton.Name = GetStringResource(154130);
+            this.addFolderButton.Size = new System.Drawing.Size(24, 24);
+            this.addFolderButton.Text = GetStringResource(154158);
+            this.addFolderButton.Click += new System.EventHandler(this.AddReplyFolder);
             // 
-            // sendButton
+            // addReplyButton
             // 
-            this.sendButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.sendButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55342))));
-            this.sendButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.sendButton.Name = GetStringResource(55370);
-            this.sendButton.Size = new System.Drawing.Size(24, 24);
-            this.sendButton.Text = GetStringResource(154170);
-            this.sendButton.Click += new System.EventHandler(this.AddReplyItem);
+            this.addReplyButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.addReplyButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55342))));
+            this.addReplyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.addReplyButton.Name = GetStringResource(55370);
+            this.addReplyButton.Size = new System.Drawing.Size(24, 24);
+            this.addReplyButton.Text = GetStringResource(154170);
+            this.addReplyButton.Click += new System.EventHandler(this.AddReplyItem);
             // 
-            // replyButton
+            // editButton
             // 
-            this.replyButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.replyButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55400))));
-            this.replyButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.replyButton.Name = GetStringResource(55430);
-            this.replyButton.Size = new System.Drawing.Size(24, 24);
-            this.replyButton.Text = GetStringResource(41010);
-            this.replyButton.Click += new System.EventHandler(this.EditReplyItem);
+            this.editButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.editButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55400))));
+            this.editButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.editButton.Name = GetStringResource(55430);
+            this.editButton.Size = new System.Drawing.Size(24, 24);
+            this.editButton.Text = GetStringResource(41010);
+            this.editButton.Click += new System.EventHandler(this.EditReplyItem);
             // 
-            // shareSplitButton
+            // deleteSplitButton
             // 
-            this.shareSplitButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.shareSplitButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.shareMenuItem});
-            this.shareSplitButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(34728))));
-            this.shareSplitButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.shareSplitButton.Name = GetStringResource(34756);
-            this.shareSplitButton.Size = new System.Drawing.Size(36, 24);
-            this.shareSplitButton.Text = GetStringResource(34772);
-            this.shareSplitButton.ButtonClick += new System.EventHandler(this.OnAddItemClick);
-            this.shareSplitButton.Click += new System.EventHandler(this.HandleLoad);
+            this.deleteSplitButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.deleteSplitButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.clearAllMenuItem});
+            this.deleteSplitButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(34728))));
+            this.deleteSplitButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.deleteSplitButton.Name = GetStringResource(34756);
+            this.deleteSplitButton.Size = new System.Drawing.Size(36, 24);
+            this.deleteSplitButton.Text = GetStringResource(34772);
+            this.deleteSplitButton.ButtonClick += new System.EventHandler(this.OnDeleteItemClick);
+            this.deleteSplitButton.Click += new System.EventHandler(this.HandleLoad);
             // 
-            // shareMenuItem
+            // clearAllMenuItem
             // 
-            this.shareMenuItem.Name = GetStringResource(154184);
-            this.shareMenuItem.Size = new System.Drawing.Size(160, 22);
-            this.shareMenuItem.Text = GetStringResource(154208);
-            this.shareMenuItem.Click += new System.EventHandler(this.OnDeleteItemClick);
+            this.clearAllMenuItem.Name = GetStringResource(154184);
+            this.clearAllMenuItem.Size = new System.Drawing.Size(160, 22);
+            this.clearAllMenuItem.Text = GetStringResource(154208);
+            this.clearAllMenuItem.Click += new System.EventHandler(this.OnClearAllClick);
             // 
             // searchBox
             // 
@@ -509,25 +509,25 @@ namespace WeChat.Controls
             this.requestWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.OnRequestDoWork);
             this.requestWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.OnRequestCompleted);
             // 
-            // exportButton
+            // moveUpButton
             // 
-            this.exportButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.exportButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55448))));
-            this.exportButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.exportButton.Name = GetStringResource(55474);
-            this.exportButton.Size = new System.Drawing.Size(24, 24);
-            this.exportButton.Text = GetStringResource(44272);
-            this.exportButton.Click += new System.EventHandler(this.OnRemoveClick);
+            this.moveUpButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.moveUpButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55448))));
+            this.moveUpButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.moveUpButton.Name = GetStringResource(55474);
+            this.moveUpButton.Size = new System.Drawing.Size(24, 24);
+            this.moveUpButton.Text = GetStringResource(44272);
+            this.moveUpButton.Click += new System.EventHandler(this.OnMoveUpClick);
             // 
-            // previewButton
+            // moveDownButton
             // 
-            this.previewButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.previewButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55488))));
-            this.previewButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.previewButton.Name = GetStringResource(55518);
-            this.previewButton.Size = new System.Drawing.Size(24, 24);
-            this.previewButton.Text = GetStringResource(44250);
-            this.previewButton.Click += new System.EventHandler(this.OnPreviewClick);
+            this.moveDownButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.moveDownButton.Image = ((System.Drawing.Image)(resources.GetObject(GetStringResource(55488))));
+            this.moveDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.moveDownButton.Name = GetStringResource(55518);
+            this.moveDownButton.Size = new System.Drawing.Size(24, 24);
+            this.moveDownButton.Text = GetStringResource(44250);
+            this.moveDownButton.Click += new System.EventHandler(this.OnMoveDownClick);
             // 
             // crmMainTabInfo
             // 

@@ -20,21 +20,21 @@ namespace WeChat.Controls
 			TreeNode node = folderTree.SelectedNode;
 			if (node == null)
 			{
-				sendButton.Enabled = true;
-				copyButton.Enabled = true;
+				addReplyButton.Enabled = true;
+				addFolderButton.Enabled = true;
 				// With nothing selected, send and copy stay enabled while the node-dependent
 				// buttons are disabled.
-				replyButton.Enabled = shareSplitButton.Enabled = exportButton.Enabled = previewButton.Enabled = false;
+				editButton.Enabled = deleteSplitButton.Enabled = moveUpButton.Enabled = moveDownButton.Enabled = false;
 				return;
 			}
-			shareSplitButton.Enabled = true;
-			replyButton.Enabled = true;
-			copyButton.Enabled = true;
-			sendButton.Enabled = true;
+			deleteSplitButton.Enabled = true;
+			editButton.Enabled = true;
+			addFolderButton.Enabled = true;
+			addReplyButton.Enabled = true;
 			// Export needs a previous sibling and preview needs a next sibling; a first or last
 			// node under its parent loses one of them.
-			exportButton.Enabled = node.PrevNode != null;
-			previewButton.Enabled = node.NextNode != null;
+			moveUpButton.Enabled = node.PrevNode != null;
+			moveDownButton.Enabled = node.NextNode != null;
 		}
 
 		/// <summary>
@@ -94,7 +94,7 @@ namespace WeChat.Controls
 		{
 			// Reset all three items before the early return, so a cancelled opening never leaves
 			// them enabled from an earlier selection.
-			viewProfileMenuItem.Enabled = openChatMenuItem.Enabled = deleteMenuItem.Enabled = false;
+			openFileMenuItem.Enabled = viewImageMenuItem.Enabled = copyPathMenuItem.Enabled = false;
 			TreeNode node = folderTree.SelectedNode;
 			// No menu opens for an empty selection or for nodes whose name starts with this
 			// resource prefix.
@@ -103,9 +103,9 @@ namespace WeChat.Controls
 				e.Cancel = true;
 				return;
 			}
-			viewProfileMenuItem.Enabled = false;
-			openChatMenuItem.Enabled = false;
-			deleteMenuItem.Enabled = true;
+			openFileMenuItem.Enabled = false;
+			viewImageMenuItem.Enabled = false;
+			copyPathMenuItem.Enabled = true;
 			int dataRowId = Convert.ToInt32(node.Tag);
 			DataRow dr = replyData.Reply.FindByid(dataRowId);
 			if (dr == null)
@@ -116,11 +116,11 @@ namespace WeChat.Controls
 			// Image, file and voice replies cannot be deleted from the menu.
 			if (type == ConstantVarableHelper.SystemFastReplayType.Image.ToString() || type == GetStringResource(42934) || type == GetStringResource(19030))
 			{
-				deleteMenuItem.Enabled = false;
+				copyPathMenuItem.Enabled = false;
 			}
-			viewProfileMenuItem.Enabled = FriendUser != null;
+			openFileMenuItem.Enabled = FriendUser != null;
 			// Opening a chat also needs a friend and is disabled for file and voice replies.
-			openChatMenuItem.Enabled = FriendUser != null && type != GetStringResource(42934) && type != GetStringResource(19030);
+			viewImageMenuItem.Enabled = FriendUser != null && type != GetStringResource(42934) && type != GetStringResource(19030);
 		}
 
 		private void OpenReplayFile(object sender, EventArgs e)
@@ -215,7 +215,7 @@ namespace WeChat.Controls
 			}
 		}
 
-		private void PreviewReplayFile(object sender, EventArgs e)
+		private void CopyReplayFilePath(object sender, EventArgs e)
 		{
 			TreeNode node = folderTree.SelectedNode;
 			if (node == null || node.Tag == null)

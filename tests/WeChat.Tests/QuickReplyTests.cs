@@ -133,7 +133,7 @@ namespace WeChat.Tests
             string first = "退货 " + Guid.NewGuid().ToString("N"), second = "运费 " + Guid.NewGuid().ToString("N");
             TreeNode folder = AddFolderWithPhrases(tabs, "售后问题", first, second);
             tree.SelectedNode = folder.Nodes[1];
-            Call(tabs, "OnRemoveClick", tabs, EventArgs.Empty);
+            Call(tabs, "OnMoveUpClick", tabs, EventArgs.Empty);
             Assert.Equal(second, folder.Nodes[0].Text);
             Func<string, int> keptSeq = title => (int)TestServer.Instance.QuickReplies()["phrase"].First(p => (string)p["Title"] == title)["seq"];
             WaitFor(() => keptSeq(second) == 0 && keptSeq(first) == 1);
@@ -151,7 +151,7 @@ namespace WeChat.Tests
             TestServer.Confirm = true;
             try
             {
-                Call(tabs, "OnAddItemClick", tabs, EventArgs.Empty);
+                Call(tabs, "OnDeleteItemClick", tabs, EventArgs.Empty);
                 WaitFor(() => folder.Nodes.Count == 0);
             }
             finally
