@@ -319,13 +319,13 @@ namespace WeChat.Controls
 
         private sealed class ContactSelection
         {
-            public WList aoq;
+            public WList ownerList;
             public WXUser selUser;
         }
 
         private sealed class ContactUpdate
         {
-            public ContactSelection aor;
+            public ContactSelection contactSelection;
             public string name;
             public string remark;
             public JObject jObject;
@@ -333,14 +333,14 @@ namespace WeChat.Controls
             /// <summary>
             /// 名字改到聊天服务的备注名上, 成功后改联系人并刷新列表
             /// </summary>
-            internal void aos()
+            internal void SaveRemarkName()
             {
-                ChatService service = ChatService.GetChatService(aor.selUser.Owner);
-                if (service == null || !service.SetRemarkName(aor.selUser.UserName, name))
+                ChatService service = ChatService.GetChatService(contactSelection.selUser.Owner);
+                if (service == null || !service.SetRemarkName(contactSelection.selUser.UserName, name))
                     return;
-                aor.selUser.RemarkName = name;
-                aor.selUser.Remark = remark;
-                aor.aoq.BeginInvoke(new Action(() => aor.aoq.RefreshItem(aor.selUser)));
+                contactSelection.selUser.RemarkName = name;
+                contactSelection.selUser.Remark = remark;
+                contactSelection.ownerList.BeginInvoke(new Action(() => contactSelection.ownerList.RefreshItem(contactSelection.selUser)));
             }
         }
 

@@ -2,7 +2,7 @@
  * Handles the contact panel's menu and selection events. Each handler first finds the selected
  * contact: it reads the directory list when dirty is set and the contact grid otherwise. It then
  * opens a modal dialog owned by this control. Confirmed name and remark edits are packed into a
- * JObject on a ContactUpdate, and update.aos is queued through BeginInvokeAction. Picking a
+ * JObject on a ContactUpdate, and update.SaveRemarkName is queued through BeginInvokeAction. Picking a
  * contact goes through ApplyUserUpdate, which sets dirty, so later menu actions read the directory
  * selection.
  */
@@ -110,9 +110,9 @@ namespace WeChat.Controls
             try
             {
                 // The selection is held in a ContactSelection rather than in locals, so the
-                // ContactUpdate built later can reach it through aor.
+                // ContactUpdate built later can reach it through contactSelection.
                 ContactSelection WeChatLocal = new ContactSelection();
-                WeChatLocal.aoq = this;
+                WeChatLocal.ownerList = this;
                 var idx = -1;
                 WeChatLocal.selUser = null;
                 if (dirty)
@@ -137,41 +137,41 @@ namespace WeChat.Controls
                 if (ShowDialogOwned(form, this) == DialogResult.OK)
                 {
                     ContactUpdate update = new ContactUpdate();
-                    update.aor = WeChatLocal;
+                    update.contactSelection = WeChatLocal;
                     update.name = (string)GetEditRemarkName(form);
                     update.remark = (string)GetEditRemark(form);
                     // The JObject always carries the user id, the edited name and the edited
                     // remark.
                     var o = new JObject();
                     update.jObject = o;
-                    AddJsonProperty(o, BoxInt(5968), BoxIntAsJToken(GetUserId(update.aor.selUser)));
+                    AddJsonProperty(o, BoxInt(5968), BoxIntAsJToken(GetUserId(update.contactSelection.selUser)));
                     AddJsonProperty(o, BoxInt(2030), StringToJToken(update.name));
                     AddJsonProperty(o, BoxInt(42062), StringToJToken(update.remark));
                     // When the user id is 0, the contact's whole profile is added as well: owner,
                     // names, sex, location, pinyin, tag, category, tags and seq.
-                    if (GetUserId(update.aor.selUser) == 0)
+                    if (GetUserId(update.contactSelection.selUser) == 0)
                     {
-                        AddJsonProperty(o, BoxInt(10330), StringToJToken(update.aor.selUser.Owner));
-                        AddJsonProperty(o, BoxInt(1968), StringToJToken(GetNickName(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(8722), StringToJToken(GetDisplayName(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(2120), StringToJToken(GetAlias(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(2088), StringToJToken(GetSex(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(2098), StringToJToken(GetSignature(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(1932), StringToJToken(GetCity(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(1988), StringToJToken(GetProvince(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(2008), StringToJToken(GetPYQuanPin(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(2054), StringToJToken(GetRemarkPYQuanPin(update.aor.selUser)));
+                        AddJsonProperty(o, BoxInt(10330), StringToJToken(update.contactSelection.selUser.Owner));
+                        AddJsonProperty(o, BoxInt(1968), StringToJToken(GetNickName(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(8722), StringToJToken(GetDisplayName(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(2120), StringToJToken(GetAlias(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(2088), StringToJToken(GetSex(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(2098), StringToJToken(GetSignature(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(1932), StringToJToken(GetCity(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(1988), StringToJToken(GetProvince(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(2008), StringToJToken(GetPYQuanPin(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(2054), StringToJToken(GetRemarkPYQuanPin(update.contactSelection.selUser)));
                         AddJsonProperty(o, BoxInt(10344), StringToJToken(""));
-                        AddJsonProperty(o, BoxInt(10356), StringToJToken(GetUinUserName(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(10382), BoxIntAsJToken(GetUserTag(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(10400), StringToJToken(GetCategory(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(10420), StringToJToken(GetTags(update.aor.selUser)));
-                        AddJsonProperty(o, BoxInt(8604), BoxLongAsJToken(GetSeq(update.aor.selUser)));
+                        AddJsonProperty(o, BoxInt(10356), StringToJToken(GetUinUserName(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(10382), BoxIntAsJToken(GetUserTag(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(10400), StringToJToken(GetCategory(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(10420), StringToJToken(GetTags(update.contactSelection.selUser)));
+                        AddJsonProperty(o, BoxInt(8604), BoxLongAsJToken(GetSeq(update.contactSelection.selUser)));
                     }
 
                     // The call is queued and not awaited, so this handler returns before
-                    // update.aos runs.
-                    BeginInvokeAction(new Action(update.aos), null, null);
+                    // update.SaveRemarkName runs.
+                    BeginInvokeAction(new Action(update.SaveRemarkName), null, null);
                 }
                 form.Dispose();
             }

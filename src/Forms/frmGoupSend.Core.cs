@@ -127,15 +127,15 @@ namespace WeChat.Forms
         /// </summary>
         private class SendContext
         {
-            public frmGoupSend wq;
+            public frmGoupSend sendOwner;
             public GroupMsgItem current;
             public List<long> ids;
 
-            internal void wr()
+            internal void SendQueuedMessages()
             {
                 foreach (long id in ids)
                 {
-                    DataRow row = wq.groupMsgsData.GroupMsgs.FindByid((int)id);
+                    DataRow row = sendOwner.groupMsgsData.GroupMsgs.FindByid((int)id);
                     SendGroupMsgHelper.SendGroupMsg(row != null ? ToItem(row) : current);
                 }
             }

@@ -37,7 +37,7 @@ namespace WeChat.Forms
 			try
 			{
 				SendContext context = new SendContext();
-				context.wq = this;
+				context.sendOwner = this;
 				context.current = BuildMessageItem();
 				if (context.current == null)
 				{
@@ -80,7 +80,7 @@ namespace WeChat.Forms
 				PrepareSending();
 				// The send runs on a thread-pool thread. This handler returns at once, and nothing
 				// here waits for it or reads its result.
-				new Action(context.wr).BeginInvoke(null, null);
+				new Action(context.SendQueuedMessages).BeginInvoke(null, null);
 			}
 			catch (Exception ex)
 			{

@@ -249,7 +249,7 @@ namespace WeChat.Forms
             public frmHistoryManager Owner2;
             public int DepartmentId;
 
-            public void abn()
+            public void LoadDepartmentOperators()
             {
                 Owner2.NamesById = GlobalHelper.GetChatOperatorsByDepartmentid(DepartmentId > 0 ? DepartmentId.ToString() : string.Empty);
                 Owner2.BeginInvoke(new Action(() => Owner2.BuildUserList(true)));
@@ -261,7 +261,7 @@ namespace WeChat.Forms
             public frmHistoryManager Owner2;
             public object[] parms;
 
-            public void abp()
+            public void QueryConversations()
             {
                 Owner2.LoadConversationPage((int)parms[0], (int)parms[1], Owner2.PickerStartDate, Owner2.PickerEndDate, (string)parms[2], (string)parms[3]);
             }
@@ -272,7 +272,7 @@ namespace WeChat.Forms
             public frmHistoryManager Owner2;
             public object[] parms;
 
-            public void abt()
+            public void LoadRequestedPage()
             {
                 Owner2.LoadConversationPage((int)parms[0], (int)parms[1], (DateTime)parms[2], (DateTime)parms[3], (string)parms[4], (string)parms[5]);
             }
@@ -285,7 +285,7 @@ namespace WeChat.Forms
             public int FriendID;
             public object[] parms;
 
-            public void abx()
+            public void LoadSelectedHistory()
             {
                 Owner2.LoadHistory(AccountID, FriendID, parms);
             }
@@ -296,7 +296,7 @@ namespace WeChat.Forms
             public frmHistoryManager Owner2;
             public object[] parms;
 
-            public void acb()
+            public void LoadPagedMessages()
             {
                 Owner2.LoadMessagePage(parms);
             }

@@ -59,7 +59,7 @@ namespace WeChat.Forms
                     SelectionContext context = new SelectionContext();
                     context.Owner2 = this;
                     context.DepartmentId = CheckInt(this.DepartmentComboBox.ComboBox.SelectedValue);
-                    new Action(context.abn).BeginInvoke(null, null);
+                    new Action(context.LoadDepartmentOperators).BeginInvoke(null, null);
                 }
             }
             catch (Exception exception)
@@ -184,7 +184,7 @@ namespace WeChat.Forms
                 GroupFilter
             };
             context.parms = parms;
-            new Action(context.abp).BeginInvoke(null, null);
+            new Action(context.QueryConversations).BeginInvoke(null, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -203,7 +203,7 @@ namespace WeChat.Forms
             };
             context.parms = parms;
             ShowLoading();
-            new Action(context.abt).BeginInvoke(null, null);
+            new Action(context.LoadRequestedPage).BeginInvoke(null, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -285,7 +285,7 @@ namespace WeChat.Forms
                     ExportPath
                 };
                 context.parms = parms;
-                new Action(context.abx).BeginInvoke(null, null);
+                new Action(context.LoadSelectedHistory).BeginInvoke(null, null);
             }
             catch (Exception ex4)
             {
@@ -308,7 +308,7 @@ namespace WeChat.Forms
                 ExportPath
             };
             context.parms = parms;
-            new Action(context.acb).BeginInvoke(null, null);
+            new Action(context.LoadPagedMessages).BeginInvoke(null, null);
         }
     }
 }

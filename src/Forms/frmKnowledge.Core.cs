@@ -274,91 +274,91 @@ namespace WeChat.Forms
 
         private sealed class ExportContext
         {
-            public frmKnowledge xt;
+            public frmKnowledge addOwner;
             public JObject jObject;
 
             /// <summary>
             /// Adds the entry.
             /// </summary>
-            public void xu()
+            public void SaveNewItem()
             {
                 try
                 {
                     KnowledgeManage.SaveKnowledge(ToKnowledge(jObject));
-                    xt.Reload();
+                    addOwner.Reload();
                 }
                 catch (Exception ex)
                 {
                     LogError(ConcatStrings(LookupString(54078), ex.ToString()));
-                    xt._Invoke(xt, new Action(xt.EnableSave));
+                    addOwner._Invoke(addOwner, new Action(addOwner.EnableSave));
                 }
             }
         }
 
         private sealed class ItemEnumerationState
         {
-            public frmKnowledge yb;
+            public frmKnowledge editOwner;
             public Knowledge current;
         }
 
         private sealed class ExportJsonState
         {
-            public ItemEnumerationState xx;
+            public ItemEnumerationState editState;
             public JObject jObject;
 
             /// <summary>
             /// Saves the edited entry.
             /// </summary>
-            public void xy()
+            public void SaveEditedItem()
             {
                 try
                 {
                     Knowledge item = ToKnowledge(jObject);
                     item.id = JsonLong(jObject, 5968);
                     KnowledgeManage.SaveKnowledge(item);
-                    xx.yb.Reload();
+                    editState.editOwner.Reload();
                 }
                 catch (Exception ex)
                 {
                     LogError(ConcatStrings(LookupString(54078), ex.ToString()));
-                    xx.yb._Invoke(xx.yb, new Action(xx.yb.EnableSave));
+                    editState.editOwner._Invoke(editState.editOwner, new Action(editState.editOwner.EnableSave));
                 }
             }
         }
 
         private sealed class DeleteState
         {
-            public frmKnowledge yc;
+            public frmKnowledge deleteOwner;
             public Knowledge current;
             public List<long> ids;
 
-            public void yd()
+            public void DeleteItems()
             {
                 try
                 {
                     KnowledgeManage.DeleteKnowledge(ids);
-                    yc.Reload();
+                    deleteOwner.Reload();
                 }
                 catch (Exception ex)
                 {
                     LogError(ConcatStrings(LookupString(54078), ex.ToString()));
-                    yc._Invoke(yc, new Action(yc.EnableSave));
+                    deleteOwner._Invoke(deleteOwner, new Action(deleteOwner.EnableSave));
                 }
             }
         }
 
         private sealed class ImportContext
         {
-            public frmKnowledge yg;
+            public frmKnowledge importOwner;
             public string filename;
             public ImportMode mode;
 
-            public void yh()
+            public void ImportFromFile()
             {
                 try
                 {
                     KnowledgeManage.ImportKnowledge(filename, mode);
-                    yg.Reload();
+                    importOwner.Reload();
                 }
                 catch (Exception ex)
                 {
@@ -369,10 +369,10 @@ namespace WeChat.Forms
 
         private sealed class ExportContext2
         {
-            public frmKnowledge yr;
+            public frmKnowledge exportOwner;
             public string savefilename;
 
-            public void ys()
+            public void ExportToFile()
             {
                 try
                 {
@@ -382,7 +382,7 @@ namespace WeChat.Forms
                 {
                     LogError(ConcatStrings(LookupString(54668), ex.ToString()));
                 }
-                yr._Invoke(yr, new Action(yr.EnableSave));
+                exportOwner._Invoke(exportOwner, new Action(exportOwner.EnableSave));
             }
         }
 

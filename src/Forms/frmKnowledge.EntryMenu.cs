@@ -33,7 +33,7 @@ namespace WeChat.Forms
             }
 
             var context = new ExportContext();
-            context.xt = this;
+            context.addOwner = this;
             SetItemText(statusLabel, GetEditSource());
             DisableSave();
 
@@ -53,7 +53,7 @@ namespace WeChat.Forms
             AddJsonProperty(context.jObject, LookupString(54380), ToJsonString(GetItemAnswer3(dlg)));
 
             // The save is posted to run after this handler returns. Save is disabled before that.
-            BeginInvokeAction(new Action(context.xu), null, null);
+            BeginInvokeAction(new Action(context.SaveNewItem), null, null);
         }
 
         /// <summary>
@@ -63,7 +63,7 @@ namespace WeChat.Forms
         private void ExportAllItems(object sender, EventArgs args)
         {
             var state = new ItemEnumerationState();
-            state.yb = this;
+            state.editOwner = this;
             state.current = GetSelectedKnowledge();
             if (state.current == null)
             {
@@ -88,7 +88,7 @@ namespace WeChat.Forms
             }
 
             var json = new ExportJsonState();
-            json.xx = state;
+            json.editState = state;
             DisableSave();
 
             json.jObject = new JObject();
@@ -104,7 +104,7 @@ namespace WeChat.Forms
             AddJsonProperty(json.jObject, LookupString(54366), ToJsonInt(GetItemSpan3(dlg)));
             AddJsonProperty(json.jObject, LookupString(54380), ToJsonString(GetItemAnswer3(dlg)));
 
-            BeginInvokeAction(new Action(json.xy), null, null);
+            BeginInvokeAction(new Action(json.SaveEditedItem), null, null);
         }
 
         /// <summary>
@@ -114,7 +114,7 @@ namespace WeChat.Forms
         private void DeleteSelectedItems(object sender, EventArgs args)
         {
             var state = new DeleteState();
-            state.yc = this;
+            state.deleteOwner = this;
             state.current = GetSelectedKnowledge();
             if (state.current == null)
             {
@@ -161,7 +161,7 @@ namespace WeChat.Forms
 
             SetItemText(statusLabel, GetKnowledgeSource());
             DisableSave();
-            BeginInvokeAction(new Action(state.yd), null, null);
+            BeginInvokeAction(new Action(state.DeleteItems), null, null);
         }
 
         private void UpdateMenuState(object sender, EventArgs args)

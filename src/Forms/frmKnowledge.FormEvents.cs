@@ -91,7 +91,7 @@ namespace WeChat.Forms {
                     return;
                 }
                 frmKnowledge.ImportContext pm = new frmKnowledge.ImportContext();
-                pm.yg = this;
+                pm.importOwner = this;
                 pm.filename = ofd.FileName;
                 pm.mode = ImportMode.importall;
                 frmImportMode fim = new frmImportMode();
@@ -99,7 +99,7 @@ namespace WeChat.Forms {
                 bool flag2 = fim.ShowDialog(this) == DialogResult.OK;
                 if (flag2) {
                     pm.mode = fim.mode;
-                    new Action(pm.yh).BeginInvoke(null, null);
+                    new Action(pm.ImportFromFile).BeginInvoke(null, null);
                 }
                 fim.Dispose();
             } catch (Exception exc) {
@@ -110,7 +110,7 @@ namespace WeChat.Forms {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnExportClick(object sender, EventArgs e) {
             frmKnowledge.ExportContext2 pm = new frmKnowledge.ExportContext2();
-            pm.yr = this;
+            pm.exportOwner = this;
             SaveFileDialog sfd = new SaveFileDialog();
             sfd.Filter = (string)GetAppSettings();
             sfd.FileName = string.Concat(GetImportSource(), LookupString(29620));
@@ -121,7 +121,7 @@ namespace WeChat.Forms {
             pm.savefilename = sfd.FileName;
             this.statusLabel.Text = (string)GetDataTable();
             DisableSave();
-            new Action(pm.ys).BeginInvoke(null, null);
+            new Action(pm.ExportToFile).BeginInvoke(null, null);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -305,16 +305,16 @@ namespace WeChat.Forms
         /// </summary>
         private sealed class ItemDraft
         {
-            public frmKnowledgeItemAdd yz;
+            public frmKnowledgeItemAdd ownerForm;
             public string contenttype;
         }
 
         /// <summary>
-        /// The picked file that passed the size checks; zb runs off the UI thread.
+        /// The picked file that passed the size checks; PutFileInAnswerBox runs off the UI thread.
         /// </summary>
         private sealed class ItemUpload
         {
-            public ItemDraft za;
+            public ItemDraft itemDraft;
             public System.IO.FileInfo fi;
             public string file;
 
@@ -323,11 +323,11 @@ namespace WeChat.Forms
             /// that tells a picture or file reply (CheckData.IsPicContent/IsFileContent) is a
             /// hidden string, so the box gets the bare path.
             /// </summary>
-            public void zb()
+            public void PutFileInAnswerBox()
             {
                 try
                 {
-                    frmKnowledgeItemAdd owner = za.yz;
+                    frmKnowledgeItemAdd owner = itemDraft.ownerForm;
                     owner.Invoke(new Action(delegate
                     {
                         SetControlText(owner.ActiveAnswerBox(), file);

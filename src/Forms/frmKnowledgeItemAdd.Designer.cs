@@ -9,7 +9,7 @@ namespace WeChat.Forms
         private void ChooseFileToAdd()
         {
             ItemDraft draft = new ItemDraft();
-            draft.yz = this;
+            draft.ownerForm = this;
             draft.contenttype = "text";
             if (sourceTabs.SelectedIndex == 0)
                 draft.contenttype = imageRadio.Checked ? "text" : gifRadio.Checked ? "text" : videoRadio.Checked ? "mixed" : "text";
@@ -34,25 +34,25 @@ namespace WeChat.Forms
                     return;
 
                 ItemUpload upload = new ItemUpload();
-                upload.za = draft;
+                upload.itemDraft = draft;
                 upload.fi = new FileInfo(openFileDialog.FileName);
-                if (upload.za.contenttype == "text" && upload.fi.Length > WeChat.Code.PublicClass.pic_size_max)
+                if (upload.itemDraft.contenttype == "text" && upload.fi.Length > WeChat.Code.PublicClass.pic_size_max)
                 {
                     ShowMessageWithCaption(GetImageExtensions(), GetDocumentExtensions());
                     return;
                 }
-                if (upload.za.contenttype == "multimedia" && upload.fi.Length > GetVideoSizeMax())
+                if (upload.itemDraft.contenttype == "multimedia" && upload.fi.Length > GetVideoSizeMax())
                 {
                     ShowMessageWithCaption(GetFileTypeList(), GetDocumentExtensions());
                     return;
                 }
-                if (upload.za.contenttype == "mixed" && upload.fi.Length > GetDocSizeMax())
+                if (upload.itemDraft.contenttype == "mixed" && upload.fi.Length > GetDocSizeMax())
                 {
                     ShowMessageWithCaption(GetMaxLengthLimit(), GetDocumentExtensions());
                     return;
                 }
                 upload.file = openFileDialog.FileName;
-                new Action(upload.zb).BeginInvoke(null, null);
+                new Action(upload.PutFileInAnswerBox).BeginInvoke(null, null);
             }
         }
 

@@ -28,7 +28,7 @@ namespace WeChat.Forms
             dispatch.contact = contact;
             dispatch.uin = uin;
 
-            this.Invoke(new Action(dispatch.aar));
+            this.Invoke(new Action(dispatch.OpenContactChat));
 
             #endregion
         }
@@ -120,7 +120,7 @@ namespace WeChat.Forms
                     if (apply.Item != null && IsItemOnline(apply.Item) && string.Compare(apply.Item.Name, (string)GetLocalizedString(8378)) != 0)
                     {
                         SetItemOnline(apply.Item, false);
-                        new Action(apply.aay).BeginInvoke(null, null);
+                        new Action(apply.SignOutAccount).BeginInvoke(null, null);
                     }
                 }
             }
@@ -400,7 +400,7 @@ namespace WeChat.Forms
             refresh.Owner2 = this;
             refresh.uin = uin;
 
-            this.Invoke(new Action(refresh.aau));
+            this.Invoke(new Action(refresh.SelectAndActivate));
 
             #endregion
         }
@@ -424,7 +424,7 @@ namespace WeChat.Forms
                 SendRequest(submit.uin);
             }
 
-            this.Invoke(new Action(submit.aaw));
+            this.Invoke(new Action(submit.MarkOnline));
 
             #endregion
         }

@@ -502,7 +502,7 @@ namespace WeChat.Forms
             ItemApply apply = new ItemApply();
             apply.Owner2 = this;
             apply.Item = item;
-            new Action(apply.aay).BeginInvoke(null, null);
+            new Action(apply.SignOutAccount).BeginInvoke(null, null);
         }
 
         /// <summary>
@@ -603,7 +603,7 @@ namespace WeChat.Forms
             /// <summary>
             /// Shows the chat with contact for the account uin.
             /// </summary>
-            internal void aar()
+            internal void OpenContactChat()
             {
                 WItem item = Owner2.FindItemByUin(uin);
                 if (item == null)
@@ -624,7 +624,7 @@ namespace WeChat.Forms
             /// Runs on the thread pool when the operator logs out or the account is removed: the
             /// account's sync stops, its session leaves GlobalContext and its chat service logs out.
             /// </summary>
-            internal void aay()
+            internal void SignOutAccount()
             {
                 string uin = GetControlName(Item);
                 ChatContext context = GlobalContext.GetChatContext(uin);
@@ -650,7 +650,7 @@ namespace WeChat.Forms
             /// <summary>
             /// Selects the account uin and brings the main window forward.
             /// </summary>
-            internal void aau()
+            internal void SelectAndActivate()
             {
                 WItem item = Owner2.FindItemByUin(uin);
                 if (item != null)
@@ -669,7 +669,7 @@ namespace WeChat.Forms
             /// <summary>
             /// The account uin is signed in: its item shows online.
             /// </summary>
-            internal void aaw()
+            internal void MarkOnline()
             {
                 WItem item = Owner2.FindItemByUin(uin);
                 if (item != null)
@@ -681,14 +681,14 @@ namespace WeChat.Forms
 
         private sealed class NoticeData
         {
-            public frmMain zz;
+            public frmMain mainForm;
             public string title;
             public string txt;
 
-            internal void aaa()
+            internal void ShowBalloonNotice()
             {
-                zz.trayIcon.ShowBalloonTip(3000, title, txt, ToolTipIcon.Info);
-                SetStatusText(zz, txt);
+                mainForm.trayIcon.ShowBalloonTip(3000, title, txt, ToolTipIcon.Info);
+                SetStatusText(mainForm, txt);
             }
         }
 

@@ -151,13 +151,13 @@ namespace WeChat.Forms
         void ShowNotice(string title, string errMes)
         {
             NoticeData dd = new NoticeData();
-            dd.zz = this;
+            dd.mainForm = this;
             dd.title = title;
             dd.txt = errMes;
 
             // The values are copied into NoticeData so the notice is shown through the form's own
             // thread.
-            InvokeOnControl(this, new Action(dd.aaa));
+            InvokeOnControl(this, new Action(dd.ShowBalloonNotice));
         }
         #endregion
 

@@ -163,21 +163,21 @@ namespace WeChat.Forms
         /// </summary>
         private class GroupSendState
         {
-            public frmSendGroupMsg agq;
+            public frmSendGroupMsg sendForm;
             public ChatContext cc;
             public string wxname;
             public GroupSendData senddata;
             public string receiver;
 
-            internal void agr()
+            internal void RunSend()
             {
                 try
                 {
-                    agq.SendGroupMessages(senddata);
+                    sendForm.SendGroupMessages(senddata);
                 }
                 finally
                 {
-                    agq.BeginInvoke(new Action(agq.EndSending));
+                    sendForm.BeginInvoke(new Action(sendForm.EndSending));
                 }
             }
         }

@@ -14,7 +14,7 @@ namespace WeChat.Forms
             frmSendGroupMsg.GroupSendState d;
             {
                 d = new frmSendGroupMsg.GroupSendState();
-                d.agq = this;
+                d.sendForm = this;
                 // With no account selected, the method returns without a message box. Only focus
                 // is moved.
                 if (accountComboBox.SelectedValue == null)
@@ -158,9 +158,9 @@ namespace WeChat.Forms
                 sendButton.Enabled = false;
                 try
                 {
-                    // BeginInvoke returns without waiting; agr resets the state when the send
+                    // BeginInvoke returns without waiting; RunSend resets the state when the send
                     // ends. The catch only sees errors from queuing.
-                    new System.Action(d.agr).BeginInvoke(null, null);
+                    new System.Action(d.RunSend).BeginInvoke(null, null);
                 }
                 catch (Exception ex)
                 {

@@ -179,9 +179,9 @@ namespace WeChat.Tests
                 table.Rows.Add(row);
                 Type contextType = typeof(frmGoupSend).GetNestedType("SendContext", BindingFlags.NonPublic);
                 object send = Activator.CreateInstance(contextType);
-                contextType.GetField("wq").SetValue(send, form);
+                contextType.GetField("sendOwner").SetValue(send, form);
                 contextType.GetField("ids").SetValue(send, new System.Collections.Generic.List<long> { 7001 });
-                var worker = new System.Threading.Thread(() => contextType.GetMethod("wr", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(send, null));
+                var worker = new System.Threading.Thread(() => contextType.GetMethod("SendQueuedMessages", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(send, null));
                 worker.Start();
 
                 WaitFor(() => TestServer.Instance.SentMessagesTo(to[0].UserName).Any(m => m.Content == text), 10000);

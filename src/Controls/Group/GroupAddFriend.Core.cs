@@ -102,12 +102,12 @@ namespace WeChat.Controls.Group
             }
             FriendSearchContext search = new FriendSearchContext();
             search.Host = new FriendSearchContext.SexState();
-            search.Host.aya = new FriendSearchContext.MemberPull();
-            search.Host.aya.wxuser = room;
-            search.Host.aya.ayc = new FriendSearchContext.PullOptions();
-            search.Host.aya.ayc.ayf = this;
-            search.Host.aya.ayc.showman = showManCheck.Checked;
-            search.Host.aya.ayc.showwoman = showWomanCheck.Checked;
+            search.Host.memberPull = new FriendSearchContext.MemberPull();
+            search.Host.memberPull.wxuser = room;
+            search.Host.memberPull.pullOptions = new FriendSearchContext.PullOptions();
+            search.Host.memberPull.pullOptions.ownerControl = this;
+            search.Host.memberPull.pullOptions.showman = showManCheck.Checked;
+            search.Host.memberPull.pullOptions.showwoman = showWomanCheck.Checked;
             pullMembersButton.Enabled = false;
             new Action(() =>
             {
@@ -125,18 +125,18 @@ namespace WeChat.Controls.Group
             internal sealed class SexState
             {
                 public string sex;
-                public MemberPull aya;
+                public MemberPull memberPull;
             }
 
             internal sealed class MemberPull
             {
                 public WXUser wxuser;
-                public PullOptions ayc;
+                public PullOptions pullOptions;
             }
 
             internal sealed class PullOptions
             {
-                public GroupAddFriend ayf;
+                public GroupAddFriend ownerControl;
                 public bool showman;
                 public bool showwoman;
             }

@@ -24,8 +24,8 @@ namespace WeChat.Controls.Group
             {
                 bool haschats = jresult != null;
                 // Every list update below goes through this owner control, reached through
-                // Host.aya.ayc.ayf.
-                GroupAddFriend owner = Host.aya.ayc.ayf;
+                // Host.memberPull.pullOptions.ownerControl.
+                GroupAddFriend owner = Host.memberPull.pullOptions.ownerControl;
 
                 if (haschats)
                 {
@@ -41,7 +41,7 @@ namespace WeChat.Controls.Group
                         // Only members that GetGroupMember already returns are updated; other
                         // entries are skipped, so a reply made only of unknown members leaves
                         // members empty and the list untouched.
-                        WXUser friend = Host.aya.wxuser.GetGroupMember(username);
+                        WXUser friend = Host.memberPull.wxuser.GetGroupMember(username);
 
                         bool infoed = friend != null;
 
@@ -122,12 +122,12 @@ namespace WeChat.Controls.Group
                             // With both boxes on, or with neither on, every row stays; with only
                             // showman on, a row whose sex is not 男 (for example 女) is queued for
                             // removal, and likewise for showwoman.
-                            bool sf = Host.aya.ayc.showman && Host.aya.ayc.showwoman;
+                            bool sf = Host.memberPull.pullOptions.showman && Host.memberPull.pullOptions.showwoman;
                             if (sf)
                                 continue;
 
-                            bool xd = Host.aya.ayc.showman && (string.Compare(Host.sex, "男") != 0);
-                            bool xsd = Host.aya.ayc.showwoman && (string.Compare(Host.sex, "女") != 0);
+                            bool xd = Host.memberPull.pullOptions.showman && (string.Compare(Host.sex, "男") != 0);
+                            bool xsd = Host.memberPull.pullOptions.showwoman && (string.Compare(Host.sex, "女") != 0);
 
                             bool fi1 = (xd || xsd);
 

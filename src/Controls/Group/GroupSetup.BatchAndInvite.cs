@@ -139,7 +139,7 @@ namespace WeChat.Controls.Group
             try
             {
                 BatchWorkState state = new BatchWorkState();
-                state.ayx = this;
+                state.ownerControl = this;
                 BatchParam dat = o as BatchParam;
                 state.success = true;
                 state.err = string.Empty;
@@ -168,7 +168,7 @@ namespace WeChat.Controls.Group
                     state.success = TryCreateChatRoom(r + FormatIndex(49992) + minutenum, l, ref state.err);
                     l = new List<string>();
                     minutenum++;
-                    // A failed creation stops the remaining batches. state.ayy still runs below,
+                    // A failed creation stops the remaining batches. state.FinishBatch still runs below,
                     // and state.success is false at that point.
                     if (!state.success) break;
                     // No pause after the last batch. Between batches the thread sleeps dat.s
@@ -178,7 +178,7 @@ namespace WeChat.Controls.Group
                 }
                 // Marshals the completion step onto the UI thread. It is skipped if the thread was
                 // aborted, because the empty ThreadAbortException handler swallows the abort.
-                BeginInvoke(new Action(state.ayy));
+                BeginInvoke(new Action(state.FinishBatch));
             }
             catch (ThreadAbortException)
             {
@@ -236,7 +236,7 @@ namespace WeChat.Controls.Group
             try
             {
                 GroupWorkState state = new GroupWorkState();
-                state.ayz = this;
+                state.ownerControl = this;
                 if (chatContext == null || TertiaryItems == null || groupItems == null) return;
                 // Excluded keywords are separated by '|' in the text box. Empty entries are
                 // dropped, so "a||b" gives two keywords.
@@ -293,7 +293,7 @@ namespace WeChat.Controls.Group
                 // The invite work runs through a delegate BeginInvoke, so the UI thread returns at
                 // once. The keywords and settings are saved afterwards, with no wait for the work
                 // to finish.
-                new Action(state.aza).BeginInvoke(null, null);
+                new Action(state.InviteToGroups).BeginInvoke(null, null);
                 SetKeywords(membersTextBox.Text.Trim());
                 SaveGroupConfig();
             }

@@ -171,17 +171,17 @@ namespace WeChat.Controls.Group
         /// </summary>
         private class BatchWorkState
         {
-            public GroupSetup ayx;
+            public GroupSetup ownerControl;
             public bool success;
             public string err;
 
-            internal void ayy()
+            internal void FinishBatch()
             {
-                ayx.groupTypeBox.Enabled = true;
-                ayx.MainTabControl.Enabled = true;
-                ayx.actionButton.Enabled = true;
-                ayx.BatchStopButton.Enabled = false;
-                ShowMessage(ayx, err, GetCachedItem());
+                ownerControl.groupTypeBox.Enabled = true;
+                ownerControl.MainTabControl.Enabled = true;
+                ownerControl.actionButton.Enabled = true;
+                ownerControl.BatchStopButton.Enabled = false;
+                ShowMessage(ownerControl, err, GetCachedItem());
             }
         }
 
@@ -196,30 +196,30 @@ namespace WeChat.Controls.Group
         /// </summary>
         private class GroupWorkState
         {
-            public GroupSetup ayz;
+            public GroupSetup ownerControl;
             public Dictionary<string, string> members;
             public Dictionary<string, GroupInfo> groups;
             public int interval;
 
-            internal void aza()
+            internal void InviteToGroups()
             {
                 List<string> list = new List<string>(members.Keys);
                 int n = 0;
                 foreach (KeyValuePair<string, GroupInfo> group in groups)
                 {
                     string err = string.Empty;
-                    bool ok = ayz.AddMembersToRoom(group.Key, list, ref err);
+                    bool ok = ownerControl.AddMembersToRoom(group.Key, list, ref err);
                     n++;
                     string text = ok ? group.Value.NickName : group.Value.NickName + " " + err;
-                    ayz.BeginInvoke(new Action(() => ayz.statusLabel.Text = text));
+                    ownerControl.BeginInvoke(new Action(() => ownerControl.statusLabel.Text = text));
                     if (n < groups.Count)
                         Thread.Sleep(1000 * interval);
                 }
-                ayz.BeginInvoke(new Action(() =>
+                ownerControl.BeginInvoke(new Action(() =>
                 {
-                    ayz.groupTypeBox.Enabled = true;
-                    ayz.MainTabControl.Enabled = true;
-                    ayz.startGroupButton.Enabled = true;
+                    ownerControl.groupTypeBox.Enabled = true;
+                    ownerControl.MainTabControl.Enabled = true;
+                    ownerControl.startGroupButton.Enabled = true;
                 }));
             }
         }

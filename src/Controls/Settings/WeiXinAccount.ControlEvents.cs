@@ -66,7 +66,7 @@ namespace WeChat.Controls.Settings
         private void DeleteAccount(object sender, EventArgs e)
         {
             var context = new DeleteContext();
-            context.axj = this;
+            context.owner = this;
             if (AccountList.SelectedItems.Count == 0)
                 return;
             //取出ListView中选中的项
@@ -80,9 +80,9 @@ namespace WeChat.Controls.Settings
             // Button2 is the default, so Enter chooses No and only an explicit Yes deletes.
             if (MessageBox.Show(this, text, caption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
                 return;
-            // BeginInvoke runs context.axk on a thread-pool thread and returns at once; with no
+            // BeginInvoke runs context.PostDelete on a thread-pool thread and returns at once; with no
             // callback, its completion and any exception go unobserved here.
-            new Action(context.axk).BeginInvoke(null, null);
+            new Action(context.PostDelete).BeginInvoke(null, null);
         }
 
 
@@ -162,7 +162,7 @@ namespace WeChat.Controls.Settings
         private void SaveAccountDetails(object sender, EventArgs e)
         {
             var context = new SaveContext();
-            context.axl = this;
+            context.owner = this;
             // Fields are checked in this order and focus goes to the first empty one; whitespace
             // alone counts as empty.
             if (string.IsNullOrEmpty(PhoneBox.Text.Trim()))
@@ -213,8 +213,8 @@ namespace WeChat.Controls.Settings
             // Formatted with the resource format string under the current culture.
             context.jObject.Add((string)GetResourceText(166100), BirthdayPicker.Value.ToString((string)GetResourceText(30112)));
             context.jObject.Add((string)GetResourceText(5610), RoleCombo.SelectedValue.ToString());
-            // Runs context.axm the same way, with nothing waiting on its completion or exceptions.
-            new Action(context.axm).BeginInvoke(null, null);
+            // Runs context.PostSave the same way, with nothing waiting on its completion or exceptions.
+            new Action(context.PostSave).BeginInvoke(null, null);
         }
 
 

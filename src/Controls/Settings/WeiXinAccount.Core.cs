@@ -166,27 +166,27 @@ namespace WeChat.Controls.Settings
 
         private sealed class DeleteContext
         {
-            public WeiXinAccount axj;
+            public WeiXinAccount owner;
             public ListViewItem lvi;
 
-            internal void axk()
+            internal void PostDelete()
             {
                 JObject reply = PostAccountJob("DeleteWeiXinManage", ((JObject)lvi.Tag).ToString(Newtonsoft.Json.Formatting.None));
                 if (reply != null && (string)reply["state"] == "ok")
-                    axj.Invoke(new Action(() => { axj.Accounts.Remove((JToken)lvi.Tag); lvi.Remove(); }));
+                    owner.Invoke(new Action(() => { owner.Accounts.Remove((JToken)lvi.Tag); lvi.Remove(); }));
             }
         }
 
         private sealed class SaveContext
         {
-            public WeiXinAccount axl;
+            public WeiXinAccount owner;
             public JObject jObject;
 
-            internal void axm()
+            internal void PostSave()
             {
                 JObject reply = PostAccountJob("SaveWeiXinManage", jObject.ToString(Newtonsoft.Json.Formatting.None));
                 if (reply != null && (string)reply["state"] == "ok")
-                    axl.LoadAccounts();
+                    owner.LoadAccounts();
             }
         }
 
