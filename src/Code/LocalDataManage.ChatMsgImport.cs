@@ -188,10 +188,10 @@ namespace WeChat.Code
                                         beginline--;
                                         continue;
                                     }
-                                    string[] australia = linetext.Split(j);
+                                    string[] lineFields = linetext.Split(j);
                                     // Fields 0 to 7 are required. Shorter lines are dropped
                                     // without error.
-                                    bool isShortLine = australia.Length < 8;
+                                    bool isShortLine = lineFields.Length < 8;
                                     if (isShortLine)
                                     {
                                         continue;
@@ -206,16 +206,16 @@ namespace WeChat.Code
 
                                     // int.Parse throws on a non-numeric field. The throw aborts
                                     // the whole import, and ret becomes false.
-                                    int msgStatus = int.Parse(australia[7]);
-                                    int issend = int.Parse(australia[1]);           //标记发言方向
-                                    string content = (string)DecodeUrl(australia[6]);   //消息内容
+                                    int msgStatus = int.Parse(lineFields[7]);
+                                    int issend = int.Parse(lineFields[1]);           //标记发言方向
+                                    string content = (string)DecodeUrl(lineFields[6]);   //消息内容
 
-                                    talker.Value = australia[0];     //发言人
+                                    talker.Value = lineFields[0];     //发言人
                                     isSend.Value = issend;
-                                    createtime.Value = australia[2];              //发言时间
-                                    type.Value = int.Parse(australia[3]);       //消息类别
-                                    saveid.Value = int.Parse(australia[4]);
-                                    msgId.Value = long.Parse(australia[5]);
+                                    createtime.Value = lineFields[2];              //发言时间
+                                    type.Value = int.Parse(lineFields[3]);       //消息类别
+                                    saveid.Value = int.Parse(lineFields[4]);
+                                    msgId.Value = long.Parse(lineFields[5]);
                                     // The talkerId column receives the decoded field 6, the same
                                     // text as content.
                                     talkerId.Value = content;
@@ -249,25 +249,25 @@ namespace WeChat.Code
                                     // Fields 8 to 12 are optional and set only when present. A
                                     // 10-field line sets imgStatus and bytesExtra, and bytesXml,
                                     // clientCheckFlag and preMsgSvrID stay null.
-                                    if (australia.Length > 8)
+                                    if (lineFields.Length > 8)
                                     {
-                                        imgStatus.Value = int.Parse(australia[8]);
+                                        imgStatus.Value = int.Parse(lineFields[8]);
                                     }
-                                    if (australia.Length > 9)
+                                    if (lineFields.Length > 9)
                                     {
-                                        bytesExtra.Value = DecodeUrl(australia[9]);
+                                        bytesExtra.Value = DecodeUrl(lineFields[9]);
                                     }
-                                    if (australia.Length > 10)
+                                    if (lineFields.Length > 10)
                                     {
-                                        bytesXml.Value = DecodeUrl(australia[10]);
+                                        bytesXml.Value = DecodeUrl(lineFields[10]);
                                     }
-                                    if (australia.Length > 11)
+                                    if (lineFields.Length > 11)
                                     {
-                                        clientCheckFlag.Value = int.Parse(australia[11]);
+                                        clientCheckFlag.Value = int.Parse(lineFields[11]);
                                     }
-                                    if (australia.Length > 12)
+                                    if (lineFields.Length > 12)
                                     {
-                                        preMsgSvrID.Value = int.Parse(australia[12]);
+                                        preMsgSvrID.Value = int.Parse(lineFields[12]);
                                     }
                                     cmd.ExecuteNonQuery();
                                 }

@@ -282,14 +282,14 @@ namespace WeChat.Controls.Group
         /// as read by CheckData.Check_Int. In that case the group is also stored in the chat
         /// context.
         /// </summary>
-        private Boolean TryCreateChatRoom(string name, List<string> Willowshelter, ref string pid)
+        private Boolean TryCreateChatRoom(string name, List<string> memberNames, ref string pid)
         {
             bool val = false;
             try
             {
                 if (chatContext == null) return val;
                 Services.ChatService service = Services.GlobalService.GetService(chatContext.CurrentUser.Uin);
-                JObject obj = service.CreateRoom(name, Willowshelter);
+                JObject obj = service.CreateRoom(name, memberNames);
                 if (obj["BaseResponse"] != null && string.Compare(obj["BaseResponse"]["Ret"].ToString(), "0") == 0)
                 {
                     if (string.Compare("[]", obj["BaseResponse"]["ErrMsg"].ToString()) != 0)
