@@ -30,10 +30,10 @@ namespace WeChat.Forms
         private ToolStripButton studyButton;
         private ToolStripDropDownButton typeDropDownButton;
         private ToolStripMenuItem addTypeMenuItem;
-        private ToolStripMenuItem DeleteMenuItem;
-        private ToolStripMenuItem ExportMenuItem;
+        private ToolStripMenuItem editTypeMenuItem;
+        private ToolStripMenuItem deleteTypeMenuItem;
         private ToolStripSeparator separator1;
-        private ToolStripButton exportButton;
+        private ToolStripButton addItemButton;
         private ToolStripButton editButton;
         private ToolStripButton deleteButton;
         private ToolStripSeparator separator2;
@@ -272,7 +272,7 @@ namespace WeChat.Forms
             }
         }
 
-        private sealed class ExportContext
+        private sealed class NewItemSave
         {
             public frmKnowledge addOwner;
             public JObject jObject;
@@ -295,15 +295,15 @@ namespace WeChat.Forms
             }
         }
 
-        private sealed class ItemEnumerationState
+        private sealed class EditedItem
         {
             public frmKnowledge editOwner;
             public Knowledge current;
         }
 
-        private sealed class ExportJsonState
+        private sealed class EditedItemSave
         {
-            public ItemEnumerationState editState;
+            public EditedItem editState;
             public JObject jObject;
 
             /// <summary>

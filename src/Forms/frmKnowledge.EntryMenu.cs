@@ -15,7 +15,7 @@ namespace WeChat.Forms
         /// Adds a new entry under the category selected in the tree. The dialog starts empty except
         /// for the type id, which is taken from the node tag.
         /// </summary>
-        private void ExportItem(object sender, EventArgs args)
+        private void AddItem(object sender, EventArgs args)
         {
             var node = (TreeNode)GetSelectedNode(knowledgeTree);
             if (node == null)
@@ -32,7 +32,7 @@ namespace WeChat.Forms
                 return;
             }
 
-            var context = new ExportContext();
+            var context = new NewItemSave();
             context.addOwner = this;
             SetItemText(statusLabel, GetEditSource());
             DisableSave();
@@ -60,9 +60,9 @@ namespace WeChat.Forms
         /// Edits the selected entry. The dialog is pre-filled from it, and the packed JSON also
         /// carries its id.
         /// </summary>
-        private void ExportAllItems(object sender, EventArgs args)
+        private void EditItem(object sender, EventArgs args)
         {
-            var state = new ItemEnumerationState();
+            var state = new EditedItem();
             state.editOwner = this;
             state.current = GetSelectedKnowledge();
             if (state.current == null)
@@ -87,7 +87,7 @@ namespace WeChat.Forms
                 return;
             }
 
-            var json = new ExportJsonState();
+            var json = new EditedItemSave();
             json.editState = state;
             DisableSave();
 
@@ -175,8 +175,8 @@ namespace WeChat.Forms
                 id = ToLongValue(GetNodeTag(node));
             }
 
-            SetItemEnabled(DeleteMenuItem, id > 0L);
-            SetItemEnabled(ExportMenuItem, id > 0L);
+            SetItemEnabled(editTypeMenuItem, id > 0L);
+            SetItemEnabled(deleteTypeMenuItem, id > 0L);
         }
 
         #endregion

@@ -28,10 +28,10 @@ namespace WeChat.Forms
             this.studyButton = new ToolStripButton();
             this.typeDropDownButton = new ToolStripDropDownButton();
             this.addTypeMenuItem = new ToolStripMenuItem();
-            this.DeleteMenuItem = new ToolStripMenuItem();
-            this.ExportMenuItem = new ToolStripMenuItem();
+            this.editTypeMenuItem = new ToolStripMenuItem();
+            this.deleteTypeMenuItem = new ToolStripMenuItem();
             this.separator1 = new ToolStripSeparator();
-            this.exportButton = new ToolStripButton();
+            this.addItemButton = new ToolStripButton();
             this.editButton = new ToolStripButton();
             this.deleteButton = new ToolStripButton();
             this.separator2 = new ToolStripSeparator();
@@ -115,7 +115,7 @@ namespace WeChat.Forms
                 this.studyButton,
                 this.typeDropDownButton,
                 this.separator1,
-                this.exportButton,
+                this.addItemButton,
                 this.editButton,
                 this.deleteButton,
                 this.separator2,
@@ -180,8 +180,8 @@ namespace WeChat.Forms
             // 
             this.typeDropDownButton.DropDownItems.AddRange(new ToolStripItem[] {
                 this.addTypeMenuItem,
-                this.DeleteMenuItem,
-                this.ExportMenuItem});
+                this.editTypeMenuItem,
+                this.deleteTypeMenuItem});
             this.typeDropDownButton.Image = (Image)resources.GetObject((string)LookupString(55158));
             this.typeDropDownButton.ImageTransparentColor = Color.Magenta;
             this.typeDropDownButton.Name = (string)LookupString(55216);
@@ -196,33 +196,33 @@ namespace WeChat.Forms
             this.addTypeMenuItem.Text = (string)LookupString(38290);
             this.addTypeMenuItem.Click += new EventHandler(this.OnAddTypeClick);
             // 
-            // DeleteMenuItem
+            // editTypeMenuItem
             // 
-            this.DeleteMenuItem.Name = (string)LookupString(55288);
-            this.DeleteMenuItem.Size = new Size(114, 26);
-            this.DeleteMenuItem.Text = (string)LookupString(41010);
-            this.DeleteMenuItem.Click += new EventHandler(this.OnEditTypeClick);
+            this.editTypeMenuItem.Name = (string)LookupString(55288);
+            this.editTypeMenuItem.Size = new Size(114, 26);
+            this.editTypeMenuItem.Text = (string)LookupString(41010);
+            this.editTypeMenuItem.Click += new EventHandler(this.OnEditTypeClick);
             // 
-            // ExportMenuItem
+            // deleteTypeMenuItem
             // 
-            this.ExportMenuItem.Name = (string)LookupString(55316);
-            this.ExportMenuItem.Size = new Size(114, 26);
-            this.ExportMenuItem.Text = (string)LookupString(34772);
-            this.ExportMenuItem.Click += new EventHandler(this.OnDeleteTypeClick);
+            this.deleteTypeMenuItem.Name = (string)LookupString(55316);
+            this.deleteTypeMenuItem.Size = new Size(114, 26);
+            this.deleteTypeMenuItem.Text = (string)LookupString(34772);
+            this.deleteTypeMenuItem.Click += new EventHandler(this.OnDeleteTypeClick);
             // 
             // separator1
             // 
             this.separator1.Name = (string)LookupString(38570);
             this.separator1.Size = new Size(6, 27);
             // 
-            // exportButton
+            // addItemButton
             // 
-            this.exportButton.Image = (Image)resources.GetObject((string)LookupString(55342));
-            this.exportButton.ImageTransparentColor = Color.Magenta;
-            this.exportButton.Name = (string)LookupString(55370);
-            this.exportButton.Size = new Size(108, 24);
-            this.exportButton.Text = (string)LookupString(55386);
-            this.exportButton.Click += new EventHandler(this.ExportItem);
+            this.addItemButton.Image = (Image)resources.GetObject((string)LookupString(55342));
+            this.addItemButton.ImageTransparentColor = Color.Magenta;
+            this.addItemButton.Name = (string)LookupString(55370);
+            this.addItemButton.Size = new Size(108, 24);
+            this.addItemButton.Text = (string)LookupString(55386);
+            this.addItemButton.Click += new EventHandler(this.AddItem);
             // 
             // editButton
             // 
@@ -232,7 +232,7 @@ namespace WeChat.Forms
             this.editButton.Name = (string)LookupString(55430);
             this.editButton.Size = new Size(43, 24);
             this.editButton.Text = (string)LookupString(41010);
-            this.editButton.Click += new EventHandler(this.ExportAllItems);
+            this.editButton.Click += new EventHandler(this.EditItem);
             // 
             // deleteButton
             // 
