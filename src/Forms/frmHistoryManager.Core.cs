@@ -291,7 +291,7 @@ namespace WeChat.Forms
             }
         }
 
-        private class ExportContext
+        private class MessagePageLoad
         {
             public frmHistoryManager Owner2;
             public object[] parms;

@@ -143,7 +143,7 @@ namespace WeChat.Forms
             this.browserPanel.Dock = DockStyle.Fill;
             this.toolStrip.Dock = DockStyle.Bottom;
             this.toolStrip.Items.Add(this.ResultLabel);
-            this.toolStrip.PageChanging += new PageChangingEventHandler(this.OnExport);
+            this.toolStrip.PageChanging += new PageChangingEventHandler(this.OnMessagePageChanging);
             this.pbLoading.Dock = DockStyle.Bottom;
             this.pbLoading.Visible = false;
             this.messagePanel.Controls.Add(this.browserPanel);

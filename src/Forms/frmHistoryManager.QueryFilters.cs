@@ -294,9 +294,9 @@ namespace WeChat.Forms
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnExport(object sender, PageChangingEventArgs e)
+        private void OnMessagePageChanging(object sender, PageChangingEventArgs e)
         {
-            ExportContext context = new ExportContext();
+            MessagePageLoad context = new MessagePageLoad();
             context.Owner2 = this;
             object[] parms = new object[]
             {
