@@ -105,13 +105,14 @@ namespace WeChat.Code
                                     // The join links each message talker to its category record,
                                     // filtered by owner (@p3) and category (@p4), and keeps the
                                     // same day bounds.
-                                    com.CommandText = "select count(*) from messages m left join Categories c on m.StrTalker=c.UserName where c.OWNER=@p3 and c.Category=@p4 and m.CreateTime>=@p1 and m.CreateTime<=@p2 and m.IsSend=0";
+                                    com.CommandText = $"select count(*) from messages_{waccountid} m left join Categories c on m.StrTalker=c.UserName where c.OWNER=@p3 and c.Category=@p4 and m.CreateTime>=@p1 and m.CreateTime<=@p2 and m.IsSend=0";
                                     dr["DATATYPE"] = category;
                                     dr["CNT"] = CheckData.Check_Int(com.ExecuteScalar());
                                     res.MessageCount.Rows.Add(dr);
                                 }
                             }
-                            com.CommandText = $"SELECT * FROM NickName_{waccountid}";
+                            // The Secretary count covers only talkers listed in NickName_<account>.
+                            com.CommandText = $"select count(*) from messages_{waccountid} where StrTalker IN (SELECT [UserName] FROM [NickName_{waccountid}]) and CreateTime>=@p1 and CreateTime<=@p2 and IsSend=0";
                             dr = res.MessageCount.NewRow();
                             dr["DATE"] = date;
                             dr["DATATYPE"] = "Secretary";

@@ -41,7 +41,7 @@ namespace WeChat.Code
                             numArray[3] = Convert.ToInt32(command.ExecuteScalar());
                             command.CommandText = "select COUNT(1) from chatmsg where Isconsult=0 and Status=3";
                             numArray[4] = Convert.ToInt32(command.ExecuteScalar());
-                            command.CommandText = "select count(Id) ccount from chatmsg where Status=1 GROUP BY CustomerId";
+                            command.CommandText = "select count(1) from (select count(Id) ccount from chatmsg where Status=1 GROUP BY CustomerId)";
                             numArray[5] = Convert.ToInt32(command.ExecuteScalar());
                         }
                         finally

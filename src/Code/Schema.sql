@@ -391,12 +391,6 @@ CREATE TABLE chatsession (
     OperatorId TEXT
 );
 
-CREATE TABLE messages (
-    StrTalker TEXT,
-    CreateTime INTEGER,
-    IsSend INTEGER
-);
-
 CREATE TABLE Users (
     UserName TEXT
 );

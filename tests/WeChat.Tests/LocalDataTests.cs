@@ -119,11 +119,14 @@ namespace WeChat.Tests
             Exec(insert, 0, 0, 3, Day.AddHours(11).Ticks, "5");
             Exec(insert, 1, 1, 4, Day.AddHours(12).Ticks, "1");
             Exec(insert, 0, 1, 2, Day.AddDays(-1).AddHours(8).Ticks, "5");
+            Exec("INSERT INTO chatmsg (Isconsult,Status,CustomerId) VALUES (1,1,'c2')");
 
             int[] all = LocalDataManage.GetAllCount();
             Assert.Equal(2, all[0]);
             Assert.Equal(3, all[1]);
             Assert.Equal(1, all[4]);
+            // Slot five counts the customers with a status-1 message.
+            Assert.Equal(2, all[5]);
 
             DataTable counts = LocalDataManage.GetDataCount(Day.AddDays(-1), Day).CountList;
             Func<string, string, int> count = (date, type) => counts.Select("Date='" + date + "' AND ChatType='" + type + "'").Select(r => (int)r["Count"]).Single();
@@ -134,6 +137,18 @@ namespace WeChat.Tests
             Assert.Equal(0, count("2024-03-04", "站外接收"));
             // A range within one day whose start is later than its end still counts that day.
             Assert.NotEmpty(LocalDataManage.GetDataCount(Day.AddHours(15), Day.AddHours(9)).CountList.Select("Date='2024-03-05'"));
+
+            // The account report counts that account's received messages per category and from
+            // the talkers its NickName table lists.
+            Config.FriendCategory = "VIP";
+            Exec("CREATE TABLE messages_7 (StrTalker TEXT, TalkerID INTEGER, CreateTime INTEGER, IsSend INTEGER)");
+            Exec("CREATE TABLE NickName_7 (UserName TEXT)");
+            Exec("INSERT INTO NickName_7 VALUES ('s1')");
+            Exec("INSERT INTO Categories VALUES ('s1','1001','VIP')");
+            Exec("INSERT INTO messages_7 VALUES ('s1',0,@p0,0)", Day.AddHours(9).Ticks);
+            DataTable account = LocalDataManage.GetDataCountByWAccountID(Day, Day, 7, "1001").MessageCount;
+            Assert.Equal(1, account.Select("DATATYPE='VIP'").Single()["CNT"]);
+            Assert.Equal(1, account.Select("DATATYPE='Secretary'").Single()["CNT"]);
         }
     }
 }
