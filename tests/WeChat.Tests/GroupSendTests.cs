@@ -160,6 +160,31 @@ namespace WeChat.Tests
         }
 
         [Fact]
+        public void CreateGroup_AFailedRequestTurnsTheInputsBackOn()
+        {
+            // No chat service stands behind this account, so the create request throws.
+            TestServer.Instance.ToString();
+            string uin = "cg-" + Guid.NewGuid().ToString("N");
+            GroupSetup setup = new GroupSetup(new ChatContext(uin, new WXUser { UserName = "@me", Uin = uin }));
+            try
+            {
+                setup.CreateControl();
+                typeof(GroupSetup).GetField("PrimaryItems", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(setup,
+                    new[] { "@a", "@b" }.Select(n => new ListViewItem { Tag = new WXUser { UserName = n }, Checked = true }).ToList());
+                Field<TextBox>(setup, "roomNameBox2").Text = "新群";
+                Button create = Field<Button>(setup, "createButton");
+                using (AnswerYes())
+                    Click(setup, "CreateGroupChat");
+                WaitFor(() => create.Enabled, 5000);
+                Assert.True(create.Enabled);
+            }
+            finally
+            {
+                setup.Dispose();
+            }
+        }
+
+        [Fact]
         public void SavedList_StopEndsARunningSendBeforeTheNextRecipient()
         {
             ChatContext context = SignedInContext();

@@ -186,7 +186,7 @@ namespace WeChat.Controls.Group
                 string roomname = this.roomNameBox2.Text.Trim();
 
                 // These inputs are disabled so a second request cannot start while one is running.
-                // SunChat turns them back on when it ends.
+                // SunChat turns them back on when it ends, and so does a failed request.
                 groupTypeBox.Enabled = false;
                 MainTabControl.Enabled = false;
                 createButton.Enabled = false;
@@ -196,8 +196,23 @@ namespace WeChat.Controls.Group
                     SunChat(members, roomname);
                 };
                 // BeginInvoke runs SunChat on a thread-pool thread, so this handler returns at
-                // once. The catch below only covers the steps up to this hand-off.
-                act.BeginInvoke(null, null);
+                // once. The catch below only covers the steps up to this hand-off; a request that
+                // throws in SunChat turns the inputs back on and shows the same message.
+                act.BeginInvoke(ar =>
+                {
+                    try
+                    {
+                        act.EndInvoke(ar);
+                    }
+                    catch (Exception ex)
+                    {
+                        BeginInvoke(new Action(() =>
+                        {
+                            groupTypeBox.Enabled = MainTabControl.Enabled = createButton.Enabled = true;
+                            MessageBox.Show("操作失败,请检查你的优创建的群组数是否已上限了" + ex);
+                        }));
+                    }
+                }, null);
             }
             catch (Exception ex)
             {
