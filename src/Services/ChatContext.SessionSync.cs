@@ -63,9 +63,9 @@ namespace WeChat.Services
                             }
                             return;
                         }
-                        // This continue skips the rest of the round, including the five-second
-                        // pause, so retries follow one another with no delay.
-                        if (chatService == null) continue;
+                        // A failed retry waits the same five seconds as a round before the next
+                        // one, so the six retries span about half a minute.
+                        if (chatService == null) { Thread.Sleep(5000); continue; }
                     }
                     #region
 
@@ -865,9 +865,10 @@ namespace WeChat.Services
                 }
                 catch (Exception e)
                 {
-                    // Any other exception is logged and the loop goes straight into a new round,
-                    // since this path skips the five-second pause.
+                    // Any other exception is logged and the loop starts a new round after the
+                    // same five-second pause.
                     WriteLog.WriteLogToTxt("ChatHandler----" + e.ToString());
+                    Thread.Sleep(5000);
                 }
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using Newtonsoft.Json.Linq;
 using WeChat.Code;
@@ -197,6 +198,21 @@ namespace WeChat.Tests
             {
                 GlobalContext.RemoveChatContext(context.uin);
             }
+        }
+
+        [Fact]
+        public void SyncLoop_WaitsBetweenRetriesWhileNoServiceIsFound()
+        {
+            // No chat service stands behind this account, so every retry fails.
+            string uin = "ns-" + Guid.NewGuid().ToString("N");
+            ChatContext context = new ChatContext(uin, new WXUser { UserName = "@me", Uin = uin });
+            ManualResetEvent stopped = new ManualResetEvent(false);
+            context.SyncStop += u => stopped.Set();
+            typeof(ChatContext).GetField("isRunning", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(context, true);
+            MethodInfo sync = typeof(ChatContext).GetMethod("SyncChatSession", BindingFlags.NonPublic | BindingFlags.Instance);
+            new Thread(() => sync.Invoke(context, null)) { IsBackground = true }.Start();
+            Assert.False(stopped.WaitOne(1500));
+            context.Stop();
         }
 
         [Fact]
