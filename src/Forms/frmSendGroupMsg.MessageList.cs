@@ -38,10 +38,14 @@ namespace WeChat.Forms
                 if (type == 3 || type == 47)
                 {
                     // Keyed by the file name in content, so each file is uploaded once and its
-                    // returned id is reused for every later recipient.
+                    // returned id is reused for every later recipient, with the same file details.
                     if (this.uploadedFileIds.ContainsKey(content))
                     {
                         msg.MediaId = this.uploadedFileIds[content];
+                        FileInfo uploaded = new FileInfo(Path.Combine(String.Concat(Config.CacheDir, Config.FullSiteID, "\\FTP\\"), content));
+                        msg.AppMsgType = 6;
+                        msg.FileName = uploaded.Name;
+                        msg.FileSize = uploaded.Length.ToString();
                     }
                     else
                     {
