@@ -140,12 +140,12 @@ namespace WeChat.Forms
                     }
                     else if (index == 3)
                     {
-                        sorted = this.filteredUsers.OrderBy<WXUser, string>(x => x.WeixinId);
+                        // Sex is ordered by its text form, not by the ♂/♀ symbol shown in the row.
+                        sorted = this.filteredUsers.OrderBy<WXUser, string>(x => x.Sex.ToString());
                     }
                     else if (index == 4)
                     {
-                        // Sex is ordered by its text form, not by the ♂/♀ symbol shown in the row.
-                        sorted = this.filteredUsers.OrderBy<WXUser, string>(x => x.Sex.ToString());
+                        sorted = this.filteredUsers.OrderBy<WXUser, string>(x => x.WeixinId);
                     }
                     else if (index == 5)
                     {
@@ -168,11 +168,11 @@ namespace WeChat.Forms
                     }
                     else if (index == 3)
                     {
-                        sorted = this.filteredUsers.OrderByDescending<WXUser, string>(x => x.WeixinId);
+                        sorted = this.filteredUsers.OrderByDescending<WXUser, string>(x => x.Sex.ToString());
                     }
                     else if (index == 4)
                     {
-                        sorted = this.filteredUsers.OrderByDescending<WXUser, string>(x => x.Sex.ToString());
+                        sorted = this.filteredUsers.OrderByDescending<WXUser, string>(x => x.WeixinId);
                     }
                     else if (index == 5)
                     {

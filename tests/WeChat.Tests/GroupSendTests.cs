@@ -341,5 +341,26 @@ namespace WeChat.Tests
                 form.Dispose();
             }
         }
+
+        [Fact]
+        public void FriendManage_SexColumnSortsBySex()
+        {
+            ChatContext context = new ChatContext("fs-" + Guid.NewGuid().ToString("N"), new WXUser { UserName = "@me" });
+            // In id order the sexes run 1, 2, 1, so only a sort by sex brings them together.
+            context.Contact_All.AddRange(new object[] { new WXUser { UserName = "@a", Sex = "1", WeixinId = "a" },
+                new WXUser { UserName = "@b", Sex = "2", WeixinId = "b" }, new WXUser { UserName = "@c", Sex = "1", WeixinId = "c" } });
+            frmFriendManage form = new frmFriendManage(context);
+            try
+            {
+                form.CreateControl();
+                form.GetType().GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new ColumnClickEventArgs(3) });
+                string shown = string.Concat(Field<System.Collections.Generic.List<ListViewItem>>(form, "pendingItems").Select(i => i.SubItems[3].Text));
+                Assert.Contains(shown, new[] { "♂♂♀", "♀♂♂" });
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
     }
 }
