@@ -109,15 +109,15 @@ namespace WeChat.Forms
                     }
                     else if (iTag == 2)
                     {
-                        order = filteredUsers.OrderBy(item => item.UserName);
+                        order = filteredUsers.OrderBy(item => item.NickName);
                     }
                     else if (iTag == 3)
                     {
-                        order = filteredUsers.OrderBy(item => item.NickName);
+                        order = filteredUsers.OrderBy(item => item.Sex);
                     }
                     else if (iTag == 4)
                     {
-                        order = filteredUsers.OrderBy(item => item.Province);
+                        order = filteredUsers.OrderBy(item => item.Signature);
                     }
                     else if (iTag == 5)
                     {
@@ -125,7 +125,7 @@ namespace WeChat.Forms
                     }
                     else if (iTag == 6)
                     {
-                        order = filteredUsers.OrderBy(item => item.NewMsgNum);
+                        order = filteredUsers.OrderBy(item => item.UserName);
                     }
                 }
                 else
@@ -136,15 +136,15 @@ namespace WeChat.Forms
                     }
                     else if (iTag == 2)
                     {
-                        order = filteredUsers.OrderByDescending(item => item.UserName);
+                        order = filteredUsers.OrderByDescending(item => item.NickName);
                     }
                     else if (iTag == 3)
                     {
-                        order = filteredUsers.OrderByDescending(item => item.NickName);
+                        order = filteredUsers.OrderByDescending(item => item.Sex);
                     }
                     else if (iTag == 4)
                     {
-                        order = filteredUsers.OrderByDescending(item => item.Province);
+                        order = filteredUsers.OrderByDescending(item => item.Signature);
                     }
                     else if (iTag == 5)
                     {
@@ -152,7 +152,7 @@ namespace WeChat.Forms
                     }
                     else if (iTag == 6)
                     {
-                        order = filteredUsers.OrderByDescending(item => item.NewMsgNum);
+                        order = filteredUsers.OrderByDescending(item => item.UserName);
                     }
                 }
 
