@@ -146,18 +146,14 @@ namespace WeChat.Controls
                     }
                     else if (result[0].ToString() == "success")
                     {
-                        // A success body is parsed only when currentUserName is "136". For any
-                        // other value the stored replies and the tree stay as they were.
-                        if (currentUserName == "136")
+                        // Every success body is parsed into the stored replies and the tree.
+                        try
                         {
-                            try
-                            {
-                                ParseReplyJson(result[1].ToString());
-                            }
-                            catch (Exception ex)
-                            {
-                                LogMessage("ERR-003" + ex.ToString());
-                            }
+                            ParseReplyJson(result[1].ToString());
+                        }
+                        catch (Exception ex)
+                        {
+                            LogMessage("ERR-003" + ex.ToString());
                         }
                     }
                     else if (result[0].ToString() == "cancel")
