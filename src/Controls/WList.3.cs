@@ -331,7 +331,8 @@ namespace WeChat.Controls
         {
             if (SelectedItem != null)
             {
-                using (waitingDialog)
+                // The shared dialog is not disposed here, since the chatroom fetch may still
+                // close it after this handler returns and later clicks use it again.
                 {
                     if (SelectedItem.isPublicContact())
                     {
