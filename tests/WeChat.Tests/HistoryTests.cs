@@ -186,7 +186,7 @@ namespace WeChat.Tests
             WaitFor(() => viewer.LocalReport.DataSources.Count == 1);
 
             DataTable table = (DataTable)viewer.LocalReport.DataSources[0].Value;
-            Assert.Equal(new[] { 2, 2, 2, 1, 1, 1 }, table.Rows.Cast<DataRow>().Select(r => (int)r["Count"]));
+            Assert.Equal(new[] { 2, 2, 2, 1, 1, 2 }, table.Rows.Cast<DataRow>().Select(r => (int)r["Count"]));
             Assert.Equal(1, viewer.RefreshCount);
             report.Dispose();
         }

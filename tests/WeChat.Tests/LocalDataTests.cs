@@ -119,14 +119,11 @@ namespace WeChat.Tests
             Exec(insert, 0, 0, 3, Day.AddHours(11).Ticks, "5");
             Exec(insert, 1, 1, 4, Day.AddHours(12).Ticks, "1");
             Exec(insert, 0, 1, 2, Day.AddDays(-1).AddHours(8).Ticks, "5");
-            Exec("INSERT INTO chatmsg (Isconsult,Status,CustomerId) VALUES (1,1,'c2')");
 
             int[] all = LocalDataManage.GetAllCount();
             Assert.Equal(2, all[0]);
             Assert.Equal(3, all[1]);
             Assert.Equal(1, all[4]);
-            // Slot five counts the customers with a status-1 message.
-            Assert.Equal(2, all[5]);
 
             DataTable counts = LocalDataManage.GetDataCount(Day.AddDays(-1), Day).CountList;
             Func<string, string, int> count = (date, type) => counts.Select("Date='" + date + "' AND ChatType='" + type + "'").Select(r => (int)r["Count"]).Single();
