@@ -136,8 +136,9 @@ namespace WeChat.Tests
             Assert.NotEmpty(LocalDataManage.GetDataCount(Day.AddHours(15), Day.AddHours(9)).CountList.Select("Date='2024-03-05'"));
 
             // The account report counts that account's received messages per category and from
-            // the talkers its NickName table lists.
-            Config.FriendCategory = "VIP";
+            // the talkers its NickName table lists. The categories are the ones BaseTests saves, so
+            // neither test changes what the other reads when they run side by side.
+            Config.FriendCategory = "VIP|新客户|a b";
             Exec("CREATE TABLE messages_7 (StrTalker TEXT, TalkerID INTEGER, CreateTime INTEGER, IsSend INTEGER)");
             Exec("CREATE TABLE NickName_7 (UserName TEXT)");
             Exec("INSERT INTO NickName_7 VALUES ('s1')");
